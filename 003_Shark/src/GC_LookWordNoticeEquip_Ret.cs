@@ -1,0 +1,24 @@
+using System;
+namespace Shark
+{
+	/// <summary>
+	/// Same shape as GC_LookNoticeEquip_Ret: one required nested ChatShowEquip in field 1, written
+	/// length-prefixed.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GC_LookWordNoticeEquip_Ret")]
+	public class GC_LookWordNoticeEquip_Ret : global::ProtoBuf.IExtensible
+	{
+		
+		private ChatShowEquip _Equip;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"Equip", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public ChatShowEquip Equip
+		{
+			get { return _Equip; }
+			set { _Equip = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+	
+}

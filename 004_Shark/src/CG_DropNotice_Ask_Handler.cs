@@ -1,0 +1,36 @@
+using CoreLib;
+using ProtoMessage;
+using Shark;
+
+public class CG_DropNotice_Ask_Handler
+{
+    public static void Execute(object msg, Player vPlayer)
+    {
+        CG_DropNotice_Ask message = msg as CG_DropNotice_Ask;
+        if(message == null)
+        {
+            return;
+        }
+
+        Obj_User user = vPlayer.GetObjUser();
+        if (user == null)
+        {
+            return;
+        }
+
+        switch (message.AskType)
+        {
+            case (int)EPickNotice.EDropNotice:
+                GetDropNoticeListTask task = new GetDropNoticeListTask();
+                task.UserGuid = user.GetGuid().m_lGuid;
+                ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVICE_SCENEINIT, task);
+                break;
+            case (int)EPickNotice.EShowAward:
+                ShowDropNoticeEquipTask task1 = new ShowDropNoticeEquipTask();
+                task1.UserGuid = user.GetGuid().m_lGuid;
+                task1.EquipGuid = message.EquipGuid;
+                ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVICE_SCENEINIT, task1);
+                break;
+        }
+    }
+}

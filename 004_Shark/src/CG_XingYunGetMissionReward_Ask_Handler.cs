@@ -1,0 +1,28 @@
+using System.Net.Http;
+using ProtoBuf;
+using ProtoMessage;
+using FendaFen;
+
+public class CG_XingYunGetMissionReward_Ask_Handler
+{
+	/// <summary>
+	/// Returns without doing anything when the message is not this ask type or the player has no
+	/// user object.
+	/// </summary>
+	public static void Execute(object msg, Shark.Player vPlayer)
+	{
+	    Shark.CG_XingYunGetMissionReward_Ask cg_msg = msg as Shark.CG_XingYunGetMissionReward_Ask;
+	    if (cg_msg == null)
+	    {
+	        return;
+	    }
+
+	    Shark.Obj_User obj_user = vPlayer.GetObjUser();
+	    if (obj_user == null)
+	    {
+	        return;
+	    }
+
+	    obj_user.GetXingYunMissionReward(cg_msg.MissionId);
+	}
+}

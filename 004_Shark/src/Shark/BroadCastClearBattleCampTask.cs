@@ -1,0 +1,13 @@
+namespace Shark
+{
+    /// <summary>
+    /// Carries no data; the task type alone is the message.
+    /// </summary>
+    public class BroadCastClearBattleCampTask : BaseTask
+    {
+        public override void ReflectHandle(BaseService vService)
+        {
+            vService.HandleTask(this);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+namespace Shark
+{
+	public class CGCancleBianShenHandler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_AskCancleBianShen cg_AskCancleBianShen = msg as CG_AskCancleBianShen;
+			if (cg_AskCancleBianShen == null)
+			{
+				return;
+			}
+			Obj_User objUser = vPlayer.GetObjUser();
+			if (objUser == null)
+			{
+				return;
+			}
+			int bianShenId = objUser.GetBianShenId();
+			if (bianShenId == -1)
+			{
+				return;
+			}
+			Tab_Vehicle dataById = DataInstance<Tab_Vehicle>.Instance.GetDataById(bianShenId);
+			if (dataById == null || !dataById.CanQuit)
+			{
+				return;
+			}
+			objUser.OnBianShenEnd();
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Shark
+{
+	public class CGTransPointHandler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+		}
+	}
+}

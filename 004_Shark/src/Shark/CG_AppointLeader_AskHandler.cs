@@ -1,0 +1,23 @@
+namespace Shark
+{
+	/// <summary>
+	/// Passes the chosen leader's guid straight to RequestAppointLeader.
+	/// </summary>
+	internal class CG_AppointLeader_AskHandler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_AppointLeader_Ask cG_AppointLeader_Ask = msg as CG_AppointLeader_Ask;
+			if (cG_AppointLeader_Ask == null)
+			{
+				return;
+			}
+			Obj_User objUser = vPlayer.GetObjUser();
+			if (objUser == null)
+			{
+				return;
+			}
+			objUser.RequestAppointLeader(cG_AppointLeader_Ask.NewLeaderGuid);
+		}
+	}
+}

@@ -1,0 +1,19 @@
+namespace Shark
+{
+	public class CG_DoubleTreasure_Ask_Handler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_DoubleTreasure_Ask cg_DoubleTreasure_Ask = msg as CG_DoubleTreasure_Ask;
+			if (cg_DoubleTreasure_Ask == null)
+			{
+				return;
+			}
+			if (!vPlayer.GetObjUser().IsOpenFunction(161, false))
+			{
+				return;
+			}
+			vPlayer.GetObjUser().OpenDoubleTreasureReward();
+		}
+	}
+}

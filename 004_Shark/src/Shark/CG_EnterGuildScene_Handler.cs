@@ -1,0 +1,41 @@
+using UnityEngine;
+
+namespace Shark
+{
+	public class CG_EnterGuildScene_Handler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_EnterGuildScene cg_EnterGuildScene = msg as CG_EnterGuildScene;
+			if (cg_EnterGuildScene == null)
+			{
+				return;
+			}
+			GC_EnterGuildScene_Ret gc_EnterGuildScene_Ret = new GC_EnterGuildScene_Ret();
+			if (!vPlayer.GetObjUser().IsAlive)
+			{
+				return;
+			}
+			if (vPlayer.GetObjUser().GetSceneClassID() == 100)
+			{
+				gc_EnterGuildScene_Ret.Result = 105;
+				vPlayer.SendMessage(gc_EnterGuildScene_Ret);
+				return;
+			}
+			Tab_SceneClass dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(100);
+			SceneID neiSceneID = new SceneID(dataById.SceneID, vPlayer.GetObjUser().GetGuildSceneInstId());
+			Vector3 neiPos = new Vector3(dataById.Entry_x, 0f, dataById.Entry_z);
+			if (!vPlayer.GetObjUser().CanTransformByOtherWorld())
+			{
+				return;
+			}
+			if (vPlayer.GetObjUser().IsPrisonScene() && vPlayer.GetObjUser().PkValue > 0)
+			{
+				return;
+			}
+			vPlayer.GetObjUser().ChangeScene(neiSceneID, neiPos, dataById.Entry_Rotation, false, false);
+			gc_EnterGuildScene_Ret.Result = 0;
+			vPlayer.SendMessage(gc_EnterGuildScene_Ret);
+		}
+	}
+}

@@ -1,0 +1,21 @@
+namespace Shark
+{
+	internal class CG_EquipTunShi_Ask_Handler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_EquipTunShi_Ask cG_EquipTunShi_Ask = msg as CG_EquipTunShi_Ask;
+			if (cG_EquipTunShi_Ask == null)
+			{
+				return;
+			}
+			Obj_User objUser = vPlayer.GetObjUser();
+			// Uses bit 1 of the function-open flags, not IsOpenFunction; with the bit clear
+			// nothing happens.
+			if (objUser != null && BitOperator.GetBitFlag(objUser.GetFunctionOpen(), 1))
+			{
+				objUser.EquipTunShi(cG_EquipTunShi_Ask.ItemGuid);
+			}
+		}
+	}
+}

@@ -1,0 +1,20 @@
+namespace Shark
+{
+	public class CG_JiBan_LevelUp_Ask_Handler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_JiBan_LevelUp_Ask cg_JiBan_LevelUp_Ask = msg as CG_JiBan_LevelUp_Ask;
+			if (cg_JiBan_LevelUp_Ask == null)
+			{
+				return;
+			}
+			if (!vPlayer.GetObjUser().IsOpenFunction(15, false))
+			{
+				return;
+			}
+			vPlayer.GetObjUser().CG_JiBanLevelUp(cg_JiBan_LevelUp_Ask.jiBanId);
+			vPlayer.GetObjUser().ReCalculateProperty(ERefeshAttrType.EREFRESH_ADD_ALL);
+		}
+	}
+}

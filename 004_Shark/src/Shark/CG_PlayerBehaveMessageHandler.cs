@@ -1,0 +1,9 @@
+using EvNet.Message;
+
+
+
+
+
+namespace Shark
+{
+}

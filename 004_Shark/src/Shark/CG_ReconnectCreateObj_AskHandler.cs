@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using Common;
+using LogSystem;
+using CoreLib;
+using ScriptFramework;
+
+namespace Shark
+{
+    /// <summary>
+    /// Rebuilds the player's presence after a client reconnects: scene, copy scene, recharge,
+    /// friends and team.
+    /// </summary>
+    public class CG_ReconnectCreateObj_AskHandler
+    {
+        public static void Execute(object msg, Shark.Player vPlayer)
+        {
+            CG_ReconnectCreateObj_Ask CGMsg = msg as CG_ReconnectCreateObj_Ask;
+            if (CGMsg == null)
+            {
+                return;
+            }
+
+            Obj_User obj_user = vPlayer.GetObjUser();
+            // A guid of zero or below means no character is bound yet, so there is nothing to
+            // restore.
+            if (obj_user.GetGuid().m_lGuid <= 0)
+            {
+                return;
+            }
+
+            obj_user.OnClientReconnect(CGMsg);
+            Shark.Scene scene = obj_user.GetScene();
+            if (null != scene)
+            {
+                // Others in the scene must be sent the create message again, since the
+                // reconnecting client's object is rebuilt.
+                scene.BroadCastCreateMsg(obj_user, obj_user.ZoneID);
+                if (scene.IsCopyScene())
+                {
+                    CopyScene copyScene = scene as CopyScene;
+                    if (null != copyScene)
+                    {
+                        copyScene.OnUserReconnect(obj_user);
+                    }
+                }
+            }
+            // Recharges that were not finished while the client was away are pulled on the MySQL
+            // service queue.
+            PullUncompletedRechargeTask pullRecharge = new PullUncompletedRechargeTask() { Charguid = obj_user.GetGuid().m_lGuid };
+            ServiceManager.Instance.ReceiveTask(ServiceType.Service_MySqlService, (object)pullRecharge);
+
+            obj_user.SyncFriends();
+
+            UpateFriendOnLineByChangeWorldStatusTask updateStatus = new UpateFriendOnLineByChangeWorldStatusTask();
+            updateStatus.Guid = obj_user.GetGuid().m_lGuid;
+            // False tells the relationship service the player is on this world, not another one.
+            updateStatus.OtherWorldStatus = false;
+            ServiceManager.Instance.ReceiveTask(ServiceType.Service_Relationship, updateStatus);
+
+            obj_user.TeamOnLogin(true);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace Shark
+{
+	public class CG_StarCraftOccupyNotice_Ask_Handler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_StarCraftOccupyNotice_Ask cG_StarCraftOccupyNotice_Ask = msg as CG_StarCraftOccupyNotice_Ask;
+			if (cG_StarCraftOccupyNotice_Ask == null)
+			{
+				return;
+			}
+			Obj_User objUser = vPlayer.GetObjUser();
+			if (objUser == null)
+			{
+				return;
+			}
+			// Nothing is answered directly; a task keyed by the user's guid is queued on the
+			// GS_CS_HANDLER service.
+			GetStarCraftOccupyNoticeTask getStarCraftOccupyNoticeTask = new GetStarCraftOccupyNoticeTask();
+			getStarCraftOccupyNoticeTask.UserGuid = objUser.GetGuid().m_lGuid;
+			CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.GS_CS_HANDLER, getStarCraftOccupyNoticeTask);
+		}
+	}
+}

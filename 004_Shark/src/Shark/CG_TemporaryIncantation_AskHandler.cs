@@ -1,0 +1,14 @@
+using Shark.ShareCommon;
+using Shark.ShareCommonTask;
+using Shark;
+using Broadcast = Shark.ShareCommon.Broadcast;
+
+namespace Shark
+{
+    public class CG_TemporaryIncantation_AskHandler
+    {
+        public static void Execute(object msg, Player vPlayer)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Shark;
+
+using CoreLib;
+using GameMessage;
+
+namespace Shark
+{
+public class CG_TowerFirstTimeReward_AskHandler
+{
+    public static void Execute(object msg, Player vPlayer)
+    {
+
+    }
+
+}
+}

@@ -1,0 +1,12 @@
+namespace Shark
+{
+	/// <summary>
+	/// Registered handler whose body is empty, so this request currently has no effect.
+	/// </summary>
+	public class CG_UpgradeCuiBodySmeltElement_AskHandler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+		}
+	}
+}

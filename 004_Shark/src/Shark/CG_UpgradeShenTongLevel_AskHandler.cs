@@ -1,0 +1,53 @@
+namespace Shark
+{
+	public class CG_UpgradeShenTongLevel_AskHandler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_UpgradeShenTongLevel_Ask cg_UpgradeShenTongLevel_Ask = msg as CG_UpgradeShenTongLevel_Ask;
+			if (cg_UpgradeShenTongLevel_Ask == null)
+			{
+				return;
+			}
+			Obj_User objUser = vPlayer.GetObjUser();
+			if (!objUser.IsOpenFunction(0, false))
+			{
+				return;
+			}
+			Tab_SkillEx dataById = DataInstance<Tab_SkillEx>.Instance.GetDataById(cg_UpgradeShenTongLevel_Ask.ShenTongId);
+			if (dataById == null)
+			{
+				return;
+			}
+			int num = cg_UpgradeShenTongLevel_Ask.ShenTongId;
+			if (!dataById.IsShenTong)
+			{
+				if (dataById.IsPuGong)
+				{
+					num = cg_UpgradeShenTongLevel_Ask.ShenTongId - 3;
+				}
+				else
+				{
+					num = cg_UpgradeShenTongLevel_Ask.ShenTongId + 1;
+				}
+			}
+			int num2 = objUser.UpgradeSkillLevel(num);
+			GC_UpgradeShenTongLevel_Ret gc_UpgradeShenTongLevel_Ret = new GC_UpgradeShenTongLevel_Ret();
+			gc_UpgradeShenTongLevel_Ret.ShenTongId = cg_UpgradeShenTongLevel_Ask.ShenTongId;
+			gc_UpgradeShenTongLevel_Ret.Ret = num2;
+			vPlayer.SendMessage(gc_UpgradeShenTongLevel_Ret);
+			if (num2 != -1)
+			{
+				LogSystem.PlayerDevelopment.Info("[skillPlusLevelup]:Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, SkillID: {4}, SkillLevel: {5}", new object[]
+				{
+					vPlayer.GetObjLogin().Account,
+					objUser.GetGuid().m_lGuid,
+					objUser.Level,
+					objUser.GetVipLvl(),
+					gc_UpgradeShenTongLevel_Ret.ShenTongId,
+					gc_UpgradeShenTongLevel_Ret.Ret
+				});
+			}
+		}
+	}
+}

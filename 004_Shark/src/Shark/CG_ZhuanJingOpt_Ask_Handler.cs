@@ -1,0 +1,31 @@
+using System;
+namespace Shark
+{
+	public class CG_ZhuanJingOpt_Ask_Handler
+	{
+		public static void Execute(object msg, Player vPlayer)
+		{
+			CG_ZhuanJingOpt_Ask cG_ZhuanJingOpt_Ask = msg as CG_ZhuanJingOpt_Ask;
+			if (cG_ZhuanJingOpt_Ask == null)
+			{
+				return;
+			}
+			Obj_User objUser = vPlayer.GetObjUser();
+			if (objUser == null)
+			{
+				return;
+			}
+			// Type 0 levels up the given ZhuanJingId, type 1 resets everything and ignores the id;
+			// other values do nothing.
+			switch (cG_ZhuanJingOpt_Ask.Type)
+			{
+			case 0:
+				objUser.XingHunZhuanJingLevelUp(cG_ZhuanJingOpt_Ask.ZhuanJingId);
+				break;
+			case 1:
+				objUser.RequestResetXingHunZhuanJing();
+				break;
+			}
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using NLog;
+using ScriptFramework;
+using SharkProto;
+
+namespace Shark
+{
+    /// <summary>
+    /// Clears every pending applicant for one team.
+    /// </summary>
+    public class ClearTeamApplicantTsk : BaseTask
+    {
+        public int TeamId = -1;              //申请清空的队伍ID
+        
+        public override void ReflectHandle(BaseService vService)
+        {
+            vService.HandleTask(this);
+        }
+    }
+}

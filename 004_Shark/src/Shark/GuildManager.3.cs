@@ -1,0 +1,735 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+using System.Data.Common;
+using MySql.Data.Types;
+
+using MySql.Data.MySqlClient;
+
+namespace Shark
+{
+    public sealed partial class GuildManager
+    {
+        public void RemoveGuildDuoMaoMao(long GuildId, int ObjId)
+        {
+            if (!m_GuildDuoMaoMaoInfo.ContainsKey(GuildId))
+            {
+                return;
+            }
+
+            int num = -1;
+            if (!IsGuildIdExist(GuildId, ref num))
+            {
+                return;
+            }
+
+            int num2 = 0;
+            // Only the first point with a matching object id is removed. If none matches, num2
+            // stays 0, no points are added and no counter moves.
+            for (int i = 0; i < m_GuildDuoMaoMaoInfo[GuildId].GroupPointList.Count; i++)
+            {
+                if (m_GuildDuoMaoMaoInfo[GuildId].GroupPointList[i].GroupPointObjId == ObjId)
+                {
+                    num2 = m_GuildDuoMaoMaoInfo[GuildId].GroupPointList[i].GroupPointId;
+                    m_GuildDuoMaoMaoInfo[GuildId].GroupPointList.RemoveAt(i);
+                    break;
+                }
+            }
+
+            int num3 = 0;
+            // A 261 point is worth 10 and also grants guild contribution. If Range excludes its
+            // upper bound, the draw falls in GDQGuildContribution ± GDQGuildContributionOffset
+            // inclusive, so 50 with offset 5 gives 45 to 55. A 262 point is worth 5 and grants
+            // none.
+            if (num2 == 261)
+            {
+                m_GuildDuoMaoMaoInfo[GuildId].Point += 10;
+                m_GuildDuoMaoMaoInfo[GuildId].HighGroupPointNum--;
+                num3 = RandomHelper.Instance.Range(ServerConfig.Instance.GDQGuildContribution - ServerConfig.Instance.GDQGuildContributionOffset, ServerConfig.Instance.GDQGuildContribution + ServerConfig.Instance.GDQGuildContributionOffset + 1);
+            }
+            else if (num2 == 262)
+            {
+                m_GuildDuoMaoMaoInfo[GuildId].Point += 5;
+                m_GuildDuoMaoMaoInfo[GuildId].LowGroupPointNum--;
+            }
+
+            // When a group's counter reaches zero, new positions are drawn from the points still
+            // standing. The refresh time is stamped, and the world service is asked to spawn them
+            // in scene class 100.
+            if (m_GuildDuoMaoMaoInfo[GuildId].LowGroupPointNum == 0)
+            {
+                var lowGroupList = GetLowGroupList(m_GuildDuoMaoMaoInfo[GuildId].GroupPointList);
+                m_GuildDuoMaoMaoInfo[GuildId].LowFreshenTime = ServerHelper.GetServerTime();
+                var task = new CheckGuildDuoMaoMaoGroupPointTask();
+                task.GuildSceneClassId = 100;
+                task.GuildSceneInstId = m_Guilds[num].GetGuildSceneInstId();
+                task.GroupPointList = new List<SMDDuoMaoMaoInfo>();
+                task.GroupPointList.AddRange(lowGroupList);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task);
+            }
+
+            // Checked on its own, so one removal can refresh both groups if both counters are
+            // zero.
+            if (m_GuildDuoMaoMaoInfo[GuildId].HighGroupPointNum == 0)
+            {
+                var highGroupList = GetHighGroupList(m_GuildDuoMaoMaoInfo[GuildId].GroupPointList);
+                m_GuildDuoMaoMaoInfo[GuildId].HighFreshenTime = ServerHelper.GetServerTime();
+                var task2 = new CheckGuildDuoMaoMaoGroupPointTask();
+                task2.GuildSceneClassId = 100;
+                task2.GuildSceneInstId = m_Guilds[num].GetGuildSceneInstId();
+                task2.GroupPointList = new List<SMDDuoMaoMaoInfo>();
+                task2.GroupPointList.AddRange(highGroupList);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task2);
+            }
+
+            // Only online members are sent the new counts. GuildMoney carries this removal's
+            // contribution roll, which is 0 unless a 261 point was taken.
+            List<SMDGuildMember> guildMembers = m_Guilds[num].GetGuildMembers();
+            for (int j = 0; j < guildMembers.Count; j++)
+            {
+                long charGuid = guildMembers[j].CharGuid;
+                if (guildMembers[j].IsOnline)
+                {
+                    var updateGuildDuoMaoMaoInfo = new UpdateGuildDuoMaoMaoInfo();
+                    updateGuildDuoMaoMaoInfo.PlayerGuid = charGuid;
+                    updateGuildDuoMaoMaoInfo.HighNum = m_GuildDuoMaoMaoInfo[GuildId].HighGroupPointNum;
+                    updateGuildDuoMaoMaoInfo.LowNum = m_GuildDuoMaoMaoInfo[GuildId].LowGroupPointNum;
+                    updateGuildDuoMaoMaoInfo.Point = m_GuildDuoMaoMaoInfo[GuildId].Point;
+                    updateGuildDuoMaoMaoInfo.LowTime = m_GuildDuoMaoMaoInfo[GuildId].LowFreshenTime;
+                    updateGuildDuoMaoMaoInfo.HighTime = m_GuildDuoMaoMaoInfo[GuildId].HighFreshenTime;
+                    updateGuildDuoMaoMaoInfo.GuildMoney = num3;
+                    var task3 = new TransportToUserTask();
+                    task3.m_Guid = new Guid64
+                    {
+                        m_lGuid = charGuid
+                    };
+                    task3.m_Task = updateGuildDuoMaoMaoInfo;
+                    CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task3);
+                }
+            }
+        }
+
+        public void AddGuildDuoMaoMaoGroupPoint(long GuildId, List<int> ObjId, List<int> GroupPointId, List<int> IndexId)
+        {
+            if (!m_GuildDuoMaoMaoInfo.ContainsKey(GuildId))
+            {
+                return;
+            }
+
+            int num = -1;
+            if (!IsGuildIdExist(GuildId, ref num))
+            {
+                return;
+            }
+
+            // ObjId, GroupPointId and IndexId are parallel lists read by the same index, so they
+            // must be the same length as ObjId or longer.
+            for (int i = 0; i < ObjId.Count; i++)
+            {
+                var sMDDuoMaoMaoInfo = new SMDDuoMaoMaoInfo();
+                sMDDuoMaoMaoInfo.GroupPointId = GroupPointId[i];
+                sMDDuoMaoMaoInfo.GroupPointObjId = ObjId[i];
+                sMDDuoMaoMaoInfo.IndexId = IndexId[i];
+                m_GuildDuoMaoMaoInfo[GuildId].GroupPointList.Add(sMDDuoMaoMaoInfo);
+                // Ids other than 261 or 262 are still stored but are not counted in either group.
+                if (sMDDuoMaoMaoInfo.GroupPointId == 261)
+                {
+                    m_GuildDuoMaoMaoInfo[GuildId].HighGroupPointNum++;
+                }
+                else if (sMDDuoMaoMaoInfo.GroupPointId == 262)
+                {
+                    m_GuildDuoMaoMaoInfo[GuildId].LowGroupPointNum++;
+                }
+            }
+
+            List<SMDGuildMember> guildMembers = m_Guilds[num].GetGuildMembers();
+            for (int j = 0; j < guildMembers.Count; j++)
+            {
+                long charGuid = guildMembers[j].CharGuid;
+                if (guildMembers[j].IsOnline)
+                {
+                    var updateGuildDuoMaoMaoInfo = new UpdateGuildDuoMaoMaoInfo();
+                    updateGuildDuoMaoMaoInfo.PlayerGuid = charGuid;
+                    updateGuildDuoMaoMaoInfo.HighNum = m_GuildDuoMaoMaoInfo[GuildId].HighGroupPointNum;
+                    updateGuildDuoMaoMaoInfo.LowNum = m_GuildDuoMaoMaoInfo[GuildId].LowGroupPointNum;
+                    updateGuildDuoMaoMaoInfo.Point = m_GuildDuoMaoMaoInfo[GuildId].Point;
+                    updateGuildDuoMaoMaoInfo.LowTime = m_GuildDuoMaoMaoInfo[GuildId].LowFreshenTime;
+                    updateGuildDuoMaoMaoInfo.HighTime = m_GuildDuoMaoMaoInfo[GuildId].HighFreshenTime;
+                    // Adding points never grants contribution, so GuildMoney is always 0 here.
+                    updateGuildDuoMaoMaoInfo.GuildMoney = 0;
+                    var task = new TransportToUserTask();
+                    task.m_Guid = new Guid64
+                    {
+                        m_lGuid = charGuid
+                    };
+                    task.m_Task = updateGuildDuoMaoMaoInfo;
+                    CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Picks free spawn slots for group 261 from Tab_PostionRandom rows 8001 to 8002. Slots are
+        /// drawn until the group holds 2 points or 1000 draws run out, so fewer may come back.
+        /// </summary>
+        private List<SMDDuoMaoMaoInfo> GetHighGroupList(List<SMDDuoMaoMaoInfo> vObjList)
+        {
+            List<SMDDuoMaoMaoInfo> list = new List<SMDDuoMaoMaoInfo>();
+            List<Tab_PostionRandom> list2 = new List<Tab_PostionRandom>();
+            Dictionary<int, Tab_PostionRandom>.Enumerator enumerator = DataInstance<Tab_PostionRandom>.Instance.GetData().GetEnumerator();
+            while (enumerator.MoveNext())
+            {
+                if (enumerator.Current.Key >= 8001 && enumerator.Current.Key <= 8002)
+                {
+                    list2.Add(enumerator.Current.Value);
+                }
+            }
+
+            int num2 = 0;
+            List<bool> list3 = new List<bool>();
+            for (int i = 0; i < vObjList.Count; i++)
+            {
+                if (vObjList[i].GroupPointId == 261)
+                {
+                    num2++;
+                }
+            }
+
+            for (int j = 0; j < list2.Count; j++)
+            {
+                for (int k = 0; k < list2[j].PosXList.Count; k++)
+                {
+                    bool item = false;
+                    for (int l = 0; l < vObjList.Count; l++)
+                    {
+                        // A slot key is the row ID * 100 + the position index. Row 8001, position
+                        // 3 gives 800103. A slot is taken if any current point already uses its
+                        // key.
+                        if (vObjList[l].IndexId == list2[j].ID * 100 + k)
+                        {
+                            item = true;
+                            break;
+                        }
+                    }
+
+                    list3.Add(item);
+                }
+            }
+
+            for (int m = 0; m < 1000; m++)
+            {
+                int index = RandomHelper.Instance.Range(0, list2.Count);
+                if (index < 0 || index >= list2.Count)
+                {
+                    continue;
+                }
+
+                Tab_PostionRandom tab_PostionRandom = list2[index];
+                int num3 = RandomHelper.Instance.Range(0, tab_PostionRandom.PosXList.Count);
+                if (num3 < 0 || num3 >= tab_PostionRandom.PosXList.Count)
+                {
+                    continue;
+                }
+
+                var dataById = DataInstance<Tab_PostionRandom>.Instance.GetDataById(7001 + index);
+                if (dataById == null)
+                {
+                    return null;
+                }
+
+                // list3 is marked once a slot is chosen, so one call never picks the same slot
+                // twice.
+                if (!list3[index * 20 + num3])
+                {
+                    SMDDuoMaoMaoInfo sMDDuoMaoMaoInfo = new SMDDuoMaoMaoInfo();
+                    if (num2 < 2)
+                    {
+                        sMDDuoMaoMaoInfo.GroupPointId = 261;
+                        num2++;
+                    }
+                    else
+                    {
+                        return list;
+                    }
+
+                    sMDDuoMaoMaoInfo.IndexId = list2[index].ID * 100 + num3;
+                    // The object id is left at 0 here. Real ids arrive later through
+                    // AddGuildDuoMaoMaoGroupPoint.
+                    sMDDuoMaoMaoInfo.GroupPointObjId = 0;
+                    list3[index * 20 + num3] = true;
+                    list.Add(sMDDuoMaoMaoInfo);
+                }
+            }
+
+            return list;
+        }
+
+        /// <summary>
+        /// Same selection as GetHighGroupList, but for group 262 with a cap of 5 points.
+        /// </summary>
+        private List<SMDDuoMaoMaoInfo> GetLowGroupList(List<SMDDuoMaoMaoInfo> vObjList)
+        {
+            List<SMDDuoMaoMaoInfo> list = new List<SMDDuoMaoMaoInfo>();
+            List<Tab_PostionRandom> list2 = new List<Tab_PostionRandom>();
+            Dictionary<int, Tab_PostionRandom>.Enumerator enumerator = DataInstance<Tab_PostionRandom>.Instance.GetData().GetEnumerator();
+            while (enumerator.MoveNext())
+            {
+                if (enumerator.Current.Key >= 8001 && enumerator.Current.Key <= 8002)
+                {
+                    list2.Add(enumerator.Current.Value);
+                }
+            }
+
+            int num2 = 0;
+            List<bool> list3 = new List<bool>();
+            for (int i = 0; i < vObjList.Count; i++)
+            {
+                if (vObjList[i].GroupPointId == 262)
+                {
+                    num2++;
+                }
+            }
+
+            for (int j = 0; j < list2.Count; j++)
+            {
+                for (int k = 0; k < list2[j].PosXList.Count; k++)
+                {
+                    bool item = false;
+                    for (int l = 0; l < vObjList.Count; l++)
+                    {
+                        if (vObjList[l].IndexId == list2[j].ID * 100 + k)
+                        {
+                            item = true;
+                            break;
+                        }
+                    }
+
+                    list3.Add(item);
+                }
+            }
+
+            for (int m = 0; m < 1000; m++)
+            {
+                int index = RandomHelper.Instance.Range(0, list2.Count);
+                if (index < 0 || index >= list2.Count)
+                {
+                    continue;
+                }
+
+                Tab_PostionRandom tab_PostionRandom = list2[index];
+                int num3 = RandomHelper.Instance.Range(0, tab_PostionRandom.PosXList.Count);
+                if (num3 < 0 || num3 >= tab_PostionRandom.PosXList.Count)
+                {
+                    continue;
+                }
+
+                var dataById = DataInstance<Tab_PostionRandom>.Instance.GetDataById(7001 + index);
+                if (dataById == null)
+                {
+                    return null;
+                }
+
+                if (!list3[index * 20 + num3])
+                {
+                    SMDDuoMaoMaoInfo sMDDuoMaoMaoInfo = new SMDDuoMaoMaoInfo();
+                    if (num2 < 5)
+                    {
+                        num2++;
+                        sMDDuoMaoMaoInfo.GroupPointId = 262;
+                    }
+                    else
+                    {
+                        return list;
+                    }
+
+                    sMDDuoMaoMaoInfo.IndexId = list2[index].ID * 100 + num3;
+                    sMDDuoMaoMaoInfo.GroupPointObjId = 0;
+                    list3[index * 20 + num3] = true;
+                    list.Add(sMDDuoMaoMaoInfo);
+                }
+            }
+
+            return list;
+        }
+
+        internal void CheckGuildDinnerQuestion()
+        {
+            // With no guild taking part in the dinner, no ending or new-question work is done.
+            if (m_GuildDinnerRecord.Count == 0)
+            {
+                return;
+            }
+
+            // Activity row 28 gives the end times. When it is missing, the round never ends here
+            // and only new questions are processed.
+            var dataById = DataInstance<Tab_ActivityBase>.Instance.GetDataById(28);
+            if (dataById != null)
+            {
+                for (int i = 0; i < dataById.EndTimeList.Count; i++)
+                {
+                    if (TimeCheck.IsTrigger((ETriggerType)dataById.OpenTimeType, dataById.EndTimeList[i]))
+                    {
+                        // Before ranking, each guild's trailing question with no answerer is
+                        // dropped, so an open question does not count toward the total.
+                        foreach (KeyValuePair<long, List<GuildDinnerQuestion>> item in m_GuildDinnerRecord)
+                        {
+                            int count = item.Value.Count;
+                            if (count == 0)
+                            {
+                                continue;
+                            }
+
+                            if (item.Value[count - 1].QuestionPlayerName == null)
+                            {
+                                item.Value.RemoveAt(count - 1);
+                            }
+                        }
+
+                        List<KeyValuePair<long, List<GuildDinnerQuestion>>> list = new List<KeyValuePair<long, List<GuildDinnerQuestion>>>(m_GuildDinnerRecord);
+                        // Guilds with more answered questions rank first. On a tie, the guild
+                        // whose last answer has the earlier nonzero time goes first. An empty list
+                        // is always placed after the other guild.
+                        list.Sort((KeyValuePair<long, List<GuildDinnerQuestion>> a, KeyValuePair<long, List<GuildDinnerQuestion>> b) =>
+                        {
+                            int result;
+                            if (a.Value.Count == 0)
+                            {
+                                result = 1;
+                            }
+                            else if (a.Value.Count > b.Value.Count)
+                            {
+                                result = -1;
+                            }
+                            else if (a.Value.Count == b.Value.Count)
+                            {
+                                if (a.Value[a.Value.Count - 1].QuestionTime != 0L && a.Value[a.Value.Count - 1].QuestionTime < b.Value[b.Value.Count - 1].QuestionTime)
+                                {
+                                    result = -1;
+                                }
+                                else
+                                {
+                                    result = 1;
+                                }
+                            }
+                            else
+                            {
+                                result = 1;
+                            }
+
+                            return result;
+                        });
+
+                        List<string> list2 = new List<string>();
+                        List<int> list3 = new List<int>();
+                        // Only the top three guilds are paid. A guild that no longer exists, or
+                        // that has no answers, is skipped without filling its place, so fewer than
+                        // three can be named.
+                        for (int j = 0; j < 3; j++)
+                        {
+                            if (list.Count <= j)
+                            {
+                                break;
+                            }
+
+                            long key = list.ElementAt(j).Key;
+                            int num = -1;
+                            if (!IsGuildIdExist(key, ref num))
+                            {
+                                continue;
+                            }
+
+                            if (list.ElementAt(j).Value.Count == 0)
+                            {
+                                continue;
+                            }
+
+                            list2.Add(m_Guilds[num].GetGuildName());
+                            list3.Add(list.ElementAt(j).Value.Count);
+                            SMDGuildLuckyPacket sMDGuildLuckyPacket = new SMDGuildLuckyPacket();
+                            sMDGuildLuckyPacket.Type = 1;
+                            // Packet time is stored in ticks, the server milliseconds times 10000.
+                            sMDGuildLuckyPacket.Time = ServerHelper.GetServerTime() * 10000L;
+                            sMDGuildLuckyPacket.State = 2;
+                            int num2 = -1;
+                            if (j == 0)
+                            {
+                                num2 = 20000;
+                                sMDGuildLuckyPacket.Announcement = "10271";
+                            }
+                            else if (j == 1)
+                            {
+                                num2 = 20001;
+                                sMDGuildLuckyPacket.Announcement = "10272";
+                            }
+                            else if (j == 2)
+                            {
+                                num2 = 20002;
+                                sMDGuildLuckyPacket.Announcement = "10273";
+                            }
+
+                            // Only ranks 0 to 2 set num2, and j never goes past 2, so Content
+                            // always comes from config rows 20000 to 20002. A missing row gives an
+                            // empty string.
+                            if (num2 > 0)
+                            {
+                                var dataById2 = DataInstance<Tab_ClientConfig>.Instance.GetDataById(num2);
+                                sMDGuildLuckyPacket.Content = dataById2 != null ? dataById2.StringParam : "";
+                            }
+
+                            var dataById3 = DataInstance<Tab_ClientConfig>.Instance.GetDataById(20003);
+                            sMDGuildLuckyPacket.Desc = dataById3 != null ? dataById3.StringParam : "";
+
+                            sMDGuildLuckyPacket.MoneyType = 21;
+                            sMDGuildLuckyPacket.MoneyNum = 0;
+                            sMDGuildLuckyPacket.CopyCount = 20;
+                            List<int> list4 = new List<int>();
+                            for (int k = 0; k < sMDGuildLuckyPacket.CopyCount; k++)
+                            {
+                                // Each of the 20 copies holds (6 - rank) * 5. First place gets 30
+                                // per copy for 600 in total, second gets 25 for 500, and third
+                                // gets 20 for 400.
+                                int value = (6 - j) * 5;
+                                list4.Add(value);
+                                sMDGuildLuckyPacket.MoneyNum += value;
+                            }
+
+                            sMDGuildLuckyPacket.CopyMoneyNum.Clear();
+                            sMDGuildLuckyPacket.CopyMoneyNum.AddRange(list4);
+                            sMDGuildLuckyPacket.CopyReceiverGuid.Clear();
+                            sMDGuildLuckyPacket.CopyReceiverName.Clear();
+                            sMDGuildLuckyPacket.CopyReceiverMenPai.Clear();
+                            sMDGuildLuckyPacket.CopyReceiverSex.Clear();
+                            sMDGuildLuckyPacket.SenderGuid = m_Guilds[num].Data.ChiefGuid;
+                            sMDGuildLuckyPacket.SenderName = m_Guilds[num].Data.ChiefName;
+                            // The packet is sent in the chief's name, taking menpai and sex from
+                            // the matching member entry. If the chief is not among the members,
+                            // both keep their defaults.
+                            for (int l = 0; l < m_Guilds[num].GetGuildMembers().Count; l++)
+                            {
+                                if (m_Guilds[num].GetGuildMembers()[l].CharGuid == sMDGuildLuckyPacket.SenderGuid)
+                                {
+                                    sMDGuildLuckyPacket.SenderMemPai = m_Guilds[num].GetGuildMembers()[l].MenPai;
+                                    sMDGuildLuckyPacket.Sex = m_Guilds[num].GetGuildMembers()[l].Sex;
+                                }
+                            }
+
+                            List<SMDGuildLuckyPacket> vLuckyPkt = new List<SMDGuildLuckyPacket>();
+                            CreateGuildLuckyPacket(m_Guilds[num].GetGuildId(), sMDGuildLuckyPacket, ref vLuckyPkt);
+                            SednGuildLukyPkt(m_Guilds[num].Data.ChiefGuid, vLuckyPkt);
+                        }
+
+                        // The notice template depends on how many guilds were named. If none were
+                        // named, the text stays null and is still sent to every guild channel.
+                        string text = null;
+                        if (list2.Count == 3)
+                        {
+                            text = ServerHelper.GetServerTipsStr("#{10262}", list2[0], list3[0].ToString(), list2[1], list3[1].ToString(), list2[2], list3[2].ToString());
+                        }
+                        else if (list2.Count == 2)
+                        {
+                            text = ServerHelper.GetServerTipsStr("#{10265}", list2[0], list3[0].ToString(), list2[1], list3[1].ToString());
+                        }
+                        else if (list2.Count == 1)
+                        {
+                            text = ServerHelper.GetServerTipsStr("#{10264}", list2[0], list3[0].ToString());
+                        }
+
+                        // The result is announced to every guild, not only the winners.
+                        // BroadcastDinnerQuestion is called with -1 and null for each guild.
+                        for (int m = 0; m < m_Guilds.Count; m++)
+                        {
+                            ChatOperator.SendChatChannalMsgTask(text, EChannalType.Guild, -1, -1, (UrlData)null, m_Guilds[m].GetGuildId(), default(SceneID), 0);
+                            int ItemIndex = 0;
+                            BroadcastDinnerQuestion(m_Guilds[m].GetGuildId(), -1, null, ref ItemIndex, false);
+                        }
+
+                        // All three dinner collections are cleared once the end time fires, so the
+                        // next round starts empty. Returning here skips the new-question pass
+                        // below for this call.
+                        m_GuildDinnerRecord.Clear();
+                        m_GuildDinnerQuestion.Clear();
+                        m_GuildDinnerNewQuestion.Clear();
+                        return;
+                    }
+                }
+            }
+
+            for (int n = 0; n < m_GuildDinnerNewQuestion.Count; n++)
+            {
+                if (System.DateTime.Compare(m_GuildDinnerNewQuestion[n].NewQuestionTime, System.DateTime.Now) < 0)
+                {
+                    int questionId = m_GuildDinnerNewQuestion[n].QuestionId;
+                    // Tries up to 100 draws for a question id other than the current one. If every
+                    // draw repeats it, the fallback below moves the id one step: 1 becomes 2, any
+                    // other id goes down by one.
+                    for (int num3 = 0; num3 < 100; num3++)
+                    {
+                        // The id is drawn from 1 to the Tab_MissionPuzzle row count, so ids are
+                        // taken to run from 1 with no gaps.
+                        m_GuildDinnerNewQuestion[n].QuestionId = RandomHelper.Instance.Range(1, DataInstance<Tab_MissionPuzzle>.Instance.GetData().Count + 1);
+                        if (m_GuildDinnerNewQuestion[n].QuestionId != questionId)
+                        {
+                            break;
+                        }
+                    }
+
+                    if (m_GuildDinnerNewQuestion[n].QuestionId == questionId)
+                    {
+                        if (questionId == 1)
+                        {
+                            m_GuildDinnerNewQuestion[n].QuestionId++;
+                        }
+                        else
+                        {
+                            m_GuildDinnerNewQuestion[n].QuestionId--;
+                        }
+                    }
+
+                    long guildId = m_GuildDinnerNewQuestion[n].GuildId;
+                    if (m_GuildDinnerRecord.ContainsKey(guildId))
+                    {
+                        int num4 = -1;
+                        // A guild that has a record but no longer exists ends the whole pass, and
+                        // later entries wait for the next call.
+                        if (!IsGuildIdExist(guildId, ref num4))
+                        {
+                            return;
+                        }
+
+                        GuildDinnerQuestion guildDinnerQuestion = new GuildDinnerQuestion();
+                        guildDinnerQuestion.QuestionId = m_GuildDinnerNewQuestion[n].QuestionId;
+                        guildDinnerQuestion.QuestionPlayerName = null;
+                        guildDinnerQuestion.QuestionPlayerNum = 0;
+                        // Server time is in milliseconds, and times 10000 gives DateTime ticks (1
+                        // ms = 10000 ticks). Adding 30 s gives the answer deadline, so 1000 ms
+                        // becomes 10,000,000 ticks before the 30 s are added.
+                        guildDinnerQuestion.QuestionTime = new System.DateTime(ServerHelper.GetServerTime() * 10000L).AddSeconds(30.0).Ticks;
+                        m_GuildDinnerRecord[guildId].Add(guildDinnerQuestion);
+                        List<SMDGuildMember> guildMembers = m_Guilds[num4].GetGuildMembers();
+                        for (int num5 = 0; num5 < guildMembers.Count; num5++)
+                        {
+                            long charGuid = guildMembers[num5].CharGuid;
+                            if (guildMembers[num5].IsOnline)
+                            {
+                                var sendDinnerQuestionTask = new SendDinnerQuestionTask();
+                                sendDinnerQuestionTask.PlayerGuid = charGuid;
+                                sendDinnerQuestionTask.QuestionId = m_GuildDinnerNewQuestion[n].QuestionId;
+                                sendDinnerQuestionTask.QuestionPlayerName = null;
+                                sendDinnerQuestionTask.QuestionTime = new System.DateTime(ServerHelper.GetServerTime() * 10000L).AddSeconds(30.0).Ticks;
+                                var task = new TransportToUserTask();
+                                task.m_Guid = new Guid64
+                                {
+                                    m_lGuid = charGuid
+                                };
+                                task.m_Task = sendDinnerQuestionTask;
+                                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task);
+                            }
+                        }
+                    }
+
+                    // An answered entry is removed and n is stepped back, so the element that
+                    // shifts into slot n is not skipped.
+                    if (m_GuildDinnerNewQuestion[n].IsRight)
+                    {
+                        m_GuildDinnerNewQuestion.RemoveAt(n);
+                        n--;
+                    }
+                    else
+                    {
+                        GuildDinnerNewQuestion guildDinnerNewQuestion = m_GuildDinnerNewQuestion[n];
+                        guildDinnerNewQuestion.NewQuestionTime = new System.DateTime(ServerHelper.GetServerTime() * 10000L).AddSeconds(30.0);
+                        // A wrong answer keeps this entry and resets its deadline 30 seconds
+                        // ahead. It also drops the record entry second from the end, so the record
+                        // ends with only the newest open question. This needs at least two
+                        // entries, which the Add above supplies when the guild has a record.
+                        m_GuildDinnerRecord[guildId].RemoveAt(m_GuildDinnerRecord[guildId].Count - 2);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Scales a member's share by guild position: 1 gives 1.3, 2 gives 1.25, 3 gives 1.1, and
+        /// any other value, including 0 or negative, gives 1.0.
+        /// </summary>
+        internal float GetPositionRatio(int GuildPosition)
+        {
+            switch (GuildPosition)
+            {
+                case 1:
+                    return 1.3f;
+                case 2:
+                    return 1.25f;
+                case 3:
+                    return 1.1f;
+                default:
+                    return 1f;
+            }
+        }
+
+        internal void CheckGuildThisWeekContribute()
+        {
+            System.DateTime dateTime = new System.DateTime(ServerHelper.GetServerTime() * 10000L);
+            // The roll only happens in the first minute of Monday by server time. It relies on
+            // this check running at least once, and not twice with different effect, during that
+            // minute. Running it again in the same minute copies the cleared 0 into last week.
+            if (dateTime.DayOfWeek == System.DayOfWeek.Monday && dateTime.Hour == 0 && dateTime.Minute == 0)
+            {
+                for (int i = 0; i < m_Guilds.Count; i++)
+                {
+                    for (int j = 0; j < m_Guilds[i].GetGuildMembers().Count; j++)
+                    {
+                        m_Guilds[i].GetGuildMembers()[j].LastWeekContribute = m_Guilds[i].GetGuildMembers()[j].ThisWeekContribute;
+                        m_Guilds[i].GetGuildMembers()[j].ThisWeekContribute = 0;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Every guild and the shared serials are written as one protobuf blob to the "Guilds"
+        /// field.
+        /// </summary>
+        internal void SaveGuilds()
+        {
+            SMDGuilds guildsSMD = GetGuildsSMD();
+            var task = new DBServerDataTask();
+            task.BytesFieldName = "Guilds";
+            task.BytesToSave = ServerHelper.SerializeProbufferMsg(guildsSMD);
+            // The commit key is the hash of a fixed string. string.GetHashCode is randomized per
+            // process in .NET Core, so the key differs between runs.
+            task.CommitForSave("save guild".GetHashCode());
+        }
+
+        private SMDGuilds GetGuildsSMD()
+        {
+            SMDGuilds sMDGuilds = new SMDGuilds();
+            for (int i = 0; i < m_Guilds.Count; i++)
+            {
+                // Adds each guild's SMD by reference, so it is serialized as it stands at this
+                // moment.
+                sMDGuilds.GuildList.Add(m_Guilds[i].GetSMDRef());
+            }
+
+            sMDGuilds.GuildSerial = m_Guildid.m_Serial;
+            sMDGuilds.GuildLuckyPacketSerial = m_GuildLuckyPacketSerial;
+            sMDGuilds.GuildBattle = m_GuildBattle;
+            // Each player's offline item ids are copied into a GuildOfflineTemItems entry. The
+            // loop runs Count times and MoveNext guards each step.
+            Dictionary<long, List<int>>.Enumerator enumerator = m_GuildOfflineTemItem.GetEnumerator();
+            for (int j = 0; j < m_GuildOfflineTemItem.Count; j++)
+            {
+                if (enumerator.MoveNext())
+                {
+                    var guildOfflineTemItems = new GuildOfflineTemItems();
+                    guildOfflineTemItems.PlayerId = enumerator.Current.Key;
+                    guildOfflineTemItems.ItemId.AddRange(enumerator.Current.Value);
+                    sMDGuilds.OfflineTemItems.Add(guildOfflineTemItems);
+                }
+            }
+
+            return sMDGuilds;
+        }
+    }
+}

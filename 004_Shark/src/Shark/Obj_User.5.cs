@@ -1,0 +1,1008 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Shark
+{
+    public partial class Obj_User : Obj_Character
+    {
+        public void CheckDailyFirstLogin()
+        {
+            // The first mission-data value holds the last daily refresh stamp; when
+            // CheckRefreshTime returns a different stamp, a new refresh period has begun since it
+            // was stored.
+            int missionMD = GetMissionMD(EMissionDataId.EMD_JiLingDaysRefreshTime);
+            int num = TimeCheck.CheckRefreshTime(missionMD, ERefreshType.ERT_Daily2);
+            if (missionMD != num)
+            {
+                JiLingDays();
+            }
+            // Kept as a separate stamp on its own refresh type, so these resets run on their own
+            // schedule, apart from the block further down.
+            int missionMD2 = GetMissionMD(EMissionDataId.EMD_PKValueRefreshTime);
+            int num2 = TimeCheck.CheckRefreshTime(missionMD2, ERefreshType.ERT_Daily0);
+            // Requires a scene so the handlers below can message the client and the scene; without
+            // one the stamp is not advanced and the resets run again on the next check.
+            if (missionMD2 != num2 && GetScene() != null)
+            {
+                SetMissionMF(EMissionFlagId.EMDF_BeAttackedPkZeroTip, false);
+                // The stamp is written before the handlers run, so if one of them throws, the same
+                // day is not processed a second time.
+                SetMissionMD(EMissionDataId.EMD_PKValueRefreshTime, num2);
+                CheckFindReward();
+                CheckEternalTreasure();
+                GetActivityMail();
+                ClearOutTimeRoundMission();
+                RefreshLadderMissionDaily(ELadderType.ELT_LianDanFang);
+                TryRefreshLadderData(ELadderType.ELT_LianDanFang);
+                ClearPersonalGuYun();
+                SetMissionMD(EMissionDataId.EMD_LingIndex, 0);
+                // Both index fields are reset to 10000 instead of 0; this value is the reset
+                // marker they are expected to hold.
+                SetMissionMD(EMissionDataId.EMD_LingNextIndex, 10000);
+                SetMissionMD(EMissionDataId.EMD_LingPositionIndex, 10000);
+                SetMissionMD(EMissionDataId.EMD_LingGangCurrent, 0);
+                SetMissionMD(EMissionDataId.EMD_CollectSoulsDayCount, 0);
+                CardDaily5Login();
+                SetYesterdayVitality();
+                CheckActivity();
+                CheckActivityGiftAll();
+                FuLiDaTingOnFirstLogin();
+                FuLiDaTingOnLogin();
+                ReSetQingYuanTimes();
+                ClearDailyMissIndex();
+                GlobalDataService.AddActivePlayerCount();
+                // Only characters above level 350 count toward the second active-player total, and
+                // only once per daily refresh.
+                if (this.Level > 350)
+                {
+                	GlobalDataService.AddOtherActivePlayerCount();
+                }
+                RefreshHunJiangJuHunInfo();
+                ResetCanAddFreeBossCount();
+                ResetXingYunUserData(true);
+                JiLing5Days();
+                ShenYuDailyFirstLogin();
+                ResetStarCraftDailyData(true);
+                NiuDanJiActivity();
+                RongYaoLotteryActivity();
+            }
+            // Uses the same comparison as the first check above, so JiLingDays and this block run
+            // together on one refresh.
+            if (missionMD != num)
+            {
+                GetMarryReward();
+                SetEveryDayLoginTime();
+                // Stores the stamp as EMD_RefreshTime, not under the ID it was read from. The
+                // condition above keeps depending on the ID that was read.
+                SetMissionMD(EMissionDataId.EMD_RefreshTime, num);
+                // Zero means no level has been recorded, so the current level is stored once; a
+                // non-zero value is never overwritten here.
+                if (GetMissionMD(EMissionDataId.EMD_FuBenLevel) == 0)
+                {
+                    SetMissionMD(EMissionDataId.EMD_FuBenLevel, this.Level);
+                }
+                SetMissionMD(EMissionDataId.EMD_WorldBossFightCount, 0);
+                // -1 marks no world boss search for the new day, not zero.
+                SetMissionMD(EMissionDataId.EMD_WorldBossFightSearch, -1);
+                SetMissionMD(EMissionDataId.EMD_UniverseFight, 0);
+                SetMissionMD(EMissionDataId.EMD_CanCallUniverseFight, 0);
+                SetMissionMD(EMissionDataId.EMD_RefreshTen_DrawCard, -1);
+                CheckMondayLuckDrawMissions();
+                OppoReward_Clear();
+                CheckFestivalSignIn();
+                CheckFestivalSignIn2();
+                CheckAllItem();
+                SetTodayConsumption(0L);
+                ClearOnlineTime();
+                RechargeAndConsumeActvity();
+                TickXianYuShengHui();
+                TickMergeActivity();
+                ClearZhuTianBaoLunData();
+                TickWanGuQiBaoActivity();
+                this.WanGuMission_SignedDayFinished();
+                RefreshCarnivalData();
+                RefreshRandomFirstRefreshMF();
+                ClarTimingBox();
+                ClearTimeLimitBag();
+                CheckNoOpenRechargeAndConsume();
+                ClearPeelFruitsData();
+                SetRewardState();
+                CheckAddRebateRmbDays();
+                ReSetFuBenFailStatus();
+                ReSetGuildCollectFastTimes();
+                CheckEveryMarryGift();
+                RefreshChickenFightRewardData();
+                ReSetOtherMarryGiftStatus();
+                CardDailyFirstLogin();
+                DuoBaoOnLogin();
+                MarryActivityLogin();
+                EndAncientSealMail();
+                EndStarWishMail();
+                EndBaiWanJiJie();
+                EndBaiWanJiJie2();
+                IsChickenFightOpen();
+                ChickenFightSendGiftMail();
+                GreetingCardOnLoginDaily();
+                TaiGuRelicSpanDays();
+                TianCiHongFuDay();
+                SpokesmanDay();
+                UpdateCurrSeasonId(GlobalDataService.CcurSeasonId);
+                ClearPaintingMiss(false);
+                // Receives the previous stamp, not the new one, so it can work out how much time
+                // has passed since the last refresh.
+                RefreshOnLineDailyRewardTired(missionMD);
+                ShopOperator.RefDayXianGouShopGoods(this);
+                BattleCampCrossDays();
+                RenewSolreLiaBaoGe();
+                RefreshTreasureHuntData();
+				ClearBaiWanJiJieItems();
+				ClearBaiWanJiJieItems2();
+                //黑卡系统
+                InitBlackCardMission();
+                //黑卡系统-任务更新
+                CheckBlackCardEnd();
+                UpdateBlackCardMission(EBlackCardMissionType.EBCMT_IsPayCard, 1);
+
+                RefreshRebateDay();
+                RefreshRebateOnceDay();
+                // 定时返利
+                RefreshRebateTimelyDay();
+                // 重复返利
+                RefreshRebateMultiDay();
+
+                // 每日赛魂币限购
+                SetMissionMD(EMissionDataId.EMD_XingHunCoinLimitdaily, 0);
+
+                // 刷新定时聚宝符袋活动充值档位
+                RefreshJuBaoFuDaiLotteryData();
+
+                // 刷新定时聚宝盆充值档位
+                RefreshJuBaoPenDaily();
+
+                RefreshContinueBuyTimelyDay();
+            }
+            else
+            {
+                CheckFestivalSignInFirst();
+                CheckFestivalSignInFirst2();
+                CheckWanGuSignedDayFirst();
+                CheckPaintingMissLoginCount();
+            }
+            // Runs on every check, whether or not a refresh happened.
+            ShopOperator.CheckFreeGift(this);
+            TickMonitor();
+        }
+
+        private void CheckAddRebateRmbDays()
+        {
+            // Skips when there is no rebate amount, when RebateRmbDays has not been started (0 or
+            // less), or when all 7 days are already paid.
+            bool flag = this.RebateRmb <= 0 || this.RebateRmbDays <= 0 || this.RebateRmbDays >= 7;
+            if (!flag)
+            {
+                DateTime dateTime = new DateTime(this.CreateTime);
+                // Counts calendar days from creation to today, inclusive: both ends are truncated
+                // to midnight, so the difference is a whole number of days and Ceiling only guards
+                // rounding; +1 makes the creation day itself day 1. Example: created three days
+                // ago gives 3 + 1 = 4.
+                int num = (int)Math.Ceiling((new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0) - new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 0, 0, 0)).TotalDays) + 1;
+                // Leaves only the days not yet paid. Example: 4 days elapsed with RebateRmbDays =
+                // 2 gives 2 payouts owed; zero or negative means nothing is owed.
+                num -= this.RebateRmbDays;
+                bool flag2 = num <= 0;
+                if (!flag2)
+                {
+                    // Pays every missed day in one pass, so a player who skipped logins still gets
+                    // each day's rebate, but never more than 7 days in total.
+                    for (int i = 0; i < num; i++)
+                    {
+                        bool flag3 = this.RebateRmbDays >= 7;
+                        if (flag3)
+                        {
+                            break;
+                        }
+                        // The payout that moves RebateRmbDays from 6 to 7 is doubled. Example:
+                        // RebateRmb = 100 pays 100 on days one to six and 200 on the seventh.
+                        int num2 = (this.RebateRmbDays == 6) ? 2 : 1;
+                        AddMoney(MONEYTYPE.MT_BindMoney, this.RebateRmb * num2, EMoneySource.EMS_RebateRmb, true, true);
+                        this.RebateRmbDays++;
+                    }
+                }
+            }
+        }
+
+        private void SetRewardState()
+        {
+            SetMissionMD(EMissionDataId.EMD_RewardFlag, 0);
+        }
+
+        private void ClearOnlineTime()
+        {
+            SetMissionMD(EMissionDataId.EMD_NotBindOnlineTime, 0);
+            SetMissionMD(EMissionDataId.EMD_OnlineTime, 0);
+        }
+
+        private void ReSetFuBenFailStatus()
+        {
+            SetMissionMD(EMissionDataId.EMD_FreeFuBenFailStatus, 0);
+        }
+
+        public void ReSetQingYuanTimes()
+        {
+            SetMissionMD(EMissionDataId.EMD_QingYuanCount, 0);
+        }
+
+        private void ReSetGuildCollectFastTimes()
+        {
+            SetMissionMD(EMissionDataId.EMD_GuildCollectFastCount, 0);
+        }
+
+        private void CheckAllItem()
+        {
+            long todayConsumption = GetTodayConsumption();
+            // With no spending today there is nothing to mark, so the whole bag is left unchanged.
+            bool flag = todayConsumption <= 0L;
+            if (!flag)
+            {
+                for (int i = 0; i < GetItemBag().GetComItemLst().Count; i++)
+                {
+                    SMDComItem comItem = GetItemBag().GetComItemLst()[i];
+                    Tab_CommonItem data_Unsafe = DataInstance<Tab_CommonItem>.Instance.GetDataById(comItem.ItemId);
+                    bool flag2 = data_Unsafe == null;
+                    if (!flag2)
+                    {
+                        // Only items with an ExistTime below -1 get past this check; -1 and every
+                        // value from zero up are skipped.
+                        bool flag3 = data_Unsafe.ExistTime == -1 || data_Unsafe.ExistTime >= 0;
+                        if (!flag3)
+                        {
+                            Tab_BagTreasure data_Unsafe2 = DataInstance<Tab_BagTreasure>.Instance.GetDataById(comItem.ItemId);
+                            bool flag4 = data_Unsafe2 == null;
+                            if (!flag4)
+                            {
+                                // ParamList[0] is the day's consumption threshold; an empty
+                                // ParamList for a matching item would throw here.
+                                bool flag5 = todayConsumption < data_Unsafe2.ParamList[0];
+                                if (flag5)
+                                {
+                                    // The last decimal digit of ItemAttr holds a consumption flag;
+                                    // dividing and multiplying by 10 clears it while keeping the
+                                    // higher digits. Example: 1231 becomes 1230.
+                                    comItem.ItemAttr /= 10L;
+                                    comItem.ItemAttr *= 10L;
+                                }
+                                else
+                                {
+                                    // Clears the flag digit and then sets it to 1, so repeating
+                                    // the check on the same day never grows the value past ...1.
+                                    // Example: 1230 or 1231 both become 1231.
+                                    comItem.ItemAttr /= 10L;
+                                    comItem.ItemAttr *= 10L;
+                                    comItem.ItemAttr += 1L;
+                                    GC_CheckConsumptionItem msg = new GC_CheckConsumptionItem();
+                                    msg.GuidId = comItem.ItemGuid;
+                                    GetPlayer().SendMessage(msg);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void CheckShouHuActvieTime()
+        {
+            for (int i = 0; i < GetEquipedEquipLst().Count; i++)
+            {
+                // A value of -1 means the item never expires; any other value is compared with the
+                // current server time and is still active while it is at least that time.
+                bool flag = GetEquipedEquipLst()[i].ActiveTime >= ServerHelper.GetServerTime() || GetEquipedEquipLst()[i].ActiveTime == -1L;
+                if (!flag)
+                {
+                    long itemGuid = GetEquipedEquipLst()[i].ItemGuid;
+                    // Unequipping while iterating by index changes GetEquipedEquipLst(), so an
+                    // item that moves into the freed slot may be skipped until the next check.
+                    bool flag2 = ItemOperator.UnDressEquipToUser(this, GetEquipedEquipLst()[i].ItemGuid);
+                    OperateResult optResult = OperateResult.OR_Shouhu_ActvieTimeout;
+                    GC_EQUIP_ITEM_RET gc_EQUIP_ITEM_RET = new GC_EQUIP_ITEM_RET();
+                    // -1 tells the client that nothing was equipped in its place; only the unequip
+                    // is reported.
+                    gc_EQUIP_ITEM_RET.EquipGuid = -1L;
+                    gc_EQUIP_ITEM_RET.UnEquipGuid = itemGuid;
+                    gc_EQUIP_ITEM_RET.OptResult = (int)optResult;
+                    GetPlayer().SendMessage(gc_EQUIP_ITEM_RET);
+                    Mission_OnAttributeChange(EMALogic.EMALogic_EquipCount);
+                    ReCalculateProperty(ERefeshAttrType.RAT_Equip);
+                }
+            }
+        }
+
+        public void AddAutoPickupBuff()
+        {
+            Impact_Core.Instance.SendImpactToUnit(this, ServerConfig.Instance.AutoPickupBuffId, ObjId, 0, -1, 0);
+        }
+
+        public void AddNewbieAutoPickupBuff()
+        {
+            Impact_Core.Instance.SendImpactToUnit(this, ServerConfig.Instance.NewbieAutoPickupBuffId, ObjId, 0, -1, 0);
+        }
+
+        public void RemoveAutoPickupBuff()
+        {
+            RemoveImpactById(ServerConfig.Instance.AutoPickupBuffId);
+        }
+
+        public void RemoveBewbieAutoPickupBuff()
+        {
+            RemoveImpactById(ServerConfig.Instance.NewbieAutoPickupBuffId);
+        }
+
+        public override void OnEnterScene()
+        {
+            // Runs before base.OnEnterScene so drop limits are applied before any base entry
+            // logic.
+            CheckDropLimit();
+            base.OnEnterScene();
+            bool isLeaveToLadder = IsLeaveToLadder;
+            if (isLeaveToLadder)
+            {
+                // A character leaving to the ladder gets its own dimension keyed by its object ID,
+                // which keeps it apart from others in the scene.
+                DimensionId = ObjId;
+            }
+            CleanChangeSceneFlag();
+            // Gives a short invulnerability buff on entry; the -1 arguments leave caster and
+            // duration to the buff's own settings.
+            Impact_Core.Instance.SendImpactToUnit(this, ServerConfig.Instance.InvBuffIdForEnterScene, -1, -1, -1, 0);
+            // The previous scene class is kept so that the passive skill for scenes 1600 to 1610
+            // is only removed when leaving that range.
+            int curSceneClassId = CurSceneClassId;
+            CurSceneClassId = GetScene().SceneClassId;
+            CurSceneInstId = GetScene().SceneInstId;
+            OnObjIdChange();
+            Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(CurSceneClassId);
+            bool flag = data_Unsafe != null;
+            if (flag)
+            {
+                CanChangePkMode = (data_Unsafe.PkAllowChange > 0);
+                PkValueMode = data_Unsafe.PkValue;
+                float x = GetScenePos().x;
+                float y = GetScenePos().y;
+                float z = GetScenePos().z;
+                bool isFlying = IsFlying;
+                if (isFlying)
+                {
+                    // The box check compares x and z with OffX/Length and OffZ/Width as absolute
+                    // limits. A position outside it resets fully to the scene entry.
+                    bool flag2 = x < data_Unsafe.OffX || x > data_Unsafe.Length || z < data_Unsafe.OffZ || z > data_Unsafe.Width;
+                    if (flag2)
+                    {
+                        LogSystem.Default.Error(string.Format("Flying Error Enter Scene Pos, Name: {0} Pos: {1}", UserName, GetScenePos()));
+                        SetScenePos(data_Unsafe.Entry_x, data_Unsafe.Entry_z, data_Unsafe.Entry_y, data_Unsafe.Entry_Rotation);
+                    }
+                    else
+                    {
+                        // Inside the box but outside the fly-height band: only the height is
+                        // reset, and x and z are kept.
+                        bool flag3 = y < data_Unsafe.FlyHeightMin || y > data_Unsafe.FlyHeightMax;
+                        if (flag3)
+                        {
+                            LogSystem.Default.Warn("Flying Error Enter Scene Pos only y" + GetScenePos());
+                            // The 100f passed for rotation is used as a plain value and not taken
+                            // from the scene entry.
+                            SetScenePos(x, z, data_Unsafe.Entry_y, 100f);
+                        }
+                    }
+                }
+                else
+                {
+                    bool flag4 = x < data_Unsafe.OffX || x > data_Unsafe.Length || z < data_Unsafe.OffZ || z > data_Unsafe.Width;
+                    if (flag4)
+                    {
+                        LogSystem.Default.Warn("Error Enter Scene Pos" + GetScenePos());
+                        // Robots keep an out-of-bounds position; only real players are moved back
+                        // to the entry.
+                        bool flag5 = !IsRobot();
+                        if (flag5)
+                        {
+                            SetScenePos(data_Unsafe.Entry_x, data_Unsafe.Entry_z, 0f, data_Unsafe.Entry_Rotation);
+                        }
+                    }
+                }
+                FlyOnEnterScene();
+                bool isAutoPickup = data_Unsafe.IsAutoPickup;
+                if (isAutoPickup)
+                {
+                    AddAutoPickupBuff();
+                }
+                int worldServerBySceneId = WorldServerTool.GetWorldServerBySceneId(data_Unsafe.SceneID);
+                // A world-server scene reached while not on a world server sends the player on to
+                // that server instead of keeping them here.
+                bool flag6 = WorldServerTool.IsWorldServerScene(CurSceneClassId) && !WorldServerTool.IsWorldServer(worldServerBySceneId);
+                if (flag6)
+                {
+                    LogSystem.OtherWorld.Debug<long, int>("player {0} enter scene {1} but not in main server", GetGuid().m_lGuid, CurSceneClassId);
+                    GoOtherWorldScene(data_Unsafe.SceneID);
+                }
+            }
+			// Ladder guests and world servers skip the hand-off, so they receive the normal
+			// enter-scene message.
+			bool flag7 = IsYiLuoZhanJingScene(CurSceneClassId) && !IsLadderGuestUser && !WorldServerTool.IsWorldServer(0);
+            if (flag7)
+            {
+                LogSystem.Default.Info<long, string>("YiLuoZhanJingScene Guid: {0}, Name: {1}", GetGuid().m_lGuid, Name);
+                OnEnterOtherServer();
+            }
+            else
+            {
+                SendEnterSceneMsgToClient();
+            }
+            CalculateShenYuFengHao(false);
+            UpdateZone();
+            SetActiveFlag(true);
+            MissionOnEnterScene(GetSceneClassID());
+            FriendOnEnterScene();
+            SyncTeamMemberInfo(true);
+            CheckOverdue();
+            OnChangeSceneBoardTeamShip();
+            OnChangeSceneTeamFollow();
+            CheckGuildDinner();
+            RideMountOnEnterScene();
+            OpenTreasureWarehouse(true);
+            // Daily resets run on every scene entry, not only at login; the refresh stamps make
+            // sure each period is handled once.
+            CheckDailyFirstLogin();
+            bool missionMF = GetMissionMF(EMissionFlagId.EMDF_Vip);
+            if (missionMF)
+            {
+                // VipTime is in seconds and the server time is in milliseconds, hence the division
+                // by 1000.
+                bool flag8 = GetVipTime() - ServerHelper.GetServerTime() / 1000L < 0L;
+                if (flag8)
+                {
+                    SetMissionMF(EMissionFlagId.EMDF_Vip, false);
+                }
+            }
+            // Login-only work. The flag is cleared further down, so everything before that runs
+            // once per session; a scene change instead runs OnChangeDeleteImpact.
+            bool firstEnterScene = m_FirstEnterScene;
+            if (firstEnterScene)
+            {
+                TickTriggerActivity();
+                MarryPerfectLoverActOnLogin(false);
+                FuLiDaTingOnLogin();
+                ImpactDataOnLogin();
+                ShenShiOnFirstEnterScene();
+                AncientSealShopOnLogin();
+                ChickenFightDataOnLogin();
+                StarWishOnLogin();
+                MaiDianSuitOnLogin();
+                FreeBossOnLogin();
+                m_UserData.m_DBFullUserData.m_UserBaseData.OnlineState = 1;
+                // Bit 155 of the function-open mask turns on offline rewards.
+                bool flag9 = BitOperator.GetBitFlag(GetFunctionOpen(), 155);
+                if (flag9)
+                {
+                    OfflineReward();
+                }
+                CheckLevelReward(false, true);
+                bool flag10 = Level2PwdForceCancelTime != 0L;
+                if (flag10)
+                {
+                    GC_Level2Pwd_Ret gc_Level2Pwd_Ret = new GC_Level2Pwd_Ret();
+                    gc_Level2Pwd_Ret.ForceCancelTime = Level2PwdForceCancelTime;
+                    gc_Level2Pwd_Ret.ShowPanel = true;
+                    GetPlayer().SendMessage(gc_Level2Pwd_Ret);
+                }
+                CheckServerExpRate();
+                CheckMergeServerExpRate();
+                TianFuOnFirstEnterScene();
+                ZhuanJingOnFirstEnterScene();
+                LingGangSkillOnFirstEnterScene();
+                // Saves after the login rewards and flags above so they are stored before any
+                // later failure.
+                SaveAll();
+                bool flag11 = MinutesOC > 0;
+                if (flag11)
+                {
+                    // Only players with VIP level 1 or higher have their push schedule removed.
+                    bool flag12 = GetVipLvl() < 1;
+                    if (!flag12)
+                    {
+                        DelPushScheduleIdTask ctask = new DelPushScheduleIdTask();
+                        ctask.UserGuid = GetGuid().m_lGuid;
+                        CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.ST_SessionLogin, ctask);
+                    }
+                }
+                this.CalcActualProperty();
+                this.RefeshAttrib(ERefeshAttrType.RAT_Forced);
+                // Cleared only after the stats are recomputed and saved. Code above that checks
+                // m_FirstEnterScene, such as the scene-effect choice in SendEnterSceneMsgToClient,
+                // still sees the first-entry state.
+                m_FirstEnterScene = false;
+                this.Wing_InitMaxLevel();
+                bool missionMF2 = GetMissionMF(EMissionFlagId.EMDF_NewbieAutoPickup);
+                if (!missionMF2)
+                {
+                    AddNewbieAutoPickupBuff();
+                }
+                this.SendRebateRate();
+                RankTool.Add7DaysNewRank(this, ERankId.ERI_RoleUpgrade, this.m_nCombatPower, this.GetDiamondAllLevel());
+                long num = this.CalcShenShouTotalCombatpower();
+                RankTool.Add7DaysNewRank(this, ERankId.ERI_HunShou, num, (int)num);
+                RankTool.Add7DaysNewRank(this, ERankId.ERI_Lingchong, this.m_nCombatPower, this.PetLevel);
+                RankTool.Add7DaysNewRank(this, ERankId.ERI_FaBao, this.m_nCombatPower, this.Wing_GetCurrentWingBase()?.ID ?? 0);
+                RankTool.Add7DaysNewRank(this, ERankId.ERI_SolreLiaBaoGe, this.m_nCombatPower, this.CalcJieYuanCombatPower());
+                RankTool.Add7DaysNewRank(this, ERankId.ERI_CangLing, this.m_nCombatPower, this.CalcWarPetTotalLevel());
+                RankTool.AddMergeRank(this, ERankId.ERI_WarPet, this.ActualProperty.WarPetAttack);
+            }
+            else
+            {
+                OnChangeDeleteImpact();
+            }
+            Tab_SceneClass data_Unsafe2 = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetScene().SceneClassId);
+            bool flag13 = data_Unsafe2 != null && data_Unsafe2.Type == 2;
+            if (flag13)
+            {
+                int num2 = 0;
+                // Assumes exactly three team slots; this counts the friends in the team other than
+                // the player, for the log line below.
+                for (int i = 0; i < 3; i++)
+                {
+                    bool flag14 = this.m_ArrayTeamMem[i].UserGuid != GetGuid().m_lGuid;
+                    if (flag14)
+                    {
+                        bool flag15 = IsFriend(this.m_ArrayTeamMem[i].UserGuid);
+                        if (flag15)
+                        {
+                            num2++;
+                        }
+                    }
+                }
+                CopyScene copyScene = GetScene() as CopyScene;
+                bool flag16 = copyScene != null;
+                if (flag16)
+                {
+                    LogSystem.SocialIntercourse.Info("[beginCopyScene]: Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, BigRealmLevel: {4}, SmallRealmLevel: {5}, CombatValue: {6}, Chongzhi: {7}, CopySceneId: {8}, CopySceneLevel: {9}, FriendNum: {10}", new object[]
+                    {
+                        GetPlayer().GetObjLogin().Account,
+                        GetGuid().m_lGuid,
+                        Level,
+                        GetVipLvl(),
+                        (int)Realm_GetBigLevel(),
+                        (int)Realm_GetSmallLevel(),
+                        this.m_nCombatPower,
+                        this.GetMissionMD(EMissionDataId.EMD_SumMondyRmb),
+                        GetSceneClassID(),
+                        copyScene.AdaptedLvl,
+                        num2
+                    });
+                }
+            }
+            CreateRunningRobotTask();
+            // Writes back the stored value, which pushes today's consumption again after entering
+            // the scene.
+            SetTodayConsumption(GetTodayConsumption());
+            bool flag17 = GetBianShenId() > 0;
+            if (flag17)
+            {
+                OnBianShen(GetBianShenId(), false, false);
+            }
+            CheckShouHuActvieTime();
+            RemoveImpactOnEnterScene();
+            OnEnterSceneAddPointSceneBuff();
+            ChangeToScenePkMode();
+            // Counters are cleared on every scene entry, so they never carry over from one scene
+            // to another.
+            m_CounterList.Clear();
+            DelPlanesMission();
+            YiLuoZhanJingSceneRefTuTengOccupyState();
+            AddXingYunBlessBuff();
+            // Scene classes 1600 to 1610 grant passive skill 100004 on entry; it is removed only
+            // when coming from inside that range.
+            bool flag18 = CurSceneClassId >= 1600 && CurSceneClassId <= 1610;
+            if (flag18)
+            {
+                AddNewPassiveSkill(100004, false);
+            }
+            else
+            {
+                bool flag19 = curSceneClassId >= 1600 && curSceneClassId <= 1610;
+                if (flag19)
+                {
+                    RemovePassiveSkill(100004, false);
+                }
+            }
+        }
+
+        private void SendRebateRate()
+        {
+            GC_RebateRate gc_RebateRate = new GC_RebateRate();
+            gc_RebateRate.RebateRate = (float)ServerConfig.Instance.RebateRate;
+            GetPlayer().SendMessage(gc_RebateRate);
+        }
+
+        public void YiLuoZhanJingSceneRefTuTengOccupyState()
+        {
+            bool flag = CurSceneClassId == 500 || CurSceneClassId == 501 || CurSceneClassId == 502;
+            if (flag)
+            {
+                GC_RefTuTengOccupyState gc_RefTuTengOccupyState = new GC_RefTuTengOccupyState();
+                GetScene().GetTuTengOccupyStateList(gc_RefTuTengOccupyState.TuTengDataList);
+                GetPlayer().SendMessage(gc_RefTuTengOccupyState);
+            }
+        }
+
+        public void SendEnterSceneMsgToClient()
+        {
+            Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(CurSceneClassId);
+            bool flag = data_Unsafe == null;
+            if (!flag)
+            {
+                GC_ENTER_SCENE gc_ENTER_SCENE = new GC_ENTER_SCENE();
+                gc_ENTER_SCENE.Hp = Hp;
+                gc_ENTER_SCENE.sceneclass = GetSceneClassID();
+                gc_ENTER_SCENE.sceneinst = GetSceneInstId();
+                bool flag2 = IsSceneValid();
+                if (flag2)
+                {
+                    gc_ENTER_SCENE.posX = GetScenePos().x;
+                    gc_ENTER_SCENE.posZ = GetScenePos().z;
+                    gc_ENTER_SCENE.posY = GetScenePos().y;
+                }
+                CopyScene copyScene = GetScene() as CopyScene;
+                bool flag3 = copyScene != null;
+                if (flag3)
+                {
+                    gc_ENTER_SCENE.CopySceneId = copyScene.CopySceneId;
+                    gc_ENTER_SCENE.CopySceneParam.AddRange(copyScene.CopySceneEnterParam);
+                }
+                ESceneEffectType esceneEffectType = ESceneEffectType.ESE_None;
+                // The fly transition effect is used only on scene changes by a living player,
+                // never on the first entry.
+                bool flag4 = !m_FirstEnterScene && IsAlive;
+                if (flag4)
+                {
+                    Tab_SceneClass data_Unsafe2 = DataInstance<Tab_SceneClass>.Instance.GetDataById(SceneEffectFlag);
+                    bool flag5 = data_Unsafe2 != null && CurSceneClassId != SceneEffectFlag;
+                    if (flag5)
+                    {
+                        // Both the new scene and the previous one must be of type 0 or 1, and the
+                        // previous scene must allow the fly effect.
+                        bool flag6 = (data_Unsafe.Type == 0 || data_Unsafe.Type == 1) && (data_Unsafe2.Type == 0 || data_Unsafe2.Type == 1) && data_Unsafe2.ChangeSceneFlyEffect;
+                        if (flag6)
+                        {
+                            esceneEffectType = ESceneEffectType.ESE_FlyToNewScene;
+                        }
+                    }
+                }
+                // Stores the current scene so the next entry can compare against it; this happens
+                // even when no effect is chosen.
+                SceneEffectFlag = CurSceneClassId;
+                gc_ENTER_SCENE.sceneeffecttype = (int)esceneEffectType;
+                gc_ENTER_SCENE.mainplayerserverid = ObjId;
+                gc_ENTER_SCENE.defaultpkmode = PkModeMask;
+                gc_ENTER_SCENE.allowpkchange = CanChangePkMode;
+                gc_ENTER_SCENE.pkvalue = PkValueMode;
+                gc_ENTER_SCENE.isFlying = IsFlying;
+                bool flag7 = m_Player != null;
+                if (flag7)
+                {
+                    // SyncPlayer is only called when a player connection exists, because it sends
+                    // on m_Player without checking.
+                    m_Player.SendMessage(gc_ENTER_SCENE);
+                    SyncPlayer(this);
+                }
+                bool flag8 = m_Player != null;
+                if (flag8)
+                {
+                    GC_ChangePkModel gc_ChangePkModel = new GC_ChangePkModel();
+                    gc_ChangePkModel.IsNoTips = true;
+                    gc_ChangePkModel.PkModelId = PkModeMask;
+                    gc_ChangePkModel.Result = 0;
+                    m_Player.SendMessage(gc_ChangePkModel);
+                }
+                OnEnterOtherServer();
+            }
+        }
+
+        public override void OnLeaveScene()
+        {
+            base.OnLeaveScene();
+            MissionOnLeavaScene();
+            SkillOnLeaveScene();
+            // Only players with auto-pickup collect their remaining drop boxes, and only in copy
+            // scenes.
+            bool flag = ActualProperty.AutoPickUp > 0;
+            if (flag)
+            {
+                Scene scene = GetScene();
+                bool flag2 = scene != null && scene is CopyScene;
+                if (flag2)
+                {
+                    scene.PickAllOwnDropbox(this);
+                }
+            }
+            // The buff is always removed on leaving; OnEnterScene adds it again when the next
+            // scene allows it.
+            RemoveAutoPickupBuff();
+        }
+
+        public void SyncPlayer(Obj_User vObjUser)
+        {
+            GC_CREATE_PLAYER gc_CREATE_PLAYER = new GC_CREATE_PLAYER();
+			gc_CREATE_PLAYER.serverId = ObjId;
+			gc_CREATE_PLAYER.guid = GetGuid().m_lGuid;
+			gc_CREATE_PLAYER.sceneInst = GetSceneInstId();
+			gc_CREATE_PLAYER.sceneClass = GetSceneClassID();
+			gc_CREATE_PLAYER.dataId = DataId;
+			gc_CREATE_PLAYER.nLevel = GetLevel();
+			gc_CREATE_PLAYER.posX = GetScenePos().x;
+			gc_CREATE_PLAYER.posZ = GetScenePos().z;
+			gc_CREATE_PLAYER.name = UserName;
+			gc_CREATE_PLAYER.nMenPai = MenPai;
+			gc_CREATE_PLAYER.Sex = Sex;
+			gc_CREATE_PLAYER.facedir = FaceDir;
+			gc_CREATE_PLAYER.isDie = !IsAlive;
+			gc_CREATE_PLAYER.ReliveTime = 0;
+			gc_CREATE_PLAYER.PKModle = 0;
+			// -1 means not mounted, and then MountID keeps its default.
+			bool flag = MountId != -1;
+            if (flag)
+            {
+                gc_CREATE_PLAYER.MountID = MountId;
+            }
+            gc_CREATE_PLAYER.MoveSpeed = ActualProperty.MoveSpeed;
+            gc_CREATE_PLAYER.ClothModelID = GetClothModelId();
+            gc_CREATE_PLAYER.WeaponModelID = GetWeaponModelId();
+            gc_CREATE_PLAYER.HairModelID = GetHairModelId();
+            gc_CREATE_PLAYER.AvatarColorInfo.AddRange(GetAvatarColorInfo());
+            gc_CREATE_PLAYER.CurTitleID = -1;
+            gc_CREATE_PLAYER.VipCost = 0;
+            gc_CREATE_PLAYER.nCamp = (int)CampId;
+            gc_CREATE_PLAYER.CombatState = (int)CombatState;
+            gc_CREATE_PLAYER.ShowStarSoulModelIndex = ShowStarSoulId;
+            gc_CREATE_PLAYER.ShowWarPetGuid = GetCurrGoToWarId();
+            gc_CREATE_PLAYER.ShowWarPetId = GetWarPetTabId();
+            gc_CREATE_PLAYER.realmBigLevel = (int)Realm_GetBigLevel();
+            gc_CREATE_PLAYER.realmSmallLevel = (int)Realm_GetSmallLevel();
+            gc_CREATE_PLAYER.TitleId = CurrentTitle;
+            gc_CREATE_PLAYER.WingId = Wing_GetWingId();
+            gc_CREATE_PLAYER.isFlying = IsFlying;
+            bool isFlying = IsFlying;
+            if (isFlying)
+            {
+                gc_CREATE_PLAYER.posY = CurFlyPos.y;
+                bool isFlyMoving = IsFlyMoving;
+                if (isFlyMoving)
+                {
+                    gc_CREATE_PLAYER.horDirX = HorDir.x;
+                    gc_CREATE_PLAYER.horDirY = HorDir.y;
+                    gc_CREATE_PLAYER.horDirZ = HorDir.z;
+                    gc_CREATE_PLAYER.vertDirX = VertDir.x;
+                    gc_CREATE_PLAYER.vertDirY = VertDir.y;
+                    gc_CREATE_PLAYER.vertDirZ = VertDir.z;
+                    gc_CREATE_PLAYER.needFaceTo = IsNeedFaceTo;
+                    gc_CREATE_PLAYER.animId = AnimId;
+                    gc_CREATE_PLAYER.flySpeed = CurFlySpeed;
+                }
+            }
+            bool flag2 = IsMoving();
+            if (flag2)
+            {
+                gc_CREATE_PLAYER.MoveTargetPosX = GetTargetPos().x;
+                gc_CREATE_PLAYER.MoveTargetPosZ = GetTargetPos().z;
+            }
+            gc_CREATE_PLAYER.bindparent = BindParent.BindObjId;
+            bool flag3 = BindParent.BindObjId > 0;
+            if (flag3)
+            {
+                gc_CREATE_PLAYER.bindType = (int)ObjBindType;
+            }
+            bool flag4 = BindChildren.Count > 0;
+            if (flag4)
+            {
+                gc_CREATE_PLAYER.bindchildren.AddRange(GetBindChildrenOBj());
+            }
+            gc_CREATE_PLAYER.BianShenId = GetBianShenId();
+            gc_CREATE_PLAYER.GuildGuid = GetGuildId();
+            gc_CREATE_PLAYER.GuildName = GetGuildName();
+            gc_CREATE_PLAYER.GuildPosition = GetGuildPosition();
+            gc_CREATE_PLAYER.PvpCamp = GetMissionMD(EMissionDataId.EMD_BattleMockCamp);
+            gc_CREATE_PLAYER.ActiveBloodAwakenId = ActiveBloodAwakenId;
+            gc_CREATE_PLAYER.PartnerName = GetPartnerName();
+            gc_CREATE_PLAYER.PartnerGuid = GetPartnerGuid();
+            gc_CREATE_PLAYER.PartnerDate = GetPartnerDate();
+            gc_CREATE_PLAYER.PartnerMenpai = GetPartnerMenPai();
+            gc_CREATE_PLAYER.ChangeJobLevel = ChangeJobLevel;
+            gc_CREATE_PLAYER.ShouHuId = GetShouHuId();
+            gc_CREATE_PLAYER.ActivityAvatarId = GetActivityAvatarCurActiveID();
+            gc_CREATE_PLAYER.ServerName = MyServerName;
+            gc_CREATE_PLAYER.IsInOtherWorld = IsInOtherWorld();
+            bool flag5 = XingHunSelectId > 0;
+            if (flag5)
+            {
+                gc_CREATE_PLAYER.XingHunSelectId = XingHunSelectId;
+            }
+            // The scene is taken from vObjUser while every other field comes from this object; a
+            // null scene here would throw.
+            Scene scene = vObjUser.GetScene();
+            CopyScene copyScene = scene as CopyScene;
+            // Scene class 1350 tells the client to use the skill list sent below.
+            bool flag6 = scene.SceneClassId == 1350;
+            if(flag6)
+            {
+                gc_CREATE_PLAYER.isUseSkillList = true;
+            }
+			gc_CREATE_PLAYER.OwnSkills.AddRange(RefreshChickenSkillList());
+			// Only the highest lucky-VIP flag set is sent: 3 beats 2, and 2 beats 1.
+			bool missionMF = GetMissionMF(EMissionFlagId.EMDF_LuckVIP3);
+            if(missionMF)
+            {
+				gc_CREATE_PLAYER.FreeVipLevel =3;
+            }
+            else 
+            {
+				bool missionMF2 = GetMissionMF(EMissionFlagId.EMDF_LuckVIP2);
+				if (missionMF2)
+				{
+					gc_CREATE_PLAYER.FreeVipLevel = 2;
+				}
+				else
+				{
+					bool missionMF3 = GetMissionMF(EMissionFlagId.EMDF_LuckVIP1);
+					if (missionMF3)
+					{
+						gc_CREATE_PLAYER.FreeVipLevel = 1;
+					}
+					else
+					{
+						gc_CREATE_PLAYER.FreeVipLevel = 0;
+					}
+                }
+            }
+            gc_CREATE_PLAYER.LingGangStepLevel = LingGangStepLevel;
+            gc_CREATE_PLAYER.IsLingGangValueCD = IsLingGangValueCD;
+            gc_CREATE_PLAYER.BattleCamp = (int)m_BattleCamp;
+            gc_CREATE_PLAYER.SubmitType = GetSubmitType();
+            gc_CREATE_PLAYER.RuleAura = GetMaiDianActiveSuit(601);
+            gc_CREATE_PLAYER.LingJiang.AddRange(GetMaiDianData(602).ActiveSuit);
+            gc_CREATE_PLAYER.LongHun = GetMaiDianActiveSuit(605);
+            m_Player.SendMessage(gc_CREATE_PLAYER);
+        }
+
+        public void SerializeToDB(DBFullUserData vData)
+        {
+        }
+
+        public void SerializeFromDB(DBFullUserData vData)
+        {
+        }
+
+        /// <summary>
+        /// bImmediate is not used; every save is queued the same way to the DB proxy service.
+        /// </summary>
+        private void Save(bool bImmediate)
+        {
+            SaveUserDataTask saveUserDataTask = new SaveUserDataTask();
+            saveUserDataTask.m_Guid = GetGuid();
+            SerializeToDB(saveUserDataTask.m_Data);
+            CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.ST_DBProxy, saveUserDataTask);
+        }
+
+        public void LoadProperty(SMDFullUserData data)
+        {
+            m_UserData.m_DBFullUserData.InitFromSMD(data);
+            // Loads, clones and then loads the clone again, so the in-memory data ends up built
+            // from its own copy and not from the object it was given.
+            SMDFullUserData smddata = m_UserData.m_DBFullUserData.CloneSMD();
+            m_UserData.m_DBFullUserData.InitFromSMD(smddata);
+            Achievement_InitAchieved(m_UserData.m_DBFullUserData.m_UserBinaryData.AchievementGetAllAchieved());
+            CalcActualProperty();
+            SetHp(Hp);
+        }
+
+        public void LoadFakeChar(SMDFullUserData data)
+        {
+            m_UserData.m_DBFullUserData.InitFromSMD(data);
+            SMDFullUserData smddata = m_UserData.m_DBFullUserData.CloneSMD();
+            m_UserData.m_DBFullUserData.InitFromSMD(smddata);
+            Achievement_InitAchieved(m_UserData.m_DBFullUserData.m_UserBinaryData.AchievementGetAllAchieved());
+            Strengthen_InitFinishTarget(m_UserData.m_DBFullUserData.m_UserBinaryData.StrengthenGetAllFinishTargets());
+            Strengthen_InitRealmAddAttributeID(m_UserData.m_DBFullUserData.m_UserBinaryData.StrengthenGetAllRealmAddAttributeIDs());
+            CalcActualProperty();
+            SetHp(Hp);
+            Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetSceneClassID());
+            bool flag = data_Unsafe != null;
+            if (flag)
+            {
+                SetFaceDir(data_Unsafe.Entry_Rotation);
+            }
+            InitOwnSkills(m_OwnSkills);
+        }
+
+        public void LoadChar(long charguid, SMDFullUserData nDBdata)
+        {
+            m_guid.m_lGuid = charguid;
+            m_UserData.m_DBFullUserData.InitFromSMD(nDBdata);
+            Achievement_InitAchieved(m_UserData.m_DBFullUserData.m_UserBinaryData.AchievementGetAllAchieved());
+            Strengthen_InitFinishTarget(m_UserData.m_DBFullUserData.m_UserBinaryData.StrengthenGetAllFinishTargets());
+            Strengthen_InitRealmAddAttributeID(m_UserData.m_DBFullUserData.m_UserBinaryData.StrengthenGetAllRealmAddAttributeIDs());
+            UserData.m_DBFullUserData.m_BytesData.BornedCardsData();
+            bool flag = false;
+            // Special scenes are not returned to if the player was offline more than 3 minutes or
+            // if ScenePoint is at least 100; any other scene always clears ScenePoint.
+            bool flag2 = IsSpecialScene(CurSceneClassId);
+            if (flag2)
+            {
+                bool flag3 = OfflineTime > 0L;
+                if (flag3)
+                {
+                    DateTime dateTime = ServerHelper.GetDateTimeByLong(OfflineTime);
+                    bool flag4 = (DateTime.Now - dateTime).TotalMinutes > 3.0;
+                    if (flag4)
+                    {
+                        flag = true;
+                    }
+                }
+                bool flag5 = ScenePoint >= 100;
+                if (flag5)
+                {
+                    flag = true;
+                    m_UserData.m_DBFullUserData.m_UserBinaryData.ScenePoint = 0;
+                }
+            }
+            else
+            {
+                m_UserData.m_DBFullUserData.m_UserBinaryData.ScenePoint = 0;
+            }
+            // These scenes are never restored on login; the player goes back to the last normal
+            // scene.
+            bool flag6 = CurSceneClassId == 999 || CurSceneClassId == 1650 || WorldServerTool.IsShenYuScene(CurSceneClassId) || WorldServerTool.IsInShenMoJiangYuScene(CurSceneClassId);
+            if (flag6)
+            {
+                flag = true;
+            }
+            Vector3 vector = new Vector3(m_UserData.m_DBFullUserData.m_UserBaseData.ScenePosX, m_UserData.m_DBFullUserData.m_UserBaseData.ScenePosY, m_UserData.m_DBFullUserData.m_UserBaseData.ScenePosZ);
+            float num = m_UserData.m_DBFullUserData.m_UserBaseData.SceneAngle;
+            bool flag7 = flag;
+            if (flag7)
+            {
+                // Using the stored previous scene and position means the player reloads where they
+                // were before entering the restricted scene.
+                m_UserData.m_DBFullUserData.m_UserBaseData.SceneClassId = LastSceneClassId;
+                m_UserData.m_DBFullUserData.m_UserBaseData.SceneInstId = LastSceneInstId;
+                vector = GetLastScenePos();
+                num = LastSceneAngle;
+            }
+            // SetScenePos takes x, z, y in that order, matching the calls in OnEnterScene.
+            SetScenePos(vector.x, vector.z, vector.y, num);
+            Tab_OccupationBase data_Unsafe = DataInstance<Tab_OccupationBase>.Instance.GetDataById(MenPai);
+            bool flag8 = data_Unsafe != null;
+            if (flag8)
+            {
+                DataId = data_Unsafe.RoleBaseId;
+                Tab_RoleBaseAttr data_Unsafe2 = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(data_Unsafe.RoleBaseId);
+                bool flag9 = data_Unsafe2 != null;
+                if (flag9)
+                {
+                    InitBaseProperty(data_Unsafe2.Id, data_Unsafe2.AttackType);
+                    ModelId = data_Unsafe.DefaultModel;
+                    CurWeaponModelId = data_Unsafe.DefaultWeapon;
+                    m_ApMax = data_Unsafe2.MaxAP;
+                }
+            }
+            CalcActualProperty();
+            SetHp(Hp);
+            InitOwnSkills(m_OwnSkills);
+            // The camp is always reset on load and is not taken from saved data.
+            m_nCampId = CampIdEnum.CampID_None;
+            m_TimerSecond.BeginTimer(1000L, NowTime);
+            InitFly(m_UserData.m_DBFullUserData.m_UserBaseData.IsFlyState, vector);
+            // Starts the periodic-save timer from the load moment, so a save is not triggered
+            // right after loading.
+            m_LastSaveDBTime = ServerHelper.GetServerTime();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Shark
+{
+    /// <summary>
+    /// Uses the base behaviour unchanged.
+    /// </summary>
+    class PassiveSkillLogicBeMissed : PassiveSkillLogic
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using Room.LogicSpace.ObjInherit;
+using Room.LogicSpace.SkillOperator;
+using Room.LogicSpace.Timer;
+using Common.Component.Main.CommonMethod;
+using Common.ClassExtension;
+
+namespace Shark
+{
+    /// <summary>
+    /// Fires only when the event parameter is exactly 1.
+    /// </summary>
+    internal class PassiveSkillLogicOnBlockDamage : PassiveSkillLogic
+    {
+        public override bool CanTriggerSkill(Obj_Character me, int nSenderId, int nParam, EPassiveSkillCombatType eCombatType)
+        {
+            if (!base.CanTriggerSkill(me, nSenderId, nParam, eCombatType))
+                return false;
+
+            if (1 != nParam)
+                return false;
+
+            return true;
+        }
+    }
+}

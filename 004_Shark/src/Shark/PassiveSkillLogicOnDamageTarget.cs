@@ -1,0 +1,28 @@
+using Room.LogicSpace.ObjInherit;
+using Room.LogicSpace.SkillOperator;
+using Room.LogicSpace.Timer;
+using Common.Component.Main.CommonMethod;
+using Common.ClassExtension;
+
+namespace Shark
+{
+    /// <summary>
+    /// Fires only when the sender is a character that currently carries a logic 009 impact.
+    /// </summary>
+    internal class PassiveSkillLogicOnDamageTarget : PassiveSkillLogic
+    {
+        public override bool CanTriggerSkill(Obj_Character me, int nSenderId, int nParam, EPassiveSkillCombatType eCombatType)
+        {
+            Obj_Character target = me.GetScene().GetObjById(nSenderId) as Obj_Character;
+            if (null == target) return false;
+
+            if (!base.CanTriggerSkill(me, nSenderId, nParam, eCombatType))
+                return false;
+
+            if (!target.IsImpactLogicType(ImpactLogicType.IMPACT_LOGIC_009))
+                return false;
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using Room.LogicSpace.ObjInherit;
+using Room.LogicSpace.SkillOperator;
+using Room.LogicSpace.Timer;
+using Common.Component.Main.CommonMethod;
+using Common.ClassExtension;
+
+namespace Shark
+{
+    /// <summary>
+    ///检查自身的战甲值的逻辑
+    ///</summary>
+    public class PassiveSkillLogicOnUseSkillAttr : PassiveSkillLogic
+    {
+        public override bool CanTriggerSkill(Obj_Character me, int nSenderId, int nParam, EPassiveSkillCombatType eCombatType)
+        {
+            if (!base.CanTriggerSkill(me, nSenderId, nParam, eCombatType))
+                return false;
+
+            Scene scene = me.GetScene();
+            // The scene is not null-checked before use here.
+            Obj_Character targetObj = scene.GetObjById(nSenderId) as Obj_Character;
+            if (targetObj == null)
+                return false;
+
+            int value = me.ActualProperty.ShenWangZhanJiaAttack;//战甲值
+            int value2 = targetObj.ActualProperty.ShenWangZhanJiaDefense;//对方的战甲值
+
+            if (value >= value2)
+            {
+                return false;
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Shark
+{
+    public class RefreshUserXingYunBlessEventTask : BaseTask
+    {
+        public override void ReflectHandle(BaseService vService)
+        {
+            vService.HandleTask(this);
+        }
+
+        /// <summary>
+        /// An object id, not a guid, paired with the bless event id.
+        /// </summary>
+        public Int32 ObjId;
+        public Int32 BlessEventId;
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace Shark
+{
+    public class SwitchServerSuccessTask : BaseTask
+    {
+        public override void ReflectHandle(BaseService vService)
+        {
+            vService.HandleTask(this);
+        }
+
+        /// <summary>
+        /// Defaults to 0, not -1 as in many other tasks.
+        /// </summary>
+        public Int64 m_lGuid = 0;  
+    }
+}
