@@ -1,7 +1,6 @@
 using System;
 using Shark;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Shark 
 {

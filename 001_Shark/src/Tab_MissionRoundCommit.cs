@@ -1,6 +1,5 @@
 using System;
 using Shark;
-using UnityEngine;
 
 namespace Shark 
 {

@@ -141,6 +141,12 @@ namespace Shark
             
             [ProtoEnum(Name="TEAMFOLLOW", Value=4)]
             TEAMFOLLOW = 4,
+            // The serializer names the same wire values as follows.
+            CHANGETYPE_NORMAL = 0,
+            CHANGETYPE_TELEPORT = 1,
+            CHANGETYPE_PATHING = 2,
+            CHANGETYPE_ALLIANCE = 3,
+            CHANGETYPE_INSTANCE = 4
         }
     }
 }

@@ -35,7 +35,17 @@ namespace Shark
             [ProtoEnum(Name=@"BAG_IS_FULL", Value=7)]
     		BAG_IS_FULL = 7,
             [ProtoEnum(Name=@"DIAMOND_NOT_EXIST", Value=8)]
-    		DIAMOND_NOT_EXIST = 8
+    		DIAMOND_NOT_EXIST = 8,
+    		// The serializer names the same wire values as follows.
+    		OK = 0,
+    		CfgErroror = 1,
+    		DiamondUnenough = 2,
+    		InvalidEquiAttr = 3,
+    		InvalidSlotIndex = 4,
+    		InvalidEquiPos = 5,
+    		InvalidWeaponPos = 6,
+    		InvalidDiamondType = 7,
+    		AlrayInSlot = 8
     	}
     	
 		

@@ -28,7 +28,15 @@ namespace Shark
             [ProtoEnum(Name=@"SLOT_EMPTY", Value=5)]
     		SLOT_EMPTY = 5,
             [ProtoEnum(Name=@"SLOT_NOT_INLAY_THIS_DIAMOND", Value=6)]
-    		SLOT_NOT_INLAY_THIS_DIAMOND = 6
+    		SLOT_NOT_INLAY_THIS_DIAMOND = 6,
+    		// The serializer names the same wire values as follows.
+    		Success = 0,
+    		NoBagSpace = 1,
+    		OwnerNotMatch = 2,
+    		PosNotOpen = 3,
+    		DataError = 4,
+    		NoDiamondInThePos = 5,
+    		NoSpecficDiamond = 6
     	}
     	
 		

@@ -53,7 +53,11 @@ namespace Shark {
       [global::ProtoBuf.ProtoEnum(Name="QUEUING", Value=1)]
       QUEUING = 1,
       [global::ProtoBuf.ProtoEnum(Name="ENDQUEUE", Value=2)]
-      ENDQUEUE = 2
+      ENDQUEUE = 2,
+      // The serializer names the same wire values as follows.
+      QUEUESTATUS_NONE = 0,
+      QUEUESTATUS_WAITING = 1,
+      QUEUESTATUS_ALLOW = 2
     }
   
   }

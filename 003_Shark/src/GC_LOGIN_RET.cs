@@ -100,7 +100,17 @@ namespace Shark {
       [global::ProtoBuf.ProtoEnum(Name="VERSIONNOTMATCH", Value=8)]
       VERSIONNOTMATCH = 8,
       [global::ProtoBuf.ProtoEnum(Name="QUEUEING", Value=9)]
-      QUEUEING = 9
+      QUEUEING = 9,
+      // The serializer names the same wire values as follows.
+      LOGINRESULT_CLIENTRES_DIFF = 1,
+      LOGINRESULT_WRONG_PASSWORD = 2,
+      LOGINRESULT_IP_FOR_BID = 3,
+      LOGINRESULT_FORBID = 4,
+      LOGINRESULT_SERVER_FULL = 5,
+      LOGINRESULT_GM = 6,
+      LOGINRESULT_TOKEN_ERROR = 7,
+      LOGINRESULT_CROSS_LAYER = 8,
+      LOGINRESULT_CROSS_LAYER_LEVEL_OUT = 9
     }
   
     [global::ProtoBuf.ProtoContract(Name="VALIDATERESULT")]
@@ -127,7 +137,17 @@ namespace Shark {
       [global::ProtoBuf.ProtoEnum(Name="FAIL_CHANNELID", Value=7)]
       FAIL_CHANNELID = 7,
       [global::ProtoBuf.ProtoEnum(Name="FAIL_BLOCKED", Value=8)]
-      FAIL_BLOCKED = 8
+      FAIL_BLOCKED = 8,
+      // The serializer names the same wire values as follows.
+      VALIDATERESULT_SUCCESS = 0,
+      VALIDATERESULT_INVALIDATION = 1,
+      VALIDATERESULT_ACCOUNT_ERROR = 2,
+      VALIDATERESULT_ACCOUNT_FORBID = 3,
+      VALIDATERESULT_LOGIN_FAILED = 4,
+      VALIDATERESULT_INVALID_TIME = 5,
+      VALIDATERESULT_USED = 6,
+      VALIDATERESULT_QUEUE = 7,
+      VALIDATERESULT_OTHERUSING = 8
     }
   
   }

@@ -267,6 +267,15 @@ namespace Shark
 			BREAK_PROP_SHORTAGE = 6,
             [ProtoEnum(Name = @"UNKNOW_ERROR", Value = 7)]
 			UNKNOW_ERROR = 7,
+			// The serializer names the same wire values as follows.
+			Success = 0,
+			PointIsNotEnough = 1,
+			RealmNotMatch = 2,
+			GoldNotEnough = 3,
+			ExpIsFull = 4,
+			PractiseTimePass = 5,
+			RealmExp = 6,
+			Success2 = 7
         }
 
 		private int _type;
@@ -381,6 +390,13 @@ namespace Shark
 			UNLOCK_TYPE_NOT_MATCH = 4,
             [ProtoEnum(Name = @"DATA_ERROR", Value = 5)]
 			DATA_ERROR = 5,
+			// The serializer names the same wire values as follows.
+			Success = 0,
+			WingNoExsit = 1,
+			Playing = 2,
+			WingNotEnough = 3,
+			WingMatch = 4,
+			MapNotAllowChange = 5
         }
 
 		private int _wingId;
@@ -538,6 +554,14 @@ namespace Shark
 			TARGET_DIAMOND_NOT_EXIST = 5,
             [ProtoEnum(Name = @"SHOP_DATA_ERROR", Value = 6)]
 			SHOP_DATA_ERROR = 6,
+			// The serializer names the same wire values as follows.
+			Success = 0,
+			LackOfMaterial = 1,
+			OwnerNotMatch = 2,
+			MetarialDiamondDifferent = 3,
+			PosNotOpen = 4,
+			DataError = 5,
+			MainDiamondHasNoLowerLevel = 6
         }
 
 		/// <summary>
@@ -669,6 +693,16 @@ namespace Shark
 			COMPOUND_DATA_ERROR = 7,
             [ProtoEnum(Name = @"AMOUNT_NOT_MATCH", Value = 8)]
 			AMOUNT_NOT_MATCH = 8,
+			// The serializer names the same wire values as follows.
+			Success = 0,
+			OwnerNotMatch = 1,
+			NeedUnlock = 2,
+			AlreadyUnlock = 3,
+			NoSpecficDiamond = 4,
+			PosNotOpen = 5,
+			PosMaxLevel = 6,
+			NoNeedCompound = 7,
+			DataError = 8
         }
 
 		/// <summary>

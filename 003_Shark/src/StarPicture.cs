@@ -135,7 +135,9 @@ namespace Shark
 			SUCCESS = 0,
 			
 			[global::ProtoBuf.ProtoEnum(Name=@"TEMP_VALUE_EXPIRE_TIME", Value=1)]
-			TEMP_VALUE_EXPIRE_TIME = 1
+			TEMP_VALUE_EXPIRE_TIME = 1,
+			// The serializer names the same wire values as follows.
+			FAIL = 1
 		}
 		
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

@@ -1,4 +1,4 @@
-namespace Garrevex
+namespace Shark
 {
 	using System;
 	using ProtoBuf;

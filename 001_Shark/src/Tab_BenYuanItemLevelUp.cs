@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the BenYuanItemLevelUp table (Table/BenYuanItemLevelUp.txt): column 0 the id, then
+    /// AttrIdList, AttrValueList, Exp, ItemCount, ItemId.
+    /// </summary>
+    public class Tab_BenYuanItemLevelUp : IDataUnit
+    {
+        public List<int> AttrIdList
+        {
+            get { if (!mIsInit) Init(); return m_AttrIdList; }
+        }
+        public List<int> AttrValueList
+        {
+            get { if (!mIsInit) Init(); return m_AttrValueList; }
+        }
+        public int Exp
+        {
+            get { if (!mIsInit) Init(); return m_Exp; }
+        }
+        public int ItemCount
+        {
+            get { if (!mIsInit) Init(); return m_ItemCount; }
+        }
+        public int ItemId
+        {
+            get { if (!mIsInit) Init(); return m_ItemId; }
+        }
+        private int m_Id;
+        private List<int> m_AttrIdList;
+        private List<int> m_AttrValueList;
+        private int m_Exp;
+        private int m_ItemCount;
+        private int m_ItemId;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_AttrIdList = DataProvider.ParseList(tempString[1], int.Parse);
+            m_AttrValueList = DataProvider.ParseList(tempString[2], int.Parse);
+            m_Exp = int.Parse(tempString[3]);
+            m_ItemCount = int.Parse(tempString[4]);
+            m_ItemId = int.Parse(tempString[5]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the CSEvaluation table (Table/CSEvaluation.txt): column 0 the id, then LogicId,
+    /// ParamList.
+    /// </summary>
+    public class Tab_CSEvaluation : IDataUnit
+    {
+        public int LogicId
+        {
+            get { if (!mIsInit) Init(); return m_LogicId; }
+        }
+        public List<long> ParamList
+        {
+            get { if (!mIsInit) Init(); return m_ParamList; }
+        }
+        private int m_Id;
+        private int m_LogicId;
+        private List<long> m_ParamList;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_LogicId = int.Parse(tempString[1]);
+            m_ParamList = DataProvider.ParseList(tempString[2], long.Parse);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

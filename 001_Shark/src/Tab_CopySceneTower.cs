@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the CopySceneTower table (Table/CopySceneTower.txt): column 0 the id, then
+    /// MonsterIDList, MonsterPosXList, MonsterPosZList, MonsterRotationList, RewardItemCountList,
+    /// RewardItemIDList, RewardJobIDList, StageClearRuneExp.
+    /// </summary>
+    public class Tab_CopySceneTower : IDataUnit
+    {
+        public List<int> MonsterIDList
+        {
+            get { if (!mIsInit) Init(); return m_MonsterIDList; }
+        }
+        public List<float> MonsterPosXList
+        {
+            get { if (!mIsInit) Init(); return m_MonsterPosXList; }
+        }
+        public List<float> MonsterPosZList
+        {
+            get { if (!mIsInit) Init(); return m_MonsterPosZList; }
+        }
+        public List<float> MonsterRotationList
+        {
+            get { if (!mIsInit) Init(); return m_MonsterRotationList; }
+        }
+        public List<int> RewardItemCountList
+        {
+            get { if (!mIsInit) Init(); return m_RewardItemCountList; }
+        }
+        public List<int> RewardItemIDList
+        {
+            get { if (!mIsInit) Init(); return m_RewardItemIDList; }
+        }
+        public List<int> RewardJobIDList
+        {
+            get { if (!mIsInit) Init(); return m_RewardJobIDList; }
+        }
+        public long StageClearRuneExp
+        {
+            get { if (!mIsInit) Init(); return m_StageClearRuneExp; }
+        }
+        private int m_Id;
+        private List<int> m_MonsterIDList;
+        private List<float> m_MonsterPosXList;
+        private List<float> m_MonsterPosZList;
+        private List<float> m_MonsterRotationList;
+        private List<int> m_RewardItemCountList;
+        private List<int> m_RewardItemIDList;
+        private List<int> m_RewardJobIDList;
+        private long m_StageClearRuneExp;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_MonsterIDList = DataProvider.ParseList(tempString[1], int.Parse);
+            m_MonsterPosXList = DataProvider.ParseList(tempString[2], float.Parse);
+            m_MonsterPosZList = DataProvider.ParseList(tempString[3], float.Parse);
+            m_MonsterRotationList = DataProvider.ParseList(tempString[4], float.Parse);
+            m_RewardItemCountList = DataProvider.ParseList(tempString[5], int.Parse);
+            m_RewardItemIDList = DataProvider.ParseList(tempString[6], int.Parse);
+            m_RewardJobIDList = DataProvider.ParseList(tempString[7], int.Parse);
+            m_StageClearRuneExp = long.Parse(tempString[8]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

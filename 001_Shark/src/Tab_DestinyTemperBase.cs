@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the DestinyTemperBase table (Table/DestinyTemperBase.txt): column 0 the id, then
+    /// AttrIdList, AttrValueList, CostItemId, CostItemNum, MaxPercent.
+    /// </summary>
+    public class Tab_DestinyTemperBase : IDataUnit
+    {
+        public List<int> AttrIdList
+        {
+            get { if (!mIsInit) Init(); return m_AttrIdList; }
+        }
+        public List<float> AttrValueList
+        {
+            get { if (!mIsInit) Init(); return m_AttrValueList; }
+        }
+        public int CostItemId
+        {
+            get { if (!mIsInit) Init(); return m_CostItemId; }
+        }
+        public int CostItemNum
+        {
+            get { if (!mIsInit) Init(); return m_CostItemNum; }
+        }
+        public int MaxPercent
+        {
+            get { if (!mIsInit) Init(); return m_MaxPercent; }
+        }
+        private int m_Id;
+        private List<int> m_AttrIdList;
+        private List<float> m_AttrValueList;
+        private int m_CostItemId;
+        private int m_CostItemNum;
+        private int m_MaxPercent;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_AttrIdList = DataProvider.ParseList(tempString[1], int.Parse);
+            m_AttrValueList = DataProvider.ParseList(tempString[2], float.Parse);
+            m_CostItemId = int.Parse(tempString[3]);
+            m_CostItemNum = int.Parse(tempString[4]);
+            m_MaxPercent = int.Parse(tempString[5]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the HunJiangItemLevelUp table (Table/HunJiangItemLevelUp.txt): column 0 the id, then
+    /// Exp, Quality.
+    /// </summary>
+    public class Tab_HunJiangItemLevelUp : IDataUnit
+    {
+        public int Exp
+        {
+            get { if (!mIsInit) Init(); return m_Exp; }
+        }
+        public int Quality
+        {
+            get { if (!mIsInit) Init(); return m_Quality; }
+        }
+        private int m_Id;
+        private int m_Exp;
+        private int m_Quality;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_Exp = int.Parse(tempString[1]);
+            m_Quality = int.Parse(tempString[2]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

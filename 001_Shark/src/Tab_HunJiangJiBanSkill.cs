@@ -1,0 +1,47 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the HunJiangJiBanSkill table (Table/HunJiangJiBanSkill.txt): column 0 the id, then
+    /// PassiveSkillID.
+    /// </summary>
+    public class Tab_HunJiangJiBanSkill : IDataUnit
+    {
+        public int PassiveSkillID
+        {
+            get { if (!mIsInit) Init(); return m_PassiveSkillID; }
+        }
+        private int m_Id;
+        private int m_PassiveSkillID;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_PassiveSkillID = int.Parse(tempString[1]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the HunJiangRongLian table (Table/HunJiangRongLian.txt): column 0 the id, then
+    /// DroBoxId, ItemCount, Quality.
+    /// </summary>
+    public class Tab_HunJiangRongLian : IDataUnit
+    {
+        public int DroBoxId
+        {
+            get { if (!mIsInit) Init(); return m_DroBoxId; }
+        }
+        public int ItemCount
+        {
+            get { if (!mIsInit) Init(); return m_ItemCount; }
+        }
+        public int Quality
+        {
+            get { if (!mIsInit) Init(); return m_Quality; }
+        }
+        private int m_Id;
+        private int m_DroBoxId;
+        private int m_ItemCount;
+        private int m_Quality;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_DroBoxId = int.Parse(tempString[1]);
+            m_ItemCount = int.Parse(tempString[2]);
+            m_Quality = int.Parse(tempString[3]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the JiBanBase table (Table/JiBanBase.txt): column 0 the id.
+    /// </summary>
+    public class Tab_JiBanBase : IDataUnit
+    {
+        public int ID
+        {
+            get { return m_Id; }
+        }
+        private int m_Id;
+
+        public void Load(string dataRow)
+        {
+            m_Id = int.Parse( dataRow.Split('\t')[0] );
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the JiLingQiLingGongMingAddAttr table (Table/JiLingQiLingGongMingAddAttr.txt): column
+    /// 0 the id, then AttrIDList, AttrValueList, GongMingLevel, QiLingLevel, QiLingType.
+    /// </summary>
+    public class Tab_JiLingQiLingGongMingAddAttr : IDataUnit
+    {
+        public List<int> AttrIDList
+        {
+            get { if (!mIsInit) Init(); return m_AttrIDList; }
+        }
+        public List<float> AttrValueList
+        {
+            get { if (!mIsInit) Init(); return m_AttrValueList; }
+        }
+        public int GongMingLevel
+        {
+            get { if (!mIsInit) Init(); return m_GongMingLevel; }
+        }
+        public int QiLingLevel
+        {
+            get { if (!mIsInit) Init(); return m_QiLingLevel; }
+        }
+        public int QiLingType
+        {
+            get { if (!mIsInit) Init(); return m_QiLingType; }
+        }
+        private int m_Id;
+        private List<int> m_AttrIDList;
+        private List<float> m_AttrValueList;
+        private int m_GongMingLevel;
+        private int m_QiLingLevel;
+        private int m_QiLingType;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_AttrIDList = DataProvider.ParseList(tempString[1], int.Parse);
+            m_AttrValueList = DataProvider.ParseList(tempString[2], float.Parse);
+            m_GongMingLevel = int.Parse(tempString[3]);
+            m_QiLingLevel = int.Parse(tempString[4]);
+            m_QiLingType = int.Parse(tempString[5]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the LevelExp table (Table/LevelExp.txt): column 0 the id, then Exp, Level.
+    /// </summary>
+    public class Tab_LevelExp : IDataUnit
+    {
+        public long Exp
+        {
+            get { if (!mIsInit) Init(); return m_Exp; }
+        }
+        public int Level
+        {
+            get { if (!mIsInit) Init(); return m_Level; }
+        }
+        private int m_Id;
+        private long m_Exp;
+        private int m_Level;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_Exp = long.Parse(tempString[1]);
+            m_Level = int.Parse(tempString[2]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the MiniMap table (Table/MiniMap.txt): column 0 the id, then PosX, PosZ, Scene.
+    /// </summary>
+    public class Tab_MiniMap : IDataUnit
+    {
+        public float PosX
+        {
+            get { if (!mIsInit) Init(); return m_PosX; }
+        }
+        public float PosZ
+        {
+            get { if (!mIsInit) Init(); return m_PosZ; }
+        }
+        public int Scene
+        {
+            get { if (!mIsInit) Init(); return m_Scene; }
+        }
+        private int m_Id;
+        private float m_PosX;
+        private float m_PosZ;
+        private int m_Scene;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_PosX = float.Parse(tempString[1]);
+            m_PosZ = float.Parse(tempString[2]);
+            m_Scene = int.Parse(tempString[3]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the MissionCopyScene table (Table/MissionCopyScene.txt): column 0 the id, then
+    /// CopySceneID.
+    /// </summary>
+    public class Tab_MissionCopyScene : IDataUnit
+    {
+        public int CopySceneID
+        {
+            get { if (!mIsInit) Init(); return m_CopySceneID; }
+        }
+        private int m_Id;
+        private int m_CopySceneID;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_CopySceneID = int.Parse(tempString[1]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the OldGodSuitAttr table (Table/OldGodSuitAttr.txt): column 0 the id, then
+    /// AttrIdList, AttrValueList, Name, StepName.
+    /// </summary>
+    public class Tab_OldGodSuitAttr : IDataUnit
+    {
+        public List<int> AttrIdList
+        {
+            get { if (!mIsInit) Init(); return m_AttrIdList; }
+        }
+        public List<int> AttrValueList
+        {
+            get { if (!mIsInit) Init(); return m_AttrValueList; }
+        }
+        public string Name
+        {
+            get { if (!mIsInit) Init(); return m_Name; }
+        }
+        public string StepName
+        {
+            get { if (!mIsInit) Init(); return m_StepName; }
+        }
+        private int m_Id;
+        private List<int> m_AttrIdList;
+        private List<int> m_AttrValueList;
+        private string m_Name;
+        private string m_StepName;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_AttrIdList = DataProvider.ParseList(tempString[1], int.Parse);
+            m_AttrValueList = DataProvider.ParseList(tempString[2], int.Parse);
+            m_Name = tempString[3];
+            m_StepName = tempString[4];
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

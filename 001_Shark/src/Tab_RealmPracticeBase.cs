@@ -1,0 +1,22 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the RealmPracticeBase table (Table/RealmPracticeBase.txt): column 0 the id.
+    /// </summary>
+    public class Tab_RealmPracticeBase : IDataUnit
+    {
+        private int m_Id;
+
+        public void Load(string dataRow)
+        {
+            m_Id = int.Parse( dataRow.Split('\t')[0] );
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+    }
+}

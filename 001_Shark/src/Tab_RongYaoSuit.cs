@@ -1,0 +1,50 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the RongYaoSuit table (Table/RongYaoSuit.txt): column 0 the id, then SkillID.
+    /// </summary>
+    public class Tab_RongYaoSuit : IDataUnit
+    {
+        public int Id
+        {
+            get { return m_Id; }
+        }
+        public int SkillID
+        {
+            get { if (!mIsInit) Init(); return m_SkillID; }
+        }
+        private int m_Id;
+        private int m_SkillID;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_SkillID = int.Parse(tempString[1]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the RuneBoxWeight table (Table/RuneBoxWeight.txt): column 0 the id, then
+    /// UnLockTowerId, WeightList.
+    /// </summary>
+    public class Tab_RuneBoxWeight : IDataUnit
+    {
+        public int ID
+        {
+            get { return m_Id; }
+        }
+        public int UnLockTowerId
+        {
+            get { if (!mIsInit) Init(); return m_UnLockTowerId; }
+        }
+        public List<int> WeightList
+        {
+            get { if (!mIsInit) Init(); return m_WeightList; }
+        }
+        private int m_Id;
+        private int m_UnLockTowerId;
+        private List<int> m_WeightList;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_UnLockTowerId = int.Parse(tempString[1]);
+            m_WeightList = DataProvider.ParseList(tempString[2], int.Parse);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the SYHJingXiShiKeCollection table (Table/SYHJingXiShiKeCollection.txt): column 0 the
+    /// id, then BaseIdList.
+    /// </summary>
+    public class Tab_SYHJingXiShiKeCollection : IDataUnit
+    {
+        public List<int> BaseIdList
+        {
+            get { if (!mIsInit) Init(); return m_BaseIdList; }
+        }
+        private int m_Id;
+        private List<int> m_BaseIdList;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_BaseIdList = DataProvider.ParseList(tempString[1], int.Parse);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

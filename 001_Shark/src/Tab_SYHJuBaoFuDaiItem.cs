@@ -1,0 +1,57 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the SYHJuBaoFuDaiItem table (Table/SYHJuBaoFuDaiItem.txt): column 0 the id, then
+    /// ItemRate, Type.
+    /// </summary>
+    public class Tab_SYHJuBaoFuDaiItem : IDataUnit
+    {
+        public int ID
+        {
+            get { return m_Id; }
+        }
+        public int ItemRate
+        {
+            get { if (!mIsInit) Init(); return m_ItemRate; }
+        }
+        public int Type
+        {
+            get { if (!mIsInit) Init(); return m_Type; }
+        }
+        private int m_Id;
+        private int m_ItemRate;
+        private int m_Type;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_ItemRate = int.Parse(tempString[1]);
+            m_Type = int.Parse(tempString[2]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

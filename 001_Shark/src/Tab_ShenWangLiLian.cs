@@ -1,0 +1,69 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the ShenWangLiLian table (Table/ShenWangLiLian.txt): column 0 the id, then GoalNum,
+    /// GoalType, RewaredId, RewaredNum.
+    /// </summary>
+    public class Tab_ShenWangLiLian : IDataUnit
+    {
+        public int ID
+        {
+            get { return m_Id; }
+        }
+        public int GoalNum
+        {
+            get { if (!mIsInit) Init(); return m_GoalNum; }
+        }
+        public int GoalType
+        {
+            get { if (!mIsInit) Init(); return m_GoalType; }
+        }
+        public int RewaredId
+        {
+            get { if (!mIsInit) Init(); return m_RewaredId; }
+        }
+        public int RewaredNum
+        {
+            get { if (!mIsInit) Init(); return m_RewaredNum; }
+        }
+        private int m_Id;
+        private int m_GoalNum;
+        private int m_GoalType;
+        private int m_RewaredId;
+        private int m_RewaredNum;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_GoalNum = int.Parse(tempString[1]);
+            m_GoalType = int.Parse(tempString[2]);
+            m_RewaredId = int.Parse(tempString[3]);
+            m_RewaredNum = int.Parse(tempString[4]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the ShenWangZhanJiaCsReward table (Table/ShenWangZhanJiaCsReward.txt): column 0 the
+    /// id, then ItemIdList, ItemNumList, RankMax, RankMin.
+    /// </summary>
+    public class Tab_ShenWangZhanJiaCsReward : IDataUnit
+    {
+        public int ID
+        {
+            get { return m_Id; }
+        }
+        public List<int> ItemIdList
+        {
+            get { if (!mIsInit) Init(); return m_ItemIdList; }
+        }
+        public List<int> ItemNumList
+        {
+            get { if (!mIsInit) Init(); return m_ItemNumList; }
+        }
+        public int RankMax
+        {
+            get { if (!mIsInit) Init(); return m_RankMax; }
+        }
+        public int RankMin
+        {
+            get { if (!mIsInit) Init(); return m_RankMin; }
+        }
+        private int m_Id;
+        private List<int> m_ItemIdList;
+        private List<int> m_ItemNumList;
+        private int m_RankMax;
+        private int m_RankMin;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_ItemIdList = DataProvider.ParseList(tempString[1], int.Parse);
+            m_ItemNumList = DataProvider.ParseList(tempString[2], int.Parse);
+            m_RankMax = int.Parse(tempString[3]);
+            m_RankMin = int.Parse(tempString[4]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the StrengthenBase table (Table/StrengthenBase.txt): column 0 the id, then
+    /// AttrIdList, AttrValueList, GoalNum, ParamList, UseLogic.
+    /// </summary>
+    public class Tab_StrengthenBase : IDataUnit
+    {
+        public int ID
+        {
+            get { return m_Id; }
+        }
+        public List<int> AttrIdList
+        {
+            get { if (!mIsInit) Init(); return m_AttrIdList; }
+        }
+        public List<int> AttrValueList
+        {
+            get { if (!mIsInit) Init(); return m_AttrValueList; }
+        }
+        public int GoalNum
+        {
+            get { if (!mIsInit) Init(); return m_GoalNum; }
+        }
+        public List<int> ParamList
+        {
+            get { if (!mIsInit) Init(); return m_ParamList; }
+        }
+        public int UseLogic
+        {
+            get { if (!mIsInit) Init(); return m_UseLogic; }
+        }
+        private int m_Id;
+        private List<int> m_AttrIdList;
+        private List<int> m_AttrValueList;
+        private int m_GoalNum;
+        private List<int> m_ParamList;
+        private int m_UseLogic;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_AttrIdList = DataProvider.ParseList(tempString[1], int.Parse);
+            m_AttrValueList = DataProvider.ParseList(tempString[2], int.Parse);
+            m_GoalNum = int.Parse(tempString[3]);
+            m_ParamList = DataProvider.ParseList(tempString[4], int.Parse);
+            m_UseLogic = int.Parse(tempString[5]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

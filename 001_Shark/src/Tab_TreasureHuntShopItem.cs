@@ -1,0 +1,87 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the TreasureHuntShopItem table (Table/TreasureHuntShopItem.txt): column 0 the id,
+    /// then CcurPrice, ItemId, ItemNum, LimitItemNum, MoneyType, WorldLvMax, WorldLvMin.
+    /// </summary>
+    public class Tab_TreasureHuntShopItem : IDataUnit
+    {
+        public int ID
+        {
+            get { return m_Id; }
+        }
+        public int CcurPrice
+        {
+            get { if (!mIsInit) Init(); return m_CcurPrice; }
+        }
+        public int ItemId
+        {
+            get { if (!mIsInit) Init(); return m_ItemId; }
+        }
+        public int ItemNum
+        {
+            get { if (!mIsInit) Init(); return m_ItemNum; }
+        }
+        public int LimitItemNum
+        {
+            get { if (!mIsInit) Init(); return m_LimitItemNum; }
+        }
+        public int MoneyType
+        {
+            get { if (!mIsInit) Init(); return m_MoneyType; }
+        }
+        public int WorldLvMax
+        {
+            get { if (!mIsInit) Init(); return m_WorldLvMax; }
+        }
+        public int WorldLvMin
+        {
+            get { if (!mIsInit) Init(); return m_WorldLvMin; }
+        }
+        private int m_Id;
+        private int m_CcurPrice;
+        private int m_ItemId;
+        private int m_ItemNum;
+        private int m_LimitItemNum;
+        private int m_MoneyType;
+        private int m_WorldLvMax;
+        private int m_WorldLvMin;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_CcurPrice = int.Parse(tempString[1]);
+            m_ItemId = int.Parse(tempString[2]);
+            m_ItemNum = int.Parse(tempString[3]);
+            m_LimitItemNum = int.Parse(tempString[4]);
+            m_MoneyType = int.Parse(tempString[5]);
+            m_WorldLvMax = int.Parse(tempString[6]);
+            m_WorldLvMin = int.Parse(tempString[7]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

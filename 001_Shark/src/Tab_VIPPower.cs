@@ -1,0 +1,59 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the VIPPower table (Table/VIPPower.txt): column 0 the id, then Exp, ImpactId,
+    /// TitleId.
+    /// </summary>
+    public class Tab_VIPPower : IDataUnit
+    {
+        public int Exp
+        {
+            get { if (!mIsInit) Init(); return m_Exp; }
+        }
+        public int ImpactId
+        {
+            get { if (!mIsInit) Init(); return m_ImpactId; }
+        }
+        public int TitleId
+        {
+            get { if (!mIsInit) Init(); return m_TitleId; }
+        }
+        private int m_Id;
+        private int m_Exp;
+        private int m_ImpactId;
+        private int m_TitleId;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_Exp = int.Parse(tempString[1]);
+            m_ImpactId = int.Parse(tempString[2]);
+            m_TitleId = int.Parse(tempString[3]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

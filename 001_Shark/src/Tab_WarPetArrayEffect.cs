@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the WarPetArrayEffect table (Table/WarPetArrayEffect.txt): column 0 the id, then
+    /// PassiveSkillList.
+    /// </summary>
+    public class Tab_WarPetArrayEffect : IDataUnit
+    {
+        public List<int> PassiveSkillList
+        {
+            get { if (!mIsInit) Init(); return m_PassiveSkillList; }
+        }
+        private int m_Id;
+        private List<int> m_PassiveSkillList;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_PassiveSkillList = DataProvider.ParseList(tempString[1], int.Parse);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the WarPetSkill table (Table/WarPetSkill.txt): column 0 the id, then MaxLevel,
+    /// SkillId, Type.
+    /// </summary>
+    public class Tab_WarPetSkill : IDataUnit
+    {
+        public int MaxLevel
+        {
+            get { if (!mIsInit) Init(); return m_MaxLevel; }
+        }
+        public int SkillId
+        {
+            get { if (!mIsInit) Init(); return m_SkillId; }
+        }
+        public int Type
+        {
+            get { if (!mIsInit) Init(); return m_Type; }
+        }
+        private int m_Id;
+        private int m_MaxLevel;
+        private int m_SkillId;
+        private int m_Type;
+
+        private string dataRow = string.Empty;
+        private bool mIsInit = false;
+
+        /// <summary>
+        /// Only the id is parsed here in delay mode; the other columns on first read.
+        /// </summary>
+        public void Load(string dataRow)
+        {
+            this.dataRow = dataRow;
+            m_Id = int.Parse( dataRow.Substring(0, dataRow.IndexOf('\t')));
+            if (!DataProvider.IsDelayLoad)
+            {
+                Init();
+            }
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            string[] tempString = dataRow.Split('\t');
+            m_MaxLevel = int.Parse(tempString[1]);
+            m_SkillId = int.Parse(tempString[2]);
+            m_Type = int.Parse(tempString[3]);
+            mIsInit = true;
+            dataRow = string.Empty;
+        }
+    }
+}

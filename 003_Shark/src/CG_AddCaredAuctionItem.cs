@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    [Serializable, ProtoContract(Name=@"CG_AddCaredAuctionItem")]
+    public class CG_AddCaredAuctionItem : IExtensible
+    {
+        public CG_AddCaredAuctionItem() {}
+
+        private long _ItemGuid;
+        [ProtoMember(1, IsRequired = true, Name=@"ItemGuid", DataFormat = DataFormat.TwosComplement)]
+        public long ItemGuid
+        {
+            get { return _ItemGuid; }
+            set { _ItemGuid = value; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace Shark
+{
+    [Serializable, ProtoContract(Name=@"CG_EquipShenShouItem_Ask")]
+    public class CG_EquipShenShouItem_Ask : IExtensible
+    {
+        public CG_EquipShenShouItem_Ask() {}
+
+        private int _Id;
+        [ProtoMember(1, IsRequired = true, Name=@"Id", DataFormat = DataFormat.TwosComplement)]
+        public int Id
+        {
+            get { return _Id; }
+            set { _Id = value; }
+        }
+
+        private long _Guid;
+        [ProtoMember(2, IsRequired = true, Name=@"Guid", DataFormat = DataFormat.TwosComplement)]
+        public long Guid
+        {
+            get { return _Guid; }
+            set { _Guid = value; }
+        }
+
+        private bool _IsUnEquip = default(bool);
+        [ProtoMember(3, IsRequired = false, Name=@"IsUnEquip", DataFormat = DataFormat.Default)]
+        [DefaultValue(default(bool))]
+        public bool IsUnEquip
+        {
+            get { return _IsUnEquip; }
+            set { _IsUnEquip = value; }
+        }
+        private bool _IsUnEquipSpecified;
+        public bool IsUnEquipSpecified
+        {
+            get { return _IsUnEquipSpecified; }
+            set { _IsUnEquipSpecified = value; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

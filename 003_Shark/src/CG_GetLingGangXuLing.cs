@@ -1,0 +1,20 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    /// <summary>
+    /// The serializer holds no layout for this message, and the server uses none of its fields.
+    /// </summary>
+    [Serializable, ProtoContract(Name=@"CG_GetLingGangXuLing")]
+    public class CG_GetLingGangXuLing : IExtensible
+    {
+        public CG_GetLingGangXuLing() {}
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

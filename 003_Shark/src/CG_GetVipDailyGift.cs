@@ -1,0 +1,20 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    /// <summary>
+    /// The serializer holds no layout for this message, and the server uses none of its fields.
+    /// </summary>
+    [Serializable, ProtoContract(Name=@"CG_GetVipDailyGift")]
+    public class CG_GetVipDailyGift : IExtensible
+    {
+        public CG_GetVipDailyGift() {}
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    [Serializable, ProtoContract(Name=@"CG_Privilege_Ask")]
+    public class CG_Privilege_Ask : IExtensible
+    {
+        public CG_Privilege_Ask() {}
+
+        private int _Action;
+        [ProtoMember(1, IsRequired = true, Name=@"Action", DataFormat = DataFormat.TwosComplement)]
+        public int Action
+        {
+            get { return _Action; }
+            set { _Action = value; }
+        }
+
+        private int _Param;
+        [ProtoMember(2, IsRequired = true, Name=@"Param", DataFormat = DataFormat.TwosComplement)]
+        public int Param
+        {
+            get { return _Param; }
+            set { _Param = value; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    /// <summary>
+    /// The serializer holds no layout for this message, and the server uses none of its fields.
+    /// </summary>
+    [Serializable, ProtoContract(Name=@"CG_XingYuData_Ask")]
+    public class CG_XingYuData_Ask : IExtensible
+    {
+        public CG_XingYuData_Ask() {}
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    [Serializable, ProtoContract(Name=@"GC_ChangeJob7_Ret")]
+    public class GC_ChangeJob7_Ret : IExtensible
+    {
+        public GC_ChangeJob7_Ret() {}
+
+        private int _Type;
+        [ProtoMember(1, IsRequired = true, Name=@"Type", DataFormat = DataFormat.TwosComplement)]
+        public int Type
+        {
+            get { return _Type; }
+            set { _Type = value; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

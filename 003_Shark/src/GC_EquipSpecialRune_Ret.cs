@@ -1,0 +1,33 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    [Serializable, ProtoContract(Name=@"GC_EquipSpecialRune_Ret")]
+    public class GC_EquipSpecialRune_Ret : IExtensible
+    {
+        public GC_EquipSpecialRune_Ret() {}
+
+        private long _Guid;
+        [ProtoMember(1, IsRequired = true, Name=@"Guid", DataFormat = DataFormat.TwosComplement)]
+        public long Guid
+        {
+            get { return _Guid; }
+            set { _Guid = value; }
+        }
+
+        private int _Type;
+        [ProtoMember(2, IsRequired = true, Name=@"Type", DataFormat = DataFormat.TwosComplement)]
+        public int Type
+        {
+            get { return _Type; }
+            set { _Type = value; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

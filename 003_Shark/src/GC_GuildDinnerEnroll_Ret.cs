@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    [Serializable, ProtoContract(Name=@"GC_GuildDinnerEnroll_Ret")]
+    public class GC_GuildDinnerEnroll_Ret : IExtensible
+    {
+        public GC_GuildDinnerEnroll_Ret() {}
+
+        private int _Result;
+        [ProtoMember(1, IsRequired = true, Name=@"Result", DataFormat = DataFormat.TwosComplement)]
+        public int Result
+        {
+            get { return _Result; }
+            set { _Result = value; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+    [Serializable, ProtoContract(Name=@"GC_HunJiangEquip_Ret")]
+    public class GC_HunJiangEquip_Ret : IExtensible
+    {
+        public GC_HunJiangEquip_Ret() {}
+
+        private int _Index;
+        [ProtoMember(1, IsRequired = true, Name=@"Index", DataFormat = DataFormat.TwosComplement)]
+        public int Index
+        {
+            get { return _Index; }
+            set { _Index = value; }
+        }
+
+        private long _Guid;
+        [ProtoMember(2, IsRequired = true, Name=@"Guid", DataFormat = DataFormat.TwosComplement)]
+        public long Guid
+        {
+            get { return _Guid; }
+            set { _Guid = value; }
+        }
+
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}
