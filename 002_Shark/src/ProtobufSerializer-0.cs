@@ -128,7 +128,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         // RetType is written unconditionally, even when it is 0, so the receiver always sees field
         // 1.
         int retType = message.RetType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(retType, writer);
         Shark.SMDGuildWarehouse guildWarehouse = message.GuildWarehouse;
         if ((object)guildWarehouse != null)
@@ -143,7 +143,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         if (message.DonationIntegralSpecified)
         {
             long donationIntegral = message.DonationIntegral;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(donationIntegral, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -220,19 +220,19 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_GuildZhaoJi_Ret), message.GetType());
         }
         int guildPosition = message.GuildPosition;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(guildPosition, writer);
         long targetGuid = message.TargetGuid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(targetGuid, writer);
         int targetMenPai = message.TargetMenPai;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetMenPai, writer);
         int targetLvl = message.TargetLvl;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetLvl, writer);
         int targetVipLvl = message.TargetVipLvl;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetVipLvl, writer);
         // A null string is omitted entirely. An empty string is still written, as field 6 with
         // length 0.
@@ -243,10 +243,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(targetName, writer);
         }
         int sceneId = message.SceneId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(sceneId, writer);
         int sceneInstId = message.SceneInstId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(sceneInstId, writer);
         float posX = message.PosX;
         // Floats use Fixed32, which is always 4 bytes on the wire regardless of value, whereas
@@ -257,7 +257,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Fixed32, writer);
         ProtoBuf.ProtoWriter.WriteSingle(posZ, writer);
         int sex = message.Sex;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(sex, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -436,7 +436,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         if (message.TipsIDSpecified)
         {
             int tipsID = message.TipsID;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(tipsID, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
@@ -485,10 +485,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_HuanTianShenDianEnd), message.GetType());
         }
         bool isWin = message.IsWin;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(isWin, writer);
         int time = message.Time;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(time, writer);
         // Repeated ints are written unpacked, with one header and one varint per element. For
         // example, [5, 7] becomes two field-3 entries. A null or empty list writes nothing.
@@ -501,7 +501,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             list = (System.Collections.Generic.List<int>)itemIdList;
             for (int index = 0; index < list.Count; index++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(list[index], writer);
             }
         }
@@ -511,12 +511,12 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             list = (System.Collections.Generic.List<int>)itemNumList;
             for (int index = 0; index < list.Count; index++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(list[index], writer);
             }
         }
         long exp = message.Exp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(exp, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -586,7 +586,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             // HasSubValue reads until the end of the packed block. An empty block
                             // adds no elements.
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             {
                                 itemIdList.Add(reader.ReadInt32());
                             }
@@ -619,7 +619,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         else
                         {
                             ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             {
                                 itemNumList.Add(reader.ReadInt32());
                             }
@@ -667,7 +667,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_HuanTianShengDianStage), message.GetType());
         }
         int state = message.State;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(state, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -718,10 +718,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_HunJiangEquip_Ret), message.GetType());
         }
         int index = message.Index;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(index, writer);
         long guid = message.Guid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(guid, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -801,7 +801,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             System.Collections.Generic.List<long> list = (System.Collections.Generic.List<long>)deleteList;
             for (int index = 0; index < list.Count; index++)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt64(list[index], writer);
             }
         }
@@ -860,7 +860,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         else
                         {
                             ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             {
                                 deleteList.Add(reader.ReadInt64());
                             }
@@ -897,10 +897,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         }
         // Id and Level are always written, even when they are 0, followed by any extension data.
         int id = message.Id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(id, writer);
         int level = message.Level;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(level, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }

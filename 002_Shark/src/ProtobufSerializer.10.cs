@@ -11,7 +11,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         int askType = message.AskType;
         // The tag byte is (field << 3) | wire type, so field 1 as varint is 0x08. AskType is sent
         // even when 0, which costs two bytes in all: 0x08 0x00.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // A negative int32 is sign-extended to 64 bits on the wire and takes ten bytes. For
         // example, -1 becomes 0x08 followed by ten varint bytes instead of one.
         ProtoWriter.WriteInt32(askType, writer);
@@ -20,7 +20,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         // adds 0x10 0x00.
         if (message.EquipGuidSpecified) {
             long equipGuid = message.EquipGuid;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(equipGuid, writer);
         }
         // Fields this type does not know, kept by an earlier Read, are appended after the known
@@ -149,7 +149,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         if (((object)message).GetType() != typeof(Shark.CG_ENTER_SCENE_OK)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.CG_ENTER_SCENE_OK), ((object)message).GetType());
         // isOK is always written, even when 0, so the receiver always sees field 1.
         int isOK = message.isOK;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(isOK, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -186,10 +186,10 @@ public sealed partial class ProtobufSerializer : TypeModel {
         int missionId = message.missionId;
         // missionId and areaId are both always written. Two zeros still encode as four bytes: 0x08
         // 0x00 0x10 0x00.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(missionId, writer);
         int areaId = message.areaId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(areaId, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -237,7 +237,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
     private static void Write(Shark.CG_EnterBrawlCS message, ProtoBuf.ProtoWriter writer) {
         if (((object)message).GetType() != typeof(Shark.CG_EnterBrawlCS)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.CG_EnterBrawlCS), ((object)message).GetType());
         int param1 = message.Param1;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(param1, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -275,7 +275,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         // to nothing.
         if (message.LevelIdSpecified) {
             int levelId = message.LevelId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(levelId, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
@@ -338,13 +338,13 @@ public sealed partial class ProtobufSerializer : TypeModel {
         // All three fields are always written. GuildId is 64-bit while GuildSceneInstId and Type
         // are 32-bit, and Type's tag byte is 0x18.
         long guildId = message.GuildId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(guildId, writer);
         int guildSceneInstId = message.GuildSceneInstId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(guildSceneInstId, writer);
         int type = message.Type;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(type, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -402,12 +402,12 @@ public sealed partial class ProtobufSerializer : TypeModel {
     private static void Write(Shark.CG_EQUIP_ITEM message, ProtoBuf.ProtoWriter writer) {
         if (((object)message).GetType() != typeof(Shark.CG_EQUIP_ITEM)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.CG_EQUIP_ITEM), ((object)message).GetType());
         long equipGuid = message.EquipGuid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(equipGuid, writer);
         // EquipGuid above is always sent, even when 0. GuidSwap is sent only when its flag is set.
         if (message.GuidSwapSpecified) {
             long guidSwap = message.GuidSwap;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(guidSwap, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
@@ -457,7 +457,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
     private static void Write(Shark.CG_EquipBenYuan message, ProtoBuf.ProtoWriter writer) {
         if (((object)message).GetType() != typeof(Shark.CG_EquipBenYuan)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.CG_EquipBenYuan), ((object)message).GetType());
         long guid = message.Guid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(guid, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -492,12 +492,12 @@ public sealed partial class ProtobufSerializer : TypeModel {
     private static void Write(Shark.CG_EquipDecompose_Ask message, ProtoBuf.ProtoWriter writer) {
         if (((object)message).GetType() != typeof(Shark.CG_EquipDecompose_Ask)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.CG_EquipDecompose_Ask), ((object)message).GetType());
         long equipGuid = message.EquipGuid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(equipGuid, writer);
         // A bool goes out as varint 0 or 1 and is always written, so false still costs two bytes:
         // 0x10 0x00.
         bool isHight = message.IsHight;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(isHight, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -545,10 +545,10 @@ public sealed partial class ProtobufSerializer : TypeModel {
         // Both guids are always written, start as field 1 and end as field 2. Receivers tell them
         // apart by field number, not by position in the stream.
         long equipStartGuidId = message.EquipStartGuidId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(equipStartGuidId, writer);
         long equipEndGuidId = message.EquipEndGuidId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt64(equipEndGuidId, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -596,7 +596,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         if (((object)message).GetType() != typeof(Shark.CG_EquipExAttrExtend_Ask)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.CG_EquipExAttrExtend_Ask), ((object)message).GetType());
         // The single guid is always written. A 0 encodes as 0x08 0x00.
         long equipGuidId = message.EquipGuidId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(equipGuidId, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -635,18 +635,18 @@ public sealed partial class ProtobufSerializer : TypeModel {
     private static void Write(Shark.CG_EquipExAttrSop_Ask message, ProtoBuf.ProtoWriter writer) {
         if (((object)message).GetType() != typeof(Shark.CG_EquipExAttrSop_Ask)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.CG_EquipExAttrSop_Ask), ((object)message).GetType());
         long equipGuidId = message.EquipGuidId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(equipGuidId, writer);
         int sopCount = message.SopCount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(sopCount, writer);
         // LockNum and SopType are plain int32. A negative value in either takes ten bytes on the
         // wire, just like AskType.
         int lockNum = message.LockNum;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(lockNum, writer);
         int sopType = message.SopType;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(sopType, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }

@@ -12,10 +12,10 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     // example, FittingType 0 becomes bytes 0x08 0x00, and FittingId 300 becomes 0x10 0xAC 0x02. A
     // negative value takes ten bytes as a varint.
     val = instance.FittingType;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     val = instance.FittingId;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     // Unknown fields captured during Read are appended after the known ones. They survive a round
     // trip but always come after fields 1 and 2 in the output.
@@ -67,12 +67,12 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     if (!ReferenceEquals(instance?.GetType(), typeof(global::Shark.GC_SetGuildAutoAccept_Ret))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_SetGuildAutoAccept_Ret), instance?.GetType());
     int val;
     val = instance.Result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     bool valb;
     // IsAutoAccept goes out as a varint 0 or 1 even when false, so field 2 is always present.
     valb = instance.IsAutoAccept;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteBoolean(valb, dest);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -113,7 +113,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     int val;
     // Result is always written, so a reader cannot tell a zero Result from one that was never set.
     val = instance.Result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     // Desc is emitted only when DescSpecified is true and Desc is not null, and either one failing
     // omits field 2. An empty string still goes out as header byte 0x12, that is (2 << 3) | 2,
@@ -170,7 +170,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     if (!ReferenceEquals(instance?.GetType(), typeof(global::Shark.GC_SetGuildName_Ret))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_SetGuildName_Ret), instance?.GetType());
     int val;
     val = instance.Result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     // Name follows the Desc rule: it is written only when NameSpecified is true and Name is not
     // null. An empty string is sent as a zero-length field 2.
@@ -227,7 +227,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     // Result is the only known field of this message. Any other field from the sender is kept
     // through the extension data.
     val = instance.Result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -261,13 +261,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     // MissionId, ParamIndex and ParamValue are always written in this order, zeros included. Read
     // accepts them in any order and keeps the last value of each.
     val = instance.MissionId;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     val = instance.ParamIndex;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     val = instance.ParamValue;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -313,13 +313,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     // MissionId, State and SelectNum are always written, so a zero SelectNum still takes two bytes
     // on the wire: 0x18 0x00.
     val = instance.MissionId;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     val = instance.State;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     val = instance.SelectNum;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -472,7 +472,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     }
     int val;
     val = instance.Type;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -568,7 +568,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     bool valb;
     // IsSuccess is written even when false, as bytes 0x08 0x00.
     valb = instance.IsSuccess;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteBoolean(valb, dest);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -603,13 +603,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     // Type, Index and RetType are written unconditionally, zero included. A negative value in any
     // of them costs ten bytes.
     val = instance.Type;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     val = instance.Index;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     val = instance.RetType;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
   }

@@ -1,4 +1,3 @@
-using ProtoMessage;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using ProtoMessage;
 
 public sealed partial class ProtobufSerializer : TypeModel
 {

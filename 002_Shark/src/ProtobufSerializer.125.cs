@@ -101,7 +101,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 		int objId = message.ObjId;
 		// Scalars are written unconditionally, zero included. An ObjId of 0 still costs two bytes:
 		// header 0x08, that is (1 << 3) | 0 for varint, then value 0x00.
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		// A negative int32 is sign-extended to 64 bits and takes 10 varint bytes; 300 takes two
 		// (0xAC 0x02).
 		global::ProtoBuf.ProtoWriter.WriteInt32(objId, writer);
@@ -179,7 +179,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateMarryBaiTang message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateMarryBaiTang)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateMarryBaiTang), ((object)message).GetType());
 		bool value = message.Value;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteBoolean(value, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
 	}
@@ -224,7 +224,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateMarryBinKeInfo message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateMarryBinKeInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateMarryBinKeInfo), ((object)message).GetType());
 		int retType = message.Ret_Type;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(retType, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
 	}
@@ -267,7 +267,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateMarrySceneValue message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateMarrySceneValue)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateMarrySceneValue), ((object)message).GetType());
 		int value = message.Value;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(value, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
 	}
@@ -311,7 +311,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateMarryXiTangTime message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateMarryXiTangTime)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateMarryXiTangTime), ((object)message).GetType());
 		long value = message.Value;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		// Varint length grows with magnitude. 127 takes one byte, 128 takes two, and any negative
 		// value takes ten.
 		global::ProtoBuf.ProtoWriter.WriteInt64(value, writer);
@@ -357,10 +357,10 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateObjHpMax message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateObjHpMax)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateObjHpMax), ((object)message).GetType());
 		int objId = message.ObjId;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(objId, writer);
 		long hpMax = message.HpMax;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		// HpMax is 64-bit on both sides, so a value such as 3000000000, beyond the int32 maximum
 		// of 2147483647, is carried intact in a 5-byte varint.
 		global::ProtoBuf.ProtoWriter.WriteInt64(hpMax, writer);
@@ -415,7 +415,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateOtherWorldLevel message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateOtherWorldLevel)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateOtherWorldLevel), ((object)message).GetType());
 		int level = message.Level;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
 	}
@@ -458,7 +458,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdatePartnerHairInfo_Ret message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdatePartnerHairInfo_Ret)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdatePartnerHairInfo_Ret), ((object)message).GetType());
 		int hairId = message.HairId;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(hairId, writer);
 		 global::Shark.AvatarColorInfo hairColorInfo = message.HairColorInfo;
 		// A null HairColorInfo is omitted, and Read then keeps its own value, so a null can never
@@ -526,7 +526,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdatePoses message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdatePoses)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdatePoses), ((object)message).GetType());
 		long poses = message.Poses;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(poses, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
 	}
@@ -570,16 +570,16 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateRealmData message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateRealmData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateRealmData), ((object)message).GetType());
 		int bigLevel = message.bigLevel;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(bigLevel, writer);
 		int smallLevel = message.smallLevel;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(smallLevel, writer);
 		int exp = message.exp;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(exp, writer);
 		int addExp = message.addExp;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(addExp, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
 	}
@@ -656,7 +656,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateRechargeGiftTime message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateRechargeGiftTime)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateRechargeGiftTime), ((object)message).GetType());
 		long time = message.Time;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(time, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
 	}
@@ -734,7 +734,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	private static void Write(global::Shark.GC_UpdateShenWangYouLeChangStage message, global::ProtoBuf.ProtoWriter writer) {
 		if((object)((object)message).GetType() != (object)typeof(global::Shark.GC_UpdateShenWangYouLeChangStage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_UpdateShenWangYouLeChangStage), ((object)message).GetType());
 		int tagId = message.TagId;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(tagId, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, writer);
 	}

@@ -15,7 +15,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         // UserGuid is always written, even when it is zero. A negative long becomes a 10-byte
         // varint.
         val = obj.UserGuid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(val, dest);
 
         // Preserved unknown fields are written after all known fields. This keeps them in the
@@ -160,17 +160,17 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         // ObjId and Level are plain int32 varints. A negative value is sign-extended to 10 bytes,
         // for example -1 takes 10 bytes, while 1 takes just one.
         val = obj.ObjId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.Level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         
         // ExpLeft is 64-bit and uses its own local, because the int local above cannot hold it.
         long val2;
         
         val2 = obj.ExpLeft;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt64(val2, dest);
 
         ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
@@ -223,20 +223,20 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         int val;
         
         val = obj.RmbId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.Amount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         bool val2;
         val2 = obj.Matched;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val2, dest);
         
         int val3;
         
         val3 = obj.UsesType;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val3, dest);
 
         ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
@@ -298,7 +298,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
           long val;
 
           val = obj.SkillCdEndTime;
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteInt64(val, dest);
 
         }
@@ -340,10 +340,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         int val;
         
         val = obj.Action;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.Param;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
           // A null Data writes no field 3 at all. The reader then leaves Data untouched rather
           // than setting it to null.
@@ -423,38 +423,38 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         int val;
         
         val = obj.OptType;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         // One int local serves every field here. Each branch assigns it before writing, so no
         // value leaks from one field into the next.
         if(obj.VIPInvestStartTimeSpecified)
         {
           val = obj.VIPInvestStartTime;
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteInt32(val, dest);
         }
         if(obj.VIPInvestTypeSpecified)
         {
           val = obj.VIPInvestType;
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
           ProtoWriter.WriteInt32(val, dest);
         }
         if(obj.InvestTagsSpecified)
         {
           val = obj.InvestTags;
-          ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
           ProtoWriter.WriteInt32(val, dest);
         }
         if(obj.RefreshTypeSpecified)
         {
           val = obj.RefreshType;
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteInt32(val, dest);
         }
         if(obj.ResidueInvestDaysSpecified)
         {
           val = obj.ResidueInvestDays;
-          ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
           ProtoWriter.WriteInt32(val, dest);
         }
 
@@ -580,7 +580,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         int val;
         
         val = obj.RetType;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
 
         ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
@@ -620,7 +620,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
           int val;
 
           val = obj.nMissionRewardId;
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteInt32(val, dest);
 
         }
@@ -629,7 +629,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
           int val2;
 
           val2 = obj.nProgress;
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteInt32(val2, dest);
 
         }
@@ -678,13 +678,13 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         int val;
         
         val = obj.nRetType;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         // The int local is reused here after nRetType has already been written.
         if(obj.nMissionRewardIdSpecified)
         {
           val = obj.nMissionRewardId;
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteInt32(val, dest);
         }
 

@@ -16,10 +16,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// Field numbers 1 and 2 are the wire contract with the server. Both fields are written
 		// every time, even when they are zero, so the reader always sees them.
 		long d = a.ItemGuid;
-		ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
 		ProtoWriter.WriteInt64 (d, b);
 		int c = a.Type;
-		ProtoWriter.WriteFieldHeader (2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
 		ProtoWriter.WriteInt32 (c, b);
 		// Unknown fields kept from an earlier read are written back after the known fields.
 		// Round-tripping a message from a newer schema therefore loses nothing.
@@ -96,12 +96,12 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// flag set is still sent.
 		if (a.SeasonIdSpecified) {
 			int d = a.SeasonId;
-			ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
 			ProtoWriter.WriteInt32 (d, b);
 		}
 		if (a.GuidSpecified) {
 			long c = a.Guid;
-			ProtoWriter.WriteFieldHeader (2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
 			ProtoWriter.WriteInt64 (c, b);
 		}
 		ProtoWriter.AppendExtensionData (a, b);
@@ -165,12 +165,12 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		if (a.WarPetGuidSpecified) {
 			long d = a.WarPetGuid;
-			ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
 			ProtoWriter.WriteInt64 (d, b);
 		}
 		if (a.EquipGuidSpecified) {
 			long c = a.EquipGuid;
-			ProtoWriter.WriteFieldHeader (2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
 			ProtoWriter.WriteInt64 (c, b);
 		}
 		ProtoWriter.AppendExtensionData (a, b);
@@ -233,11 +233,11 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// EquipGuid is always sent. GuidSwap is sent only when flagged.
 		long c = a.EquipGuid;
-		ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
 		ProtoWriter.WriteInt64 (c, b);
 		if (a.GuidSwapSpecified) {
 			long d = a.GuidSwap;
-			ProtoWriter.WriteFieldHeader (2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
 			ProtoWriter.WriteInt64 (d, b);
 		}
 		ProtoWriter.AppendExtensionData (a, b);
@@ -298,7 +298,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ThrowUnexpectedSubtype (typeof(global::Shark.CG_FindRewardList), a.GetType ());
 		}
 		int f = a.FindType;
-		ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
 		ProtoWriter.WriteInt32 (f, b);
 		// A null list writes nothing, and so does an empty one. Each element gets its own field
 		// header because message-typed entries cannot be packed. Every element must be non-null,
@@ -354,7 +354,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 						SubItemToken f = ProtoReader.StartSubItem (b);
 						// Passing null makes the element reader create a fresh FindRewardUnit for
 						// each entry.
-						global::Shark.FindRewardUnit j = Read (null, b);
+						global::Shark.FindRewardUnit j = Read((global::Shark.FindRewardUnit)null, b);
 						ProtoReader.EndSubItem (f, b);
 						i.Add (j);
 					} while (b.TryReadFieldHeader (d));
@@ -420,7 +420,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					do {
 						List<global::Shark.SMDFirstRechargeData> h = d;
 						SubItemToken e = ProtoReader.StartSubItem (b);
-						global::Shark.SMDFirstRechargeData i = Read (null, b);
+						global::Shark.SMDFirstRechargeData i = Read((global::Shark.SMDFirstRechargeData)null, b);
 						ProtoReader.EndSubItem (e, b);
 						h.Add (i);
 					} while (b.TryReadFieldHeader (num));
@@ -452,10 +452,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ThrowUnexpectedSubtype (typeof(global::Shark.CG_FittingLevelUp_Ask), a.GetType ());
 		}
 		int d = a.AvatarId;
-		ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
 		ProtoWriter.WriteInt32 (d, b);
 		int c = a.FittingType;
-		ProtoWriter.WriteFieldHeader (2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
 		ProtoWriter.WriteInt32 (c, b);
 		ProtoWriter.AppendExtensionData (a, b);
 	}
@@ -545,7 +545,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ThrowUnexpectedSubtype (typeof(global::Shark.CG_FLYANIMSTATE), a.GetType ());
 		}
 		int c = a.animId;
-		ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
 		ProtoWriter.WriteInt32 (c, b);
 		ProtoWriter.AppendExtensionData (a, b);
 	}
@@ -697,16 +697,16 @@ public sealed partial class ProtobufSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader (7, WireType.Fixed32, b);
 		ProtoWriter.WriteSingle (j, b);
 		int l = a.animId;
-		ProtoWriter.WriteFieldHeader (8, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (8, WireType.Variant, b);
 		ProtoWriter.WriteInt32 (l, b);
 		bool i = a.isFaceTo;
-		ProtoWriter.WriteFieldHeader (9, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (9, WireType.Variant, b);
 		// A boolean is a varint of 0 or 1, so it takes 1 byte after its header.
 		ProtoWriter.WriteBoolean (i, b);
 		// A negative serverTime is sign-extended to a 10-byte varint. A typical positive value
 		// takes fewer bytes.
 		long k = a.serverTime;
-		ProtoWriter.WriteFieldHeader (10, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader (10, WireType.Variant, b);
 		ProtoWriter.WriteInt64 (k, b);
 		if (a.horDirXSpecified) {
 			float m = a.horDirX;

@@ -70,7 +70,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
       // SceneId is written even when it is zero. For example, 300 becomes 08 AC 02: the header for
       // field 1 as a varint is 0x08, and 300 is a two-byte varint. A negative value takes ten
       // bytes, because int32 varints are sign-extended to 64 bits.
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
       // Extension data goes after the known fields, so unknown fields captured by Read are sent
       // back unchanged.
@@ -113,7 +113,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     if(__pbn__instance.GetType() != typeof(global::Shark.GC_WuShuangLibao_Ret)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_WuShuangLibao_Ret), __pbn__instance.GetType());
     {
       bool __pbn__val = __pbn__instance.isTakeAdd;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteBoolean(__pbn__val, __pbn__writer);
     }
     {
@@ -125,14 +125,14 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         // becomes 10 01 10 02 10 03.
         foreach (int __pbn__value in __pbn__write_items)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, __pbn__writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, __pbn__writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__value, __pbn__writer);
         }
       }
     }
     {
       int __pbn__val = __pbn__instance.indexData;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
       global::ProtoBuf.ProtoWriter.AppendExtensionData(__pbn__instance, __pbn__writer);
     }
@@ -172,7 +172,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
               var __pbn__rewardStatus_sub_message = global::ProtoBuf.ProtoReader.StartSubItem(__pbn__num_reader);
               // HasSubValue stops at the end of the packed block's length, so a zero-length block
               // adds nothing.
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, __pbn__num_reader))
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, __pbn__num_reader))
               {
                 __pbn__rewardStatus.Add(__pbn__num_reader.ReadInt32());
               }
@@ -212,7 +212,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     if(__pbn__instance.GetType() != typeof(global::Shark.GC_XianShiQiangGou_Ret)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_XianShiQiangGou_Ret), __pbn__instance.GetType());
     {
       int __pbn__val = __pbn__instance.Index;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
@@ -222,7 +222,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         scg::List<int> __pbn__write_items = __pbn__val;
         foreach (int __pbn__value in __pbn__write_items)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, __pbn__writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, __pbn__writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__value, __pbn__writer);
         }
       }
@@ -234,7 +234,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         scg::List<int> __pbn__write_items = __pbn__val;
         foreach (int __pbn__value in __pbn__write_items)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, __pbn__writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, __pbn__writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__value, __pbn__writer);
         }
       }
@@ -274,7 +274,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             if(__pbn__num_reader.WireType == pb::WireType.String)
             {
               var __pbn__ItemIdList_sub_message = global::ProtoBuf.ProtoReader.StartSubItem(__pbn__num_reader);
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, __pbn__num_reader))
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, __pbn__num_reader))
               {
                 __pbn__ItemIdList.Add(__pbn__num_reader.ReadInt32());
               }
@@ -301,7 +301,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             if(__pbn__num_reader.WireType == pb::WireType.String)
             {
               var __pbn__ItemCountList_sub_message = global::ProtoBuf.ProtoReader.StartSubItem(__pbn__num_reader);
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, __pbn__num_reader))
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, __pbn__num_reader))
               {
                 __pbn__ItemCountList.Add(__pbn__num_reader.ReadInt32());
               }
@@ -387,13 +387,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     if(__pbn__instance.GetType() != typeof(global::Shark.GC_XiLianAttr_Ret)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_XiLianAttr_Ret), __pbn__instance.GetType());
     {
       int __pbn__val = __pbn__instance.RetType;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     if (__pbn__instance.ComponentSpecified)
     {
       int __pbn__val = __pbn__instance.Component;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
@@ -403,7 +403,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         scg::List<long> __pbn__write_items = __pbn__val;
         foreach (long __pbn__value in __pbn__write_items)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, __pbn__writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, __pbn__writer);
           // AttrAndValueList holds longs written as int64 varints. Large or negative values take
           // up to ten bytes each.
           global::ProtoBuf.ProtoWriter.WriteInt64(__pbn__value, __pbn__writer);
@@ -417,7 +417,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         scg::List<int> __pbn__write_items = __pbn__val;
         foreach (int __pbn__value in __pbn__write_items)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, __pbn__writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, __pbn__writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__value, __pbn__writer);
         }
       }
@@ -467,7 +467,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             if(__pbn__num_reader.WireType == pb::WireType.String)
             {
               var __pbn__AttrAndValueList_sub_message = global::ProtoBuf.ProtoReader.StartSubItem(__pbn__num_reader);
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, __pbn__num_reader))
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, __pbn__num_reader))
               {
                 // Values are read as int64 on both the packed and unpacked paths, which matches
                 // how Write sends them.
@@ -496,7 +496,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             if(__pbn__num_reader.WireType == pb::WireType.String)
             {
               var __pbn__IndexList_sub_message = global::ProtoBuf.ProtoReader.StartSubItem(__pbn__num_reader);
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, __pbn__num_reader))
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, __pbn__num_reader))
               {
                 __pbn__IndexList.Add(__pbn__num_reader.ReadInt32());
               }
@@ -526,20 +526,20 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     if(__pbn__instance.GetType() != typeof(global::Shark.GC_XiLianFuBenEnd)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_XiLianFuBenEnd), __pbn__instance.GetType());
     {
       bool __pbn__val = __pbn__instance.IsWin;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, __pbn__writer);
       // WriteBoolean sends 1 or 0 as a one-byte varint, so with header 0x08 a win is 08 01.
       global::ProtoBuf.ProtoWriter.WriteBoolean(__pbn__val, __pbn__writer);
     }
     {
       int __pbn__val = __pbn__instance.Time;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
       // lExp is 64-bit both in the object and on the wire, and field 3 is read back with
       // ReadInt64.
       long __pbn__val = __pbn__instance.lExp;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt64(__pbn__val, __pbn__writer);
     }
     {
@@ -549,7 +549,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         scg::List<int> __pbn__write_items = __pbn__val;
         foreach (int __pbn__value in __pbn__write_items)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, __pbn__writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, __pbn__writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__value, __pbn__writer);
         }
       }
@@ -561,7 +561,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         scg::List<int> __pbn__write_items = __pbn__val;
         foreach (int __pbn__value in __pbn__write_items)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, __pbn__writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, __pbn__writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__value, __pbn__writer);
         }
       }
@@ -615,7 +615,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             if(__pbn__num_reader.WireType == pb::WireType.String)
             {
               var __pbn__ItemId_sub_message = global::ProtoBuf.ProtoReader.StartSubItem(__pbn__num_reader);
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, __pbn__num_reader))
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, __pbn__num_reader))
               {
                 __pbn__ItemId.Add(__pbn__num_reader.ReadInt32());
               }
@@ -642,7 +642,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             if(__pbn__num_reader.WireType == pb::WireType.String)
             {
               var __pbn__ItemCount_sub_message = global::ProtoBuf.ProtoReader.StartSubItem(__pbn__num_reader);
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, __pbn__num_reader))
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, __pbn__num_reader))
               {
                 __pbn__ItemCount.Add(__pbn__num_reader.ReadInt32());
               }
@@ -671,7 +671,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     if(__pbn__instance.GetType() != typeof(global::Shark.GC_XiLianFuBenStage)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_XiLianFuBenStage), __pbn__instance.GetType());
     {
       int __pbn__val = __pbn__instance.Stage;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
       global::ProtoBuf.ProtoWriter.AppendExtensionData(__pbn__instance, __pbn__writer);
     }
@@ -708,22 +708,22 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     if(__pbn__instance.GetType() != typeof(global::Shark.GC_XingYuData_Ret)) pbm::TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_XingYuData_Ret), __pbn__instance.GetType());
     {
       int __pbn__val = __pbn__instance.GroupID;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
       int __pbn__val = __pbn__instance.MenPiao;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
       int __pbn__val = __pbn__instance.MenPiaoRate;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
       int __pbn__val = __pbn__instance.UserScore;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
@@ -738,17 +738,17 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     }
     {
       int __pbn__val = __pbn__instance.JingSuRank;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
       int __pbn__val = __pbn__instance.AllMapProgress;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {
       int __pbn__val = __pbn__instance.AllMapRank;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, __pbn__writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, __pbn__writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__val, __pbn__writer);
     }
     {

@@ -16,7 +16,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
           // This field has no specified flag, so it is always written, even when it is 0.
           int val = actual.XingYuRankType;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
           // Int32 is written as a plain varint. 300 takes two bytes (0xAC 0x02), while a negative
           // value is sign-extended and always takes ten.
           ProtoBuf.ProtoWriter.WriteInt32(val, dest);
@@ -230,7 +230,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         
         {
           int val = actual.RewardType;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         
@@ -239,7 +239,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if(actual.IdSpecified)
         {
           int val = actual.Id;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         // Items, ItemNums, CopyItems and CopyItemNums are written as four separate lists. Nothing
@@ -249,25 +249,25 @@ public sealed partial class ProtobufSerializer : TypeModel
           {
             // Values are written unpacked, with one header per element. Field 3 as a varint has
             // tag (3<<3)|0 = 0x18.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val, dest);
           }
         if(actual.ItemNums != null)
           foreach(int val in (System.Collections.Generic.List<int>)actual.ItemNums)
           {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val, dest);
           }
         if(actual.CopyItems != null)
           foreach(int val in (System.Collections.Generic.List<int>)actual.CopyItems)
           {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val, dest);
           }
         if(actual.CopyItemNums != null)
           foreach(int val in (System.Collections.Generic.List<int>)actual.CopyItemNums)
           {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val, dest);
           }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) actual, dest);
@@ -331,7 +331,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                             ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(source);
                             // Values are read until the length prefix of the packed block is used
                             // up.
-                            while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 list.Add(source.ReadInt32());
                             }
@@ -368,7 +368,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         if(wireType == ProtoBuf.WireType.String)
                         {
                             ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 list.Add(source.ReadInt32());
                             }
@@ -403,7 +403,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         if(wireType == ProtoBuf.WireType.String)
                         {
                             ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 list.Add(source.ReadInt32());
                             }
@@ -438,7 +438,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         if(wireType == ProtoBuf.WireType.String)
                         {
                             ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 list.Add(source.ReadInt32());
                             }
@@ -550,7 +550,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
           // Id is always written, even when 0.
           int val = actual.Id;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) actual, dest);
@@ -603,7 +603,7 @@ public sealed partial class ProtobufSerializer : TypeModel
           // CountDown is a 64-bit varint; a value that fits in 32 bits encodes the same as an
           // Int32 would.
           long val = actual.CountDown;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) actual, dest);
@@ -657,7 +657,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
           // Type is always written, even when 0.
           int val = actual.Type;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) actual, dest);
@@ -710,19 +710,19 @@ public sealed partial class ProtobufSerializer : TypeModel
           // Money and Exp are 64-bit while Count is 32-bit; reader and writer must use the same
           // width per field.
           long val = actual.Money;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         
         {
           long val = actual.Exp;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         
         {
           int val = actual.Count;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) actual, dest);
@@ -835,20 +835,20 @@ public sealed partial class ProtobufSerializer : TypeModel
         
         {
           int val = actual.RewardType;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         
         {
           // Value and Value2 are both 64-bit and are always written, even when 0.
           long val = actual.Value;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         
         {
           long val = actual.Value2;
-          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) actual, dest);

@@ -91,7 +91,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_ZhanJiaShopPush), obj.GetType());
         // ShopId has no Specified flag, so it is always written, even when 0.
         int shopId = obj.ShopId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(shopId, writer);
         // Extension data is appended last, after the known fields, and re-emits whatever unknown
         // fields were captured on read.
@@ -129,13 +129,13 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.CurrIntegralSpecified)
         {
             long currIntegral = obj.CurrIntegral;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt64(currIntegral, writer);
         }
         if (obj.PracticeIntegralSpecified)
         {
             long practiceIntegral = obj.PracticeIntegral;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(practiceIntegral, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
@@ -201,7 +201,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_ZhuanJingOpt_Ret), obj.GetType());
         // Type is always written, while ZhuanJingUnit is written only when non-null.
         int type = obj.Type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(type, writer);
         Shark.SMDZhuanJingUnitData zhuanJingUnit = obj.ZhuanJingUnit;
         if (zhuanJingUnit != null)
@@ -259,7 +259,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         // LeaderGuid is always written. A null member list writes nothing, the same as an empty
         // one, so a reader cannot tell them apart.
         long leaderGuid = obj.LeaderGuid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(leaderGuid, writer);
         List<Shark.TeamMemberInfo> teamMemDataList = obj.TeamMemDataList;
         if (teamMemDataList != null)
@@ -329,19 +329,19 @@ public sealed partial class ProtobufSerializer : TypeModel
         // All five fields are written unconditionally. A negative int32 is still written as a
         // varint and takes 10 bytes; a Point of -1 is one example.
         int team1Id = obj.Team1Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(team1Id, writer);
         int team2Id = obj.Team2Id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(team2Id, writer);
         int team1Goal = obj.Team1Goal;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(team1Goal, writer);
         int team2Goal = obj.Team2Goal;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(team2Goal, writer);
         int point = obj.Point;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(point, writer);
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
     }
@@ -408,7 +408,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             // RewardItemCount below follows the same layout under field 2.
             foreach (int item in rewardItemList)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(item, writer);
             }
         }
@@ -417,7 +417,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             foreach (int item in rewardItemCount)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(item, writer);
             }
         }
@@ -455,7 +455,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     // type String, a length of 2, then the bytes 07 09. Reading stops once the
                     // sub-item's length is used up.
                     SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-                    while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                    while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         list.Add(reader.ReadInt32());
                     ProtoReader.EndSubItem(subItemToken, reader);
                 }
@@ -478,7 +478,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                 else
                 {
                     SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-                    while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                    while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         list.Add(reader.ReadInt32());
                     ProtoReader.EndSubItem(subItemToken, reader);
                 }
@@ -500,22 +500,22 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GCWorldCupShopData), obj.GetType());
         // All six fields are written unconditionally, so zero values still appear on the wire.
         int id = obj.Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(id, writer);
         int type = obj.Type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(type, writer);
         int itemId = obj.ItemId;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(itemId, writer);
         int moneyCost = obj.MoneyCost;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(moneyCost, writer);
         int buyCount = obj.BuyCount;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(buyCount, writer);
         int limit = obj.Limit;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(limit, writer);
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
     }
@@ -604,7 +604,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GL_ApplyMultiMatch), obj.GetType());
         // Charguid has no Specified flag and is always written.
         long charguid = obj.Charguid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(charguid, writer);
         // A string field is written only when its Specified flag is set and its value is non-null.
         // A flagged null is skipped, not written as an empty string.
@@ -647,7 +647,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.portSpecified)
         {
             int port = obj.port;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(port, writer);
         }
         if (obj.InternalServerIpSpecified)
@@ -664,7 +664,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.CombatPowerSpecified)
         {
             long combatPower = obj.CombatPower;
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt64(combatPower, writer);
         }
         if (obj.ServerNameSpecified)

@@ -164,51 +164,51 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GL_KuaFuActivityEnd), obj.GetType());
 		}
 		int roomId = obj.RoomId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(roomId, writer);
 		long guid = obj.Guid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guid, writer);
 		int kuaFuActivityId = obj.KuaFuActivityId;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(kuaFuActivityId, writer);
 		int point = obj.Point;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(point, writer);
 		// When the flag is false, field 5 is left out, so a reader keeps its own default and
 		// leaves KillCountSpecified false.
 		if (obj.KillCountSpecified)
 		{
 			int killCount = obj.KillCount;
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(killCount, writer);
 		}
 		if (obj.DieCountSpecified)
 		{
 			int dieCount = obj.DieCount;
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(dieCount, writer);
 		}
 		if (obj.ResultTypeSpecified)
 		{
 			int resultType = obj.ResultType;
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(resultType, writer);
 		}
 		long openTime = obj.OpenTime;
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(openTime, writer);
 		bool isEnd = obj.IsEnd;
-		ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(isEnd, writer);
 		int integral = obj.Integral;
-		ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(integral, writer);
 		int liveTime = obj.LiveTime;
-		ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(liveTime, writer);
 		int hurtNum = obj.HurtNum;
-		ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(hurtNum, writer);
 		// Null strings are left out entirely. An empty string is still written, as a zero-length
 		// field.
@@ -219,13 +219,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.WriteString(playerIp, writer);
 		}
 		int setEnergyChickenTimes = obj.SetEnergyChickenTimes;
-		ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(setEnergyChickenTimes, writer);
 		int pickBuffTimes = obj.PickBuffTimes;
-		ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(pickBuffTimes, writer);
 		int identity = obj.Identity;
-		ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(identity, writer);
 		// Appended last, so unknown fields kept from an earlier Read come after the known ones. A
 		// reader accepts fields in any order.
@@ -457,10 +457,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GL_KuaFuActivityJoin_Ret), obj.GetType());
 		}
 		long guid = obj.Guid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guid, writer);
 		int roomId = obj.RoomId;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(roomId, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -523,10 +523,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GL_KuaFuActivityMatch), obj.GetType());
 		}
 		long guid = obj.Guid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guid, writer);
 		int level = obj.Level;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(level, writer);
 		string serverId = obj.ServerId;
 		if (serverId != null)
@@ -553,7 +553,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.WriteString(internalServerIp, writer);
 		}
 		int port = obj.Port;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(port, writer);
 		string session = obj.Session;
 		if (session != null)
@@ -573,10 +573,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		int kuaFuActivityId = obj.KuaFuActivityId;
-		ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(kuaFuActivityId, writer);
 		int luanDouMatchAddLevel = obj.LuanDouMatchAddLevel;
-		ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(luanDouMatchAddLevel, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -768,19 +768,19 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GL_KuaFuActivityStart_Ret), obj.GetType());
 		}
 		int sceneId = obj.SceneId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(sceneId, writer);
 		int instId = obj.InstId;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(instId, writer);
 		long guid = obj.Guid;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guid, writer);
 		int roomId = obj.RoomId;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(roomId, writer);
 		int copySceneId = obj.CopySceneId;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(copySceneId, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}

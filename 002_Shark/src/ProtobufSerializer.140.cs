@@ -18,10 +18,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// Field numbers and wire types are the contract with the other services, so they must not
 		// be renumbered. Guid is always written, even when zero, so the receiver always gets an
 		// explicit value.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guid, writer);
 		int score = message.Score;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		// A negative Int32 varint is sign-extended to 64 bits and always takes 10 bytes on the
 		// wire. For example, a Score of -1 costs 10 bytes, while 1 costs 1 byte.
 		ProtoWriter.WriteInt32(score, writer);
@@ -40,7 +40,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.WriteString(platformName, writer);
 		}
 		long combatPower = message.CombatPower;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(combatPower, writer);
 		Shark.SMDFullUserData fullUserData = message.FullUserData;
 		if (fullUserData != null)
@@ -54,14 +54,14 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		int result = message.Result;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(result, writer);
 		// Field 8 is written only when flagged as specified. This lets the reader tell "absent"
 		// apart from an explicit false.
 		if (message.IsXinRuiSpecified)
 		{
 			bool isXinRui = message.IsXinRui;
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(isXinRui, writer);
 		}
 		// Unknown fields kept from an earlier read are written back last. This lets a message
@@ -247,10 +247,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GL_UpdateSoloPlayer), message.GetType());
 		}
 		long charguid = message.Charguid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(charguid, writer);
 		int score = message.Score;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(score, writer);
 		Shark.SMDFullUserData fulldata = message.Fulldata;
 		if (fulldata != null)
@@ -349,7 +349,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GL_UpdateZhanJiaRank), message.GetType());
 		}
 		long charguid = message.charguid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(charguid, writer);
 		string char_name = message.char_name;
 		if (char_name != null)
@@ -358,13 +358,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.WriteString(char_name, writer);
 		}
 		int changeJobId = message.ChangeJobId;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(changeJobId, writer);
 		int menPai = message.MenPai;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(menPai, writer);
 		int vipLvl = message.VipLvl;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(vipLvl, writer);
 		string world = message.World;
 		if (world != null)
@@ -374,13 +374,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// PassTime and FightPower are 64-bit varints. Negative values take 10 bytes.
 		long passTime = message.PassTime;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(passTime, writer);
 		long fightPower = message.FightPower;
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(fightPower, writer);
 		int towerLevel = message.TowerLevel;
-		ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(towerLevel, writer);
 		Shark.SMDFullUserData userData = message.UserData;
 		if (userData != null)
@@ -391,7 +391,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		int jingjie = message.Jingjie;
-		ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(jingjie, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -598,7 +598,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GLG_ChiJiEnd), message.GetType());
 		}
 		long playerGuid = message.PlayerGuid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(playerGuid, writer);
 		// Field 2 is written only when it is flagged as specified and is also non-null. A
 		// specified but null IP produces no field.
@@ -612,13 +612,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 			}
 		}
 		int killCount = message.KillCount;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(killCount, writer);
 		int rank = message.Rank;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(rank, writer);
 		long time = message.Time;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(time, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -731,10 +731,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GLG_DelKuaFuMatchPlayer), message.GetType());
 		}
 		int roomId = message.RoomId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(roomId, writer);
 		long guid = message.Guid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guid, writer);
 		string playerIp = message.PlayerIp;
 		if (playerIp != null)
@@ -823,7 +823,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GLG_GetXinRuiRankData), message.GetType());
 		}
 		long guid = message.Guid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guid, writer);
 		string serverIp = message.ServerIp;
 		if (serverIp != null)
@@ -832,7 +832,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoWriter.WriteString(serverIp, writer);
 		}
 		int seasonId = message.SeasonId;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(seasonId, writer);
 		List<Shark.LadderPlayerUnit> xinRuiData = message.XinRuiData;
 		if (xinRuiData != null)

@@ -124,7 +124,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             long GuildId = obj.GuildId;
             // Non-optional numeric fields are written even when zero, so the output always carries
             // fields 1, 3, 4, 6 and 7.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(GuildId, writer);
         } { // .GuildName
             string GuildName = obj.GuildName;
@@ -136,11 +136,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             }
         } { // .GuildPosition
             int GuildPosition = obj.GuildPosition;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(GuildPosition, writer);
         } { // .GuildSceneInstId
             int GuildSceneInstId = obj.GuildSceneInstId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(GuildSceneInstId, writer);
         } { // .GuildAlert
             Shark.SMDGuildAlert GuildAlert = obj.GuildAlert;
@@ -154,11 +154,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             }
         } { // .GuildLevel
             int GuildLevel = obj.GuildLevel;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(GuildLevel, writer);
         } { // .GuildFormationLevel
             int GuildFormationLevel = obj.GuildFormationLevel;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(GuildFormationLevel, writer);
         }
         // Unknown fields captured during Read are written last, after all known fields.
@@ -220,7 +220,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
     {
         if (obj.GetType() != typeof(Shark.GuildOfflineTemItems)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GuildOfflineTemItems), obj.GetType()); { // .PlayerId
             long PlayerId = obj.PlayerId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(PlayerId, writer);
         } { // .ItemId
             List<int> ItemId = obj.ItemId;
@@ -229,7 +229,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             if (ItemId != null) { List<int>.Enumerator enumerator = ItemId.GetEnumerator();
                 while (enumerator.MoveNext()) {
                     int value = enumerator.Current;
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(value, writer);
                 }
             }
@@ -277,7 +277,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                         // bounds the loop so the next field is never consumed as an item.
                         ProtoBuf.ProtoReader reader1;
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader1 = reader);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader1)) ItemId.Add(reader1.ReadInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader1)) ItemId.Add(reader1.ReadInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, reader1);
                     }
                     continue;
@@ -295,11 +295,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // RefchTime, TotalPoint and GuildId are always written; GuildName only when not null.
         if (obj.GetType() != typeof(Shark.GuildTotalPointData)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GuildTotalPointData), obj.GetType()); { // .RefchTime
             long RefchTime = obj.RefchTime;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(RefchTime, writer);
         } { // .TotalPoint
             int TotalPoint = obj.TotalPoint;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(TotalPoint, writer);
         } { // .GuildName
             string GuildName = obj.GuildName;
@@ -309,7 +309,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             }
         } { // .GuildId
             long GuildId = obj.GuildId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(GuildId, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -351,11 +351,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // Both fields are always written, even when zero.
         if (obj.GetType() != typeof(Shark.IntPushPair)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.IntPushPair), obj.GetType()); { // .MyGuid
             long MyGuid = obj.MyGuid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(MyGuid, writer);
         } { // .Index
             int Index = obj.Index;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(Index, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -401,7 +401,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if (obj.LaddermGuildPositionSpecified) // .LaddermGuildPosition
         {
             int LaddermGuildPosition = obj.LaddermGuildPosition;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(LaddermGuildPosition, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -440,7 +440,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // depend on their Specified flags.
         if (obj.GetType() != typeof(Shark.LadderPlayerUnit)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.LadderPlayerUnit), obj.GetType()); { // .Rank
             int Rank = obj.Rank;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(Rank, writer);
         } { // .CharName
             string CharName = obj.CharName;
@@ -450,11 +450,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             }
         } { // .MenpaiExtra
             int MenpaiExtra = obj.MenpaiExtra;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(MenpaiExtra, writer);
         } { // .FightScore
             long FightScore = obj.FightScore;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(FightScore, writer);
         } { // .PlatformName
             string PlatformName = obj.PlatformName;
@@ -470,11 +470,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             }
         } { // .LadderScore
             int LadderScore = obj.LadderScore;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(LadderScore, writer);
         } { // .CharGuid
             long CharGuid = obj.CharGuid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(CharGuid, writer);
         }
         // Optional fields sit between required ones in field-number order; keeping this order
@@ -482,27 +482,27 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if (obj.VipLvlSpecified) // .VipLvl
         {
             int VipLvl = obj.VipLvl;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(VipLvl, writer);
         }
         if (obj.ZhongShenDianRankSpecified) // .ZhongShenDianRank
         {
             int ZhongShenDianRank = obj.ZhongShenDianRank;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(ZhongShenDianRank, writer);
         }
         if (obj.SoloRankSpecified) // .SoloRank
         {
             int SoloRank = obj.SoloRank;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(SoloRank, writer);
         } { // .JingJie
             int JingJie = obj.JingJie;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(JingJie, writer);
         } { // .Sex
             int Sex = obj.Sex;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(Sex, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

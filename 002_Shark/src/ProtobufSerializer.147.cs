@@ -89,7 +89,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         // field(1, [main], o={Shark.SameSceneUserInfo} | Guid)
         long num = obj.Guid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num, dest);
 
         // field(2, [main], o={Shark.SameSceneUserInfo} | Name)
@@ -101,27 +101,27 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         // field(3, [main], o={Shark.SameSceneUserInfo} | Realm)
         int num2 = obj.Realm;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
 
         // field(4, [main], o={Shark.SameSceneUserInfo} | Level)
         int num3 = obj.Level;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
 
         // field(5, [main], o={Shark.SameSceneUserInfo} | MenPai)
         int num4 = obj.MenPai;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num4, dest);
 
         // field(6, [main], o={Shark.SameSceneUserInfo} | Occupation)
         int num5 = obj.Occupation;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num5, dest);
 
         // field(7, [main], o={Shark.SameSceneUserInfo} | Sex)
         int num6 = obj.Sex;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num6, dest);
 
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -236,7 +236,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         // field(2, [main], o={Shark.SearchUnit} | RecommendType)
         int num = obj.RecommendType;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
 
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -298,56 +298,56 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         // field(1, [main], o={Shark.ShopGoodsInfo} | GoodsId)
         int num = obj.GoodsId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
 
         // field(2, [main], o={Shark.ShopGoodsInfo} | ItemId)
         int num2 = obj.ItemId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
 
         // field(3, [main], o={Shark.ShopGoodsInfo} | Count)
         int num3 = obj.Count;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
 
         // field(4, [main], o={Shark.ShopGoodsInfo} | Price)
         int num4 = obj.Price;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num4, dest);
 
         // field(5, [main], o={Shark.ShopGoodsInfo} | MoneyType)
         int num5 = obj.MoneyType;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num5, dest);
 
         if (obj.VipLvlSpecified) {
             int num6 = obj.VipLvl;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num6, dest);
         }
 
         if (obj.DiscountSpecified) {
             int num7 = obj.Discount;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num7, dest);
         }
 
         if (obj.Price2Specified) {
             int num8 = obj.Price2;
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num8, dest);
         }
 
         if (obj.MoneyType2Specified) {
             int num9 = obj.MoneyType2;
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num9, dest);
         }
 
         if (obj.VipVisibleSpecified) {
             int num10 = obj.VipVisible;
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num10, dest);
         }
 
@@ -489,12 +489,12 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         // field(1, [main], o={Shark.SkillAddtion} | SkillBaseId)
         int num = obj.SkillBaseId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
 
         // field(2, [main], o={Shark.SkillAddtion} | SkillAddLevel)
         int num2 = obj.SkillAddLevel;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
 
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -550,22 +550,22 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         // field(1, [main], o={Shark.SMDAchievementUnitData} | Id)
         int num = obj.Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
 
         // field(2, [main], o={Shark.SMDAchievementUnitData} | Progress)
         long num2 = obj.Progress;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num2, dest);
 
         // field(3, [main], o={Shark.SMDAchievementUnitData} | Status)
         int num3 = obj.Status;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
 
         // field(4, [main], o={Shark.SMDAchievementUnitData} | AchieveTime)
         long num4 = obj.AchieveTime;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num4, dest);
 
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -641,12 +641,12 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         // field(1, [main], o={Shark.SMDActivateProcess} | ActivateId)
         int num = obj.ActivateId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
 
         // field(2, [main], o={Shark.SMDActivateProcess} | ProcessIndex)
         int num2 = obj.ProcessIndex;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
 
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -702,17 +702,17 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         // field(1, [main], o={Shark.SMDActivityAvatarData} | Level)
         int num = obj.Level;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
 
         // field(2, [main], o={Shark.SMDActivityAvatarData} | CurExp)
         int num2 = obj.CurExp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
 
         // field(3, [main], o={Shark.SMDActivityAvatarData} | CurActiveAvatarID)
         int num3 = obj.CurActiveAvatarID;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
 
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -778,25 +778,25 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
         if (obj.TianCiHongFuBsseIdSpecified) {
             int num = obj.TianCiHongFuBsseId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
 
         if (obj.TianCiHongFuWordLevelSpecified) {
             int num2 = obj.TianCiHongFuWordLevel;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
 
         if (obj.StarWishBsseIdSpecified) {
             int num3 = obj.StarWishBsseId;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
 
         if (obj.StarWishWordLevelSpecified) {
             int num4 = obj.StarWishWordLevel;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
         }
 

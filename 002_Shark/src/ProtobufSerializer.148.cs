@@ -19,30 +19,30 @@ public sealed partial class ProtobufSerializer : TypeModel
         num = obj.ActivityId;
         // The header byte is (field << 3) | wire type, so field 1 as a varint is 0x08. Fields 1 to
         // 15 fit in one header byte.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // This is an Int32 varint. The value 150 encodes as 0x96 0x01. A negative value is
         // sign-extended and always takes 10 bytes.
         ProtoWriter.WriteInt32(num, writer);
         num = obj.BaseId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         num = obj.WorldLv;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         num = obj.Kind;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         num = obj.Group;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         long num2;
         // StartTime and EndTime are 64-bit varints. Their unit is whatever the caller stores; this
         // code does not convert it.
         num2 = obj.StartTime;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num2, writer);
         num2 = obj.EndTime;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num2, writer);
         // Unknown fields go after all known fields. This lets data captured by Read survive a
         // round trip.
@@ -201,10 +201,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         int num;
         num = obj.UserLevel;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         num = obj.LockStatus;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -320,7 +320,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             long num;
             num = obj.ShopEndTime;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(num, writer);
         }
 
@@ -414,7 +414,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 foreach (var _item in _col)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(_item, writer);
                 }
             }
@@ -422,7 +422,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         int num;
         num = obj.TreasureProgress;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         {
             var _col = obj.TreasureRewardState;
@@ -430,14 +430,14 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 foreach (var _item in _col)
                 {
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(_item, writer);
                 }
             }
         }
 
         num = obj.TreasureLevel;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         {
             var _col = obj.TreasureMaxReward;
@@ -445,20 +445,20 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 foreach (var _item in _col)
                 {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(_item, writer);
                 }
             }
         }
 
         num = obj.UserPoint;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         num = obj.BaseCount;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         num = obj.ExportPoint;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -501,7 +501,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         SubItemToken _token = ProtoReader.StartSubItem(reader);
                         // HasSubValue stays true until the packed block's length is used up. A
                         // block of length 0 adds nothing.
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             _col.Add(reader.ReadInt32());
                         }
@@ -548,7 +548,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     else
                     {
                         SubItemToken _token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             _col.Add(reader.ReadInt32());
                         }
@@ -595,7 +595,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     else
                     {
                         SubItemToken _token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             _col.Add(reader.ReadInt32());
                         }
@@ -869,15 +869,15 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SMDArenaRankUnit), obj.GetType());
         int num;
         num = obj.Rank;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         long num2;
         // Guid and CombatPower are 64-bit varints. A negative value takes 10 bytes here as well.
         num2 = obj.Guid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num2, writer);
         num2 = obj.CombatPower;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num2, writer);
         {
             var _val = obj.Name;
@@ -893,16 +893,16 @@ public sealed partial class ProtobufSerializer : TypeModel
         bool _val_1;
         _val_1 = obj.Robot;
         // Booleans are one-byte varints, 0 or 1, and are written even when false.
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(_val_1, writer);
         _val_1 = obj.Fighting;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(_val_1, writer);
         num = obj.Gender;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         num = obj.Menpai;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         // The appearance fields are optional. An unset flag leaves the field out of the output
         // entirely, whatever value the property holds.
@@ -910,7 +910,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             int _val_2;
             _val_2 = obj.WingId;
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(_val_2, writer);
         }
 
@@ -934,7 +934,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             int _val_2;
             _val_2 = obj.ClothModelID;
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt32(_val_2, writer);
         }
 
@@ -942,7 +942,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             int _val_2;
             _val_2 = obj.WeaponModelID;
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
             ProtoWriter.WriteInt32(_val_2, writer);
         }
 
@@ -950,7 +950,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             int _val_2;
             _val_2 = obj.HairModelID;
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
             ProtoWriter.WriteInt32(_val_2, writer);
         }
 
@@ -959,7 +959,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             int _val_2;
             _val_2 = obj.realmBigLevel;
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
             ProtoWriter.WriteInt32(_val_2, writer);
         }
 
@@ -967,7 +967,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             int _val_2;
             _val_2 = obj.realmSmallLevel;
-            ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
             ProtoWriter.WriteInt32(_val_2, writer);
         }
 

@@ -87,22 +87,22 @@ public sealed partial class ProtobufSerializer : TypeModel
       }
       if (obj_info.CollectNumSpecified)
       {
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, sink);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, sink);
          global::ProtoBuf.ProtoWriter.WriteInt32(obj_info.CollectNum, sink);
       }
       if (obj_info.SeniorCollectNumSpecified)
       {
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, sink);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, sink);
          global::ProtoBuf.ProtoWriter.WriteInt32(obj_info.SeniorCollectNum, sink);
       }
       if (obj_info.SubmitTypeSpecified)
       {
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, sink);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, sink);
          global::ProtoBuf.ProtoWriter.WriteInt32(obj_info.SubmitType, sink);
       }
       if (obj_info.KillBossNumSpecified)
       {
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, sink);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, sink);
          global::ProtoBuf.ProtoWriter.WriteInt32(obj_info.KillBossNum, sink);
       }
       // Extension data goes last, after all known fields, replaying any unknown fields captured by
@@ -198,7 +198,7 @@ public sealed partial class ProtobufSerializer : TypeModel
          // varint.
          foreach (long current in redPlayerGuidList)
          {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, sink);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, sink);
             global::ProtoBuf.ProtoWriter.WriteInt64(current, sink);
          }
       }
@@ -208,7 +208,7 @@ public sealed partial class ProtobufSerializer : TypeModel
       {
          foreach (long current2 in bluePlayerGuidList)
          {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, sink);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, sink);
             global::ProtoBuf.ProtoWriter.WriteInt64(current2, sink);
          }
       }
@@ -268,7 +268,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                if (flag2)
                {
                   var subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                  while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                  while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                   {
                      redPlayerGuidList.Add(source.ReadInt64());
                   }
@@ -305,7 +305,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                if (flag4)
                {
                   var subItemToken2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                  while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                  while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                   {
                      bluePlayerGuidList.Add(source.ReadInt64());
                   }
@@ -521,19 +521,19 @@ public sealed partial class ProtobufSerializer : TypeModel
          global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDBenYuanItemUnit), obj_info.GetType());
       }
       int id = obj_info.Id;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteInt32(id, sink);
       long guid = obj_info.Guid;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteInt64(guid, sink);
       int starCount = obj_info.StarCount;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteInt32(starCount, sink);
       int level = obj_info.Level;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteInt32(level, sink);
       int exp = obj_info.Exp;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteInt32(exp, sink);
       // Attribute values are written unpacked, one field-6 header per int; a null list is omitted.
       List<int> attrAndValue = obj_info.AttrAndValue;
@@ -542,13 +542,13 @@ public sealed partial class ProtobufSerializer : TypeModel
       {
          foreach (int current in attrAndValue)
          {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, sink);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, sink);
             global::ProtoBuf.ProtoWriter.WriteInt32(current, sink);
          }
       }
       // Written unconditionally; false goes on the wire as varint 0.
       bool isBind = obj_info.IsBind;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteBoolean(isBind, sink);
       global::ProtoBuf.ProtoWriter.AppendExtensionData(obj_info, sink);
    }
@@ -628,7 +628,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                if (flag2)
                {
                   var subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                  while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                  while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                   {
                      attrAndValue.Add(source.ReadInt32());
                   }
@@ -693,10 +693,10 @@ public sealed partial class ProtobufSerializer : TypeModel
          global::ProtoBuf.ProtoWriter.WriteString(phone, sink);
       }
       bool recharge = obj_info.Recharge;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteBoolean(recharge, sink);
       bool vipCard = obj_info.VipCard;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteBoolean(vipCard, sink);
       // Ticket bonuses are nested sub-messages under field 4, one per element.
       List<global::Shark.SMDBonusStatus> ticketBonus = obj_info.TicketBonus;
@@ -719,7 +719,7 @@ public sealed partial class ProtobufSerializer : TypeModel
       {
          foreach (int current2 in freeBonus)
          {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, sink);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, sink);
             global::ProtoBuf.ProtoWriter.WriteInt32(current2, sink);
          }
       }
@@ -729,7 +729,7 @@ public sealed partial class ProtobufSerializer : TypeModel
       {
          foreach (int current3 in payBonus)
          {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, sink);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, sink);
             global::ProtoBuf.ProtoWriter.WriteInt32(current3, sink);
          }
       }
@@ -739,23 +739,23 @@ public sealed partial class ProtobufSerializer : TypeModel
       {
          foreach (int current4 in loginDays)
          {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, sink);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, sink);
             global::ProtoBuf.ProtoWriter.WriteInt32(current4, sink);
          }
       }
       // The trailing flags 8 to 11 are always written, so a reader always sees an explicit value
       // for each.
       bool ticketEnd = obj_info.TicketEnd;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteBoolean(ticketEnd, sink);
       bool bonusEnd = obj_info.BonusEnd;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteBoolean(bonusEnd, sink);
       bool freeSpecial = obj_info.FreeSpecial;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteBoolean(freeSpecial, sink);
       bool paySpecial = obj_info.PaySpecial;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, sink);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, sink);
       global::ProtoBuf.ProtoWriter.WriteBoolean(paySpecial, sink);
       // Extension data goes last, after all known fields, replaying any unknown fields captured on
       // read.

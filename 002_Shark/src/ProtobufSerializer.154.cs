@@ -20,13 +20,13 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         // length-delimited is 1A.
         int bossId;
         bossId = obj.BossId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         // WriteInt32 sign-extends negative values to 64 bits, so a negative BossId such as -1
         // takes ten bytes on the wire.
         ProtoBuf.ProtoWriter.WriteInt32(bossId, dest);
         long killTime;
         killTime = obj.KillTime;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(killTime, dest);
         System.Collections.Generic.List<Shark.SMDBossKillUser> killUsers;
         killUsers = obj.KillUsers;
@@ -169,7 +169,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         // SMDBossFirstKillInfo.
         int killTime;
         killTime = obj.KillTime;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(killTime, dest);
         string killerName = obj.KillerName;
         // A null KillerName omits field 2, and the reader then leaves its own default in place.
@@ -199,7 +199,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         {
             int camp;
             camp = obj.Camp;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(camp, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -316,7 +316,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         }
         long guid;
         guid = obj.Guid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(guid, dest);
         string userName = obj.UserName;
         bool flag = userName != null;
@@ -567,13 +567,13 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 int current = enumerator.Current;
                 // Each card id carries its own header byte. The ids 1, 2 and 3 take six bytes, 08
                 // 01 08 02 08 03, where the packed form would take five, 0A 03 01 02 03.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(current, dest);
             }
         }
         // m_cardScore is written even when it is 0, so the field is always present on the wire.
         int m_cardScore = obj.m_cardScore;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(m_cardScore, dest);
         byte[] m_spState = obj.m_spState;
         bool flag2 = m_spState != null;
@@ -797,7 +797,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                     // at the end of that block. For example, the bytes 0A 03 01 02 03 yield the
                     // three card ids 1, 2 and 3.
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                     {
                         cards.Add(source.ReadInt32());
                     }
@@ -834,7 +834,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             while (enumerator.MoveNext())
             {
                 int current = enumerator.Current;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(current, dest);
             }
         }
@@ -846,7 +846,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             while (enumerator2.MoveNext())
             {
                 int current2 = enumerator2.Current;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(current2, dest);
             }
         }
@@ -858,7 +858,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             while (enumerator3.MoveNext())
             {
                 int current3 = enumerator3.Current;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(current3, dest);
             }
         }
@@ -870,12 +870,12 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             while (enumerator4.MoveNext())
             {
                 int current4 = enumerator4.Current;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(current4, dest);
             }
         }
         int cardRankStatu = obj.CardRankStatu;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(cardRankStatu, dest);
         // GetItemCardIdList and GetItemCardNumList go out as separate fields 6 and 7, so the
         // position of an element within each list is carried only by its order inside that field.
@@ -887,7 +887,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             while (enumerator5.MoveNext())
             {
                 int current5 = enumerator5.Current;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(current5, dest);
             }
         }
@@ -899,7 +899,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             while (enumerator6.MoveNext())
             {
                 int current6 = enumerator6.Current;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(current6, dest);
             }
         }
@@ -965,7 +965,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                                         else
                                         {
                                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                                             {
                                                 getItemCardNumList.Add(source.ReadInt32());
                                             }
@@ -1001,7 +1001,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                                     else
                                     {
                                         ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
-                                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                                         {
                                             getItemCardIdList.Add(source.ReadInt32());
                                         }
@@ -1049,7 +1049,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                             else
                             {
                                 ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoReader.StartSubItem(source);
-                                while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                                while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                                 {
                                     cardActTabId.Add(source.ReadInt32());
                                 }
@@ -1085,7 +1085,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         else
                         {
                             ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
                                 cardJiBanRewardList.Add(source.ReadInt32());
                             }
@@ -1121,7 +1121,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                     else
                     {
                         ProtoBuf.SubItemToken token5 = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                         {
                             cardFlopRewardList.Add(source.ReadInt32());
                         }
@@ -1158,7 +1158,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 else
                 {
                     ProtoBuf.SubItemToken token6 = ProtoBuf.ProtoReader.StartSubItem(source);
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                     {
                         cardXunBaoCountList.Add(source.ReadInt32());
                     }

@@ -25,15 +25,15 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		// MissionId = 300 the output is 08 AC 02: the header (1 << 3) | 0 = 0x08, then 300 as a
 		// varint, with the low seven bits 0x2C plus the continuation bit, then 2.
 		global::System.Int32 val = value.@MissionId;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 		// A negative Int32 is sign-extended as a varint and takes ten bytes, the same as a
 		// negative Int64.
 		global::System.Int32 val2 = value.@IsFinishState;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
 		global::System.Int64 val3 = value.@CurProgress;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(val3, writer);
 		// Extension data goes last so that fields this build does not know about survive a
 		// load-and-save round trip.
@@ -127,7 +127,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			for (int i = 0; i < list.Count; i++)
 			{
 				global::System.Int32 val = list[i];
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 			}
 		}
@@ -149,7 +149,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		}
 		// This is written even when zero, and as an Int64 varint it takes one to ten bytes.
 		global::System.Int64 val3 = value.@PlayerCombatPower;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(val3, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -195,7 +195,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						lstGen.Add(reader.ReadInt32());
 					}
@@ -267,10 +267,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDChangeJobSixItemData), value.GetType());
 		}
 		global::System.Int32 val = value.@ItemId;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 		global::System.Boolean val2 = value.@IsUnlock;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteBoolean(val2, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -424,7 +424,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			for (int i = 0; i < list2.Count; i++)
 			{
 				global::System.Int32 val = list2[i];
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 			}
 		}
@@ -478,7 +478,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						lstGen.Add(reader.ReadInt32());
 					}
@@ -524,7 +524,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			for (int i = 0; i < list.Count; i++)
 			{
 				global::System.Int32 val = list[i];
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 			}
 		}
@@ -535,7 +535,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			for (int i = 0; i < list2.Count; i++)
 			{
 				global::System.Int32 val2 = list2[i];
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
 			}
 		}
@@ -609,7 +609,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						lstGen.Add(reader.ReadInt32());
 					}
@@ -642,7 +642,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						lstGen2.Add(reader.ReadInt32());
 					}
@@ -763,7 +763,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			for (int i = 0; i < list.Count; i++)
 			{
 				global::System.Int32 val = list[i];
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 			}
 		}
@@ -774,7 +774,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			for (int i = 0; i < list2.Count; i++)
 			{
 				global::System.Int32 val2 = list2[i];
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
 			}
 		}
@@ -785,7 +785,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			for (int i = 0; i < list3.Count; i++)
 			{
 				global::System.Int32 val3 = list3[i];
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val3, writer);
 			}
 		}
@@ -825,7 +825,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						lstGen.Add(reader.ReadInt32());
 					}
@@ -858,7 +858,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						lstGen2.Add(reader.ReadInt32());
 					}
@@ -891,7 +891,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				else
 				{
 					global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						lstGen3.Add(reader.ReadInt32());
 					}
@@ -930,7 +930,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDChickenLittleData), value.GetType());
 		}
 		global::System.Int32 val = value.@TransformedChickenTime;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -984,7 +984,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDChickenMysteryGift), value.GetType());
 		}
 		global::System.Int32 val = value.@MysteryGiftPoint;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 		List<int> mysteryGiftRewardStatus = value.@MysteryGiftRewardStatus;
 		if (mysteryGiftRewardStatus != null)
@@ -993,7 +993,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			for (int i = 0; i < list.Count; i++)
 			{
 				global::System.Int32 val2 = list[i];
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
 			}
 		}

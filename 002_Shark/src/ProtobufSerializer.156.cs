@@ -165,19 +165,19 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             int val = value.m_nCdId;
             // A negative int32 is sign-extended to 64 bits as a varint. For example, -1 takes 10
             // bytes, or 11 with the header.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         {
             int val = value.m_nCdTime;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         {
             // The start time goes out as an int64 varint, and Read uses ReadInt64 for field 3 to
             // match. Reading it as int32 would fail for values beyond the int32 range.
             long val = value.m_nCdStartTime;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         // Retained unknown fields go after the known ones. Field order does not change how a
@@ -251,17 +251,17 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         // is still written, while an unset field is left out entirely.
         if(value.DestinyMovStatusSpecified) {
             int val = value.DestinyMovStatus;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         if(value.StarArrayMovStatusSpecified) {
             int val = value.StarArrayMovStatus;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         if(value.YuanShenMovStatusSpecified) {
             int val = value.YuanShenMovStatus;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -333,12 +333,12 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         // The two int lists are written whenever they are non-null.
         if(value.IdSpecified) {
             int val = value.Id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         if(value.LevelSpecified) {
             int val = value.Level;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         {
@@ -348,7 +348,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 while(en.MoveNext()) {
                     // Each element gets its own Varint header, so this list goes out unpacked.
                     // Read accepts this form as well as the packed one.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     int val = en.Current;
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
                 }
@@ -359,7 +359,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             if(collectedValues != null) {
                 global::System.Collections.Generic.List<int>.Enumerator en = collectedValues.GetEnumerator();
                 while(en.MoveNext()) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                     int val = en.Current;
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
                 }
@@ -367,7 +367,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
         if(value.TotalCountSpecified) {
             int val = value.TotalCount;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -411,7 +411,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                         // varints, 5 bytes in all. Unpacked they would be 18 01 18 02 18 03, which
                         // is 6 bytes. HasSubValue stops at the end of the length block.
                         global::ProtoBuf.SubItemToken comToken3 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                             list3.Add(source.ReadInt32());
                         }
                         global::ProtoBuf.ProtoReader.EndSubItem(comToken3, source);
@@ -428,7 +428,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                         } while (source.TryReadFieldHeader(num67));
                     } else {
                         global::ProtoBuf.SubItemToken comToken4 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                             list4.Add(source.ReadInt32());
                         }
                         global::ProtoBuf.ProtoReader.EndSubItem(comToken4, source);
@@ -456,12 +456,12 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         {
             // Id and Days have no Specified flag and are always written, zeros included.
             int val = value.Id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         {
             int val = value.Days;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -496,19 +496,19 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     ;
         {
             int val = value.Prize;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         {
             // Time is an int64 varint, while Prize and Cost are int32. Read uses ReadInt64 for
             // field 2 to match this width.
             long val = value.Time;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         {
             int val = value.Cost;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);

@@ -113,18 +113,18 @@ public sealed partial class ProtobufSerializer : TypeModel
         // bytes. Field 1 as a varint has key (1 << 3) | 0 = 8, so TabId 0 encodes as the two bytes
         // 0x08 0x00.
         int __value = instance.TabId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // WriteInt32 sign-extends negatives to 64 bits before varint encoding. For example, -1
         // takes ten bytes after the key, while 0 to 127 take one.
         ProtoWriter.WriteInt32(__value, dest);
         int __value2 = instance.Level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value2, dest);
         int __value3 = instance.SkillLevel;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value3, dest);
         int __value4 = instance.UnLockCount;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value4, dest);
         global::System.Collections.Generic.List<global::Shark.SMDDreamlandLockEquip> __value5 = instance.LockEquip;
         // A null list writes nothing, and so does an empty one. On read, both leave LockEquip
@@ -261,7 +261,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDDreamlandFetter), type);
         }
         int __value = instance.TabId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value, dest);
         // Extension data comes last here as well. A message read with extra fields keeps them when
         // written back.
@@ -315,14 +315,14 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDDreamlandLockEquip), type);
         }
         int __value = instance.TabId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value, dest);
         int __value2 = instance.Level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value2, dest);
         // IsEquip is written even when false, as a varint 0.
         bool __value3 = instance.IsEquip;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         // A bool travels as the varint 0 or 1, which is one byte after the key byte 24, that is (3
         // << 3) | 0.
         ProtoWriter.WriteBoolean(__value3, dest);
@@ -400,13 +400,13 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDDropBoxRefix), type);
         }
         int __value = instance.IdDropBox;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value, dest);
         int __value2 = instance.CurCount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value2, dest);
         int __value3 = instance.RecordDate;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value3, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -486,13 +486,13 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDDuoMaoMaoInfo), type);
         }
         int __value = instance.GroupPointId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value, dest);
         int __value2 = instance.GroupPointObjId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value2, dest);
         int __value3 = instance.IndexId;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value3, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -568,19 +568,19 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDEggUnit), type);
         }
         int __value = instance.Index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value, dest);
         int __value2 = instance.Quality;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value2, dest);
         int __value3 = instance.State;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value3, dest);
         int __value4 = instance.ItemId;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value4, dest);
         int __value5 = instance.ItemNum;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value5, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -684,7 +684,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                 // Elements are written unpacked, with the key byte 8 in front of each. For
                 // example, 100 small values take 200 bytes, where a packed block would take 102:
                 // one key byte, one length byte and 100 values.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(i, dest);
             }
         }
@@ -731,7 +731,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     // Reads varints until the packed block's declared byte length is used up. An
                     // empty packed block adds no values but is still entered and closed.
-                    while (ProtoReader.HasSubValue(WireType.Varint, source))
+                    while (ProtoReader.HasSubValue(WireType.Variant, source))
                     {
                         __value.Add(source.ReadInt32());
                     }
@@ -768,35 +768,35 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDEquipExAttr), type);
         }
         int __value = instance.m_AttrAndValue1;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value, dest);
         int __value2 = instance.m_AttrAndValue2;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value2, dest);
         int __value3 = instance.m_AttrAndValue3;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value3, dest);
         int __value4 = instance.m_AttrAndValue4;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value4, dest);
         int __value5 = instance.m_AttrAndValue5;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value5, dest);
         int __value6 = instance.m_AttrQuality1;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value6, dest);
         int __value7 = instance.m_AttrQuality2;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value7, dest);
         int __value8 = instance.m_AttrQuality3;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value8, dest);
         int __value9 = instance.m_AttrQuality4;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value9, dest);
         int __value10 = instance.m_AttrQuality5;
         // Field 10 has key (10 << 3) | 0 = 80, still a single byte.
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value10, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -960,10 +960,10 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDEquipFavActiveUnit), type);
         }
         int __value = instance.Index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__value, dest);
         bool __value2 = instance.IsActive;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(__value2, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }

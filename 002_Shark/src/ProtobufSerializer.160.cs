@@ -4,7 +4,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using Shark;
 
-public sealed class ProtobufSerializer : TypeModel
+public sealed partial class ProtobufSerializer : TypeModel
 {
 	private static void Write(SMDFriendOfflineMsgUnit message, ProtoWriter writer)
 	{
@@ -17,13 +17,13 @@ public sealed class ProtobufSerializer : TypeModel
 		// Fields 1-3, 6, 7 and 11 are always written, even when zero. Removing this would not
 		// change what Read produces, since missing fields keep their defaults.
 		long senderGuid = message.SenderGuid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(senderGuid, writer);
 		long recGuid = message.RecGuid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(recGuid, writer);
 		long sendTime = message.SendTime;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(sendTime, writer);
 		if (message.SenderName != null)
 		{
@@ -36,10 +36,10 @@ public sealed class ProtobufSerializer : TypeModel
 			ProtoWriter.WriteString(message.Message, writer);
 		}
 		int type = message.Type;
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
 		int msgResult = message.MsgResult;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(msgResult, writer);
 		if (message.UrlData != null)
 		{
@@ -57,7 +57,7 @@ public sealed class ProtobufSerializer : TypeModel
 			List<int> itemIdList = message.ItemIdList;
 			foreach (int itemId in itemIdList)
 			{
-				ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(itemId, writer);
 			}
 		}
@@ -66,12 +66,12 @@ public sealed class ProtobufSerializer : TypeModel
 			List<int> itemCountList = message.ItemCountList;
 			foreach (int itemCount in itemCountList)
 			{
-				ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(itemCount, writer);
 			}
 		}
 		int unitType = message.UnitType;
-		ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(unitType, writer);
 		SMDAuctionDealRecord dealRecord = message.DealRecord;
 		if (dealRecord != null)
@@ -102,13 +102,13 @@ public sealed class ProtobufSerializer : TypeModel
 		if (message.IsForeverSpecified)
 		{
 			bool isForever = message.IsForever;
-			ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(isForever, writer);
 		}
 		if (message.SoundDataGuidSpecified)
 		{
 			ulong soundDataGuid = message.SoundDataGuid;
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(soundDataGuid, writer);
 		}
 		// Needs both a set flag and a non-null array. A flagged but null buffer is skipped so
@@ -129,37 +129,37 @@ public sealed class ProtobufSerializer : TypeModel
 		if (message.MenPaiSpecified)
 		{
 			int menPai = message.MenPai;
-			ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(menPai, writer);
 		}
 		if (message.VipLvlSpecified)
 		{
 			int vipLvl = message.VipLvl;
-			ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(vipLvl, writer);
 		}
 		if (message.HeadPeiShiIdSpecified)
 		{
 			int headPeiShiId = message.HeadPeiShiId;
-			ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(headPeiShiId, writer);
 		}
 		if (message.ChatPeiShiIdSpecified)
 		{
 			int chatPeiShiId = message.ChatPeiShiId;
-			ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(chatPeiShiId, writer);
 		}
 		if (message.EmotionIdSpecified)
 		{
 			int emotionId = message.EmotionId;
-			ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(emotionId, writer);
 		}
 		if (message.SexSpecified)
 		{
 			int sex = message.Sex;
-			ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(sex, writer);
 		}
 		// Writes back the unknown fields stored during Read, so data from newer senders survives a
@@ -293,7 +293,7 @@ public sealed class ProtobufSerializer : TypeModel
 				else
 				{
 					SubItemToken token2 = ProtoReader.StartSubItem(reader);
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						itemIds.Add(reader.ReadInt32());
 					}
@@ -322,7 +322,7 @@ public sealed class ProtobufSerializer : TypeModel
 				else
 				{
 					SubItemToken token3 = ProtoReader.StartSubItem(reader);
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						itemCounts.Add(reader.ReadInt32());
 					}
@@ -529,13 +529,13 @@ public sealed class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(SMDFriendSendItemRecord), record.GetType());
 		}
 		long guid = record.Guid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guid, writer);
 		int sendDay = record.SendDay;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(sendDay, writer);
 		int sendCount = record.SendCount;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(sendCount, writer);
 		ProtoWriter.AppendExtensionData(record, writer);
 	}
@@ -616,22 +616,22 @@ public sealed class ProtobufSerializer : TypeModel
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		int friendPoint = unit.FriendPoint;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(friendPoint, writer);
 		int type = unit.Type;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
 		int group = unit.Group;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(group, writer);
 		bool isVerif = unit.IsVerif;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(isVerif, writer);
 		int dayTime = unit.DayTime;
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(dayTime, writer);
 		int dayFriendPoint = unit.DayFriendPoint;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(dayFriendPoint, writer);
 		// Unknown fields kept from an earlier Read are appended last.
 		ProtoWriter.AppendExtensionData(unit, writer);

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// Hand-written protobuf-net model that writes each type field by field through ProtoWriter,
 /// instead of discovering the fields by reflection.
 /// </summary>
-public sealed class ProtobufSerializer : TypeModel
+public sealed partial class ProtobufSerializer : TypeModel
 {
     /// <summary>
     /// Writes one global data object as a sequence of numbered fields. Plain integers are always

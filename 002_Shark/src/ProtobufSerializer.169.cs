@@ -6,13 +6,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// instance passed in by the caller has its fields overwritten in place rather than being
   /// replaced.
   /// </summary>
-  private static Shark.WELTATROGuildProposer Read(Shark.WELTATROGuildProposer instance, global::ProtoBuf.ProtoReader reader) {
+  private static Shark.SMDGuildProposer Read(Shark.SMDGuildProposer instance, global::ProtoBuf.ProtoReader reader) {
     int num;
     while ((num = reader.ReadFieldHeader()) > 0) {
       switch (num) {
         case 1:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             // NoteObject registers the new object with the reader before any field is read, so
             // reference tracking can find it while its own fields are still being filled.
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
@@ -21,7 +21,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 2:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           string newString = reader.ReadString();
@@ -33,42 +33,42 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 3:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.CharLevel = reader.ReadInt32();
           break;
         case 4:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.MenPai = reader.ReadInt32();
           break;
         case 5:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.RealmBigLevel = reader.ReadInt32();
           break;
         case 6:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.RealmSmallLevel = reader.ReadInt32();
           break;
         case 7:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.ChangeJobLevel = reader.ReadInt32();
           break;
         case 8:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.ApplyTime = reader.ReadInt64();
@@ -78,7 +78,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 9:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.HeadPeiShiId = reader.ReadInt32();
@@ -86,14 +86,14 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 10:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.Sex = reader.ReadInt32();
           break;
         case 11:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.VipLevel = reader.ReadInt32();
@@ -102,7 +102,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         // dropped, so an older client re-sends fields added by a newer peer unchanged.
         default:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildProposer();
+            instance = new Shark.SMDGuildProposer();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           reader.AppendExtensionData(instance);
@@ -112,7 +112,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     // An empty message has no fields, yet it still yields a fresh, registered instance. Callers
     // therefore never get null back.
     if (instance == null) {
-      instance = new Shark.WELTATROGuildProposer();
+      instance = new Shark.SMDGuildProposer();
       global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
     }
     return instance;
@@ -121,11 +121,11 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// Writes the guild list message. Scalar fields have no Specified flag here, so they are written
   /// on every call, even when 0.
   /// </summary>
-  private static void Write(Shark.WELTATROGuilds instance, global::ProtoBuf.ProtoWriter writer) {
+  private static void Write(Shark.SMDGuilds instance, global::ProtoBuf.ProtoWriter writer) {
     // Only the exact type is accepted. Members added by a subclass would otherwise be lost without
     // notice, so a subclass throws instead.
-    if (instance.GetType() != typeof(Shark.WELTATROGuilds)) {
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.WELTATROGuilds), instance.GetType());
+    if (instance.GetType() != typeof(Shark.SMDGuilds)) {
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SMDGuilds), instance.GetType());
     }
     int num = instance.GuildSerial;
     // A field header is the field number shifted left by 3 with the wire type in the low bits. For
@@ -134,10 +134,10 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     // A negative Int32 is written as a 10-byte variant, for example -1 takes 10 bytes, whereas 1
     // takes a single byte.
     global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
-    List<Shark.WELTATROGuildData> list = instance.GuildList;
+    List<Shark.SMDGuildData> list = instance.GuildList;
     // A null list writes nothing, and so does an empty one. Both read back as "no entries".
     if (list != null) {
-      foreach (Shark.WELTATROGuildData subItem in list) {
+      foreach (Shark.SMDGuildData subItem in list) {
         // Each list element gets its own header, so this list is written unpacked. For field 2 as
         // length-delimited, the tag byte is (2 << 3) | 2 = 18.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
@@ -148,7 +148,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
-    Shark.WELTATROGuildBattle battle = instance.GuildBattle;
+    Shark.SMDGuildBattle battle = instance.GuildBattle;
     if (battle != null) {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
       global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(battle, writer);
@@ -175,25 +175,25 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// Reads the guild list message. Repeated fields are appended to the list the instance already
   /// holds, or to a new list when none is held.
   /// </summary>
-  private static Shark.WELTATROGuilds Read(Shark.WELTATROGuilds instance, global::ProtoBuf.ProtoReader reader) {
+  private static Shark.SMDGuilds Read(Shark.SMDGuilds instance, global::ProtoBuf.ProtoReader reader) {
     int num;
     while ((num = reader.ReadFieldHeader()) > 0) {
       switch (num) {
         case 1:
           if (instance == null) {
-            instance = new Shark.WELTATROGuilds();
+            instance = new Shark.SMDGuilds();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.GuildSerial = reader.ReadInt32();
           break;
         case 2:
           if (instance == null) {
-            instance = new Shark.WELTATROGuilds();
+            instance = new Shark.SMDGuilds();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
-          List<Shark.WELTATROGuildData> subInstance0 = instance.GuildList;
+          List<Shark.SMDGuildData> subInstance0 = instance.GuildList;
           if (subInstance0 == null) {
-            subInstance0 = new List<Shark.WELTATROGuildData>();
+            subInstance0 = new List<Shark.SMDGuildData>();
           }
           {
             int argFieldNumber = reader.FieldNumber;
@@ -201,11 +201,11 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             // TryReadFieldHeader consumes the next header only when it matches, and otherwise
             // leaves it for the outer switch.
             do {
-              List<Shark.WELTATROGuildData> list1 = subInstance0;
+              List<Shark.SMDGuildData> list1 = subInstance0;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
               // Each element is read with a null instance, so every list entry is a new object
               // rather than a merge into an existing one.
-              Shark.WELTATROGuildData listItem = Read((Shark.WELTATROGuildData)null, reader);
+              Shark.SMDGuildData listItem = Read((Shark.SMDGuildData)null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
               list1.Add(listItem);
             } while (reader.TryReadFieldHeader(argFieldNumber));
@@ -213,16 +213,16 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 3:
           if (instance == null) {
-            instance = new Shark.WELTATROGuilds();
+            instance = new Shark.SMDGuilds();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
-          Shark.WELTATROGuildBattle subInstance1 = instance.GuildBattle;
+          Shark.SMDGuildBattle subInstance1 = instance.GuildBattle;
           // The existing GuildBattle is passed in, so a repeated field 3 merges into the same
           // object instead of replacing it.
           var tokenGuildBattle = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-          Shark.WELTATROGuildBattle subItemGuildBattle = Read(subInstance1, reader);
+          Shark.SMDGuildBattle subItemGuildBattle = Read(subInstance1, reader);
           global::ProtoBuf.ProtoReader.EndSubItem(tokenGuildBattle, reader);
-          Shark.WELTATROGuildBattle newGuildBattle = subItemGuildBattle;
+          Shark.SMDGuildBattle newGuildBattle = subItemGuildBattle;
           // A null result keeps the current GuildBattle.
           if (newGuildBattle != null) {
             instance.GuildBattle = newGuildBattle;
@@ -230,7 +230,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 4:
           if (instance == null) {
-            instance = new Shark.WELTATROGuilds();
+            instance = new Shark.SMDGuilds();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           List<Shark.GuildOfflineTemItems> subInstance4 = instance.OfflineTemItems;
@@ -250,14 +250,14 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 5:
           if (instance == null) {
-            instance = new Shark.WELTATROGuilds();
+            instance = new Shark.SMDGuilds();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.GuildLuckyPacketSerial = reader.ReadInt32();
           break;
         default:
           if (instance == null) {
-            instance = new Shark.WELTATROGuilds();
+            instance = new Shark.SMDGuilds();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           reader.AppendExtensionData(instance);
@@ -265,7 +265,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
     }
     if (instance == null) {
-      instance = new Shark.WELTATROGuilds();
+      instance = new Shark.SMDGuilds();
       global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
     }
     return instance;
@@ -274,9 +274,9 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// Writes the warehouse. IsAutoDeleteItem is written only when its Specified flag is set, so an
   /// unset flag and false stay distinct on the wire.
   /// </summary>
-  private static void Write(Shark.WELTATROGuildWarehouse instance, global::ProtoBuf.ProtoWriter writer) {
-    if (instance.GetType() != typeof(Shark.WELTATROGuildWarehouse)) {
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.WELTATROGuildWarehouse), instance.GetType());
+  private static void Write(Shark.SMDGuildWarehouse instance, global::ProtoBuf.ProtoWriter writer) {
+    if (instance.GetType() != typeof(Shark.SMDGuildWarehouse)) {
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SMDGuildWarehouse), instance.GetType());
     }
     List<long> list = instance.DonationPlayerGuid;
     if (list != null) {
@@ -286,18 +286,18 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteInt64(item, writer);
       }
     }
-    List<Shark.WELTATROEquipItem> list2 = instance.EquipItem;
+    List<Shark.SMDEquipItem> list2 = instance.EquipItem;
     if (list2 != null) {
-      foreach (Shark.WELTATROEquipItem subItem in list2) {
+      foreach (Shark.SMDEquipItem subItem in list2) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(subItem, writer);
         Write(subItem, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
-    List<Shark.WELTATROGuildDonationRecord> list3 = instance.GuildDonationRecord;
+    List<Shark.SMDGuildDonationRecord> list3 = instance.GuildDonationRecord;
     if (list3 != null) {
-      foreach (Shark.WELTATROGuildDonationRecord subItem in list3) {
+      foreach (Shark.SMDGuildDonationRecord subItem in list3) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(subItem, writer);
         Write(subItem, writer);
@@ -315,13 +315,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// Reads the warehouse. Lists are appended to, so reading twice into one instance accumulates
   /// entries.
   /// </summary>
-  private static Shark.WELTATROGuildWarehouse Read(Shark.WELTATROGuildWarehouse instance, global::ProtoBuf.ProtoReader reader) {
+  private static Shark.SMDGuildWarehouse Read(Shark.SMDGuildWarehouse instance, global::ProtoBuf.ProtoReader reader) {
     int num;
     while ((num = reader.ReadFieldHeader()) > 0) {
       switch (num) {
         case 1:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildWarehouse();
+            instance = new Shark.SMDGuildWarehouse();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           List<long> subInstance0 = instance.DonationPlayerGuid;
@@ -351,19 +351,19 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 2:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildWarehouse();
+            instance = new Shark.SMDGuildWarehouse();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
-          List<Shark.WELTATROEquipItem> subInstance1 = instance.EquipItem;
+          List<Shark.SMDEquipItem> subInstance1 = instance.EquipItem;
           if (subInstance1 == null) {
-            subInstance1 = new List<Shark.WELTATROEquipItem>();
+            subInstance1 = new List<Shark.SMDEquipItem>();
           }
           {
             int argFieldNumber = reader.FieldNumber;
             do {
-              List<Shark.WELTATROEquipItem> list1 = subInstance1;
+              List<Shark.SMDEquipItem> list1 = subInstance1;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              Shark.WELTATROEquipItem listItem = Read((Shark.WELTATROEquipItem)null, reader);
+              Shark.SMDEquipItem listItem = Read((Shark.SMDEquipItem)null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
               list1.Add(listItem);
             } while (reader.TryReadFieldHeader(argFieldNumber));
@@ -371,19 +371,19 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 3:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildWarehouse();
+            instance = new Shark.SMDGuildWarehouse();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
-          List<Shark.WELTATROGuildDonationRecord> subInstance3 = instance.GuildDonationRecord;
+          List<Shark.SMDGuildDonationRecord> subInstance3 = instance.GuildDonationRecord;
           if (subInstance3 == null) {
-            subInstance3 = new List<Shark.WELTATROGuildDonationRecord>();
+            subInstance3 = new List<Shark.SMDGuildDonationRecord>();
           }
           {
             int argFieldNumber = reader.FieldNumber;
             do {
-              List<Shark.WELTATROGuildDonationRecord> list1 = subInstance3;
+              List<Shark.SMDGuildDonationRecord> list1 = subInstance3;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              Shark.WELTATROGuildDonationRecord listItem = Read((Shark.WELTATROGuildDonationRecord)null, reader);
+              Shark.SMDGuildDonationRecord listItem = Read((Shark.SMDGuildDonationRecord)null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
               list1.Add(listItem);
             } while (reader.TryReadFieldHeader(argFieldNumber));
@@ -391,7 +391,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 4:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildWarehouse();
+            instance = new Shark.SMDGuildWarehouse();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.IsAutoDeleteItem = reader.ReadBoolean();
@@ -401,7 +401,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         default:
           if (instance == null) {
-            instance = new Shark.WELTATROGuildWarehouse();
+            instance = new Shark.SMDGuildWarehouse();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           reader.AppendExtensionData(instance);
@@ -409,7 +409,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
     }
     if (instance == null) {
-      instance = new Shark.WELTATROGuildWarehouse();
+      instance = new Shark.SMDGuildWarehouse();
       global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
     }
     return instance;
@@ -418,9 +418,9 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// Writes one draw-history entry. Every field is optional and emitted only when its Specified
   /// flag is set.
   /// </summary>
-  private static void Write(Shark.WELTATROHistoryDuoBaoData instance, global::ProtoBuf.ProtoWriter writer) {
-    if (instance.GetType() != typeof(Shark.WELTATROHistoryDuoBaoData)) {
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.WELTATROHistoryDuoBaoData), instance.GetType());
+  private static void Write(Shark.SMDHistoryDuoBaoData instance, global::ProtoBuf.ProtoWriter writer) {
+    if (instance.GetType() != typeof(Shark.SMDHistoryDuoBaoData)) {
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SMDHistoryDuoBaoData), instance.GetType());
     }
     if (instance.NameSpecified) {
       string str = instance.Name;
@@ -445,13 +445,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     }
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
   }
-  private static Shark.WELTATROHistoryDuoBaoData Read(Shark.WELTATROHistoryDuoBaoData instance, global::ProtoBuf.ProtoReader reader) {
+  private static Shark.SMDHistoryDuoBaoData Read(Shark.SMDHistoryDuoBaoData instance, global::ProtoBuf.ProtoReader reader) {
     int num;
     while ((num = reader.ReadFieldHeader()) > 0) {
       switch (num) {
         case 1:
           if (instance == null) {
-            instance = new Shark.WELTATROHistoryDuoBaoData();
+            instance = new Shark.SMDHistoryDuoBaoData();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           string newString = reader.ReadString();
@@ -463,7 +463,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 2:
           if (instance == null) {
-            instance = new Shark.WELTATROHistoryDuoBaoData();
+            instance = new Shark.SMDHistoryDuoBaoData();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           newString = reader.ReadString();
@@ -474,7 +474,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 3:
           if (instance == null) {
-            instance = new Shark.WELTATROHistoryDuoBaoData();
+            instance = new Shark.SMDHistoryDuoBaoData();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.ItemId = reader.ReadInt32();
@@ -482,7 +482,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         default:
           if (instance == null) {
-            instance = new Shark.WELTATROHistoryDuoBaoData();
+            instance = new Shark.SMDHistoryDuoBaoData();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           reader.AppendExtensionData(instance);
@@ -490,7 +490,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
     }
     if (instance == null) {
-      instance = new Shark.WELTATROHistoryDuoBaoData();
+      instance = new Shark.SMDHistoryDuoBaoData();
       global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
     }
     return instance;
@@ -499,9 +499,9 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// Writes one companion equipment item. Id, Guid, StarCount, Level and Exp are always written,
   /// and AttrAndValue is written unpacked under field 4.
   /// </summary>
-  private static void Write(Shark.WELTATROHunJiangItemUnit instance, global::ProtoBuf.ProtoWriter writer) {
-    if (instance.GetType() != typeof(Shark.WELTATROHunJiangItemUnit)) {
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.WELTATROHunJiangItemUnit), instance.GetType());
+  private static void Write(Shark.SMDHunJiangItemUnit instance, global::ProtoBuf.ProtoWriter writer) {
+    if (instance.GetType() != typeof(Shark.SMDHunJiangItemUnit)) {
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SMDHunJiangItemUnit), instance.GetType());
     }
     int num = instance.Id;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -528,34 +528,34 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     global::ProtoBuf.ProtoWriter.WriteInt32(num5, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
   }
-  private static Shark.WELTATROHunJiangItemUnit Read(Shark.WELTATROHunJiangItemUnit instance, global::ProtoBuf.ProtoReader reader) {
+  private static Shark.SMDHunJiangItemUnit Read(Shark.SMDHunJiangItemUnit instance, global::ProtoBuf.ProtoReader reader) {
     int num;
     while ((num = reader.ReadFieldHeader()) > 0) {
       switch (num) {
         case 1:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangItemUnit();
+            instance = new Shark.SMDHunJiangItemUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.Id = reader.ReadInt32();
           break;
         case 2:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangItemUnit();
+            instance = new Shark.SMDHunJiangItemUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.Guid = reader.ReadInt64();
           break;
         case 3:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangItemUnit();
+            instance = new Shark.SMDHunJiangItemUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.StarCount = reader.ReadInt32();
           break;
         case 4:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangItemUnit();
+            instance = new Shark.SMDHunJiangItemUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           List<int> subInstance0 = instance.AttrAndValue;
@@ -582,21 +582,21 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
           break;
         case 5:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangItemUnit();
+            instance = new Shark.SMDHunJiangItemUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.Level = reader.ReadInt32();
           break;
         case 6:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangItemUnit();
+            instance = new Shark.SMDHunJiangItemUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.Exp = reader.ReadInt32();
           break;
         default:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangItemUnit();
+            instance = new Shark.SMDHunJiangItemUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           reader.AppendExtensionData(instance);
@@ -604,7 +604,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
     }
     if (instance == null) {
-      instance = new Shark.WELTATROHunJiangItemUnit();
+      instance = new Shark.SMDHunJiangItemUnit();
       global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
     }
     return instance;
@@ -613,9 +613,9 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// Writes a bond entry. All three fields are always written, so a default bond still costs three
   /// headers plus values.
   /// </summary>
-  private static void Write(Shark.WELTATROHunJiangJiBanUnit instance, global::ProtoBuf.ProtoWriter writer) {
-    if (instance.GetType() != typeof(Shark.WELTATROHunJiangJiBanUnit)) {
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.WELTATROHunJiangJiBanUnit), instance.GetType());
+  private static void Write(Shark.SMDHunJiangJiBanUnit instance, global::ProtoBuf.ProtoWriter writer) {
+    if (instance.GetType() != typeof(Shark.SMDHunJiangJiBanUnit)) {
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SMDHunJiangJiBanUnit), instance.GetType());
     }
     int num = instance.Id;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -632,34 +632,34 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// <summary>
   /// Reads a bond entry. A later duplicate of a field overwrites the earlier value.
   /// </summary>
-  private static Shark.WELTATROHunJiangJiBanUnit Read(Shark.WELTATROHunJiangJiBanUnit instance, global::ProtoBuf.ProtoReader reader) {
+  private static Shark.SMDHunJiangJiBanUnit Read(Shark.SMDHunJiangJiBanUnit instance, global::ProtoBuf.ProtoReader reader) {
     int num;
     while ((num = reader.ReadFieldHeader()) > 0) {
       switch (num) {
         case 1:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangJiBanUnit();
+            instance = new Shark.SMDHunJiangJiBanUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.Id = reader.ReadInt32();
           break;
         case 2:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangJiBanUnit();
+            instance = new Shark.SMDHunJiangJiBanUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.Level = reader.ReadInt32();
           break;
         case 3:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangJiBanUnit();
+            instance = new Shark.SMDHunJiangJiBanUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           instance.IsAllIn = reader.ReadBoolean();
           break;
         default:
           if (instance == null) {
-            instance = new Shark.WELTATROHunJiangJiBanUnit();
+            instance = new Shark.SMDHunJiangJiBanUnit();
             global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
           }
           reader.AppendExtensionData(instance);
@@ -667,7 +667,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
     }
     if (instance == null) {
-      instance = new Shark.WELTATROHunJiangJiBanUnit();
+      instance = new Shark.SMDHunJiangJiBanUnit();
       global::ProtoBuf.ProtoReader.NoteObject(instance, reader);
     }
     return instance;
@@ -676,9 +676,9 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   /// Writes a line-up slot. Index, HunJiangId and IsActive are always written, and each equipped
   /// item is a length-delimited sub-message under field 4.
   /// </summary>
-  private static void Write(Shark.WELTATROHunJiangShangZhenUnit instance, global::ProtoBuf.ProtoWriter writer) {
-    if (instance.GetType() != typeof(Shark.WELTATROHunJiangShangZhenUnit)) {
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.WELTATROHunJiangShangZhenUnit), instance.GetType());
+  private static void Write(Shark.SMDHunJiangShangZhenUnit instance, global::ProtoBuf.ProtoWriter writer) {
+    if (instance.GetType() != typeof(Shark.SMDHunJiangShangZhenUnit)) {
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SMDHunJiangShangZhenUnit), instance.GetType());
     }
     int num = instance.Index;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -691,9 +691,9 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     global::ProtoBuf.ProtoWriter.WriteBoolean(num3, writer);
     // The equipment order in the list is kept on the wire, because the entries are written in
     // iteration order.
-    List<Shark.WELTATROHunJiangItemUnit> list = instance.EquipList;
+    List<Shark.SMDHunJiangItemUnit> list = instance.EquipList;
     if (list != null) {
-      foreach (Shark.WELTATROHunJiangItemUnit subItem in list) {
+      foreach (Shark.SMDHunJiangItemUnit subItem in list) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(subItem, writer);
         Write(subItem, writer);

@@ -20,7 +20,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// This field is required and is written even when zero. For example, ZhenFaId 300 gives
 		// header byte 0x08 ((1 << 3) | Varint) followed by the varint bytes 0xAC 0x02. A negative
 		// value is sign-extended and takes 10 bytes.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(zhenFaId, b);
 		if (a.ItemGuid != null)
 		{
@@ -29,7 +29,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			{
 				// The list is written unpacked, with one header per element. An empty list
 				// therefore writes nothing, exactly like a null list.
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 				ProtoBuf.ProtoWriter.WriteInt64(num, b);
 			}
 		}
@@ -38,7 +38,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			System.Collections.Generic.List<int> itemCount = a.ItemCount;
 			foreach (int num2 in itemCount)
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
 				ProtoBuf.ProtoWriter.WriteInt32(num2, b);
 			}
 		}
@@ -97,7 +97,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					// EndSubItem must run to move the reader past the block, or every later field
 					// would be read misaligned.
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
-					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
 					{
 						itemGuid.Add(b.ReadInt64());
 					}
@@ -131,7 +131,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				else
 				{
 					ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(b);
-					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
 					{
 						itemCount.Add(b.ReadInt32());
 					}
@@ -171,13 +171,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (a.TypeSpecified)
 		{
 			int type = a.Type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(type, b);
 		}
 		if (a.SectionIdSpecified)
 		{
 			int sectionId = a.SectionId;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(sectionId, b);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -237,24 +237,24 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// Fields 1 to 3 are required and always written. Fields 4 and 5 depend on their Specified
 		// flags.
 		int godId = a.GodId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(godId, b);
 		int component = a.Component;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(component, b);
 		int index = a.Index;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(index, b);
 		if (a.ItemIdSpecified)
 		{
 			int itemId = a.ItemId;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt32(itemId, b);
 		}
 		if (a.IsBindSpecified)
 		{
 			bool isBind = a.IsBind;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
 			// Booleans are written as a varint 0 or 1.
 			ProtoBuf.ProtoWriter.WriteBoolean(isBind, b);
 		}
@@ -336,7 +336,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// The Guid is always sent, while the name is sent only when not null.
 		long playerGuid = a.PlayerGuid;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt64(playerGuid, b);
 		if (a.PlayerName != null)
 		{
@@ -404,7 +404,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_InviteJoinTeam_Ask), a.GetType());
 		}
 		long inviteeGuid = a.InviteeGuid;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt64(inviteeGuid, b);
 		if (a.InviteeName != null)
 		{
@@ -415,7 +415,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// This field is written after the optional name to keep ascending field order. It is
 		// required and sent even when zero.
 		int inviteeTargetid = a.InviteeTargetid;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(inviteeTargetid, b);
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -482,14 +482,14 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_InviteJoinTeam_Ret), a.GetType());
 		}
 		int teamId = a.TeamId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(teamId, b);
 		long senderGuid = a.SenderGuid;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt64(senderGuid, b);
 		// All three fields are required. A false result is sent as 0, not omitted.
 		bool inviteResult = a.InviteResult;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteBoolean(inviteResult, b);
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -550,10 +550,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_InvitePlayerGuild), a.GetType());
 		}
 		long guildId = a.GuildId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt64(guildId, b);
 		long playerId = a.PlayerId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt64(playerId, b);
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -609,7 +609,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (a.GuidSpecified)
 		{
 			long guid = a.Guid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 			ProtoBuf.ProtoWriter.WriteInt64(guid, b);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -658,7 +658,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// This is a single required field, so a RequestType of zero is still sent.
 		int requestType = a.RequestType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(requestType, b);
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -703,7 +703,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// This has the same layout as CG_JianBao_Ask: one required field 1.
 		int requestType = a.RequestType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(requestType, b);
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -748,7 +748,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// This is a single required field, so a jiBanId of zero is still sent.
 		int jiBanId = a.jiBanId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(jiBanId, b);
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -793,7 +793,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// This is a single required field, so an Index of zero is still sent.
 		int index = a.Index;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 		ProtoBuf.ProtoWriter.WriteInt32(index, b);
 		ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 	}

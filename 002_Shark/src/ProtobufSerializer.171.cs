@@ -151,15 +151,15 @@ public sealed partial class ProtobufSerializer : TypeModel
         int activityId = message.ActivityId;
         // The header for field 1 as a varint is (1 << 3) | 0 = 8. For example, ActivityId 300 goes
         // out as the bytes 08 AC 02.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // A negative Int32 is sign-extended, so -1 takes 10 bytes as a varint, while 0 to 127 take
         // one byte.
         ProtoBuf.ProtoWriter.WriteInt32(activityId, writer);
         int recharge = message.Recharge;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(recharge, writer);
         int drawTimes = message.DrawTimes;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(drawTimes, writer);
         List<int> prizePool = message.PrizePool;
         // A null list writes nothing, exactly like an empty list. The reader cannot tell the two
@@ -170,7 +170,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 // Each value gets its own header. The tag for field 4 as a varint is (4 << 3) | 0
                 // = 0x20, so PrizePool [5, 7] becomes 20 05 20 07.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -181,7 +181,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 // Uses the same unpacked layout as PrizePool. The tag for field 5 as a varint is
                 // 0x28.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value2, writer);
             }
         }
@@ -280,7 +280,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                             // HasSubValue stays true until the packed block's length has been
                             // consumed. For example, 22 02 05 07 (tag (4 << 3) | 2 = 0x22, length
                             // 2) adds 5 and 7.
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             {
                                 prizePool.Add(reader.ReadInt32());
                             }
@@ -317,7 +317,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         else
                         {
                             ProtoBuf.SubItemToken value2 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             {
                                 rewardList.Add(reader.ReadInt32());
                             }
@@ -387,12 +387,12 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDJuBaoFuDaiLotteryRecord), obj.GetType());
         }
         long userGuid = message.UserGuid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // UserGuid goes out as a signed varint. A negative value takes 10 bytes; small positive
         // values take one or two.
         ProtoBuf.ProtoWriter.WriteInt64(userGuid, writer);
         int itemId = message.ItemId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(itemId, writer);
         string userName = message.UserName;
         // A null UserName leaves field 3 out entirely. An empty string is still written, as a
@@ -483,7 +483,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDJuBaoFuDaiUnit), obj.GetType());
         }
         long userGuid = message.UserGuid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(userGuid, writer);
         List<int> rechargeList = message.RechargeList;
         if (rechargeList != null)
@@ -492,21 +492,21 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 // One header per recharge value. The tag for field 2 as a varint is 0x10, so [100]
                 // becomes 10 64.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value, writer);
             }
         }
         int yuanBao = message.YuanBao;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(yuanBao, writer);
         int bonus = message.Bonus;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(bonus, writer);
         int rank = message.Rank;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(rank, writer);
         int prize = message.Prize;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(prize, writer);
         List<int> rewardList = message.RewardList;
         if (rewardList != null)
@@ -514,7 +514,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             foreach (int value2 in rewardList)
             {
                 // Same unpacked layout as RechargeList. The tag for field 7 as a varint is 0x38.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(value2, writer);
             }
         }
@@ -575,7 +575,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         {
                             ProtoBuf.SubItemToken value = ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Values are read until the packed block's declared length is used up.
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             {
                                 rechargeList.Add(reader.ReadInt32());
                             }
@@ -645,7 +645,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         else
                         {
                             ProtoBuf.SubItemToken value2 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             {
                                 rewardList.Add(reader.ReadInt32());
                             }
@@ -701,13 +701,13 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDJuBaoPenData), obj.GetType());
         }
         int activityId = message.ActivityId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(activityId, writer);
         int rechargeYuanBao = message.RechargeYuanBao;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(rechargeYuanBao, writer);
         int drawTimes = message.DrawTimes;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(drawTimes, writer);
         List<global::Shark.SMDDrawPrizeRecord> records = message.Records;
         if (records != null)
@@ -729,7 +729,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (message.GroupSpecified)
         {
             int group = message.Group;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(group, writer);
         }
         // Unknown fields from a previous read follow the known fields.
@@ -850,7 +850,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDJuBaoPenPrizeRecord), obj.GetType());
         }
         long guid = message.Guid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Guid is a signed varint. A negative value costs 10 bytes.
         ProtoBuf.ProtoWriter.WriteInt64(guid, writer);
         string name = message.Name;
@@ -861,15 +861,15 @@ public sealed partial class ProtobufSerializer : TypeModel
             ProtoBuf.ProtoWriter.WriteString(name, writer);
         }
         long time = message.Time;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         // Time is written as a plain signed varint with no zigzag step, so a negative Time takes
         // 10 bytes.
         ProtoBuf.ProtoWriter.WriteInt64(time, writer);
         int prize = message.Prize;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(prize, writer);
         int cost = message.Cost;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(cost, writer);
         // Unknown fields captured during a read are appended last.
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);

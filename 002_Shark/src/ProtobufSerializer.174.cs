@@ -31,40 +31,40 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             // costs a tag byte and a value byte.
             int h = a.Score;
             // A field-1 varint header is the single tag byte (1 << 3) | 0 = 8.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             // The value is written as a varint. For example, 300 becomes the two bytes 0xAC 0x02.
             // A negative int is sign-extended to ten bytes.
             ProtoBuf.ProtoWriter.WriteInt32(h, b);
             int i = a.Honor;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(i, b);
             int j = a.HonorBonusFlag;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(j, b);
             int k = a.DateInfo;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(k, b);
             int l = a.WinCount;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(l, b);
             { System.Collections.Generic.List<global::Shark.SMDLadderMissionUnit> scratch = a.LadderMission; if (scratch != null) { System.Collections.Generic.List<global::Shark.SMDLadderMissionUnit> .Enumerator en = scratch.GetEnumerator(); while (en.MoveNext()) { global::Shark.SMDLadderMissionUnit m = en.Current; ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, b); ProtoBuf.SubItemToken v = ProtoBuf.ProtoWriter.StartSubItem(m, b); Write(m, b); ProtoBuf.ProtoWriter.EndSubItem(v, b); } } }
             // The mission list just above writes nothing when it is null or empty. Otherwise each
             // element gets its own field-6 header of wire type String, which is tag byte (6 << 3)
             // | 2 = 50, followed by a length-prefixed sub-message.
             int n = a.CombatCount;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(n, b);
             int o = a.CombatWinCount;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(o, b);
             { System.Collections.Generic.List<global::Shark.SMDMySeasonRankData> scratch2 = a.MySeasonRankData; if (scratch2 != null) { System.Collections.Generic.List<global::Shark.SMDMySeasonRankData> .Enumerator i2 = scratch2.GetEnumerator(); while (i2.MoveNext()) { global::Shark.SMDMySeasonRankData p = i2.Current; ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, b); ProtoBuf.SubItemToken v2 = ProtoBuf.ProtoWriter.StartSubItem(p, b); Write(p, b); ProtoBuf.ProtoWriter.EndSubItem(v2, b); } } }
             // The season rank list above follows the same rule under field 9, whose tag byte is (9
             // << 3) | 2 = 74.
             int q = a.WinningStreak;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(q, b);
             int r = a.SeasonMatch;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(r, b);
             // Unknown fields that Read kept are written back last, after every known field. This
             // lets data from a newer schema survive a read followed by a write.
@@ -297,18 +297,18 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDLadderMissionUnit), ((object)a).GetType());
             }
             int v = a.MissionType;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v, b);
             int v2 = a.CurProgress;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v2, b);
             int v3 = a.MissionTarget;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v3, b);
             // The bool goes out as the varint 0 or 1, which ReadBoolean in case 4 of the matching
             // Read accepts.
             bool v4 = a.IsAward;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteBoolean(v4, b);
             // Unknown fields kept from an earlier read follow the known ones.
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
@@ -401,15 +401,15 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDLastActivity), ((object)a).GetType());
             }
             int v = a.ActivityId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v, b);
             int v2 = a.WorldLevel;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v2, b);
             // TimeStamp is a long written as an int64 varint, so values above 2^31 - 1 keep their
             // full range. A large positive value takes up to nine bytes on the wire.
             long v3 = a.TimeStamp;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt64(v3, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
         }
@@ -575,19 +575,19 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             if (a.EquipPositionSpecified)
             {
                 int v = a.EquipPosition;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(v, b);
             }
             if (a.MakeLevelSpecified)
             {
                 int v2 = a.MakeLevel;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(v2, b);
             }
             if (a.MakeExpSpecified)
             {
                 int v3 = a.MakeExp;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(v3, b);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
@@ -750,15 +750,15 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDLevelSealData), ((object)a).GetType());
             }
             int v = a.Level;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v, b);
             // Exp is written with WriteInt64, so case 2 of the matching Read must use ReadInt64 as
             // well.
             long v2 = a.Exp;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt64(v2, b);
             long v3 = a.StoreExp;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt64(v3, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
         }
@@ -840,10 +840,10 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDLingBaoAttrUnit), ((object)a).GetType());
             }
             int v = a.AttrId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v, b);
             int v2 = a.Rate;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v2, b);
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
         }
@@ -917,16 +917,16 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             // The entry list above writes one field-1 header per element, with tag byte 10, and
             // nothing when the list is null or empty. The point counters follow it.
             int v2 = a.LingBaoPointPurple;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v2, b);
             int v3 = a.LingBaoPointOrange;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v3, b);
             int v4 = a.LingBaoPointRed;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v4, b);
             int v5 = a.LingBaoPointGold;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(v5, b);
             // Unknown fields kept from a read are appended after field 5.
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);

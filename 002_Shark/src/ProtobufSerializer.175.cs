@@ -82,10 +82,10 @@ public sealed partial class ProtobufSerializer : TypeModel
         // Scalars are written even when 0, so a zero Id still costs two bytes: header 0x08 and
         // varint 0x00. An Id of 300 becomes 0x08 0xAC 0x02. A negative int32 is sign-extended to a
         // ten-byte varint.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = value.Level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         List<SMDLingBaoAttrUnit> attrList = value.AttrList;
         if (attrList != null)
@@ -156,21 +156,21 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (value.GetType() != typeof(SMDLingGangData))
             TypeModel.ThrowUnexpectedSubtype(typeof(SMDLingGangData), value.GetType());
         int num1 = value.LingGangLevel;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         // Exp and Value are 64-bit. The reader uses ReadInt64 for fields 2 and 5, so the width
         // must change on both sides together.
         long num2 = value.LingGangExp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num2, dest);
         int num3 = value.LingGangStepLevel;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         int num4 = value.LingGangStepExp;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num4, dest);
         long num5 = value.LingGangValue;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num5, dest);
         // The skill list is written between fields 5 and 7. The reader accepts any order, so only
         // the field numbers tie the two sides together.
@@ -186,13 +186,13 @@ public sealed partial class ProtobufSerializer : TypeModel
             }
         }
         int num6 = value.TotlePoint;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num6, dest);
         int num7 = value.UnUsePoint;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num7, dest);
         int num8 = value.LastLevelUpId;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num8, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -271,10 +271,10 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (value.GetType() != typeof(SMDLingGangSkillData))
             TypeModel.ThrowUnexpectedSubtype(typeof(SMDLingGangSkillData), value.GetType());
         int num1 = value.Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = value.Level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -320,12 +320,12 @@ public sealed partial class ProtobufSerializer : TypeModel
             // An empty or null list writes no field 1 at all.
             foreach (int item in xuLingList)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(item, dest);
             }
         }
         int num1 = value.LingWuCount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -362,7 +362,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         // Reads varints until the packed block's length is used up, so an empty
                         // block adds nothing.
-                        while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             xuLingList.Add(source.ReadInt32());
                         ProtoReader.EndSubItem(token, source);
                     }
@@ -389,14 +389,14 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (value.GetType() != typeof(SMDLingYuanGou))
             TypeModel.ThrowUnexpectedSubtype(typeof(SMDLingYuanGou), value.GetType());
         int num1 = value.Id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         // Written as int64 to match ReadInt64 in the reader.
         long num2 = value.buytime;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num2, dest);
         int num3 = value.state;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -501,25 +501,25 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (value.NewTreasureFreeTimeSpecified)
         {
             long num1 = value.NewTreasureFreeTime;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num1, dest);
         }
         if (value.NewTreasureHuaShenFreeTimeSpecified)
         {
             long num2 = value.NewTreasureHuaShenFreeTime;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num2, dest);
         }
         if (value.NewTreasureFreeTimeNewSpecified)
         {
             long num3 = value.NewTreasureFreeTimeNew;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num3, dest);
         }
         if (value.NewTreasureHuaShenFreeTimeNewSpecified)
         {
             long num4 = value.NewTreasureHuaShenFreeTimeNew;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num4, dest);
         }
         ProtoWriter.AppendExtensionData(value, dest);
@@ -577,19 +577,19 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(SMDLotteryGrnt), value.GetType());
         // Every counter is written even when 0, so a default record still takes ten bytes.
         int num1 = value.MutexId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = value.TriggerItemId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         int num3 = value.RecordDate;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         int num4 = value.CurCount;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num4, dest);
         int num5 = value.DropBoxId;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num5, dest);
         // Unknown fields kept on this record are appended after field 5.
         ProtoWriter.AppendExtensionData(value, dest);

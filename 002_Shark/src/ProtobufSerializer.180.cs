@@ -44,7 +44,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
               // Each element starts from null, so every list item is a fresh instance rather than
               // a merge into an earlier one.
-              global::Shark.SMDOldGodIndexUnit _val = Read(null, reader);
+              global::Shark.SMDOldGodIndexUnit _val = Read((global::Shark.SMDOldGodIndexUnit)null, reader);
               ProtoBuf.ProtoReader.EndSubItem(token, reader);
               _IndexList1.Add(_val);
             } while (reader.TryReadFieldHeader(num1));
@@ -65,7 +65,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                   ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                   // HasSubValue stays true until the packed length is used up, so a zero-length
                   // packed block adds no values.
-                  while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variable, reader))
+                  while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                   {
                     field.Add(reader.ReadInt32());
                   }
@@ -111,16 +111,16 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
       int val = obj.Id;
       // Scalars are written even when zero, so every message carries fields 1 to 3. The key byte
       // is the field number shifted left by 3 plus the wire type, so field 1 as a varint is 0x08.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       // Int32 is a varint: 300 takes two bytes (0xAC 0x02), while a negative value is
       // sign-extended to 64 bits and takes ten bytes.
       ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       long val1 = obj.Guid;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
       // Guid is an int64 varint; a negative value likewise takes ten bytes.
       ProtoBuf.ProtoWriter.WriteInt64(val1, writer);
       int val2 = obj.StarCount;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
       // A null list and an empty list both write nothing for field 4.
       if(obj.AttrAndValue != null)
@@ -129,7 +129,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         while(en.MoveNext())
         {
           // One header per element in unpacked form, with key 0x20 for field 4 as a varint.
-          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variable, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(en.Current, writer);
         }
       }
@@ -165,7 +165,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 {
                   // packed
                   ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                  while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variable, reader))
+                  while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                   {
                     field.Add(reader.ReadInt32());
                   }
@@ -203,7 +203,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(expected, obj.GetType());
       }
       int val = obj.Id;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       if(obj.EquipList != null)
       {
@@ -236,7 +236,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         {
           // Fields 4 and 5 are two separate unpacked int lists; nothing here ties their lengths
           // together.
-          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variable, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(en.Current, writer);
         }
       }
@@ -245,7 +245,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         List<int>.Enumerator en = obj.StrengthenExp.GetEnumerator();
         while(en.MoveNext())
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variable, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(en.Current, writer);
         }
       }
@@ -271,7 +271,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
               List<global::Shark.SMDOldGodItemUnit> _EquipList1 = EquipList;
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
               // Each equipment entry is read into a fresh instance, as in the inlay list.
-              global::Shark.SMDOldGodItemUnit _val = Read(null, reader);
+              global::Shark.SMDOldGodItemUnit _val = Read((global::Shark.SMDOldGodItemUnit)null, reader);
               ProtoBuf.ProtoReader.EndSubItem(token, reader);
               _EquipList1.Add(_val);
             } while (reader.TryReadFieldHeader(num1));
@@ -284,7 +284,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             {
               List<global::Shark.SMDOldGodInlayUnit> _InlayList1 = InlayList;
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-              global::Shark.SMDOldGodInlayUnit _val = Read(null, reader);
+              global::Shark.SMDOldGodInlayUnit _val = Read((global::Shark.SMDOldGodInlayUnit)null, reader);
               ProtoBuf.ProtoReader.EndSubItem(token, reader);
               _InlayList1.Add(_val);
             } while (reader.TryReadFieldHeader(num2));
@@ -299,7 +299,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 {
                   // packed
                   ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                  while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variable, reader))
+                  while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                   {
                     field.Add(reader.ReadInt32());
                   }
@@ -323,7 +323,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                 {
                   // packed
                   ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                  while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variable, reader))
+                  while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                   {
                     field.Add(reader.ReadInt32());
                   }
@@ -360,10 +360,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(expected, obj.GetType());
       }
       int val = obj.RewardId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       int val1 = obj.RewardCount;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -406,10 +406,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(expected, obj.GetType());
       }
       int val = obj.RequestItemId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       long val1 = obj.RequestPlayerId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt64(val1, writer);
       if(obj.RequestName != null)
       {
@@ -418,10 +418,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteString(val2, writer);
       }
       long val3 = obj.RequestTime;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt64(val3, writer);
       bool val4 = obj.IsMe;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
       // A boolean is a varint: true is written as 1, false as 0.
       ProtoBuf.ProtoWriter.WriteBoolean(val4, writer);
       if(obj.IncantationerName != null)
@@ -431,13 +431,13 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteString(val5, writer);
       }
       int val6 = obj.UIType;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt32(val6, writer);
       bool val7 = obj.IncantationerIsMe;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteBoolean(val7, writer);
       bool val8 = obj.RequestNameIsMe;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteBoolean(val8, writer);
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -516,10 +516,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(expected, obj.GetType());
       }
       long val = obj.Guid;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       long val1 = obj.Time;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variable, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt64(val1, writer);
       // A null member omits field 3 entirely; an empty member still writes the header and a zero
       // length.
@@ -588,19 +588,19 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
       if(obj.TabIdSpecified)
       {
         int val = obj.TabId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variable, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
       if(obj.numSpecified)
       {
         int val1 = obj.num;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variable, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
       }
       if(obj.RewStatusSpecified)
       {
         int val2 = obj.RewStatus;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variable, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

@@ -127,7 +127,7 @@ public sealed partial class ProtobufSerializer : TypeModel{
 		// Required scalars are written every time, even when zero. Field 1 with the value 0 still
 		// costs 2 bytes, which are the header 0x08 and the value 0x00.
 		int activityId = a.ActivityId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(activityId, b);
 		List<global::Shark.SMDRankUnit> rankList = a.RankList;
 		if (rankList != null)
@@ -216,7 +216,7 @@ public sealed partial class ProtobufSerializer : TypeModel{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDRankActPlayerData), ((object)a).GetType());
 		}
 		long userGuid = a.UserGuid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		// The guid is a 64-bit varint, so large identifiers take up to 10 bytes. Reading it with
 		// ReadInt32 would fail on values outside the int range.
 		ProtoWriter.WriteInt64(userGuid, b);
@@ -227,12 +227,12 @@ public sealed partial class ProtobufSerializer : TypeModel{
 			ProtoWriter.WriteString(userName, b);
 		}
 		int costvalue = a.Costvalue;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 		// WriteInt32 writes a negative value as a sign-extended 64-bit varint. -1 takes 10 bytes,
 		// while 300 takes 2 bytes (0xAC 0x02).
 		ProtoWriter.WriteInt32(costvalue, b);
 		int menPai = a.MenPai;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 		ProtoWriter.WriteInt32(menPai, b);
 		ProtoWriter.AppendExtensionData((IExtensible)a, b);
 	}
@@ -312,7 +312,7 @@ public sealed partial class ProtobufSerializer : TypeModel{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDRankConatiner), ((object)a).GetType());
 		}
 		int rankId = a.RankId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(rankId, b);
 		List<global::Shark.SMDRankGroup> rankGroup = a.RankGroup;
 		if (rankGroup != null)
@@ -392,7 +392,7 @@ public sealed partial class ProtobufSerializer : TypeModel{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDRankGroup), ((object)a).GetType());
 		}
 		int groupId = a.GroupId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(groupId, b);
 		List<global::Shark.SMDRankUnit> rankList = a.RankList;
 		if (rankList != null)
@@ -472,26 +472,26 @@ public sealed partial class ProtobufSerializer : TypeModel{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDRankPlayerData), ((object)a).GetType());
 		}
 		long guid = a.Guid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt64(guid, b);
 		// Optional fields are written only when their Specified flag is set, so a field that was
 		// never set stays absent and does not reach the reader as an explicit 0.
 		if (a.LevelSpecified)
 		{
 			int level = a.Level;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(level, b);
 		}
 		if (a.SexSpecified)
 		{
 			int sex = a.Sex;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32(sex, b);
 		}
 		if (a.HeadPeiShiIdSpecified)
 		{
 			int headPeiShiId = a.HeadPeiShiId;
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 			ProtoWriter.WriteInt32(headPeiShiId, b);
 		}
 		if (a.GuildNameSpecified)
@@ -605,13 +605,13 @@ public sealed partial class ProtobufSerializer : TypeModel{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDRankUnit), ((object)a).GetType());
 		}
 		long guid = a.Guid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt64(guid, b);
 		int rankId = a.RankId;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(rankId, b);
 		int group = a.Group;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 		ProtoWriter.WriteInt32(group, b);
 		if (a.StrParam1Specified)
 		{
@@ -643,43 +643,43 @@ public sealed partial class ProtobufSerializer : TypeModel{
 		if (a.IntParam1Specified)
 		{
 			int intParam = a.IntParam1;
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
 			ProtoWriter.WriteInt32(intParam, b);
 		}
 		if (a.IntParam2Specified)
 		{
 			int intParam2 = a.IntParam2;
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
 			ProtoWriter.WriteInt32(intParam2, b);
 		}
 		if (a.IntParam3Specified)
 		{
 			int intParam3 = a.IntParam3;
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
 			ProtoWriter.WriteInt32(intParam3, b);
 		}
 		if (a.IntParam4Specified)
 		{
 			int intParam4 = a.IntParam4;
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
 			ProtoWriter.WriteInt32(intParam4, b);
 		}
 		if (a.LongParam1Specified)
 		{
 			long longParam = a.LongParam1;
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
 			ProtoWriter.WriteInt64(longParam, b);
 		}
 		if (a.RealmLvlSpecified)
 		{
 			int realmLvl = a.RealmLvl;
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
 			ProtoWriter.WriteInt32(realmLvl, b);
 		}
 		if (a.VipLvlSpecified)
 		{
 			int vipLvl = a.VipLvl;
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
 			ProtoWriter.WriteInt32(vipLvl, b);
 		}
 		if (a.LevelSpecified)
@@ -688,19 +688,19 @@ public sealed partial class ProtobufSerializer : TypeModel{
 			// Level, Sex, HeadPeiShiId and GuildName use fields 14 to 17 here but fields 2 to 5 in
 			// SMDRankPlayerData. Each message's numbers must stay stable on their own, because the
 			// field number alone identifies a value on the wire.
-			ProtoWriter.WriteFieldHeader(14, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, b);
 			ProtoWriter.WriteInt32(level, b);
 		}
 		if (a.SexSpecified)
 		{
 			int sex = a.Sex;
-			ProtoWriter.WriteFieldHeader(15, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, b);
 			ProtoWriter.WriteInt32(sex, b);
 		}
 		if (a.HeadPeiShiIdSpecified)
 		{
 			int headPeiShiId = a.HeadPeiShiId;
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, b);
 			ProtoWriter.WriteInt32(headPeiShiId, b);
 		}
 		if (a.GuildNameSpecified)

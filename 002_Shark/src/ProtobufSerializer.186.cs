@@ -233,7 +233,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             // Repeated entries are appended, never merged with one another.
             do {List<global::Shark.SMDRechargeNumInfo> target = list;
             SubItemToken token = ProtoReader.StartSubItem(reader);
-            global::Shark.SMDRechargeNumInfo item = Read(null, reader);
+            global::Shark.SMDRechargeNumInfo item = Read((global::Shark.SMDRechargeNumInfo)null, reader);
             // EndSubItem checks that the nested read stopped exactly at the sub-item's declared
             // length.
             ProtoReader.EndSubItem(token, reader);
@@ -289,7 +289,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             int fieldNumber = reader.FieldNumber;
             do {List<global::Shark.SMDYueKaInfo> target = list;
             SubItemToken token = ProtoReader.StartSubItem(reader);
-            global::Shark.SMDYueKaInfo item = Read(null, reader);
+            global::Shark.SMDYueKaInfo item = Read((global::Shark.SMDYueKaInfo)null, reader);
             ProtoReader.EndSubItem(token, reader);
             target.Add(item);} while (reader.TryReadFieldHeader(fieldNumber));
         } break;
@@ -364,7 +364,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             int fieldNumber = reader.FieldNumber;
             do {List<global::Shark.SMDRuneDataUnit> target = list;
             SubItemToken token = ProtoReader.StartSubItem(reader);
-            global::Shark.SMDRuneDataUnit item = Read(null, reader);
+            global::Shark.SMDRuneDataUnit item = Read((global::Shark.SMDRuneDataUnit)null, reader);
             ProtoReader.EndSubItem(token, reader);
             target.Add(item);} while (reader.TryReadFieldHeader(fieldNumber));
         } break;
@@ -375,7 +375,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             int fieldNumber = reader.FieldNumber;
             do {List<global::Shark.SMDRuneDataUnit> target = list;
             SubItemToken token = ProtoReader.StartSubItem(reader);
-            global::Shark.SMDRuneDataUnit item = Read(null, reader);
+            global::Shark.SMDRuneDataUnit item = Read((global::Shark.SMDRuneDataUnit)null, reader);
             ProtoReader.EndSubItem(token, reader);
             target.Add(item);} while (reader.TryReadFieldHeader(fieldNumber));
         } break;

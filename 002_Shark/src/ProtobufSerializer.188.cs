@@ -114,7 +114,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                             else
                             {
                                 SubItemToken packed = ProtoReader.StartSubItem(source);
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     list3.Add(source.ReadInt32());
                                 }
@@ -180,21 +180,21 @@ public sealed partial class ProtobufSerializer : TypeModel
             // Fields 1 to 5 are written unconditionally, zero included. For example, Id 300
             // encodes as 0x08 (field 1, varint) followed by 0xAC 0x02.
             int num = obj.Id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             // A negative Int64 varint always takes ten bytes. The same holds for a negative Int32,
             // which protobuf sign-extends to 64 bits.
             long num2 = obj.Guid;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num2, dest);
             int num3 = obj.StarCount;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
             int num4 = obj.Level;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
             int num5 = obj.Exp;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num5, dest);
             // Each element gets its own header, which is the unpacked form, and a null list writes
             // nothing. For example, [7, 9] becomes 0x30 0x07 0x30 0x09.
@@ -205,7 +205,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                 for (int i = 0; i < list.Count; i++)
                 {
                     int num6 = list[i];
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(num6, dest);
                 }
             }
@@ -331,7 +331,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                                 SubItemToken packed = ProtoReader.StartSubItem(source);
                                 // Varints are read until the packed block's length is used up. An
                                 // empty block adds nothing.
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     list.Add(source.ReadInt32());
                                 }
@@ -381,7 +381,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             if (obj.GetType() != typeof(global::Shark.SMDShenShouUnit))
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDShenShouUnit), obj.GetType());
             int num = obj.Id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             List<global::Shark.SMDShenShouItem> equipment = obj.Equipment;
             if (equipment != null)
@@ -495,25 +495,25 @@ public sealed partial class ProtobufSerializer : TypeModel
             if (obj.TabIdSpecified)
             {
                 int num = obj.TabId;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             if (obj.GuidSpecified)
             {
                 long num2 = obj.Guid;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(num2, dest);
             }
             if (obj.ComponentSpecified)
             {
                 int num3 = obj.Component;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
             if (obj.NumSpecified)
             {
                 int num4 = obj.Num;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num4, dest);
             }
             // Unknown fields kept from Read are re-emitted here.
@@ -654,7 +654,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             if (obj.CurrGuidSpecified)
             {
                 long num = obj.CurrGuid;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(num, dest);
             }
             if (obj.CurrIntegralSpecified)
@@ -662,26 +662,26 @@ public sealed partial class ProtobufSerializer : TypeModel
                 long num = obj.CurrIntegral;
                 // CurrIntegral is 64-bit on both sides. Changing the width on only one side would
                 // corrupt large values.
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(num, dest);
             }
             if (obj.CurrSeasonIdSpecified)
             {
                 int num = obj.CurrSeasonId;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
             if (obj.PracticeIntegralSpecified)
             {
                 long num = obj.PracticeIntegral;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(num, dest);
             }
             if (obj.IsMovSpecified)
             {
                 // A boolean goes out as a varint, 0 or 1.
                 bool flag = obj.IsMov;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(flag, dest);
             }
             // A null ZhanJiaPaintingData omits field 8. On read, an absent field 8 leaves the
@@ -889,19 +889,19 @@ public sealed partial class ProtobufSerializer : TypeModel
             if (obj.GetType() != typeof(global::Shark.SMDShenYuData))
                 TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.SMDShenYuData), obj.GetType());
             int num = obj.RedPoint;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             int num2 = obj.BluePoint;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
             int num3 = obj.YellowPoint;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
             int num4 = obj.MatchTime;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
             int num5 = obj.Camp;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num5, dest);
             // Field 6 is written unpacked, one header per element. An empty or null list writes
             // nothing.
@@ -912,14 +912,14 @@ public sealed partial class ProtobufSerializer : TypeModel
                 for (int i = 0; i < list.Count; i++)
                 {
                     int num6 = list[i];
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(num6, dest);
                 }
             }
             // TakeLastWeekResultTime is always written, so a reader sees field 7 even when it is
             // 0.
             int num7 = obj.TakeLastWeekResultTime;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num7, dest);
             List<global::Shark.SMDShenYuFlagData> flagData = obj.FlagData;
             if (flagData != null)

@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using RCGSystem;
 using Shark;
 
 
@@ -20,7 +19,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         val = obj.id;
         // Field 1 with wire type Varint gives the tag byte (1 << 3) | 0 = 0x08. An id of 5 is then
         // written as 0x08 0x05.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // A negative Int32 is sign-extended to 64 bits for the varint, so -1 takes ten bytes where
         // 1 takes one.
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
@@ -94,15 +93,15 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         bool val__3;
         
         val = obj.Component;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         
         val__2 = obj.Index;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__2, writer);
         
         val__3 = obj.IsLock;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         // A boolean is a one-byte varint, 0 or 1, under tag 0x18.
         ProtoBuf.ProtoWriter.WriteBoolean(val__3, writer);
         
@@ -205,7 +204,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         // SceneId has no null check and is always written, even when zero. UIName is skipped when
         // null.
         val = obj.SceneId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         
         val__2 = obj.UIName;
@@ -253,7 +252,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         long val;
         
         val = obj.Guid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
         
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -308,19 +307,19 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         int val__4;
         
         val = obj.MaiDian;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         
         val__2 = obj.Action;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__2, writer);
         
         val__3 = obj.SuitId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__3, writer);
         
         val__4 = obj.Param;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__4, writer);
         
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -383,14 +382,14 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         bool val__2;
         
         val = obj.Itemid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         
         // Field 2 is written only when IsQuickSpecified is true. A false IsQuick with the flag
         // clear produces no bytes, and the reader then keeps its own value.
         if (obj.IsQuickSpecified) {
             val__2 = obj.IsQuick;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(val__2, writer);
         }
         
@@ -435,26 +434,26 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         bool val__4;
         
         val = obj.OptType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         
         // With the flag clear, field 2 is left out entirely rather than written as zero. The
         // receiver can then tell "not sent" apart from 0.
         if (obj.FingerCountSpecified) {
             val__2 = obj.FingerCount;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(val__2, writer);
         }
         
         if (obj.RewardTypeSpecified) {
             val__3 = obj.RewardType;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(val__3, writer);
         }
         
         if (obj.IsWinSpecified) {
             val__4 = obj.IsWin;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(val__4, writer);
         }
         
@@ -509,15 +508,15 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         int val__3;
         
         val = obj.Action;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         
         val__2 = obj.ActivityId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__2, writer);
         
         val__3 = obj.Param;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__3, writer);
         
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -563,15 +562,15 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         int val__3;
         
         val = obj.Action;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         
         val__2 = obj.ActivityId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__2, writer);
         
         val__3 = obj.Param;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val__3, writer);
         
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

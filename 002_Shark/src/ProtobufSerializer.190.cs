@@ -19,10 +19,10 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 		int activeTime = value.ActiveTime;
 		// A negative int32 written as a varint is sign-extended to 64 bits and takes ten bytes.
 		// Small non-negative values take one byte.
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(activeTime, writer);
 		int level = value.Level;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
 		// Unknown fields go after the known ones. Protobuf readers accept fields in any order, so
 		// this placement does not affect decoding.
@@ -97,13 +97,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 			ThrowUnexpectedSubtype(typeof(global::Shark.SMDSkill), value.GetType());
 		}
 		int exId = value.ExId;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(exId, writer);
 		int level = value.Level;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(level, writer);
 		long lastUseTime = value.LastUseTime;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(lastUseTime, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -175,10 +175,10 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 			ThrowUnexpectedSubtype(typeof(global::Shark.SMDSmeltBody), value.GetType());
 		}
 		int m_LevelID = value.m_LevelID;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(m_LevelID, writer);
 		int m_CurExp = value.m_CurExp;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(m_CurExp, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -240,10 +240,10 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 			ThrowUnexpectedSubtype(typeof(global::Shark.SMDSmeltBodyElement), value.GetType());
 		}
 		int m_LevelID = value.m_LevelID;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(m_LevelID, writer);
 		int m_CurExp = value.m_CurExp;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(m_CurExp, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -444,18 +444,18 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 		}
 		long seasonStartDate = value.SeasonStartDate;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(seasonStartDate, writer);
 		// The flag separates "not sent" from zero. While it is false, field 6 is absent whatever
 		// AllSuccessDate holds.
 		if (value.AllSuccessDateSpecified)
 		{
 			long allSuccessDate = value.AllSuccessDate;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt64(allSuccessDate, writer);
 		}
 		int groupID = value.GroupID;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(groupID, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -626,13 +626,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 			ThrowUnexpectedSubtype(typeof(global::Shark.SMDStarCraftJiJieInfo), value.GetType());
 		}
 		long userGuid = value.UserGuid;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(userGuid, writer);
 		int starID = value.StarID;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(starID, writer);
 		long time = value.Time;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(time, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -700,7 +700,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 			ThrowUnexpectedSubtype(typeof(global::Shark.SMDStarCraftMissionData), value.GetType());
 		}
 		int starCraftMissionId = value.StarCraftMissionId;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(starCraftMissionId, writer);
 		// Written unpacked, one header 0x10 per element. For example, [3, 7] becomes 10 03 10 07.
 		List<int> rewardStageIDs = value.RewardStageIDs;
@@ -709,12 +709,12 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 			List<int> list = rewardStageIDs;
 			foreach (int item in list)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
 			}
 		}
 		int curProgress = value.CurProgress;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt32(curProgress, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -770,7 +770,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 					// Stops at the end of the packed block's length prefix, not at the end of the
 					// message.
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
 					{
 						list.Add(reader.ReadInt32());
 					}
@@ -835,7 +835,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 		}
 		// Time is always written, including when it is 0.
 		long time = value.Time;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteInt64(time, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
 	}

@@ -98,7 +98,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     // Each element is read from null, so it is always a newly built object, never
                     // merged into an existing one. Its NoteObject registration happens inside that
                     // call.
-                    global::Shark.SMDCollectUnit item = Read(null, reader);
+                    global::Shark.SMDCollectUnit item = Read((global::Shark.SMDCollectUnit)null, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     list2.Add(item);
                 }
@@ -178,7 +178,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     List<global::Shark.SMDSkill> list2 = list;
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                    global::Shark.SMDSkill item = Read(null, reader);
+                    global::Shark.SMDSkill item = Read((global::Shark.SMDSkill)null, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     list2.Add(item);
                 }
@@ -375,7 +375,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     {
                         List<global::Shark.SMDVipHaoliStageData> list2 = list;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        global::Shark.SMDVipHaoliStageData item = Read(null, reader);
+                        global::Shark.SMDVipHaoliStageData item = Read((global::Shark.SMDVipHaoliStageData)null, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         list2.Add(item);
                     }
@@ -475,7 +475,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                         {
                             List<global::Shark.SMDVipHaoliTaskUnit> list2 = list;
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            global::Shark.SMDVipHaoliTaskUnit item = Read(null, reader);
+                            global::Shark.SMDVipHaoliTaskUnit item = Read((global::Shark.SMDVipHaoliTaskUnit)null, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             list2.Add(item);
                         }
@@ -890,7 +890,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 {
                     List<global::Shark.WanGuMissionUnitData> list2 = list;
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                    global::Shark.WanGuMissionUnitData item = Read(null, reader);
+                    global::Shark.WanGuMissionUnitData item = Read((global::Shark.WanGuMissionUnitData)null, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     list2.Add(item);
                 }

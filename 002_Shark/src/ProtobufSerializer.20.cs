@@ -13,7 +13,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		// Every scalar is written even when it holds zero, so no field is ever left out. Field 1
 		// as a varint has header (1 << 3) | 0 = 8, so missionId 3 encodes as 08 03, two bytes. A
 		// negative int32 is sign-extended and takes ten varint bytes after the header.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(missionId, writer);
 		// Unknown fields captured during Read are appended after the known ones. A message read
 		// from a peer with newer fields is therefore written back out with those fields intact.
@@ -60,13 +60,13 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		// Field numbers 1 to 3 and the varint wire type are what the receiving side decodes.
 		// Renumbering a field or changing its type breaks compatibility, while the C# member names
 		// never appear on the wire.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(missionId, writer);
 		var roundId = typedValue.roundId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(roundId, writer);
 		var selectNum = typedValue.selectNum;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(selectNum, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -102,10 +102,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		var typedValue = value;
 		if (typedValue.GetType() != typeof(Shark.CG_MissionAnswerPuzzle)) ThrowUnexpectedSubtype(typeof(Shark.CG_MissionAnswerPuzzle), value.GetType());
 		var missionId = typedValue.MissionId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(missionId, writer);
 		var answerId = typedValue.AnswerId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(answerId, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -136,20 +136,20 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		var typedValue = value;
 		if (typedValue.GetType() != typeof(Shark.CG_MissionComplete)) ThrowUnexpectedSubtype(typeof(Shark.CG_MissionComplete), value.GetType());
 		var missionId = typedValue.missionId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(missionId, writer);
 		var bindId = typedValue.bindId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		// bindId is written as a 64-bit varint, unlike the int32 fields around it. A value above
 		// int32 range takes more bytes than any int32 field can, up to ten.
 		ProtoBuf.ProtoWriter.WriteInt64(bindId, writer);
 		var doubleExp = typedValue.doubleExp;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 		// A bool goes out as varint 0 or 1. Field 3 has header (3 << 3) | 0 = 24, so doubleExp
 		// false still writes 18 00.
 		ProtoBuf.ProtoWriter.WriteBoolean(doubleExp, writer);
 		var selectNum = typedValue.selectNum;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(selectNum, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -190,10 +190,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		var typedValue = value;
 		if (typedValue.GetType() != typeof(Shark.CG_MissionSkip)) ThrowUnexpectedSubtype(typeof(Shark.CG_MissionSkip), value.GetType());
 		var missionId = typedValue.MissionId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(missionId, writer);
 		var index = typedValue.Index;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(index, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -224,7 +224,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 		var typedValue = value;
 		if (typedValue.GetType() != typeof(Shark.CG_MissionTimeOutCheck)) ThrowUnexpectedSubtype(typeof(Shark.CG_MissionTimeOutCheck), value.GetType());
 		var missionId = typedValue.MissionId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(missionId, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -255,7 +255,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			// empty list both write nothing, so the reader cannot tell them apart. For ItemIDList
 			// {5, 7} the bytes are 08 05 08 07.
 			if (itemIds != null) foreach (var itemId in itemIds) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(itemId, writer);
 			}
 		}
@@ -264,7 +264,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			// they have the same length.
 			var itemCounts = typedValue.ItemCountList;
 			if (itemCounts != null) foreach (var itemCount in itemCounts) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(itemCount, writer);
 			}
 		}
@@ -290,7 +290,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 var fieldNumber = r.FieldNumber;
 do list.Add(r.ReadInt32()); while (r.TryReadFieldHeader(fieldNumber));
 } else {var token = ProtoBuf.ProtoReader.StartSubItem(r);
-while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, r)) list.Add(r.ReadInt32());
+while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, r)) list.Add(r.ReadInt32());
 ProtoBuf.ProtoReader.EndSubItem(token, r);}
 				break;
 			case 2:
@@ -303,7 +303,7 @@ ProtoBuf.ProtoReader.EndSubItem(token, r);}
 var fieldNumber2 = r.FieldNumber;
 do list2.Add(r.ReadInt32()); while (r.TryReadFieldHeader(fieldNumber2));
 } else {var token2 = ProtoBuf.ProtoReader.StartSubItem(r);
-while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, r)) list2.Add(r.ReadInt32());
+while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, r)) list2.Add(r.ReadInt32());
 ProtoBuf.ProtoReader.EndSubItem(token2, r);}
 				break;
 			default:
@@ -342,7 +342,7 @@ ProtoBuf.ProtoReader.EndSubItem(token2, r);}
 		if (typedValue.GetType() != typeof(Shark.CG_MondayLuckDrawReceive_Ask)) ThrowUnexpectedSubtype(typeof(Shark.CG_MondayLuckDrawReceive_Ask), value.GetType());
 		// index is written even when 0, so the receiver always sees field 1 present.
 		var index = typedValue.index;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(index, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -370,7 +370,7 @@ ProtoBuf.ProtoReader.EndSubItem(token2, r);}
 		// Type goes out as a plain int32 varint, so any enum-like meaning lives with the sender
 		// and receiver, not in the encoding.
 		var type = typedValue.Type;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(type, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -398,13 +398,13 @@ ProtoBuf.ProtoReader.EndSubItem(token2, r);}
 		// The three item ids use fields 1, 2 and 3 in that order. Each is always written, so an
 		// unset id shows up as 0 rather than being absent.
 		var specialItemId = typedValue.specialItemId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(specialItemId, writer);
 		var firstItemId1 = typedValue.firstItemId1;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(firstItemId1, writer);
 		var firstItemId2 = typedValue.firstItemId2;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(firstItemId2, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -442,13 +442,13 @@ ProtoBuf.ProtoReader.EndSubItem(token2, r);}
 		// StartMoneyType, EndMoneyType and MoneyNum are all int32 varints. A MoneyNum of 300 needs
 		// two bytes after header 18: 18 AC 02.
 		var startMoneyType = typedValue.StartMoneyType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(startMoneyType, writer);
 		var endMoneyType = typedValue.EndMoneyType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(endMoneyType, writer);
 		var moneyNum = typedValue.MoneyNum;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(moneyNum, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}
@@ -486,15 +486,15 @@ ProtoBuf.ProtoReader.EndSubItem(token2, r);}
 		var typedValue = value;
 		if (typedValue.GetType() != typeof(Shark.CG_MoneyChangeToActive_Ask)) ThrowUnexpectedSubtype(typeof(Shark.CG_MoneyChangeToActive_Ask), value.GetType());
 		var baseMoneyType = typedValue.BaseMoneyType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(baseMoneyType, writer);
 		// ToChangeMoneyTYpe is read as spelled. Only field number 2 reaches the wire, so renaming
 		// the member does not change the encoding.
 		var toChangeMoneyType = typedValue.ToChangeMoneyTYpe;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(toChangeMoneyType, writer);
 		var changeNum = typedValue.ChangeNum;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(changeNum, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(typedValue, writer);
 	}

@@ -19,13 +19,13 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SS_RequestShenYuRankUserData), obj.GetType());
         }
         var tmp1 = obj.UserGuid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tmp1, writer);
         var tmp4 = obj.TargetGuid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tmp4, writer);
         var tmp7 = obj.WorldId;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         // A negative int32 on a varint field is sign-extended to 64 bits, so WorldId -1 takes ten
         // bytes instead of one.
         ProtoWriter.WriteInt32(tmp7, writer);
@@ -144,15 +144,15 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SS_RetGoIsland), obj.GetType());
         }
         var tmp1 = obj.Result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmp1, writer);
         var tmp4 = obj.Charguid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tmp4, writer);
         if (obj.WorldIdSpecified)
         {
             var tmp7 = obj.WorldId;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmp7, writer);
         }
         if (obj.ServerIpSpecified)
@@ -169,11 +169,11 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.ServerPortSpecified)
         {
             var tmp14 = obj.ServerPort;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmp14, writer);
         }
         var tmp17 = obj.WorldServerType;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmp17, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -296,7 +296,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             ProtoWriter.EndSubItem(token, writer);
         }
         var tmp6 = obj.NextStep;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmp6, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -362,19 +362,19 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.RedPointSpecified)
         {
             var tmp1 = obj.RedPoint;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmp1, writer);
         }
         if (obj.BluePointSpecified)
         {
             var tmp4 = obj.BluePoint;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmp4, writer);
         }
         if (obj.YellowPointSpecified)
         {
             var tmp7 = obj.YellowPoint;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmp7, writer);
         }
         var tmp10 = obj.FlagData;
@@ -476,10 +476,10 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(Shark.SS_ShenYuRankDataChange), obj.GetType());
         }
         var tmp1 = obj.RankType;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmp1, writer);
         var tmp4 = obj.Camp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmp4, writer);
         var tmp7 = obj.UserRankData;
         if (tmp7 != null)
@@ -589,19 +589,19 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.TypeSpecified)
         {
             var tmp1 = obj.Type;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmp1, writer);
         }
         if (obj.PlayerGuidSpecified)
         {
             var tmp4 = obj.PlayerGuid;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(tmp4, writer);
         }
         if (obj.BattleCampSpecified)
         {
             var tmp7 = obj.BattleCamp;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(tmp7, writer);
         }
         var tmp10 = obj.BattlefieldPlayerData;
@@ -719,13 +719,13 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.RefreshTimeSpecified)
         {
             var tmp6 = obj.RefreshTime;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(tmp6, writer);
         }
         if (obj.LifeTimeSpecified)
         {
             var tmp9 = obj.LifeTime;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt64(tmp9, writer);
         }
         var tmp12 = obj.ShenShiTuTengTime;
@@ -735,7 +735,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 // Values are written unpacked, with one field 4 tag per value. Three values of 1
                 // cost six bytes: a tag byte 0x20 and a one-byte varint each.
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(tmp13, writer);
             }
         }
@@ -746,7 +746,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 // Field 5 is also written unpacked, one tag per value. An empty list writes
                 // nothing.
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(tmp16, writer);
             }
         }

@@ -352,7 +352,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                     // Each element is read from scratch by passing null, so it never merges into
                     // an earlier element. The sub-item token bounds the read to that element's
                     // length prefix.
-                    Shark.AvatarColorInfo avatarColorInfo = Read(null, source);
+                    Shark.AvatarColorInfo avatarColorInfo = Read((Shark.AvatarColorInfo)null, source);
                     ProtoBuf.ProtoReader.EndSubItem(token1, source);
                     list2.Add(avatarColorInfo);
                 }

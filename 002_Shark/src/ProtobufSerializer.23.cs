@@ -78,7 +78,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// IsNoPush has no presence flag, so it is always written, false included. False costs two
 		// bytes: header 0x08 and value 0x00.
 		var isNoPush = obj.IsNoPush;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(isNoPush, writer);
 		// StartTime and EndTime are written only when their Specified flag is set. Read sets the
 		// flag whenever the field arrives, so presence survives a round trip even for a value of
@@ -86,13 +86,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (obj.StartTimeSpecified)
 		{
 			int startTime = obj.StartTime;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(startTime, writer);
 		}
 		if (obj.EndTimeSpecified)
 		{
 			int endTime = obj.EndTime;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(endTime, writer);
 		}
 		// Each tag is written with its own header. With values below 128, three tags take six
@@ -104,14 +104,14 @@ public sealed partial class ProtobufSerializer : TypeModel
 			List<int> list = commonTags;
 			foreach (int item in list)
 			{
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(item, writer);
 			}
 		}
 		// Type is always written, 0 included. A negative Int32 is sign-extended to 64 bits, so -1
 		// takes ten bytes after the header.
 		int type = obj.Type;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
 		// Extension data kept by Read always goes after every known field.
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -208,7 +208,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					SubItemToken token2 = ProtoReader.StartSubItem(reader);
 					// HasSubValue returns false once the length of the packed block is used up,
 					// which ends this loop.
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						int item2 = reader.ReadInt32();
 						list.Add(item2);
@@ -328,7 +328,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// PvpType is always written, after the optional PvpMatchData, keeping field-number order.
 		int pvpType = obj.PvpType;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(pvpType, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -463,7 +463,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (obj.TypeSpecified)
 		{
 			int type = obj.Type;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(type, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -518,7 +518,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ThrowUnexpectedSubtype(typeof(Shark.CG_QiYuanBaoGe_Ask), ((object)obj).GetType());
 		}
 		int requestType = obj.RequestType;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(requestType, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -634,7 +634,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// Index has no presence flag, so it is always written. An index of 0 costs two bytes.
 		int index = obj.Index;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(index, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -685,7 +685,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ThrowUnexpectedSubtype(typeof(Shark.CG_QuickChangeFavEquip_Ask), ((object)obj).GetType());
 		}
 		int index = obj.Index;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(index, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -837,7 +837,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ThrowUnexpectedSubtype(typeof(Shark.CG_QuickUnEquipShenShouItem_Ask), ((object)obj).GetType());
 		}
 		int id = obj.Id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -890,7 +890,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// GuildId is a plain varint, not zigzag. For example, 300 encodes as 0xAC 0x02 after
 		// header 0x08, while any negative id takes ten bytes.
 		long guildId = obj.GuildId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(guildId, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -944,7 +944,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// UserGuid is always written, 0 included, which costs two bytes: header 0x08 and value
 		// 0x00.
 		long userGuid = obj.UserGuid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt64(userGuid, writer);
 		// Any extension data follows field 1, as in every Write here.
 		ProtoWriter.AppendExtensionData(obj, writer);

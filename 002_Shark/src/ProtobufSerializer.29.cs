@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf.Serializers;
-using ixrotix.network;
-using ixrotix.comm;
-using ixrotix.comm.proto;
-using ixrotix;
-using nortano.Comm;
-using nortano.Comm.proto;
-using nortano;
 using Shark;
 sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
@@ -24,7 +17,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             Int64 guildId = obj.GuildId;
             // The field header packs (number << 3) | wire type, so field 1 as a varint is the byte
             // 0x08. A GuildId of 150 goes out as 08 96 01.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(guildId,writer);
         }
         {
@@ -106,7 +99,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_SetGuildName)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_SetGuildName), obj.GetType());
         {
             Int64 guildId = obj.GuildId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(guildId,writer);
         }
         {
@@ -168,7 +161,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_SetGuildWx)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_SetGuildWx), obj.GetType());
         {
             Int64 guildId = obj.GuildId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(guildId,writer);
         }
         {
@@ -231,7 +224,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_SetLevel2Pwd_Ask)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_SetLevel2Pwd_Ask), obj.GetType());
         {
             Int32 level2PwdType = obj.Level2PwdType;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(level2PwdType,writer);
         }
         // The Specified flag separates "not sent" from a default value. Clearing it drops the
@@ -246,7 +239,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if(obj.QuestionIdSpecified){
             Int32 questionId = obj.QuestionId;
             // The header for field 3 as a varint is (3 << 3) | 0 = 0x18.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(questionId,writer);
         }
         if(obj.AnswerStrSpecified){
@@ -316,7 +309,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // zero. The header for field 13 is (13 << 3) | 0 = 0x68.
         if(obj.intParam_1Specified){
             Int32 intParam1 = obj.intParam_1;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(intParam1,writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -518,7 +511,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_SetPanGuFuStateEffect)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_SetPanGuFuStateEffect), obj.GetType());
         if(obj.stateSpecified){
             Int32 state = obj.state;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // As a varint, a small positive state such as 3 takes one byte. A negative value such
             // as -1 is sign-extended to 64 bits and takes ten bytes.
             ProtoBuf.ProtoWriter.WriteInt32(state,writer);
@@ -563,7 +556,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_SetPillarState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_SetPillarState), obj.GetType());
         if(obj.stateSpecified){
             Int32 state = obj.state;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(state,writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -654,7 +647,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_SevenStartLevelUP)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_SevenStartLevelUP), obj.GetType());
         if(obj.tabIdSpecified){
             Int32 tabId = obj.tabId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(tabId,writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -699,7 +692,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_ShengLingCopyScen)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_ShengLingCopyScen), obj.GetType());
         {
             Int32 typeId = obj.TypeId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(typeId,writer);
         }
         {
@@ -713,7 +706,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                         Int32 bossId = enumerator.Current;
                         // The header for field 2 as a varint is 0x10, so a BossList of [5, 7] is
                         // written as 10 05 10 07.
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                         ProtoBuf.ProtoWriter.WriteInt32(bossId,writer);
                     }
                 } finally {
@@ -762,7 +755,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                     // The packed form for [5, 7] is 12 02 05 07: the header (2 << 3) | 2, a length
                     // of 2, then two varints read until the block ends.
                     SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) {
                         bossList.Add(reader.ReadInt32());
                     }
                     // This must pair with StartSubItem. It checks that the block was consumed
@@ -796,12 +789,12 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_ShengLingLevelUp_Ask)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_ShengLingLevelUp_Ask), obj.GetType());
         {
             Int32 id = obj.Id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(id,writer);
         }
         {
             Int32 type = obj.Type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(type,writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -853,7 +846,7 @@ sealed public partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         if( obj.GetType() != typeof(CG_ShengLingUnLock)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CG_ShengLingUnLock), obj.GetType());
         {
             Int32 id = obj.Id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(id,writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

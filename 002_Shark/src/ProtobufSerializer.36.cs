@@ -74,7 +74,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             long val = obj.DevourLaunch;
             // The header is the field number shifted left by three, ORed with the wire type. For a
             // varint, field 1 gives 0x08, field 2 gives 0x10 and field 3 gives 0x18.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // A value of 300 encodes as the two bytes 0xAC 0x02. A negative long always takes ten
             // bytes because a varint has no sign.
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
@@ -82,13 +82,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.DevourPassiveSpecified)
         {
             long val = obj.DevourPassive;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         if (obj.RetainTypeSpecified)
         {
             int val = obj.RetainType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             // WriteInt32 sign-extends negatives, so a RetainType of -1 also takes ten bytes, the
             // same as a negative long.
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
@@ -179,7 +179,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
             // IsUseCard has no Specified flag and is always written, so false still goes out as
             // the two bytes 0x08 0x00.
             bool val = obj.IsUseCard;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
         }
         // A null list and an empty list produce the same bytes, namely nothing for field 2, so a
@@ -194,7 +194,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 while (enumerator1.MoveNext())
                 {
                     int val = enumerator1.Current;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -250,7 +250,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                         if (source.WireType == global::ProtoBuf.WireType.String)
                         {
                             var tmp5 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 tmp4.Add(source.ReadInt32());
                             }
@@ -303,7 +303,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.GuidSpecified)
         {
             long val = obj.Guid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -363,13 +363,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.OwnGuidSpecified)
         {
             long val = obj.OwnGuid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         if (obj.OtherGuidSpecified)
         {
             long val = obj.OtherGuid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -441,7 +441,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.GuidSpecified)
         {
             long val = obj.Guid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -500,19 +500,19 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.GuidSpecified)
         {
             long val = obj.Guid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         if (obj.SkillIdSpecified)
         {
             int val = obj.SkillId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         if (obj.IsBindYuanBaoSpecified)
         {
             bool val = obj.IsBindYuanBao;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             // A bool is written as a one-byte varint, 0 or 1. A flagged false is therefore still
             // sent and stays distinct from an absent field.
             global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
@@ -520,7 +520,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.IsForgetAllSkillSpecified)
         {
             bool val = obj.IsForgetAllSkill;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -619,19 +619,19 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.GuidSpecified)
         {
             long val = obj.Guid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         if (obj.SkillIdSpecified)
         {
             int val = obj.SkillId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         if (obj.ComponentSpecified)
         {
             int val = obj.Component;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -717,13 +717,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.GuidSpecified)
         {
             long val = obj.Guid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         if (obj.TalentIdSpecified)
         {
             int val = obj.TalentId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         // A null or empty TalentLockList writes nothing for field 3.
@@ -735,7 +735,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                 while (enumerator1.MoveNext())
                 {
                     int val = enumerator1.Current;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -798,7 +798,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                         if (source.WireType == global::ProtoBuf.WireType.String)
                         {
                             var tmp7 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 tmp6.Add(source.ReadInt32());
                             }
@@ -845,13 +845,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.SeasonIdSpecified)
         {
             int val = obj.SeasonId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         if (obj.GuidSpecified)
         {
             long val = obj.Guid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -924,13 +924,13 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (obj.WarPetGuidSpecified)
         {
             long val = obj.WarPetGuid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         if (obj.EquipGuidSpecified)
         {
             long val = obj.EquipGuid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -1002,19 +1002,19 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if ((object)obj.GetType() != typeof(global::Shark.CG_WingChange_Ask)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_WingChange_Ask), obj.GetType());
         {
             int val = obj.wingId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         {
             int val = obj.type;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         }
         {
             // ItemGuid is unsigned and written with WriteUInt64, so there is no sign extension.
             // The largest value, 2^64 - 1, takes ten bytes.
             ulong val = obj.ItemGuid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

@@ -16,7 +16,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
     // Plain scalar fields are always written, even when zero, so the output for these fields does
     // not depend on default values. The header is (field << 3) | wiretype, so field 1 as a varint
     // is 8.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     // WriteInt64 emits a varint, and a negative value takes 10 bytes.
     ProtoWriter.WriteInt64(value, dest);
     string str;
@@ -29,12 +29,12 @@ public sealed partial class ProtobufSerializer : TypeModel {
     } // if...
     int value1;
     value1 = obj.CharLvl;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     // A negative int32 is sign-extended and takes 10 bytes on the wire.
     ProtoWriter.WriteInt32(value1, dest);
     int value2;
     value2 = obj.CharMenPai;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value2, dest);
     List<SMDEquipItem> lst;
     lst = obj.Equip;
@@ -55,11 +55,11 @@ public sealed partial class ProtobufSerializer : TypeModel {
     } // if...
     int value3;
     value3 = obj.AvatarCloth;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value3, dest);
     int value4;
     value4 = obj.AvatarWeapon;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value4, dest);
     List<AvatarColorInfo> lst1;
     lst1 = obj.AvatarColorInfos;
@@ -75,28 +75,28 @@ public sealed partial class ProtobufSerializer : TypeModel {
     } // if...
     int value5;
     value5 = obj.ShowStarSoulIndex;
-    ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value5, dest);
     int value6;
     value6 = obj.WingId;
-    ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value6, dest);
     long value7;
     value7 = obj.BanTime;
     // BanTime is written as a signed 64-bit varint. Field 11 as a varint gives header byte 88.
-    ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
     ProtoWriter.WriteInt64(value7, dest);
     int value8;
     value8 = obj.ChangeJobLevel;
-    ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value8, dest);
     int value9;
     value9 = obj.PetSelectId;
-    ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value9, dest);
     int value10;
     value10 = obj.ActivityAvatarId;
-    ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value10, dest);
     SMDKneadFaceFinalData obj3;
     obj3 = obj.KneadFaceFinalData;
@@ -108,30 +108,30 @@ public sealed partial class ProtobufSerializer : TypeModel {
     } // if...
     int value11;
     value11 = obj.AvatarHair;
-    ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
     ProtoWriter.WriteInt32(value11, dest);
     // Optional fields are written only when their Specified flag is set, so a value of 0 can still
     // be sent deliberately.
     if (obj.CharSexSpecified) {
       int value12;
       value12 = obj.CharSex;
-      ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value12, dest);
     } // if...
     long value13;
     value13 = obj.CharCombatPower;
-    ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
     ProtoWriter.WriteInt64(value13, dest);
     if (obj.WarPetTabIdSpecified) {
       int value14;
       value14 = obj.WarPetTabId;
-      ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value14, dest);
     } // if...
     if (obj.YuanShenLevelSpecified) {
       int value15;
       value15 = obj.YuanShenLevel;
-      ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value15, dest);
     } // if...
     // Unknown fields captured during Read are re-emitted after all known fields, so a message from
@@ -451,7 +451,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
     if (obj.GodEquipLevelSpecified) {
       int value;
       value = obj.GodEquipLevel;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value, dest);
     } // if...
     SMDEquipInlayUnit obj2;
@@ -465,19 +465,19 @@ public sealed partial class ProtobufSerializer : TypeModel {
     if (obj.TattooLevelSpecified) {
       int value1;
       value1 = obj.TattooLevel;
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value1, dest);
     } // if...
     if (obj.EquipQHLevelSpecified) {
       int value2;
       value2 = obj.EquipQHLevel;
-      ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value2, dest);
     } // if...
     if (obj.VipLvlSpecified) {
       int value3;
       value3 = obj.VipLvl;
-      ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value3, dest);
     } // if...
     List<long> lst;
@@ -489,7 +489,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
       while (en.MoveNext()) {
         long value4 = en.Current;
         // Field 7 as a varint gives header byte (7 << 3) | 0 = 56.
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteInt64(value4, dest);
       } // while...
     } // if...
@@ -510,19 +510,19 @@ public sealed partial class ProtobufSerializer : TypeModel {
     if (obj.ComponentSpecified) {
       int value5;
       value5 = obj.Component;
-      ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value5, dest);
     } // if...
     if (obj.ShouHuLimitSpecified) {
       long value6;
       value6 = obj.ShouHuLimit;
-      ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
       ProtoWriter.WriteInt64(value6, dest);
     } // if...
     if (obj.OwnerLevelSpecified) {
       int value7;
       value7 = obj.OwnerLevel;
-      ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value7, dest);
     } // if...
     SMDEquipFuLingUnit obj4;
@@ -536,13 +536,13 @@ public sealed partial class ProtobufSerializer : TypeModel {
     if (obj.LingGongCSIdSpecified) {
       int value8;
       value8 = obj.LingGongCSId;
-      ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value8, dest);
     } // if...
     if (obj.LingYuCSIdSpecified) {
       int value9;
       value9 = obj.LingYuCSId;
-      ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value9, dest);
     } // if...
     SMDShenShouItem obj5;
@@ -556,19 +556,19 @@ public sealed partial class ProtobufSerializer : TypeModel {
     if (obj.FindIDSpecified) {
       long value10;
       value10 = obj.FindID;
-      ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
       ProtoWriter.WriteInt64(value10, dest);
     } // if...
     if (obj.IdSpecified) {
       int value11;
       value11 = obj.Id;
-      ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value11, dest);
     } // if...
     if (obj.XingHunLevelSpecified) {
       int value12;
       value12 = obj.XingHunLevel;
-      ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value12, dest);
     } // if...
     SMDBenYuanItemUnit obj6;
@@ -611,13 +611,13 @@ public sealed partial class ProtobufSerializer : TypeModel {
     if (obj.ZhuHunShenBingLevelSpecified) {
       int value13;
       value13 = obj.ZhuHunShenBingLevel;
-      ProtoWriter.WriteFieldHeader(23, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value13, dest);
     } // if...
     if (obj.ZhuHunBaoshiLevelSpecified) {
       int value14;
       value14 = obj.ZhuHunBaoshiLevel;
-      ProtoWriter.WriteFieldHeader(24, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(24, WireType.Variant, dest);
       ProtoWriter.WriteInt32(value14, dest);
     } // if...
     SMDOldGodItemUnit obj10;

@@ -21,22 +21,22 @@
             global::System.Int32 val0_ItemId = obj.ItemId;
             // These field numbers must match the case labels in Read. Renumbering one side alone
             // sends values into the wrong property or into extension data.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_ItemId, writer);
             global::System.Int32 val0_CanBuyNum = obj.CanBuyNum;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_CanBuyNum, writer);
             global::System.Int32 val0_ConsumItemId = obj.ConsumItemId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_ConsumItemId, writer);
             global::System.Int32 val0_ConsumNum = obj.ConsumNum;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_ConsumNum, writer);
             global::System.Int32 val0_ShopId = obj.ShopId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_ShopId, writer);
             global::System.Int32 val0_ItemIndex = obj.ItemIndex;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_ItemIndex, writer);
             // ConsumMoney is sent only when ConsumMoneySpecified is true, so setting the value
             // without the flag drops it from the message. With the flag set, 0 is still written:
@@ -44,7 +44,7 @@
             if (obj.ConsumMoneySpecified)
             {
                 global::System.Int32 val0_ConsumMoney = obj.ConsumMoney;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0_ConsumMoney, writer);
             }
             // Field numbers the reader did not recognise are kept on obj and re-emitted here after
@@ -144,10 +144,10 @@
             // Both fields are always written, so a zero TabId or FindCount still takes two bytes
             // on the wire.
             global::System.Int32 val0_TabId = obj.TabId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_TabId, writer);
             global::System.Int32 val0_FindCount = obj.FindCount;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_FindCount, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -189,10 +189,10 @@
             // MyGuid and FriendGuid are plain Int64 varints, not zigzag. A negative id costs ten
             // bytes plus its header, while a positive one takes one to nine.
             global::System.Int64 val0_MyGuid = obj.MyGuid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(val0_MyGuid, writer);
             global::System.Int64 val0_FriendGuid = obj.FriendGuid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(val0_FriendGuid, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -237,7 +237,7 @@
             // MissionId is the only known field and is always written, even when 0, which gives
             // the two bytes 0x08 0x00.
             global::System.Int32 val0_MissionId = obj.MissionId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_MissionId, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -270,15 +270,15 @@
             if ((global::System.Object)obj.GetType() != (global::System.Object)typeof(global::Shark.GC_ACCEPTMISSION_RET))
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_ACCEPTMISSION_RET), obj.GetType());
             global::System.Int32 val0_MissionID = obj.MissionID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_MissionID, writer);
             global::System.Int32 val0_QualityType = obj.QualityType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_QualityType, writer);
             // Ret is always written, even when 0, so a reader sees the field present whatever the
             // result value is.
             global::System.Int32 val0_Ret = obj.Ret;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_Ret, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -330,13 +330,13 @@
             if (obj.TypeSpecified)
             {
                 global::System.Int32 val0_Type = obj.Type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0_Type, writer);
             }
             if (obj.SeasonIdSpecified)
             {
                 global::System.Int32 val0_SeasonId = obj.SeasonId;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0_SeasonId, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -385,13 +385,13 @@
             if (obj.ProcessingLevelSpecified)
             {
                 global::System.Int32 val0_ProcessingLevel = obj.ProcessingLevel;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0_ProcessingLevel, writer);
             }
             if (obj.ProcessingStageSpecified)
             {
                 global::System.Int32 val0_ProcessingStage = obj.ProcessingStage;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0_ProcessingStage, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -436,17 +436,17 @@
             if ((global::System.Object)obj.GetType() != (global::System.Object)typeof(global::Shark.GC_ActiveRewardJudge))
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_ActiveRewardJudge), obj.GetType());
             global::System.Int32 val0_Type = obj.Type;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_Type, writer);
             global::System.Int32 val0_nParam1 = obj.nParam1;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_nParam1, writer);
             // Only nParam2 is optional. Type and nParam1 are written every time, including when
             // they are zero.
             if (obj.nParam2Specified)
             {
                 global::System.Int32 val0_nParam2 = obj.nParam2;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0_nParam2, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -563,13 +563,13 @@
             if (obj.ActiveTimeSpecified)
             {
                 global::System.Int32 val0_ActiveTime = obj.ActiveTime;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0_ActiveTime, writer);
             }
             if (obj.LevelSpecified)
             {
                 global::System.Int32 val0_Level = obj.Level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0_Level, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -666,7 +666,7 @@
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_ActiveTeleporter), obj.GetType());
             // SceneTeleporterId is the only known field and is written even when 0.
             global::System.Int32 val0_SceneTeleporterId = obj.SceneTeleporterId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val0_SceneTeleporterId, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }

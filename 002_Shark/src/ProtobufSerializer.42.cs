@@ -19,7 +19,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             int num = a.YBUnlocked;
             // Field 1 with the varint wire type gives the tag byte 0x08, which is (1 << 3) | 0.
             // Field 2 below gives 0x10.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             // As a varint, 300 takes two bytes (0xAC 0x02). Any negative value is sign-extended
             // and always takes ten bytes.
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
@@ -27,7 +27,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (a.WarehouseSizeUnlockedSpecified)
         {
             int num = a.WarehouseSizeUnlocked;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         // Extension data always comes after the known fields. Unknown fields keep their content
@@ -118,7 +118,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (a.IsNoTipSpecified)
         {
             bool num = a.IsNoTip;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteBoolean(num, b);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -245,16 +245,16 @@ public sealed partial class ProtobufSerializer : TypeModel
     {
         if (a.GetType() != typeof(Shark.GC_AddBaoLunTotalYuanBaoNum)) ThrowUnexpectedSubtype(typeof(Shark.GC_AddBaoLunTotalYuanBaoNum), a.GetType());
         int num = a.MoneyNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num, b);
         {
             int num1 = a.DrawUseNum;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num1, b);
         }
         {
             int num2 = a.TotalDrawNum;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num2, b);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -354,7 +354,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         // bFlag is always written. false goes out as a 0 varint, so field 1 is present on every
         // write.
         bool val = a.bFlag;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteBoolean(val, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -387,7 +387,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (a.IntegralSpecified)
         {
             int num = a.Integral;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num, b);
         }
         if (a.FunIntegralCount != null)
@@ -397,7 +397,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             {
                 // The list is written in unpacked form: each int gets its own field 2 header
                 // instead of one length-prefixed block.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(t, b);
             }
         }
@@ -437,7 +437,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                             // A length-delimited field 2 is the packed form. It is one block of
                             // varints, read until the sub-item ends.
                             var token = ProtoBuf.ProtoReader.StartSubItem(b);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b)) list.Add(b.ReadInt32());
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b)) list.Add(b.ReadInt32());
                             ProtoBuf.ProtoReader.EndSubItem(token, b);
                         }
                         continue;

@@ -15,12 +15,12 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		// The header for varint field 1 is (1 << 3) | 0 = 0x08. Id = 300 then follows as 0xAC
 		// 0x02, so the field takes three bytes. A negative int32 is sign-extended and takes ten
 		// bytes.
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
 		int level = message.Level;
 		// Level is written even when zero, so the reader always sees field 2 under header (2 << 3)
 		// | 0 = 0x10.
-		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt32(level, writer);
 		// Unknown fields that Read kept are written back after the known ones, so they survive a
 		// read-then-write round trip.
@@ -95,17 +95,17 @@ public sealed partial class ProtobufSerializer : TypeModel {
 	private static void Write(Shark.GC_AddJingXiXianGou message, ProtoWriter writer){
 		if((object)message.GetType() != (object)typeof(Shark.GC_AddJingXiXianGou))ThrowUnexpectedSubtype(typeof(Shark.GC_AddJingXiXianGou), message.GetType());
 		int id = message.Id;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
 		// DelTime is 64-bit and always written. A negative value takes ten bytes.
 		long delTime = message.DelTime;
-		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt64(delTime, writer);
 		// Type is optional: field 3 is written only when TypeSpecified is true. Id and DelTime are
 		// written even when zero. For example, Type = 2 with the flag set adds the bytes 0x18
 		// 0x02.
 		if(message.TypeSpecified){int type = message.Type;
-			ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt32(type, writer);}
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -130,7 +130,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if((object)message.GetType() != (object)typeof(Shark.GC_AddLingGangExp))ThrowUnexpectedSubtype(typeof(Shark.GC_AddLingGangExp), message.GetType());
 		// Exp is 64-bit and always written, including zero.
 		long exp = message.Exp;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt64(exp, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -150,7 +150,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if((object)message.GetType() != (object)typeof(Shark.GC_AddLingGangSkillPoint))ThrowUnexpectedSubtype(typeof(Shark.GC_AddLingGangSkillPoint), message.GetType());
 		// Point is always written. A negative value takes ten bytes on the wire.
 		int point = message.Point;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt32(point, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -228,7 +228,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 	private static void Write(Shark.GC_AddNewFinishTarget message, ProtoWriter writer){
 		if((object)message.GetType() != (object)typeof(Shark.GC_AddNewFinishTarget))ThrowUnexpectedSubtype(typeof(Shark.GC_AddNewFinishTarget), message.GetType());
 		int targetId = message.TargetId;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt32(targetId, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -286,7 +286,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if((object)message.GetType() != (object)typeof(Shark.GC_AddNewPassiveSkill))ThrowUnexpectedSubtype(typeof(Shark.GC_AddNewPassiveSkill), message.GetType());
 		// SkillId is always written, including zero.
 		int skillId = message.SkillId;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt32(skillId, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -381,7 +381,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		// PaintingExp is written only when PaintingExpSpecified is true. A specified zero is still
 		// sent, as 0x08 0x00.
 		if(message.PaintingExpSpecified){int paintingExp = message.PaintingExp;
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt32(paintingExp, writer);}
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -404,10 +404,10 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		// The layout matches GC_AddJieSoulStone_Ret: Id as field 1 and Level as field 2, both
 		// always written.
 		int id = message.Id;
-		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt32(id, writer);
 		int level = message.Level;
-		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		ProtoWriter.WriteInt32(level, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}

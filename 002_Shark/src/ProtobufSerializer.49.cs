@@ -426,7 +426,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Passing null makes the nested Read create a fresh instance for every
                         // entry.
-                        WorldBossDamageUnit bossDamageUnit = Read(null, reader);
+                        WorldBossDamageUnit bossDamageUnit = Read((WorldBossDamageUnit)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         bossDamageUnitList.Add(bossDamageUnit);
                     }

@@ -13,23 +13,23 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         var field1 = message.ImpactId;
         // The header is a single varint of (field << 3) | wire type. For field 1 with Varint that
         // is (1 << 3) | 0 = 0x08.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // A negative Int32 is sign-extended to 64 bits as a varint, so -1 costs 10 bytes on the
         // wire.
         ProtoBuf.ProtoWriter.WriteInt32(field1, writer);
         var field2 = message.LogicId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field2, writer);
         var field3 = message.StartTime;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         // StartTime and Duration are 64-bit here. A reader must use ReadInt64 for fields 3 and 4,
         // or values above int range fail to read.
         ProtoBuf.ProtoWriter.WriteInt64(field3, writer);
         var field4 = message.Duration;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(field4, writer);
         var field5 = message.OverLayCount;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field5, writer);
         var field6 = message.Attrs;
         // A null list writes nothing. So does an empty list, so a reader cannot tell the two
@@ -38,7 +38,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             foreach (var elem in field6) {
                 // Elements are written unpacked, with one header per element. For example, [5, 7]
                 // becomes 0x30 0x05 0x30 0x07, where 0x30 = (6 << 3) | 0.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(elem, writer);
             }
         }
@@ -123,7 +123,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 
                     // HasSubValue turns false once the block's bytes are used up. An empty block
                     // (length 0) therefore adds nothing.
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                         field6.Add(reader.ReadInt32());
                     }
                     // Must pair with the StartSubItem above. Skipping it leaves the reader inside
@@ -157,7 +157,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_Buff_End), ((object)message).GetType());
         }
         var field1 = message.impactId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field1, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -197,20 +197,20 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_Buff_UpdateAttr), ((object)message).GetType());
         }
         var field1 = message.ImpactId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field1, writer);
         var field2 = message.Attrs;
         if (field2 != null) {
             foreach (var elem in field2) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(elem, writer);
             }
         }
         var field3 = message.StartTime;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(field3, writer);
         var field4 = message.Duration;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         // Unlike GC_Buff_Add, Duration here is 32-bit on both sides. Writer and reader must change
         // together if it widens.
         ProtoBuf.ProtoWriter.WriteInt32(field4, writer);
@@ -244,7 +244,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                 } else {
                     var token = ProtoBuf.ProtoReader.StartSubItem(reader);
 
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                         field2.Add(reader.ReadInt32());
                     }
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -290,7 +290,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // wire, which is different from an explicit 0.
         if (message.StatusSpecified) {
             var field1 = message.Status;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(field1, writer);
         }
         var field2 = message.BuyShopData;
@@ -368,14 +368,14 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         var field1 = message.CardId;
         if (field1 != null) {
             foreach (var elem in field1) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(elem, writer);
             }
         }
         var field2 = message.CardCount;
         if (field2 != null) {
             foreach (var elem in field2) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(elem, writer);
             }
         }
@@ -404,7 +404,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                 } else {
                     var token = ProtoBuf.ProtoReader.StartSubItem(reader);
 
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                         value.Add(reader.ReadInt32());
                     }
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -425,7 +425,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                 } else {
                     var token = ProtoBuf.ProtoReader.StartSubItem(reader);
 
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                         value.Add(reader.ReadInt32());
                     }
                     ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -451,11 +451,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_BuyCopySceneCount_Ret), ((object)message).GetType());
         }
         var field1 = message.IsSuccess;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // The bool goes out as a varint 0 or 1, so false is still sent as 0x08 0x00.
         ProtoBuf.ProtoWriter.WriteBoolean(field1, writer);
         var field2 = message.CopySceneId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field2, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -503,10 +503,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_BuyDirectBuyGiftSuccess), ((object)message).GetType());
         }
         var field1 = message.RmbId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field1, writer);
         var field2 = message.Result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field2, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -551,10 +551,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_BuyJingXiXianGou_Ret), ((object)message).GetType());
         }
         var field1 = message.Id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field1, writer);
         var field2 = message.Result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field2, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -628,7 +628,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // StatusSpecified is set.
         if (message.StatusSpecified) {
             var field1 = message.Status;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(field1, writer);
         }
         var field2 = message.BuyShopData;
@@ -689,7 +689,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         }
         // nTabId is always written, so a tab id of 0 still appears on the wire.
         var field1 = message.nTabId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(field1, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(message, writer);
     }

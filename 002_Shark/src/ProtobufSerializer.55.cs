@@ -9,11 +9,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
       int cc=obj.MenPai;
       // The header for field 1 as a varint is the single byte 0x08, that is (1 << 3) | 0. This
       // field is written unconditionally, so a value of 0 still costs two bytes.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       {
       int cc=obj.Sex;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);}
     static Shark.GC_ChangeMenPai_Ret Read(Shark.GC_ChangeMenPai_Ret obj, ProtoBuf.ProtoReader reader){
@@ -56,17 +56,17 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
     static void Write(Shark.GC_ChangePkModel obj, ProtoBuf.ProtoWriter writer){
       if (obj.GetType()!=typeof( Shark.GC_ChangePkModel)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof( Shark.GC_ChangePkModel), obj.GetType());{
       int cc=obj.Result;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       {
       int cc=obj.PkModelId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       // Field 3 is optional and is written only when IsNoTipsSpecified is set. Read sets that
       // flag, so presence survives a round trip even when the value is false.
       if (obj.IsNoTipsSpecified){
       bool cc=obj.IsNoTips;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteBoolean(cc,writer);}
       ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);}
     static Shark.GC_ChangePkModel Read(Shark.GC_ChangePkModel obj, ProtoBuf.ProtoReader reader){
@@ -89,24 +89,24 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
     static void Write(Shark.GC_ChangePositionGuild_Ret obj, ProtoBuf.ProtoWriter writer){
       if (obj.GetType()!=typeof( Shark.GC_ChangePositionGuild_Ret)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof( Shark.GC_ChangePositionGuild_Ret), obj.GetType());{
       int cc=obj.Result;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       {
       long cc=obj.GuildId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
       // This is a plain varint without zigzag, so a negative id always takes 10 bytes.
       ProtoBuf.ProtoWriter.WriteInt64(cc,writer);}
       {
       int cc=obj.GuildPosition;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       {
       long cc=obj.UpPlayerId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt64(cc,writer);}
       {
       long cc=obj.DownPlayerId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt64(cc,writer);}
       ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);}
     static Shark.GC_ChangePositionGuild_Ret Read(Shark.GC_ChangePositionGuild_Ret obj, ProtoBuf.ProtoReader reader){
@@ -150,26 +150,26 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
       // each flag as its field arrives.
       if (obj.GetType()!=typeof( Shark.GC_ChangeTeamTarget_Ret)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof( Shark.GC_ChangeTeamTarget_Ret), obj.GetType());if (obj.TargetIdSpecified){
       int cc=obj.TargetId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       if (obj.MinLimitSpecified){
       int cc=obj.MinLimit;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       if (obj.MaxLimitSpecified){
       int cc=obj.MaxLimit;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       if (obj.AutoMatchSpecified){
       bool cc=obj.AutoMatch;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteBoolean(cc,writer);}
       global::System.Collections.Generic.List<long> pid=obj.ClearApplicent;
       if(pid!=null){
         // Each value gets its own header, so the list is written unpacked. A null or empty list
         // writes no bytes at all. A value of -1 takes 10 bytes as a varint.
         foreach (long cc in pid) {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt64(cc,writer);}}
       ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
       }
@@ -201,7 +201,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         do{pid.Add(reader.ReadInt64());}while(reader.TryReadFieldHeader(fc));
         }else{
       ProtoBuf.SubItemToken pht=ProtoBuf.ProtoReader.StartSubItem(reader);
-       while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))pid.Add(reader.ReadInt64());
+       while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))pid.Add(reader.ReadInt64());
        ProtoBuf.ProtoReader.EndSubItem(pht,reader);}
       break;}      default:
       if(obj==null){obj=new Shark.GC_ChangeTeamTarget_Ret();ProtoBuf.ProtoReader.NoteObject(obj,reader);}
@@ -211,11 +211,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
     static void Write(Shark.GC_ChangeZhenFa_Ret obj, ProtoBuf.ProtoWriter writer){
       if (obj.GetType()!=typeof( Shark.GC_ChangeZhenFa_Ret)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof( Shark.GC_ChangeZhenFa_Ret), obj.GetType());{
       int cc=obj.ZhenFaId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       if (obj.SelfRequestSpecified){
       bool cc=obj.SelfRequest;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteBoolean(cc,writer);}
       ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);}
     static Shark.GC_ChangeZhenFa_Ret Read(Shark.GC_ChangeZhenFa_Ret obj, ProtoBuf.ProtoReader reader){
@@ -235,11 +235,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
     static void Write(Shark.GC_Charge_Over obj, ProtoBuf.ProtoWriter writer){
       if (obj.GetType()!=typeof( Shark.GC_Charge_Over)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof( Shark.GC_Charge_Over), obj.GetType());{
       int cc=obj.ObjId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       {
       int cc=obj.AnimId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);}
     static Shark.GC_Charge_Over Read(Shark.GC_Charge_Over obj, ProtoBuf.ProtoReader reader){
@@ -259,7 +259,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
       if (obj.GetType()!=typeof( Shark.GC_CharList)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof( Shark.GC_CharList), obj.GetType());{
       // This bool is always written as a varint 0 or 1, even when false.
       bool cc=obj.IsNoChar;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteBoolean(cc,writer);}
       global::System.Collections.Generic.List<Shark.CharListUnit> pid=obj.CharLst;
       if(pid!=null){
@@ -272,7 +272,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
       ProtoBuf.ProtoWriter.EndSubItem(t0t,writer);}}
       {
       int cc=obj.ServerId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       ProtoBuf.ProtoWriter.AppendExtensionData(obj,writer);
       }
@@ -300,11 +300,11 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
     static void Write(Shark.GC_ChatClickUrl_Ret obj, ProtoBuf.ProtoWriter writer){
       if (obj.GetType()!=typeof( Shark.GC_ChatClickUrl_Ret)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof( Shark.GC_ChatClickUrl_Ret), obj.GetType());{
       int cc=obj.Type;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant,writer);
       ProtoBuf.ProtoWriter.WriteInt32(cc,writer);}
       {
       ulong cc=obj.Guid;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint,writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant,writer);
       // This is an unsigned varint, so values at or above 2^63 take the full 10 bytes.
       ProtoBuf.ProtoWriter.WriteUInt64(cc,writer);}
       {

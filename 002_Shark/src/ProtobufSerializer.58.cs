@@ -9,7 +9,7 @@ using Shark;
 /// Write and a Read overload selected by the static type of the first argument, and every field
 /// number must match between the two.
 /// </summary>
-public sealed class ProtobufSerializer : TypeModel
+public sealed partial class ProtobufSerializer : TypeModel
 {
     private static void Write(GC_CloseCSprocess a, ProtoWriter b)
     {

@@ -20,14 +20,14 @@ public sealed partial class ProtobufSerializer : TypeModel {
         }
         // IsSuccess has no Specified flag, so false is still sent as field 1 with value 0.
         bool isSuccess = message.IsSuccess;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(isSuccess, writer);
         // Optional fields are written only when their Specified flag is set. A zero value with the
         // flag clear is left out of the stream, so the reader can tell "not sent" apart from "sent
         // as zero".
         if(message.CurTimeCostSpecified) {
             int curTimeCost = message.CurTimeCost;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(curTimeCost, writer);
         }
         // Repeated fields are written unpacked, one header per element. A null list and an empty
@@ -35,7 +35,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
         List<int> rewardItemIds = message.RewardItemId;
         if(rewardItemIds != null) {
             foreach(int rewardItemId in rewardItemIds) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(rewardItemId, writer);
             }
         }
@@ -45,54 +45,54 @@ public sealed partial class ProtobufSerializer : TypeModel {
         List<int> rewardItemCounts = message.RewardItemCount;
         if(rewardItemCounts != null) {
             foreach(int rewardItemCount in rewardItemCounts) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(rewardItemCount, writer);
             }
         }
         if(message.CombatEvaluateSpecified) {
             int combatEvaluate = message.CombatEvaluate;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(combatEvaluate, writer);
         }
         if(message.LestTimeCostSpecified) {
             int lestTimeCost = message.LestTimeCost;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(lestTimeCost, writer);
         }
         if(message.BossRewardItemSpecified) {
             int bossRewardItem = message.BossRewardItem;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(bossRewardItem, writer);
         }
         int copySceneId = message.CopySceneId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(copySceneId, writer);
         bool isFirstVictory = message.IsFirstVictory;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(isFirstVictory, writer);
         // Exp is written as a 64-bit varint. A negative value takes the full ten bytes because
         // WriteInt64 does not zigzag-encode.
         long exp = message.Exp;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(exp, writer);
         if(message.IsWinSpecified) {
             bool isWin = message.IsWin;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(isWin, writer);
         }
         if(message.CopySceneParamSpecified) {
             int copySceneParam = message.CopySceneParam;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(copySceneParam, writer);
         }
         if(message.CopySceneTypeSpecified) {
             int copySceneType = message.CopySceneType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(copySceneType, writer);
         }
         if(message.LastJLCSbaseIdSpecified) {
             int lastJLCSbaseId = message.LastJLCSbaseId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(lastJLCSbaseId, writer);
         }
         // RewardItemBind is a third list matched by position with RewardItemId and
@@ -100,18 +100,18 @@ public sealed partial class ProtobufSerializer : TypeModel {
         List<bool> rewardItemBinds = message.RewardItemBind;
         if(rewardItemBinds != null) {
             foreach(bool rewardItemBind in rewardItemBinds) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(rewardItemBind, writer);
             }
         }
         if(message.TotalDamageSpecified) {
             long totalDamage = message.TotalDamage;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(totalDamage, writer);
         }
         if(message.PingJiSpecified) {
             int pingJi = message.PingJi;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(pingJi, writer);
         }
         // Unknown fields kept from an earlier read are appended last, so data from newer senders
@@ -212,7 +212,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                                                                             // HasSubValue stops at its boundary and not at the
                                                                             // end of the outer message.
                                                                             SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                                                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+                                                                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
                                                                                 rewardItemBinds.Add(reader.ReadBoolean());
                                                                             }
                                                                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -337,7 +337,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                                 } while(reader.TryReadFieldHeader(fieldNumber));
                             } else {
                                 SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+                                while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
                                     rewardItemCounts.Add(reader.ReadInt32());
                                 }
                                 global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -362,7 +362,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                             } while(reader.TryReadFieldHeader(fieldNumber));
                         } else {
                             SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
                                 rewardItemIds.Add(reader.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -444,17 +444,17 @@ public sealed partial class ProtobufSerializer : TypeModel {
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_CopySceneStart), message.GetType());
         }
         long startTime = message.StartTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // Written as a 64-bit varint. A negative start time costs ten bytes.
         global::ProtoBuf.ProtoWriter.WriteInt64(startTime, writer);
         if(message.SceneClassIdSpecified) {
             int sceneClassId = message.SceneClassId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(sceneClassId, writer);
         }
         if(message.TowerIdSpecified) {
             int towerId = message.TowerId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(towerId, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)message), writer);
@@ -525,15 +525,15 @@ public sealed partial class ProtobufSerializer : TypeModel {
         }
         if(message.CopySceneIdSpecified) {
             int copySceneId = message.CopySceneId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(copySceneId, writer);
         }
         int leftSeconds = message.LeftSeconds;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(leftSeconds, writer);
         if(message.CardIdSpecified) {
             int cardId = message.CardId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(cardId, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)message), writer);
@@ -603,19 +603,19 @@ public sealed partial class ProtobufSerializer : TypeModel {
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_CradXunBao_Ret), message.GetType());
         }
         int type = message.Type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(type, writer);
         List<int> itemIds = message.ItemId;
         if(itemIds != null) {
             foreach(int itemId in itemIds) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(itemId, writer);
             }
         }
         List<int> itemCounts = message.ItemCount;
         if(itemCounts != null) {
             foreach(int itemCount in itemCounts) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(itemCount, writer);
             }
         }
@@ -657,7 +657,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                             } while(reader.TryReadFieldHeader(fieldNumber));
                         } else {
                             SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+                            while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
                                 itemCounts.Add(reader.ReadInt32());
                             }
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -682,7 +682,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                         } while(reader.TryReadFieldHeader(fieldNumber));
                     } else {
                         SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+                        while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
                             itemIds.Add(reader.ReadInt32());
                         }
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -716,13 +716,13 @@ public sealed partial class ProtobufSerializer : TypeModel {
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_Create_GroupPoint), message.GetType());
         }
         int objId = message.ObjId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(objId, writer);
         int groupPointId = message.GroupPointId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(groupPointId, writer);
         int sceneGroupPointId = message.SceneGroupPointId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(sceneGroupPointId, writer);
         // Floats use the Fixed32 wire type, so every position and direction costs four bytes plus
         // the header, whatever the value, and zero is still sent.
@@ -736,26 +736,26 @@ public sealed partial class ProtobufSerializer : TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, writer);
         global::ProtoBuf.ProtoWriter.WriteSingle(faceDir, writer);
         int modelId = message.ModelId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(modelId, writer);
         // OwnerList is written unpacked, one header per owner. A null list and an empty list both
         // produce no field 8.
         List<int> owners = message.OwnerList;
         if(owners != null) {
             foreach(int owner in owners) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(owner, writer);
             }
         }
         if(message.LifeTimeSpecified) {
             // LifeTime is a 64-bit varint and is sent only when LifeTimeSpecified is set.
             long lifeTime = message.LifeTime;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(lifeTime, writer);
         }
         if(message.BattleCampSpecified) {
             int battleCamp = message.BattleCamp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(battleCamp, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)message), writer);

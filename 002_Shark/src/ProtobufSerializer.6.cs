@@ -68,7 +68,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int guid = a.Guid;
 		// Field 1 is always written, even when Guid is 0. Its header is (1 << 3) | 0 = 0x08, so
 		// Guid 150 encodes as 08 96 01.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		// A negative int32 is sign-extended to 64 bits on the wire, so -1 takes 10 value bytes.
 		ProtoWriter.WriteInt32(guid, b);
 		// Preserved unknown fields go last, after every known field.
@@ -154,7 +154,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// This Guid is written as int64, while CG_CheckGreetingCard writes its Guid as int32.
 		long guid = a.Guid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt64(guid, b);
 		// Fields 2 and 3 are optional and written only when their Specified flag is set, so an
 		// unset flag and a false value stay distinct. Their headers are 0x10 and 0x18, and true is
@@ -162,13 +162,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (a.GuildRequestSpecified)
 		{
 			bool guildRequest = a.GuildRequest;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(guildRequest, b);
 		}
 		if (a.isRightSpecified)
 		{
 			bool isRight = a.isRight;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(isRight, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -250,7 +250,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_ChengZhangLibao_Ask), a.GetType());
 		}
 		int idData = a.IdData;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(idData, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -329,7 +329,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_ChengZhangLibaoBuyTest_Ask), a.GetType());
 		}
 		int idData = a.IdData;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(idData, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -468,7 +468,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_ChongJiGift_Ask), a.GetType());
 		}
 		int id = a.Id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(id, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -517,7 +517,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_ChooseGoldMoney), a.GetType());
 		}
 		int chooseType = a.ChooseType;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(chooseType, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -566,7 +566,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_ChooseQingYuan_Ask), a.GetType());
 		}
 		int chooseType = a.ChooseType;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(chooseType, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -624,7 +624,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			for (int i = 0; i < list.Count; i++)
 			{
 				long num = list[i];
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteInt64(num, b);
 			}
 		}
@@ -633,7 +633,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (a.AutoCleanCountSpecified)
 		{
 			int autoCleanCount = a.AutoCleanCount;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(autoCleanCount, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -695,7 +695,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(b);
 					// Values are taken until the block's length is used up, each read as int64, so
 					// an empty packed block adds nothing.
-					while (ProtoReader.HasSubValue(WireType.Varint, b))
+					while (ProtoReader.HasSubValue(WireType.Variant, b))
 					{
 						list.Add(b.ReadInt64());
 					}
@@ -762,7 +762,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_ClearCopySceneCD_Ask), a.GetType());
 		}
 		int copySceneId = a.CopySceneId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(copySceneId, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -811,7 +811,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CG_ClearGuildProposers), a.GetType());
 		}
 		long guildId = a.GuildId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt64(guildId, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -862,15 +862,15 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// All three fields are written unconditionally in order 1, 2, 3, with headers 0x08, 0x10
 		// and 0x18, even when they are zero.
 		int type = a.Type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(type, b);
 		// CreatorId and EndTime are int64 varints, so a zero value still costs one header byte
 		// plus one value byte.
 		long creatorId = a.CreatorId;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt64(creatorId, b);
 		long endTime = a.EndTime;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 		ProtoWriter.WriteInt64(endTime, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}

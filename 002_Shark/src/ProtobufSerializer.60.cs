@@ -66,7 +66,7 @@ private static global::Shark.GC_Create_GroupPoint Read(global::Shark.GC_Create_G
             if (source.WireType == WireType.String)
             {
                 var OwnerList_token = ProtoReader.StartSubItem(source);
-                while (ProtoReader.HasSubValue(WireType.Varint, source)) OwnerList_coll.Add(source.ReadInt32());
+                while (ProtoReader.HasSubValue(WireType.Variant, source)) OwnerList_coll.Add(source.ReadInt32());
                 ProtoReader.EndSubItem(OwnerList_token, source);
             }
             else {
@@ -117,16 +117,16 @@ private static void Write(global::Shark.GC_CREATE_NPC value, ProtoWriter dest)
         // not know about, so it throws instead.
         if((object)value.GetType() != (object)typeof(global::Shark.GC_CREATE_NPC)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_CREATE_NPC), value.GetType());
     int num1 = value.serverId;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num1, dest);
     int num2 = value.sceneInst;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num2, dest);
     int num3 = value.sceneClass;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num3, dest);
     int num4 = value.dataId;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num4, dest);
     float num5 = value.posX;
     ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
@@ -135,7 +135,7 @@ private static void Write(global::Shark.GC_CREATE_NPC value, ProtoWriter dest)
     ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, dest);
     ProtoWriter.WriteSingle(num6, dest);
     int num7 = value.curforce;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num7, dest);
     // Strings are skipped when null; an empty string is still written with a zero length.
     if(value.name != null)
@@ -153,26 +153,26 @@ private static void Write(global::Shark.GC_CREATE_NPC value, ProtoWriter dest)
     ProtoWriter.WriteSingle(num9, dest);
     if(value.ModelVisualIDSpecified) {
 		int num10 = value.ModelVisualID;
-		ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num10, dest);
 	}
     if(value.WeaponModelIDSpecified) {
 		int num11 = value.WeaponModelID;
-		ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num11, dest);
 	}
     if(value.ProfessionSpecified) {
 		int num12 = value.Profession;
-		ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num12, dest);
 	}
     if(value.stealthLeveSpecified) {
 		int num13 = value.stealthLeve;
-		ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num13, dest);
 	}
     int num14 = value.bindparent;
-    ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num14, dest);
     // Repeated ints are written unpacked, one header per element; an empty or null list writes
     // nothing.
@@ -180,23 +180,23 @@ private static void Write(global::Shark.GC_CREATE_NPC value, ProtoWriter dest)
     {
     var bindchildren = value.bindchildren;
     foreach (int num15 in bindchildren) {
-            ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num15, dest);
         }
     }
     if(value.CombatStateSpecified) {
 		int num16 = value.CombatState;
-		ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num16, dest);
 	}
     if(value.isDieSpecified) {
 		bool flag = value.isDie;
-		ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
 		ProtoWriter.WriteBoolean(flag, dest);
 	}
     if(value.BornEndTimeSpecified) {
 		long num17 = value.BornEndTime;
-		ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 		ProtoWriter.WriteInt64(num17, dest);
 	}
     float num18 = value.posY;
@@ -223,60 +223,60 @@ private static void Write(global::Shark.GC_CREATE_NPC value, ProtoWriter dest)
 	}
     if(value.OwnerIdSpecified) {
 		long num21 = value.OwnerId;
-		ProtoWriter.WriteFieldHeader(25, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(25, WireType.Variant, dest);
 		ProtoWriter.WriteInt64(num21, dest);
 	}
     if(value.OwnerTeamIdSpecified) {
 		int num22 = value.OwnerTeamId;
-		ProtoWriter.WriteFieldHeader(26, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(26, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num22, dest);
 	}
     if(value.SkillExIdSpecified) {
 		int num23 = value.SkillExId;
-		ProtoWriter.WriteFieldHeader(27, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(27, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num23, dest);
 	}
     if(value.SkillTargetIdSpecified) {
 		int num24 = value.SkillTargetId;
-		ProtoWriter.WriteFieldHeader(28, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(28, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num24, dest);
 	}
     if(value.ImpactId != null)
     {
     var ImpactId = value.ImpactId;
     foreach (int num25 in ImpactId) {
-            ProtoWriter.WriteFieldHeader(29, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(29, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num25, dest);
         }
     }
     if(value.StartAnimaIdSpecified) {
 		int num26 = value.StartAnimaId;
-		ProtoWriter.WriteFieldHeader(30, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(30, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num26, dest);
 	}
     int num27 = value.bindType;
-    ProtoWriter.WriteFieldHeader(31, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(31, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num27, dest);
     int num28 = value.Level;
-    ProtoWriter.WriteFieldHeader(32, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(32, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num28, dest);
     if(value.LifeEndTimeSpecified) {
 		long num29 = value.LifeEndTime;
-		ProtoWriter.WriteFieldHeader(33, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(33, WireType.Variant, dest);
 		ProtoWriter.WriteInt64(num29, dest);
 	}
     long num30 = value.HpMax;
-    ProtoWriter.WriteFieldHeader(34, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(34, WireType.Variant, dest);
     ProtoWriter.WriteInt64(num30, dest);
     long num31 = value.CurHp;
-    ProtoWriter.WriteFieldHeader(35, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(35, WireType.Variant, dest);
     ProtoWriter.WriteInt64(num31, dest);
     int num32 = value.WorldBossAwardObjId;
-    ProtoWriter.WriteFieldHeader(36, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(36, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num32, dest);
     if(value.ParentRolebaseIdSpecified) {
 		int num33 = value.ParentRolebaseId;
-		ProtoWriter.WriteFieldHeader(37, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(37, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num33, dest);
 	}
     if(value.KingData != null)
@@ -304,11 +304,11 @@ private static void Write(global::Shark.GC_CREATE_NPC value, ProtoWriter dest)
 	}
     }
     int num34 = value.CopySceneNPCInSceneID;
-    ProtoWriter.WriteFieldHeader(40, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(40, WireType.Variant, dest);
     ProtoWriter.WriteInt32(num34, dest);
     if(value.RobotIdSpecified) {
 		int num35 = value.RobotId;
-		ProtoWriter.WriteFieldHeader(41, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(41, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num35, dest);
 	}
     // Re-emits any unknown fields captured during an earlier read, after all known fields.

@@ -5,7 +5,7 @@ using ProtoBuf.Meta;
 using System.Runtime;
 using Shark;
 
-public sealed class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
+public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 
 /// <summary>
 /// Merges one GC_CREATE_NPC message from the reader into obj, creating it lazily when obj is null,

@@ -14,12 +14,12 @@ public sealed partial class ProtobufSerializer : TypeModel
         // written with its extra members silently dropped.
         if (message.GetType() != typeof(global::Shark.GC_Create_Trap)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_Create_Trap), message.GetType());
         int serverObjId = message.m_ServerObjId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Int32 goes as a varint. A non-negative id below 128 takes one byte after the 0x08
         // header, but a negative value is sign-extended and always takes ten bytes.
         ProtoWriter.WriteInt32(serverObjId, writer);
         int modelId = message.m_ModelId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(modelId, writer);
         float faceDir = message.m_FaceDir;
         // Floats go as Fixed32 and always take four bytes. The header for field 3 is (3 << 3) | 5
@@ -27,7 +27,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
         ProtoWriter.WriteSingle(faceDir, writer);
         int ownerId = message.m_OwnerId;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(ownerId, writer);
         float posX = message.m_posX;
         ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
@@ -36,7 +36,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, writer);
         ProtoWriter.WriteSingle(posZ, writer);
         int startEffectId = message.m_StartEffectId;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(startEffectId, writer);
         // Unknown fields captured when this message was read are written back after the known
         // ones, so a round trip through this serializer keeps them.
@@ -111,7 +111,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         // The same exact-type rule applies here: subclasses throw.
         if (message.GetType() != typeof(global::Shark.GC_CreateGuild_Ret)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_CreateGuild_Ret), message.GetType());
         int result = message.Result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(result, writer);
         // GuildData is optional. When it is null, field 2 is not written at all, and a reader then
         // leaves its own GuildData untouched.
@@ -165,7 +165,7 @@ public sealed partial class ProtobufSerializer : TypeModel
     {
         if (message.GetType() != typeof(global::Shark.GC_CreateMarryWuNv_Ret)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_CreateMarryWuNv_Ret), message.GetType());
         int retType = message.Ret_Type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(retType, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -196,10 +196,10 @@ public sealed partial class ProtobufSerializer : TypeModel
         // OrderId is a 64-bit varint. Positive ids up to long.MaxValue take at most nine bytes;
         // negative ones take ten.
         long orderId = message.OrderId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(orderId, writer);
         int productId = message.ProductId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(productId, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -235,13 +235,13 @@ public sealed partial class ProtobufSerializer : TypeModel
     {
         if (message.GetType() != typeof(global::Shark.GC_CSprocess)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_CSprocess), message.GetType());
         int processId = message.ProcessId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(processId, writer);
         int totalNum = message.TotalNum;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(totalNum, writer);
         int curNum = message.CurNum;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(curNum, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -281,7 +281,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (message.GetType() != typeof(global::Shark.GC_CSShopExchange_Ret)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_CSShopExchange_Ret), message.GetType());
         // The bool is a varint 0 or 1 after header 0x08, and it is written even when false.
         bool flag = message.IsSucceed;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(flag, writer);
         ProtoWriter.AppendExtensionData((IExtensible)message, writer);
     }
@@ -331,18 +331,18 @@ public sealed partial class ProtobufSerializer : TypeModel
         // The exact-type check means a subclass instance throws instead of being written.
         if (message.GetType() != typeof(global::Shark.GC_Dash_Skill)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_Dash_Skill), message.GetType());
         int objId = message.ObjId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(objId, writer);
         int dashType = message.DashType;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(dashType, writer);
         // DashDuration and DelayDashTime are plain Int32 varints, so negative values cost ten
         // bytes each.
         int dashDuration = message.DashDuration;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(dashDuration, writer);
         int delayDashTime = message.DelayDashTime;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(delayDashTime, writer);
         float targetX = message.TargetX;
         // TargetX and TargetZ are Fixed32, four bytes each whatever their value.
@@ -411,7 +411,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             // Elements are written in list order, and the reader appends them in the same order.
             foreach (long item in list)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(item, writer);
             }
         }
@@ -446,7 +446,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         // values 1 and 2 arrive as 0A 02 01 02, and elements are read until the
                         // block is used up.
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             list.Add(reader.ReadInt64());
                         // EndSubItem checks that the block was consumed exactly to its stated
                         // length before the outer loop resumes.
@@ -471,7 +471,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             foreach (long item in list)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(item, writer);
             }
         }
@@ -501,7 +501,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     {
                         // The packed block is read until its length is used up.
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             list.Add(reader.ReadInt64());
                         ProtoReader.EndSubItem(token, reader);
                     }
@@ -524,7 +524,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             foreach (long guid in guidList)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(guid, writer);
             }
         }
@@ -555,7 +555,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     {
                         // The packed branch reads varints until the length-prefixed block ends.
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             guidList.Add(reader.ReadInt64());
                         ProtoReader.EndSubItem(token, reader);
                     }
@@ -578,7 +578,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         {
             foreach (long guid in guidList)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(guid, writer);
             }
         }

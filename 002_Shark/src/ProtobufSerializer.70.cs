@@ -233,7 +233,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 								ProtoReader.NoteObject(gc_DetailHealsAndDamages7, b);
 								a = gc_DetailHealsAndDamages7;
 							}
-							flag = b.ReadBoolean();
+							bool flag = b.ReadBoolean();
 							a.m_bCritical = flag;
 							a.m_bCriticalSpecified = true;
 						}

@@ -6,7 +6,7 @@ using ProtoBuf.Meta;
 /// Hand-written protobuf-net model for these messages. Every field number and wire type here must
 /// match the peer's schema exactly, or messages read as the wrong field or fail to read.
 /// </summary>
-public sealed class ProtobufSerializer : TypeModel {
+public sealed partial class ProtobufSerializer : TypeModel {
     private static void Write(Shark.GC_DiamondNormalCompound_Ret.Result value, ProtoWriter writer) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Wire numbers are mapped explicitly per member, so the values on the wire do not depend

@@ -77,10 +77,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_EquipSpecialRune_Ret), ((object)instance).GetType());
         }
         long val = instance.Guid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         int val4 = instance.Type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
         // Unknown fields captured on read are appended after the known ones, which keeps them
         // through a read-write round trip.
@@ -132,12 +132,12 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // own header. For example, values 5 and 7 become 0x08 0x05 0x08 0x07.
         if (instance.ItemId is global::System.Collections.Generic.List<int> tmpRepeatedVal1) {
             foreach (var vali in tmpRepeatedVal1) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(vali, dest);
             }
         }
         int val4 = instance.RetType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
         if (instance.EquipItem is global::System.Collections.Generic.List<global::Shark.SMDEquipItem> tmpRepeatedVal9) {
             foreach (var val11 in tmpRepeatedVal9) {
@@ -152,14 +152,14 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             }
         }
         int val21 = instance.AddTreasureMoney;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val21, dest);
         int val23 = instance.AddRuneMoney;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val23, dest);
         if (instance.ItemCount is global::System.Collections.Generic.List<int> tmpRepeatedVal29) {
             foreach (var val31 in tmpRepeatedVal29) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val31, dest);
             }
         }
@@ -168,7 +168,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // flag is not.
         if (instance.TreasureValueSpecified) {
             int val37 = instance.TreasureValue;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val37, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
@@ -204,7 +204,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                         var token = ProtoBuf.ProtoReader.StartSubItem(source);
                         // In the packed form, values are read until the block's declared length is
                         // used up. An empty block adds nothing to the list.
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
                             tmpRepeatedSearch.Add(source.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -272,7 +272,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
                         while (source.TryReadFieldHeader(tmpRepeatedField33));
                     } else {
                         var token34 = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
                             tmpRepeatedSearch33.Add(source.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token34, source);
@@ -314,10 +314,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_EquipTunShi_Ret), ((object)instance).GetType());
         }
         int val = instance.StarSoulLevel;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         long val3 = instance.StarSoulCurExp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(val3, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
     }
@@ -363,25 +363,25 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_EquipTunSHiByGuaJi_Ret), ((object)instance).GetType());
         }
         int val = instance.OldLvl;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         int val3 = instance.CurLvl;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
         int val6 = instance.EquipCount;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val6, dest);
         long val9 = instance.TunShiExp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(val9, dest);
         long val13 = instance.CurExp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(val13, dest);
         // Field 6 is optional. A false value with the flag set still goes out as the two bytes
         // 0x30 0x00, since the header is (6 << 3) | 0 = 0x30.
         if (instance.bSendMessageSpecified) {
             bool val16 = instance.bSendMessage;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(val16, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
@@ -543,7 +543,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_ExchangeItemFromGuildWarehouse_Ret), ((object)instance).GetType());
         }
         int val = instance.RetType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         // When GuildWarehouse is null, field 2 is omitted entirely. RetType in field 1 is always
         // sent.
@@ -556,7 +556,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         // DonationIntegral is written as field 3 only when DonationIntegralSpecified is set.
         if (instance.DonationIntegralSpecified) {
             long val8 = instance.DonationIntegral;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(val8, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
@@ -649,26 +649,26 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_ExpCSUI), ((object)instance).GetType());
         }
         int val = instance.Type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         bool val3 = instance.Op;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(val3, dest);
         // Fields 3 to 5 each have their own presence flag, so any subset of them may be sent. Type
         // and Op above have no flag and are always written.
         if (instance.CurRecordSpecified) {
             long val7 = instance.CurRecord;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(val7, dest);
         }
         if (instance.BestRecordSpecified) {
             long val11 = instance.BestRecord;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(val11, dest);
         }
         if (instance.YuanShenExpSpecified) {
             long val16 = instance.YuanShenExp;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(val16, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);

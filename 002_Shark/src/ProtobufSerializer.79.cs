@@ -20,10 +20,10 @@ public sealed partial class ProtobufSerializer : TypeModel
         long guid = message.Guid;
         // Guid and IsOnline are written every time, even when zero or false. A reader therefore
         // always sees both fields, whatever their value.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(guid, writer);
         bool isOnline = message.IsOnline;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(isOnline, writer);
         // Unknown fields kept from an earlier Read are appended after the known fields. A message
         // that passes through this code keeps fields added by a newer peer.
@@ -121,7 +121,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                 int value = values[i];
                 // Each element gets its own header (the unpacked form). For example, [5, 7]
                 // becomes two field-1 varints rather than one packed block.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(value, writer);
             }
         }
@@ -190,7 +190,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // HasSubValue stays true until the end of the packed block bounded by the
                         // token. An empty packed block (length 0) adds nothing but is still valid.
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             list.Add(reader.ReadInt32());
                         }
@@ -218,7 +218,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_FunctionPerpare_Ret), message.GetType());
         }
         bool isSuccess = message.IsSuccess;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(isSuccess, writer);
         // FuncPerID is written only when FuncPerIDSpecified is set, so an unset field and an
         // explicit 0 stay distinct on the wire.
@@ -226,7 +226,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (funcPerIDSpecified)
         {
             int funcPerID = message.FuncPerID;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(funcPerID, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
@@ -305,10 +305,10 @@ public sealed partial class ProtobufSerializer : TypeModel
         // Values are sent as plain varints, not zigzag. A negative ExpGain therefore always takes
         // 10 bytes, while a small positive one such as 300 takes 2.
         long expGain = message.ExpGain;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(expGain, writer);
         int expType = message.ExpType;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         // A negative Int32 is sign-extended to 64 bits on the wire, so -1 takes 10 bytes rather
         // than 5.
         ProtoWriter.WriteInt32(expType, writer);
@@ -318,28 +318,28 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (offLineExpSpecified)
         {
             int offLineExp = message.OffLineExp;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(offLineExp, writer);
         }
         bool minuteSpecified = message.MinuteSpecified;
         if (minuteSpecified)
         {
             int minute = message.Minute;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(minute, writer);
         }
         bool plusExpSpecified = message.PlusExpSpecified;
         if (plusExpSpecified)
         {
             long plusExp = message.PlusExp;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt64(plusExp, writer);
         }
         bool isLevelSealSpecified = message.IsLevelSealSpecified;
         if (isLevelSealSpecified)
         {
             bool isLevelSeal = message.IsLevelSeal;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(isLevelSeal, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);
@@ -483,7 +483,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_GatherTeamMem), message.GetType());
         }
         int targetSceneClassId = message.TargetSceneClassId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(targetSceneClassId, writer);
         float targetPosX = message.TargetPosX;
         // Floats use Fixed32, a fixed 4-byte IEEE single, whatever their value. NaN and infinity
@@ -494,7 +494,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
         ProtoWriter.WriteSingle(targetPosZ, writer);
         int targetSceneInstId = message.TargetSceneInstId;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(targetSceneInstId, writer);
         ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -601,7 +601,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_GetAllGuildData_Ret), message.GetType());
         }
         int result = message.Result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(result, writer);
         List<global::Shark.SMDGuildData> guildData = message.GuildData;
         bool hasGuildData = guildData != null;
@@ -674,7 +674,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                             SubItemToken token = ProtoReader.StartSubItem(reader);
                             // Passing null makes each repeated element a fresh SMDGuildData. Items
                             // are never merged into each other.
-                            global::Shark.SMDGuildData item = Read(null, reader);
+                            global::Shark.SMDGuildData item = Read((global::Shark.SMDGuildData)null, reader);
                             // EndSubItem must be called with the token from the matching
                             // StartSubItem, in nesting order. Skipping it leaves the reader
                             // positioned inside the element.
@@ -717,7 +717,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_GetAllGuildMembersData_Ret), message.GetType());
         }
         int result = message.Result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(result, writer);
         global::Shark.SMDGuildData guildData = message.GuildData;
         // A null GuildData omits field 2 entirely, so the reader leaves its GuildData unchanged.
@@ -732,7 +732,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         // Stage is written after the nested message so that fields go out in ascending number
         // order. The reader accepts any order.
         int stage = message.Stage;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(stage, writer);
         ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -890,7 +890,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     {
                         List<global::Shark.SMDAuctionItem> target = list;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        global::Shark.SMDAuctionItem item = Read(null, reader);
+                        global::Shark.SMDAuctionItem item = Read((global::Shark.SMDAuctionItem)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         target.Add(item);
                     }
@@ -932,7 +932,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         }
         // Price goes out after every auction item, as field 2, and is always written, even when 0.
         int price = message.Price;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(price, writer);
         ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -993,7 +993,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     {
                         List<global::Shark.SMDAuctionItem> target = list;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        global::Shark.SMDAuctionItem item = Read(null, reader);
+                        global::Shark.SMDAuctionItem item = Read((global::Shark.SMDAuctionItem)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         target.Add(item);
                     }

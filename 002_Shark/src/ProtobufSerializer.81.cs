@@ -153,7 +153,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         // Result is always written, even when 0, so field 1 is present in every message this
         // produces.
         int tmpResult = (int)(obj.Result);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Negative values are sign-extended to 64 bits as varints: -1 takes 10 bytes on the wire,
         // while 1 takes a single byte.
         ProtoWriter.WriteInt32(tmpResult, writer);
@@ -255,19 +255,19 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GC_GetGuildBossData_Ret), obj.GetType());
         // All five fields are written unconditionally, zeros included, in field order 1 to 5.
         int tmpGuildBossItem = (int)(obj.GuildBossItem);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpGuildBossItem, writer);
         int tmpGuildBossCount = (int)(obj.GuildBossCount);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpGuildBossCount, writer);
         int tmpGuildBossId = (int)(obj.GuildBossId);
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpGuildBossId, writer);
         int tmpGuildBossState = (int)(obj.GuildBossState);
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpGuildBossState, writer);
         int tmpGuildBossLevel = (int)(obj.GuildBossLevel);
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpGuildBossLevel, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -353,7 +353,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.GetType() != typeof(GC_GetGuildInheritor_Ret))
             TypeModel.ThrowUnexpectedSubtype(typeof(GC_GetGuildInheritor_Ret), obj.GetType());
         int tmpResult = (int)(obj.Result);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpResult, writer);
         // The name is written only when InheritorNameSpecified is set and the name is non-null.
         // Otherwise field 2 is absent from the message.
@@ -424,7 +424,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.GetType() != typeof(GC_GetGuildLuckyPacket_Ret))
             TypeModel.ThrowUnexpectedSubtype(typeof(GC_GetGuildLuckyPacket_Ret), obj.GetType());
         int tmpResult = (int)(obj.Result);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Result is written even when 0, as in the other replies.
         ProtoWriter.WriteInt32(tmpResult, writer);
         List<SMDGuildLuckyPacket> tmpGuildLuckyPacketList = obj.GuildLuckyPacketList;
@@ -513,7 +513,7 @@ public sealed partial class ProtobufSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GC_GetGuildProposers_Ret), obj.GetType());
         // Result is written even when 0.
         int tmpResult = (int)(obj.Result);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpResult, writer);
         List<SMDGuildProposer> tmpProposers = obj.Proposers;
         if (tmpProposers != null)
@@ -661,7 +661,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (obj.GetType() != typeof(GC_GetMailAttachment_Ret))
             TypeModel.ThrowUnexpectedSubtype(typeof(GC_GetMailAttachment_Ret), obj.GetType());
         int tmpResult = (int)(obj.Result);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpResult, writer);
         // MailData is field 2 and written at most once, before the attachments in field 3. A null
         // MailData leaves field 2 out.
@@ -781,27 +781,27 @@ public sealed partial class ProtobufSerializer : TypeModel
         // Field numbers and widths here must match the reader: fields 1, 2 and 4 to 7 are 32-bit,
         // and field 3 is 64-bit.
         int tmpBaseMaxHp = (int)(obj.BaseMaxHp);
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpBaseMaxHp, writer);
         int tmpBasePMDefence = (int)(obj.BasePMDefence);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpBasePMDefence, writer);
         // PMAttack is cast to long and written as a 64-bit varint. A value such as 3,000,000,000
         // fits here but would overflow a 32-bit field.
         long tmpPMAttack = (long)(obj.PMAttack);
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(tmpPMAttack, writer);
         int tmpBaseMiss = (int)(obj.BaseMiss);
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpBaseMiss, writer);
         int tmpBaseHit = (int)(obj.BaseHit);
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpBaseHit, writer);
         int tmpElemAttack = (int)(obj.ElemAttack);
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpElemAttack, writer);
         int tmpElemDefence = (int)(obj.ElemDefence);
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmpElemDefence, writer);
         // Stored unknown fields follow the seven known ones.
         ProtoWriter.AppendExtensionData(obj, writer);

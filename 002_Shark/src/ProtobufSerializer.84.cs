@@ -43,7 +43,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
                         // In the packed form the sub-item limits reading to the block's length
                         // prefix. HasSubValue then turns false exactly at the block's end.
                         global::ProtoBuf.SubItemToken token= global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
                             OwnerList_tmp.Add(source.ReadInt32());
                         }
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -74,10 +74,10 @@ return instance;
 
             // Written unconditionally, even when the value is zero. A zero costs two bytes (the
             // header plus one zero byte), and a reader sees it as present.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Type, dest);
             
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.GuajiSetValue, dest);
         // Re-emits fields this build does not know, which were captured on read. They go after the
         // known fields.
@@ -118,16 +118,16 @@ return instance;
     {
         if(((object)instance).GetType() != typeof(global::Shark.GC_GuideCollection)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_GuideCollection), ((object)instance).GetType());
 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.HighGroupPointNum, dest);
             
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.MiddGroupPointNum, dest);
             
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.LowGroupPointNum, dest);
             
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.Point, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     
@@ -224,7 +224,7 @@ return instance;
     {
         if(((object)instance).GetType() != typeof(global::Shark.GC_GuildBattleEnd)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_GuildBattleEnd), ((object)instance).GetType());
 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // The guid is a signed 64-bit varint. Any negative value takes the full ten bytes.
             global::ProtoBuf.ProtoWriter.WriteInt64(instance.WinGuildGuid, dest);
             if((object)instance.RankData != null) {
@@ -241,10 +241,10 @@ return instance;
                 }
             }
             
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.WinGuildMoney, dest);
             
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.LoseGuildMoney, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     
@@ -294,10 +294,10 @@ return instance;
     {
         if(((object)instance).GetType() != typeof(global::Shark.GC_GuildBattleFlagChange)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_GuildBattleFlagChange), ((object)instance).GetType());
 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.Index, dest);
             
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.camp, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     
@@ -330,7 +330,7 @@ return instance;
     {
         if(((object)instance).GetType() != typeof(global::Shark.GC_GuildBattleInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.GC_GuildBattleInfo), ((object)instance).GetType());
 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.State, dest);
             // Longs are written unpacked, one header per value. The reader below also accepts the
             // packed form.
@@ -338,7 +338,7 @@ return instance;
                 global::System.Collections.Generic.List<long> __GuildList = instance.GuildList;
                 for (int i = 0; i < __GuildList.Count; i++)
                 {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                         global::ProtoBuf.ProtoWriter.WriteInt64(__GuildList[i], dest);
                 }
             }
@@ -409,7 +409,7 @@ return instance;
                         global::ProtoBuf.SubItemToken token= global::ProtoBuf.ProtoReader.StartSubItem(source);
                         // In the packed block, values are read until the sub-item's length is used
                         // up. A zero-length block adds nothing.
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
                             GuildList_tmp.Add(source.ReadInt64());
                         }
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -433,31 +433,31 @@ return instance;
             // is set. A field left unspecified is absent on the wire, and the reader keeps its
             // default.
             if(instance.RedPointSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.RedPoint, dest);
             }
             if(instance.BluePointSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.BluePoint, dest);
             }
             if(instance.MaxPointSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.MaxPoint, dest);
             }
             if(instance.RedGuildSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(instance.RedGuild, dest);
             }
             if(instance.BlueGuildSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(instance.BlueGuild, dest);
             }
             if(instance.RedCountSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.RedCount, dest);
             }
             if(instance.BlueCountSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.BlueCount, dest);
             }
             // GroupList has no Specified flag. It is guarded only by the null check, and each
@@ -466,25 +466,25 @@ return instance;
                 global::System.Collections.Generic.List<int> __GroupList = instance.GroupList;
                 for (int i = 0; i < __GroupList.Count; i++)
                 {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
                         global::ProtoBuf.ProtoWriter.WriteInt32(__GroupList[i], dest);
                 }
             }
             if(instance.RedBaseHpSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.RedBaseHp, dest);
             }
             if(instance.BlueBaseHpSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(instance.BlueBaseHp, dest);
             }
             if(instance.IsBeginSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
                 // The bool is a varint, written as the single byte 0 or 1 after the header.
                 global::ProtoBuf.ProtoWriter.WriteBoolean(instance.IsBegin, dest);
             }
             if(instance.EndTimeSpecified) { 
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
                 // Like the guild ids, EndTime is a signed 64-bit varint and costs ten bytes if
                 // negative.
                 global::ProtoBuf.ProtoWriter.WriteInt64(instance.EndTime, dest);

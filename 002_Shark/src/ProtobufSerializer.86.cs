@@ -9,7 +9,7 @@ using ProtoBuf.Meta;
 /// numbers and wire types here must match the peer exactly, because protobuf-net derives nothing
 /// from attributes in this path.
 /// </summary>
-public sealed class ProtobufSerializer : TypeModel
+public sealed partial class ProtobufSerializer : TypeModel
 {
 	/// <summary>
 	/// Reads a GC_ItemList. Fields 1 to 9 are repeated sub-messages, and any other field is kept as

@@ -52,13 +52,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// Scalars are always written, even when zero. The header byte is (field << 3) | wire type,
 		// so Id = 0 costs two bytes, 0x08 0x00. A negative Int32 is sign-extended to ten value
 		// bytes, so -1 takes eleven bytes with its header.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		int tmp4 = obj.Level;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp4, writer);
 		int tmp7 = obj.Point;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp7, writer);
 		// Extension data kept by Read is written after the known fields. Readers accept any field
 		// order, so the mix still decodes.
@@ -104,13 +104,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 	{
 		if (((object)obj).GetType() != typeof(GC_LifeSkillLearn_Ret)) ThrowUnexpectedSubtype(typeof(GC_LifeSkillLearn_Ret), ((object)obj).GetType());
 		int tmp1 = obj.skillType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		int tmp4 = obj.skillId;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp4, writer);
 		int tmp7 = obj.curGuildContribute;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp7, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -152,7 +152,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 	{
 		if (((object)obj).GetType() != typeof(GC_LifeSkillMake_Ret)) ThrowUnexpectedSubtype(typeof(GC_LifeSkillMake_Ret), ((object)obj).GetType());
 		int tmp1 = obj.vitality;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -264,7 +264,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// LingGangStepExp is field 1 here but field 2 in GC_LingGangStepLevelUp_Ret. Numbers are
 		// per message and cannot be shared between them.
 		int tmp1 = obj.LingGangStepExp;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -292,12 +292,12 @@ public sealed partial class ProtobufSerializer : TypeModel
 	{
 		if (((object)obj).GetType() != typeof(GC_LingGangLevelUp_Ret)) ThrowUnexpectedSubtype(typeof(GC_LingGangLevelUp_Ret), ((object)obj).GetType());
 		int tmp1 = obj.LingGangLevel;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		// LingGangExp is 64-bit on both sides. A value such as 3,000,000,000 does not fit an int
 		// and needs five varint bytes.
 		long tmp4 = obj.LingGangExp;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt64(tmp4, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -341,7 +341,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
 		}
 		int tmp5 = obj.Point;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp5, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -380,10 +380,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 	{
 		if (((object)obj).GetType() != typeof(GC_LingGangStepLevelUp_Ret)) ThrowUnexpectedSubtype(typeof(GC_LingGangStepLevelUp_Ret), ((object)obj).GetType());
 		int tmp1 = obj.LingGangStepLevel;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		int tmp4 = obj.LingGangStepExp;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp4, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -418,12 +418,12 @@ public sealed partial class ProtobufSerializer : TypeModel
 	{
 		if (((object)obj).GetType() != typeof(GC_LingGangSystemOpen)) ThrowUnexpectedSubtype(typeof(GC_LingGangSystemOpen), ((object)obj).GetType());
 		int tmp1 = obj.LingGangLevel;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		int tmp4 = obj.LingGangStepLevel;
 		// The second value is field 3, not 2, and Read matches 3 as well. Renumbering either side
 		// would send LingGangStepLevel into extension data.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp4, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -458,13 +458,13 @@ public sealed partial class ProtobufSerializer : TypeModel
 	{
 		if (((object)obj).GetType() != typeof(GC_LingGangXuLingLevelUp_Ret)) ThrowUnexpectedSubtype(typeof(GC_LingGangXuLingLevelUp_Ret), ((object)obj).GetType());
 		int tmp1 = obj.Id;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		int tmp4 = obj.Type;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp4, writer);
 		bool tmp7 = obj.Success;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		// The bool is a varint of 0 or 1. A false Success is still written as 0x18 0x00.
 		ProtoBuf.ProtoWriter.WriteBoolean(tmp7, writer);
 		// Field 4 is written only when LingWuCountSpecified is set, which keeps "not sent" apart
@@ -472,7 +472,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (obj.LingWuCountSpecified)
 		{
 			int tmp10 = obj.LingWuCount;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp10, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -525,12 +525,12 @@ public sealed partial class ProtobufSerializer : TypeModel
 	{
 		if (((object)obj).GetType() != typeof(GC_LingYuanGouBuy_Ret)) ThrowUnexpectedSubtype(typeof(GC_LingYuanGouBuy_Ret), ((object)obj).GetType());
 		int tmp1 = obj.id;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(tmp1, writer);
 		// time is written as a 64-bit varint and must be read with ReadInt64 to keep values beyond
 		// int range.
 		long tmp4 = obj.time;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt64(tmp4, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}

@@ -81,23 +81,23 @@ if (obj.GetType() != typeof(Shark.GC_MarryXinWuLevelUp_Ret)) TypeModel.ThrowUnex
 // Fields 1 to 4 are written on every call, even when zero or false, so the reader always receives
 // them.
 int tmp1 = obj.XinWuLevel;
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp1, dest);
 int tmp2 = obj.XinWuExp;
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp2, dest);
 int tmp3 = obj.XinWuStepLevel;
-ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp3, dest);
 bool tmp4 = obj.XinWuStatus;
-ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 ProtoWriter.WriteBoolean(tmp4, dest);
 // Field 5 is optional: it is written only when the Specified flag is set, which keeps "not sent"
 // distinct from "sent as false".
 if (obj.IsQuickSpecified)
 {
 bool tmp5 = obj.IsQuick;
-ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 ProtoWriter.WriteBoolean(tmp5, dest);
 }
 // Extension data goes last, after the known fields, in the order it was captured on read.
@@ -162,10 +162,10 @@ return instance;
 private static void Write(Shark.GC_MemberPosChange obj, ProtoWriter dest) {
 if (obj.GetType() != typeof(Shark.GC_MemberPosChange)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_MemberPosChange), obj.GetType());
 long tmp1 = obj.UserGuid;
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 ProtoWriter.WriteInt64(tmp1, dest);
 int tmp2 = obj.Position;
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp2, dest);
 ProtoWriter.AppendExtensionData(obj, dest);
 }
@@ -204,7 +204,7 @@ return instance;
 private static void Write(Shark.GC_MemberUrgeTeamLeader obj, ProtoWriter dest) {
 if (obj.GetType() != typeof(Shark.GC_MemberUrgeTeamLeader)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_MemberUrgeTeamLeader), obj.GetType());
 long tmp1 = obj.MemberGuid;
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 ProtoWriter.WriteInt64(tmp1, dest);
 ProtoWriter.AppendExtensionData(obj, dest);
 }
@@ -236,20 +236,20 @@ return instance;
 private static void Write(Shark.GC_MemoryChallenge_Ret obj, ProtoWriter dest) {
 if (obj.GetType() != typeof(Shark.GC_MemoryChallenge_Ret)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_MemoryChallenge_Ret), obj.GetType());
 int tmp1 = obj.OptType;
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp1, dest);
 // Money and Exp are optional fields; leaving a Specified flag unset omits the field entirely
 // rather than sending 0.
 if (obj.MoneySpecified)
 {
 long tmp2 = obj.Money;
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 ProtoWriter.WriteInt64(tmp2, dest);
 }
 if (obj.ExpSpecified)
 {
 long tmp3 = obj.Exp;
-ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 ProtoWriter.WriteInt64(tmp3, dest);
 }
 ProtoWriter.AppendExtensionData(obj, dest);
@@ -299,13 +299,13 @@ return instance;
 private static void Write(Shark.GC_MergeRankActivity_Ret obj, ProtoWriter dest) {
 if (obj.GetType() != typeof(Shark.GC_MergeRankActivity_Ret)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_MergeRankActivity_Ret), obj.GetType());
 int tmp1 = obj.Action;
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp1, dest);
 int tmp2 = obj.ActivityId;
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp2, dest);
 int tmp3 = obj.Param;
-ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp3, dest);
 // A null nested message is left off the wire; the reader then keeps its existing Data value
 // instead of getting an empty object.
@@ -386,13 +386,13 @@ return instance;
 private static void Write(Shark.GC_MergeRechargeActivity_Ret obj, ProtoWriter dest) {
 if (obj.GetType() != typeof(Shark.GC_MergeRechargeActivity_Ret)) TypeModel.ThrowUnexpectedSubtype(typeof(Shark.GC_MergeRechargeActivity_Ret), obj.GetType());
 int tmp1 = obj.Action;
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp1, dest);
 int tmp2 = obj.ActivityId;
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp2, dest);
 int tmp3 = obj.Param;
-ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp3, dest);
 if (obj.Data != null)
 {
@@ -464,7 +464,7 @@ global::System.Collections.Generic.List<int> tmp1 = obj.missionID;
 foreach (int item in tmp1)
 {
 int tmp2 = item;
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp2, dest);
 }
 }
@@ -474,7 +474,7 @@ global::System.Collections.Generic.List<int> tmp3 = obj.state;
 foreach (int item in tmp3)
 {
 int tmp4 = item;
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp4, dest);
 }
 }
@@ -484,7 +484,7 @@ global::System.Collections.Generic.List<int> tmp5 = obj.nParam;
 foreach (int item in tmp5)
 {
 int tmp6 = item;
-ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp6, dest);
 }
 }
@@ -498,7 +498,7 @@ foreach (uint item in tmp7)
 uint tmp8 = item;
 // Field numbers 1 to 5 must stay in step with the reader; reusing a number for another list would
 // merge the two lists together on decode.
-ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 ProtoWriter.WriteUInt32(tmp8, dest);
 }
 }
@@ -508,7 +508,7 @@ global::System.Collections.Generic.List<int> tmp9 = obj.qualitytype;
 foreach (int item in tmp9)
 {
 int tmp10 = item;
-ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 ProtoWriter.WriteInt32(tmp10, dest);
 }
 }

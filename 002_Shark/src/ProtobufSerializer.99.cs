@@ -78,7 +78,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 						// HasSubValue reports false at the end of the length-prefixed block, so
 						// the loop reads exactly the packed bytes. EndSubItem then checks that the
 						// whole block was consumed.
-						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, source))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
 						{
 							lstValue.Add(source.ReadInt32());
 						}
@@ -103,7 +103,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					else
 					{
 						global::ProtoBuf.SubItemToken lstValueToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, source))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
 						{
 							lstValue.Add(source.ReadInt32());
 						}
@@ -139,7 +139,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int value = instance.channelId;
 		// channelId has no presence flag, so it is always written, even when it is 0. A reader
 		// therefore cannot tell "unset" apart from 0.
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
 		// field 2: msg
 		string strValue = instance.msg;
@@ -189,7 +189,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// field 1: end
 		bool value = instance.end;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteBoolean(value, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -224,7 +224,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int value = instance.Result;
 		// Result and PvpType are written unconditionally. Negative int32 values are encoded as
 		// 10-byte varints under the usual protobuf rule.
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
 		// field 2: Reasons
 		List<Shark.SMDPvpFailureReason> lstValue = instance.Reasons;
@@ -246,7 +246,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// field 3: PvpType
 		int value2 = instance.PvpType;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -304,7 +304,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// field 1: Result
 		int value = instance.Result;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
 		// field 2: SelfPvpMatchData
 		global::ProtoBuf.SubItemToken objValueToken;
@@ -326,7 +326,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 				int value2 = enumeratorValue.Current;
 				// Model ids are written one header per element, unpacked; the reader also accepts
 				// the packed layout.
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
 			}
 		}
@@ -360,7 +360,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			while (enumeratorValue3.MoveNext())
 			{
 				int value4 = enumeratorValue3.Current;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value4, dest);
 			}
 		}
@@ -418,7 +418,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					else
 					{
 						global::ProtoBuf.SubItemToken lstValueToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, source))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
 						{
 							lstValue.Add(source.ReadInt32());
 						}
@@ -466,7 +466,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 					else
 					{
 						global::ProtoBuf.SubItemToken lstValueToken2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, source))
+						while (global::ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
 						{
 							lstValue3.Add(source.ReadInt32());
 						}
@@ -504,7 +504,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// field 1: Result
 		int value = instance.Result;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -541,28 +541,28 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (instance.TypeSpecified)
 		{
 			int value = instance.Type;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
 		}
 		// field 2: ActStartTime
 		if (instance.ActStartTimeSpecified)
 		{
 			long value = instance.ActStartTime;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
 		}
 		// field 3: ActEndTime
 		if (instance.ActEndTimeSpecified)
 		{
 			long value = instance.ActEndTime;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
 		}
 		// field 4: ActContinueTime
 		if (instance.ActContinueTimeSpecified)
 		{
 			long value = instance.ActContinueTime;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
 		}
 		// field 5: DuoBaoData
@@ -667,7 +667,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// field 1: Result
 		int value = instance.Result;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
 		// field 2: ItemId
 		List<int> lstValue = instance.ItemId;
@@ -677,7 +677,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			while (enumeratorValue.MoveNext())
 			{
 				int value2 = enumeratorValue.Current;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
 			}
 		}
@@ -689,7 +689,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			while (enumeratorValue2.MoveNext())
 			{
 				int value3 = enumeratorValue2.Current;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(value3, dest);
 			}
 		}
@@ -697,7 +697,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		if (instance.QiYuanBaoGeFreeEndTimeSpecified)
 		{
 			long value4 = instance.QiYuanBaoGeFreeEndTime;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt64(value4, dest);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

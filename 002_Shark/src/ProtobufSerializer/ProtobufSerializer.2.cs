@@ -2,8 +2,6 @@ using Shark;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ProtobufSerializer
-{
     public sealed partial class ProtobufSerializer : TypeModel
     {
         /// <summary>
@@ -56,4 +54,3 @@ namespace ProtobufSerializer
             return instance;
         } // Read(GC_GuildBossStart...
     } // class ProtobufSerializer : TypeModel
-} // namespace ProtobufSerializer

@@ -4,8 +4,6 @@ using Shark;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ProtobufSerializer
-{
     public sealed partial class ProtobufSerializer : TypeModel
     {
         /// <summary>
@@ -184,4 +182,3 @@ namespace ProtobufSerializer
             return instance;
         } // Read(GC_GuildDefenceBattleEnd...
     } // class ProtobufSerializer : TypeModel
-} // namespace ProtobufSerializer

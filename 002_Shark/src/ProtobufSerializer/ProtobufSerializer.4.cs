@@ -4,8 +4,6 @@ using Shark;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ProtobufSerializer
-{
     public sealed partial class ProtobufSerializer : TypeModel
     {
         /// <summary>
@@ -249,4 +247,3 @@ namespace ProtobufSerializer
             return instance;
         } // Read(GC_GuildDefenceState...
     } // class ProtobufSerializer : TypeModel
-} // namespace ProtobufSerializer

@@ -2,8 +2,6 @@ using Shark;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ProtobufSerializer
-{
     public sealed partial class ProtobufSerializer : TypeModel
     {
         /// <summary>
@@ -22,4 +20,3 @@ namespace ProtobufSerializer
             ProtoWriter.AppendExtensionData(instance, dest);
         } // void Write(GC_GuildHorn_Ret...
     } // class ProtobufSerializer : TypeModel
-} // namespace ProtobufSerializer

@@ -1,7 +1,5 @@
 #pragma warning disable CS1591, CS0612
 
-namespace ProtobufSerializer
-{
     using global::System;
     using global::Shark;
     using pb = global::ProtoBuf;
@@ -1037,6 +1035,5 @@ namespace ProtobufSerializer
             pb::ProtoWriter.AppendExtensionData((pb::IExtensible) instance, dest);
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612

@@ -4,8 +4,6 @@ using Shark;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ProtobufSerializer
-{
     public sealed partial class ProtobufSerializer : TypeModel
     {
         /// <summary>
@@ -145,4 +143,3 @@ namespace ProtobufSerializer
             return instance;
         } // Read(GC_GuildBattlePoint...
     } // class ProtobufSerializer : TypeModel
-} // namespace ProtobufSerializer

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace SMD_Protocol {
     public sealed partial class ProtobufSerializer : TypeModel {
         /// <summary>
         /// Builds an SMDWanGuQiBaoPropData from the current message or sub-message, merging into
@@ -53,7 +52,7 @@ namespace SMD_Protocol {
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Passing null makes each element a fresh object rather than merging
                             // into a shared one.
-                            global::Shark.WanGuPropLevelData value = SMD_Protocol.ProtobufSerializer.Read((global::Shark.WanGuPropLevelData)null, source);
+                            global::Shark.WanGuPropLevelData value = ProtobufSerializer.Read((global::Shark.WanGuPropLevelData)null, source);
                             ProtoReader.EndSubItem(token, source);
                             list2.Add(value);
                         } while(source.TryReadFieldHeader(num2));
@@ -344,7 +343,7 @@ namespace SMD_Protocol {
                         do {
                             List<global::Shark.SMDWarPetData> list2 = list;
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            global::Shark.SMDWarPetData value = SMD_Protocol.ProtobufSerializer.Read((global::Shark.SMDWarPetData)null, source);
+                            global::Shark.SMDWarPetData value = ProtobufSerializer.Read((global::Shark.SMDWarPetData)null, source);
                             ProtoReader.EndSubItem(token, source);
                             list2.Add(value);
                         } while(source.TryReadFieldHeader(num2));
@@ -391,7 +390,7 @@ namespace SMD_Protocol {
                         do {
                             List<global::Shark.SMDWarPetEquipData> list4 = list3;
                             SubItemToken token2 = ProtoReader.StartSubItem(source);
-                            global::Shark.SMDWarPetEquipData value2 = SMD_Protocol.ProtobufSerializer.Read((global::Shark.SMDWarPetEquipData)null, source);
+                            global::Shark.SMDWarPetEquipData value2 = ProtobufSerializer.Read((global::Shark.SMDWarPetEquipData)null, source);
                             ProtoReader.EndSubItem(token2, source);
                             list4.Add(value2);
                         } while(source.TryReadFieldHeader(num3));
@@ -415,7 +414,7 @@ namespace SMD_Protocol {
                             // The existing nested record is passed in, unlike list elements. A
                             // second field-10 entry therefore merges into the first instead of
                             // replacing it, following the protobuf rule for singular messages.
-                            global::Shark.SMDWarPetArrayData value3 = SMD_Protocol.ProtobufSerializer.Read(warPetArrayData, source);
+                            global::Shark.SMDWarPetArrayData value3 = ProtobufSerializer.Read(warPetArrayData, source);
                             ProtoReader.EndSubItem(token3, source);
                             global::Shark.SMDWarPetArrayData value4;
                             // Read never returns null, so after this case WarPetArrayData is
@@ -548,7 +547,7 @@ namespace SMD_Protocol {
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 // Each skill element is read into a new object, so elements never
                                 // share state.
-                                global::Shark.SMDWarPetSkillData value = SMD_Protocol.ProtobufSerializer.Read((global::Shark.SMDWarPetSkillData)null, source);
+                                global::Shark.SMDWarPetSkillData value = ProtobufSerializer.Read((global::Shark.SMDWarPetSkillData)null, source);
                                 ProtoReader.EndSubItem(token, source);
                                 list2.Add(value);
                             } while(source.TryReadFieldHeader(num2));
@@ -565,7 +564,7 @@ namespace SMD_Protocol {
                             do {
                                 List<global::Shark.SMDWarPetTalentData> list4 = list3;
                                 SubItemToken token2 = ProtoReader.StartSubItem(source);
-                                global::Shark.SMDWarPetTalentData value2 = SMD_Protocol.ProtobufSerializer.Read((global::Shark.SMDWarPetTalentData)null, source);
+                                global::Shark.SMDWarPetTalentData value2 = ProtobufSerializer.Read((global::Shark.SMDWarPetTalentData)null, source);
                                 ProtoReader.EndSubItem(token2, source);
                                 list4.Add(value2);
                             } while(source.TryReadFieldHeader(num3));
@@ -582,7 +581,7 @@ namespace SMD_Protocol {
                             do {
                                 List<global::Shark.SMDWarPetEquipData> list6 = list5;
                                 SubItemToken token3 = ProtoReader.StartSubItem(source);
-                                global::Shark.SMDWarPetEquipData value3 = SMD_Protocol.ProtobufSerializer.Read((global::Shark.SMDWarPetEquipData)null, source);
+                                global::Shark.SMDWarPetEquipData value3 = ProtobufSerializer.Read((global::Shark.SMDWarPetEquipData)null, source);
                                 ProtoReader.EndSubItem(token3, source);
                                 list6.Add(value3);
                             } while(source.TryReadFieldHeader(num4));
@@ -653,4 +652,3 @@ namespace SMD_Protocol {
             ProtoWriter.AppendExtensionData(obj, dest);
         }
     }
-}

@@ -3,8 +3,6 @@ using ProtoBuf;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
 using Shark;
-namespace Shark
-{
   public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   {
     /// <summary>
@@ -873,7 +871,7 @@ namespace Shark
           // StartSubItem and EndSubItem bracket the nested write, so that the length prefix for
           // the element is produced. They must stay paired in this order around the call.
           SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) current, writer);
-          global::Shark.ProtobufSerializer.Write(current, writer);
+          ProtobufSerializer.Write(current, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
@@ -937,7 +935,7 @@ namespace Shark
               SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
               // Passing null makes the nested reader create a fresh role object for each element,
               // instead of merging into a previous one.
-              SMDBattlefieldCampRoleData battlefieldCampRoleData = global::Shark.ProtobufSerializer.Read((global::Shark.SMDBattlefieldCampRoleData) null, reader);
+              SMDBattlefieldCampRoleData battlefieldCampRoleData = ProtobufSerializer.Read((global::Shark.SMDBattlefieldCampRoleData) null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
               battlefieldCampRoleDataList.Add(battlefieldCampRoleData);
             }
@@ -1000,4 +998,3 @@ namespace Shark
       global::ProtoBuf.ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
     }
   }
-}

@@ -1,8 +1,7 @@
 #pragma warning disable CS1591, CS0612, CS3021
 using global::System;
+using Shark;
 
-namespace Shark
-{
     /// <summary>Has static methods to serialize / deserialize T instances</summary>
     public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     {
@@ -603,6 +602,5 @@ namespace Shark
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using scg = global::System.Collections.Generic;
-namespace Shark {
+using Shark;
   public sealed partial class ProtobufSerializer : TypeModel {
     /// <summary>
     /// Reads a bag entry. Id and Num have no Specified flag, so a missing field leaves the default
@@ -95,14 +95,14 @@ namespace Shark {
         // prefix in front of the nested bytes.
         ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
         SubItemToken stoken = ProtoWriter.StartSubItem(instance.WuHunJiLingData, dest);
-        global::Shark.ProtobufSerializer.Write(instance.WuHunJiLingData, dest);
+        ProtobufSerializer.Write(instance.WuHunJiLingData, dest);
         ProtoWriter.EndSubItem(stoken, dest);
       }
       if(instance.QiLingDataList != null) {
         foreach(global::Shark.SMDQiLingLevelData elem in instance.QiLingDataList) {
           ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
@@ -120,7 +120,7 @@ namespace Shark {
         foreach(global::Shark.SMDJiLingBagUnit elem in instance.JiLingBagList) {
           ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
@@ -228,7 +228,7 @@ namespace Shark {
                 // The sub-message is read into the existing WuHunJiLingData if there is one, so a
                 // second field 6 merges into the same object instead of replacing it.
                 SubItemToken stoken = ProtoReader.StartSubItem(source);
-                val = global::Shark.ProtobufSerializer.Read(val2, source);
+                val = ProtobufSerializer.Read(val2, source);
                 ProtoReader.EndSubItem(stoken, source);
             // The property is only assigned when the read returns an object, so a value that is
             // already set is never cleared to null here.
@@ -248,7 +248,7 @@ namespace Shark {
             SubItemToken stoken = ProtoReader.StartSubItem(source);
             // Every element is read into a new object (null is passed in), so list items are never
             // merged with existing entries.
-            global::Shark.SMDQiLingLevelData item = global::Shark.ProtobufSerializer.Read((global::Shark.SMDQiLingLevelData)null, source);
+            global::Shark.SMDQiLingLevelData item = ProtobufSerializer.Read((global::Shark.SMDQiLingLevelData)null, source);
             ProtoReader.EndSubItem(stoken, source);
             val.Add(item);
             } while(source.TryReadFieldHeader(num2));
@@ -283,7 +283,7 @@ namespace Shark {
             int num2 = source.FieldNumber;
             do {
             SubItemToken stoken = ProtoReader.StartSubItem(source);
-            global::Shark.SMDJiLingBagUnit item = global::Shark.ProtobufSerializer.Read((global::Shark.SMDJiLingBagUnit)null, source);
+            global::Shark.SMDJiLingBagUnit item = ProtobufSerializer.Read((global::Shark.SMDJiLingBagUnit)null, source);
             ProtoReader.EndSubItem(stoken, source);
             val.Add(item);
             } while(source.TryReadFieldHeader(num2));
@@ -412,7 +412,7 @@ namespace Shark {
         foreach(global::Shark.GuidJPushPair elem in instance.DataList) {
           ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
@@ -420,7 +420,7 @@ namespace Shark {
         foreach(global::Shark.IntPushPair elem in instance.WorldBossNoPush) {
           ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
@@ -428,7 +428,7 @@ namespace Shark {
         foreach(global::Shark.IntPushPair elem in instance.OtherNoPush) {
           ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
@@ -436,7 +436,7 @@ namespace Shark {
         foreach(global::Shark.FriendPushPair elem in instance.FriendNoPush) {
           ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
@@ -444,7 +444,7 @@ namespace Shark {
         foreach(global::Shark.NoPushTimeChar elem in instance.NoPushChars) {
           ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
@@ -467,7 +467,7 @@ namespace Shark {
             int num2 = source.FieldNumber;
             do {
             SubItemToken stoken = ProtoReader.StartSubItem(source);
-            global::Shark.GuidJPushPair item = global::Shark.ProtobufSerializer.Read((global::Shark.GuidJPushPair)null, source);
+            global::Shark.GuidJPushPair item = ProtobufSerializer.Read((global::Shark.GuidJPushPair)null, source);
             ProtoReader.EndSubItem(stoken, source);
             val.Add(item);
             } while(source.TryReadFieldHeader(num2));
@@ -482,7 +482,7 @@ namespace Shark {
             int num2 = source.FieldNumber;
             do {
             SubItemToken stoken = ProtoReader.StartSubItem(source);
-            global::Shark.IntPushPair item = global::Shark.ProtobufSerializer.Read((global::Shark.IntPushPair)null, source);
+            global::Shark.IntPushPair item = ProtobufSerializer.Read((global::Shark.IntPushPair)null, source);
             ProtoReader.EndSubItem(stoken, source);
             val.Add(item);
             } while(source.TryReadFieldHeader(num2));
@@ -497,7 +497,7 @@ namespace Shark {
             int num2 = source.FieldNumber;
             do {
             SubItemToken stoken = ProtoReader.StartSubItem(source);
-            global::Shark.IntPushPair item = global::Shark.ProtobufSerializer.Read((global::Shark.IntPushPair)null, source);
+            global::Shark.IntPushPair item = ProtobufSerializer.Read((global::Shark.IntPushPair)null, source);
             ProtoReader.EndSubItem(stoken, source);
             val.Add(item);
             } while(source.TryReadFieldHeader(num2));
@@ -512,7 +512,7 @@ namespace Shark {
             int num2 = source.FieldNumber;
             do {
             SubItemToken stoken = ProtoReader.StartSubItem(source);
-            global::Shark.FriendPushPair item = global::Shark.ProtobufSerializer.Read((global::Shark.FriendPushPair)null, source);
+            global::Shark.FriendPushPair item = ProtobufSerializer.Read((global::Shark.FriendPushPair)null, source);
             ProtoReader.EndSubItem(stoken, source);
             val.Add(item);
             } while(source.TryReadFieldHeader(num2));
@@ -527,7 +527,7 @@ namespace Shark {
             int num2 = source.FieldNumber;
             do {
             SubItemToken stoken = ProtoReader.StartSubItem(source);
-            global::Shark.NoPushTimeChar item = global::Shark.ProtobufSerializer.Read((global::Shark.NoPushTimeChar)null, source);
+            global::Shark.NoPushTimeChar item = ProtobufSerializer.Read((global::Shark.NoPushTimeChar)null, source);
             ProtoReader.EndSubItem(stoken, source);
             val.Add(item);
             } while(source.TryReadFieldHeader(num2));
@@ -617,7 +617,7 @@ namespace Shark {
         foreach(global::Shark.SMDJuBaoFuDaiUnit elem in instance.UserList) {
           ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
@@ -629,11 +629,10 @@ namespace Shark {
         foreach(global::Shark.SMDJuBaoFuDaiBonus elem in instance.BonusList) {
           ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
           SubItemToken stoken = ProtoWriter.StartSubItem(elem, dest);
-          global::Shark.ProtobufSerializer.Write(elem, dest);
+          ProtobufSerializer.Write(elem, dest);
           ProtoWriter.EndSubItem(stoken, dest);
         }
       }
       ProtoWriter.AppendExtensionData(instance, dest);
     }
   }
-}

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
+using Shark;
 
-namespace Shark
-{
   public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
   {
     /// <summary>
@@ -249,13 +248,13 @@ namespace Shark
       if (obj.RealmPracticeIdSpecified)
       {
         int realmPracticeId = obj.RealmPracticeId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(realmPracticeId, dest);
       }
       if (obj.RealmPracticeLevelSpecified)
       {
         int practiceLevel = obj.RealmPracticeLevel;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(practiceLevel, dest);
       }
       // Unknown fields captured on read are written after the known ones. Data from a newer schema
@@ -324,7 +323,7 @@ namespace Shark
         // in. Each token must reach its own EndSubItem, innermost first, or the recorded length is
         // wrong.
         ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoWriter.StartSubItem((object) trigger, dest);
-        Shark.ProtobufSerializer.Write(trigger, dest);
+        ProtobufSerializer.Write(trigger, dest);
         ProtoBuf.ProtoWriter.EndSubItem(subItemToken, dest);
       }
       List<int> rewardList = obj.RewardList;
@@ -335,7 +334,7 @@ namespace Shark
         // both write nothing, so they look the same on the wire.
         foreach (int num in rewardList)
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
       }
@@ -359,7 +358,7 @@ namespace Shark
             ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(source);
             // Passing the current Trigger lets a repeated field 1 merge into the existing object
             // instead of replacing it. That is the protobuf rule for a nested message seen twice.
-            Shark.SMDActivityTrigger replacementVal = Shark.ProtobufSerializer.Read(trigger, source);
+            Shark.SMDActivityTrigger replacementVal = ProtobufSerializer.Read(trigger, source);
             ProtoBuf.ProtoReader.EndSubItem(token1, source);
             Shark.SMDActivityTrigger valueOrDefault = replacementVal;
             // A null result leaves Trigger as it was. This break only leaves the switch, so the
@@ -397,7 +396,7 @@ namespace Shark
             ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
             // HasSubValue stays true until the packed block's length is used up. EndSubItem then
             // checks that the block was consumed exactly.
-            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
               rewardList.Add(source.ReadInt32());
             ProtoBuf.ProtoReader.EndSubItem(token2, source);
             continue;
@@ -427,10 +426,10 @@ namespace Shark
       int id = obj.Id;
       // Id and Yuanbao have no presence flag and are always written, even when 0. A zero costs two
       // bytes: header 08 and value 00.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(id, dest);
       int yuanbao = obj.Yuanbao;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(yuanbao, dest);
       List<int> rewards = obj.Rewards;
       if (rewards != null)
@@ -438,7 +437,7 @@ namespace Shark
         foreach (int num in rewards)
         {
           // Same unpacked layout as RewardList, but the header byte is 0x18 for field 3.
-          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
       }
@@ -450,7 +449,7 @@ namespace Shark
           // Each element becomes a separate length-delimited field 4 entry, in list order.
           ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
           ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoWriter.StartSubItem((object) smdOnceRebateData, dest);
-          Shark.ProtobufSerializer.Write(smdOnceRebateData, dest);
+          ProtobufSerializer.Write(smdOnceRebateData, dest);
           ProtoBuf.ProtoWriter.EndSubItem(subItemToken, dest);
         }
       }
@@ -510,7 +509,7 @@ namespace Shark
               continue;
             }
             ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(source);
-            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
               rewards1.Add(source.ReadInt32());
             ProtoBuf.ProtoReader.EndSubItem(token1, source);
             continue;
@@ -533,7 +532,7 @@ namespace Shark
               ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
               // Passing null gives every element a fresh instance rather than merging into an
               // earlier one.
-              Shark.SMDOnceRebateData instance = Shark.ProtobufSerializer.Read((Shark.SMDOnceRebateData) null, source);
+              Shark.SMDOnceRebateData instance = ProtobufSerializer.Read((Shark.SMDOnceRebateData) null, source);
               ProtoBuf.ProtoReader.EndSubItem(token2, source);
               rewards2.Add(instance);
             }
@@ -565,10 +564,10 @@ namespace Shark
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (Shark.SMDRechargeActivityData), ((object) obj).GetType());
       int id = obj.Id;
       // Id and YuanBao are always written, flag or not.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(id, dest);
       int yuanBao = obj.YuanBao;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(yuanBao, dest);
       List<int> rewards = obj.Rewards;
       if (rewards != null)
@@ -576,7 +575,7 @@ namespace Shark
         foreach (int num in rewards)
         {
           // Same unpacked layout, with header byte 0x18 for field 3.
-          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
       }
@@ -632,7 +631,7 @@ namespace Shark
               continue;
             }
             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
               rewards.Add(source.ReadInt32());
             ProtoBuf.ProtoReader.EndSubItem(token, source);
             continue;
@@ -661,10 +660,10 @@ namespace Shark
       if ((object) ((object) obj).GetType() != (object) typeof (Shark.SMDRechargeNumInfo))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (Shark.SMDRechargeNumInfo), ((object) obj).GetType());
       int itemId = obj.ItemId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
       int count = obj.Count;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
       // Example: ItemId 150 and Count 2 are written as 08 96 01 10 02. 150 needs two varint bytes
       // because it is above 127.
       ProtoBuf.ProtoWriter.WriteInt32(count, dest);
@@ -723,12 +722,12 @@ namespace Shark
       if ((object) ((object) obj).GetType() != (object) typeof (Shark.SMDRechargeTask))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (Shark.SMDRechargeTask), ((object) obj).GetType());
       long charguid = obj.Charguid;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       // Charguid and Price are always written. A negative Price passed to WriteInt32 is
       // sign-extended to 64 bits, so it takes ten bytes on the wire.
       ProtoBuf.ProtoWriter.WriteInt64(charguid, dest);
       int price = obj.Price;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(price, dest);
       // An optional string is written only when it is both flagged and non-null. A flagged null
       // writes nothing, which on the wire is the same as an unflagged field.
@@ -759,7 +758,7 @@ namespace Shark
       if (obj.IsYuanBaoSpecified)
       {
         bool isYuanBao = obj.IsYuanBao;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         // The bool is sent as a varint holding 0 or 1.
         ProtoBuf.ProtoWriter.WriteBoolean(isYuanBao, dest);
       }
@@ -768,28 +767,27 @@ namespace Shark
       if (obj.nCoinSpecified)
       {
         int nCoin = obj.nCoin;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(nCoin, dest);
       }
       if (obj.nExtraCoinSpecified)
       {
         int nExtraCoin = obj.nExtraCoin;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(nExtraCoin, dest);
       }
       if (obj.RmbIdSpecified)
       {
         int rmbId = obj.RmbId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(rmbId, dest);
       }
       if (obj.VouchNumSpecified)
       {
         int vouchNum = obj.VouchNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(vouchNum, dest);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
     }
   }
-}

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
 using ProtoBuf;
+using Shark;
 
-namespace Shark
-{
 	public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -289,7 +288,7 @@ namespace Shark
 							var tok_RankUnit = ProtoReader.StartSubItem(reader);
 							// A null target is passed so that every entry becomes a fresh
 							// SMDShenYuUserRankUnit instead of merging into a previous one.
-							global::Shark.SMDShenYuUserRankUnit item_RankUnit = global::Shark.ProtobufSerializer.Read((global::Shark.SMDShenYuUserRankUnit)null, reader);
+							global::Shark.SMDShenYuUserRankUnit item_RankUnit = ProtobufSerializer.Read((global::Shark.SMDShenYuUserRankUnit)null, reader);
 							ProtoReader.EndSubItem(tok_RankUnit, reader);
 							list_RankUnit.Add(item_RankUnit);
 						} while (reader.TryReadFieldHeader(field_RankUnit));
@@ -541,7 +540,7 @@ namespace Shark
 						do
 						{
 							var tok_ShenZhiJingUnitList = ProtoReader.StartSubItem(reader);
-							global::Shark.SMDShenZhiJingUnit item_ShenZhiJingUnitList = global::Shark.ProtobufSerializer.Read((global::Shark.SMDShenZhiJingUnit)null, reader);
+							global::Shark.SMDShenZhiJingUnit item_ShenZhiJingUnitList = ProtobufSerializer.Read((global::Shark.SMDShenZhiJingUnit)null, reader);
 							ProtoReader.EndSubItem(tok_ShenZhiJingUnitList, reader);
 							list_ShenZhiJingUnitList.Add(item_ShenZhiJingUnitList);
 						} while (reader.TryReadFieldHeader(field_ShenZhiJingUnitList));
@@ -699,7 +698,7 @@ namespace Shark
 						// updates the fields of the first.
 						var ValShenZhiJingSkill = value.ShenZhiJingSkill;
 						var tok_ShenZhiJingSkill = ProtoReader.StartSubItem(reader);
-						global::Shark.SMDShenZhiJingSkillUnit local_val3_8 = global::Shark.ProtobufSerializer.Read(ValShenZhiJingSkill, reader);
+						global::Shark.SMDShenZhiJingSkillUnit local_val3_8 = ProtobufSerializer.Read(ValShenZhiJingSkill, reader);
 						ProtoReader.EndSubItem(tok_ShenZhiJingSkill, reader);
 						// Read never returns null, so after a field 3 the property always holds
 						// the merged or new skill object.
@@ -907,4 +906,3 @@ namespace Shark
 			return value;
 		}
 	}
-}

@@ -1,11 +1,10 @@
-namespace Shark
-{
 	using global::System;
 	using global::System.Collections;
 	using global::System.Collections.Generic;
 	using global::System.Text;
 	using ProtoBuf;
 	using ProtoBuf.Meta;
+	using Shark;
 
 	public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 	{
@@ -557,4 +556,3 @@ namespace Shark
 			return obj;
 		}
 	}
-}

@@ -1,9 +1,8 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
+using Shark;
 
-namespace Shark
-{
 	public sealed partial class ProtobufSerializer: TypeModel
 	{
 		/// <summary>
@@ -131,12 +130,12 @@ namespace Shark
 			// Field 1 uses varint wire type 0, so its tag byte is (1 << 3) | 0 = 0x08. Field 2
 			// below gets 0x10. A value of 300 is sent as 0x08 0xAC 0x02.
 			int bodySmeltLvl = obj.bodySmeltLvl;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(bodySmeltLvl, writer);
 			// For a negative Int32 such as -1, the standard encoding sign-extends to 64 bits, so
 			// the varint takes 10 bytes.
 			int countMoney = obj.countMoney;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(countMoney, writer);
 			// Stored unknown fields go after the known ones. A receiver that reads a field number
 			// twice keeps the later value, which here would be the stored copy.
@@ -209,10 +208,10 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UpgradeCuiBodySmeltElement_Ask), obj.GetType());
 			}
 			int bodySmeltElementLvl = obj.bodySmeltElementLvl;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(bodySmeltElementLvl, writer);
 			int countMoney = obj.countMoney;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(countMoney, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -283,7 +282,7 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UpgradeCuitibyItem_Ask), obj.GetType());
 			}
 			int countMoney = obj.countMoney;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(countMoney, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -340,7 +339,7 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UpgradeCuitiQuenchLevel_Ask), obj.GetType());
 			}
 			int cuitiLv = obj.cuitiLv;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(cuitiLv, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -395,7 +394,7 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UpgradeFormation), obj.GetType());
 			}
 			int type = obj.Type;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(type, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -450,7 +449,7 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UpgradeGuild), obj.GetType());
 			}
 			long guildId = obj.GuildId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(guildId, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -509,10 +508,10 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UpgradePlayerFormation), obj.GetType());
 			}
 			long guildId = obj.GuildId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(guildId, writer);
 			int formationIndex = obj.FormationIndex;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(formationIndex, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -581,7 +580,7 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UpgradeShenTongLevel_Ask), obj.GetType());
 			}
 			int shenTongId = obj.ShenTongId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(shenTongId, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -635,7 +634,7 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UpgradeSkillLevel_Ask), obj.GetType());
 			}
 			int skillId = obj.SkillId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(skillId, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -763,13 +762,13 @@ namespace Shark
 			if (obj.TypeSpecified)
 			{
 				int type = obj.Type;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(type, writer);
 			}
 			if (obj.TableIdSpecified)
 			{
 				int tableId = obj.TableId;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(tableId, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -881,14 +880,14 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_USE_ITEM), obj.GetType());
 			}
 			long itemGuid = obj.ItemGuid;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(itemGuid, writer);
 			int itemNum = obj.ItemNum;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(itemNum, writer);
 			// The bool is a varint of 0 or 1 under tag 0x18 (field 3).
 			bool isConfirmed = obj.IsConfirmed;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(isConfirmed, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -971,17 +970,16 @@ namespace Shark
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Shark.CG_UseFlyShoe_Ask), obj.GetType());
 			}
 			int type = obj.Type;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(type, writer);
 			// BindId goes as field 2 (tag 0x10) only when its flag is set. A BindId left at its
 			// default with the flag cleared is not sent at all.
 			if (obj.BindIdSpecified)
 			{
 				int bindId = obj.BindId;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(bindId, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 	}
-}

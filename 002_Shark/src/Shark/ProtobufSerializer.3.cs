@@ -1,6 +1,5 @@
 using ProtoBuf;
-namespace Shark
-{
+using Shark;
 	public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -2825,4 +2824,3 @@ namespace Shark
             return message;
 		}
 	}
-}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-namespace Shark
-{
+using Shark;
   public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
   {
     /// <summary>
@@ -37,7 +36,7 @@ namespace Shark
             // EndSubItem then checks that the nested Read stopped exactly at that limit, so an
             // element cannot run into the fields that follow it.
             global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-            global::Shark.SMDPvpRankData p1 = global::Shark.ProtobufSerializer.Read(smdPvpRankData, reader);
+            global::Shark.SMDPvpRankData p1 = ProtobufSerializer.Read(smdPvpRankData, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token1, reader);
             global::Shark.SMDPvpRankData smdPvpRankData1 = p1;
             if (smdPvpRankData1 != null)
@@ -63,7 +62,7 @@ namespace Shark
               global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
               // Null is passed so that every list element is a fresh instance; elements are never
               // merged with each other.
-              global::Shark.SMDPvpTopPlayer p3 = global::Shark.ProtobufSerializer.Read((global::Shark.SMDPvpTopPlayer) null, reader);
+              global::Shark.SMDPvpTopPlayer p3 = ProtobufSerializer.Read((global::Shark.SMDPvpTopPlayer) null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
               p2.Add(p3);
             }
@@ -80,7 +79,7 @@ namespace Shark
             {
               List<global::Shark.SMDPvpWinningStreak> p2 = pvpWinningStreakList;
               global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              global::Shark.SMDPvpWinningStreak p3 = global::Shark.ProtobufSerializer.Read((global::Shark.SMDPvpWinningStreak) null, reader);
+              global::Shark.SMDPvpWinningStreak p3 = ProtobufSerializer.Read((global::Shark.SMDPvpWinningStreak) null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
               p2.Add(p3);
             }
@@ -331,7 +330,7 @@ namespace Shark
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) p, writer);
-          global::Shark.ProtobufSerializer.Write(p, writer);
+          ProtobufSerializer.Write(p, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
@@ -361,7 +360,7 @@ namespace Shark
             {
               List<global::Shark.SameSceneUserInfo> p0 = sameSceneUserInfoList;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              global::Shark.SameSceneUserInfo p1 = global::Shark.ProtobufSerializer.Read((global::Shark.SameSceneUserInfo) null, reader);
+              global::Shark.SameSceneUserInfo p1 = ProtobufSerializer.Read((global::Shark.SameSceneUserInfo) null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
               p0.Add(p1);
             }
@@ -398,7 +397,7 @@ namespace Shark
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) p, writer);
-          global::Shark.ProtobufSerializer.Write(p, writer);
+          ProtobufSerializer.Write(p, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
@@ -409,7 +408,7 @@ namespace Shark
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) p, writer);
-          global::Shark.ProtobufSerializer.Write(p, writer);
+          ProtobufSerializer.Write(p, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
@@ -420,7 +419,7 @@ namespace Shark
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) shenYuUserRankUnit1, writer);
-        global::Shark.ProtobufSerializer.Write(shenYuUserRankUnit1, writer);
+        ProtobufSerializer.Write(shenYuUserRankUnit1, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
       global::Shark.SMDShenYuServerRankUnit yuServerRankUnit1 = obj.MyServerRankData;
@@ -428,7 +427,7 @@ namespace Shark
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) yuServerRankUnit1, writer);
-        global::Shark.ProtobufSerializer.Write(yuServerRankUnit1, writer);
+        ProtobufSerializer.Write(yuServerRankUnit1, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
@@ -466,7 +465,7 @@ namespace Shark
             {
               List<global::Shark.SMDShenYuUserRankUnit> p0 = shenYuUserRankUnitList1;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              global::Shark.SMDShenYuUserRankUnit p1 = global::Shark.ProtobufSerializer.Read((global::Shark.SMDShenYuUserRankUnit) null, reader);
+              global::Shark.SMDShenYuUserRankUnit p1 = ProtobufSerializer.Read((global::Shark.SMDShenYuUserRankUnit) null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
               p0.Add(p1);
             }
@@ -483,7 +482,7 @@ namespace Shark
             {
               List<global::Shark.SMDShenYuServerRankUnit> p0 = shenYuServerRankUnitList;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-              global::Shark.SMDShenYuServerRankUnit p1 = global::Shark.ProtobufSerializer.Read((global::Shark.SMDShenYuServerRankUnit) null, reader);
+              global::Shark.SMDShenYuServerRankUnit p1 = ProtobufSerializer.Read((global::Shark.SMDShenYuServerRankUnit) null, reader);
               global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
               p0.Add(p1);
             }
@@ -496,7 +495,7 @@ namespace Shark
             // MyUserRankData rather than creating a second instance.
             global::Shark.SMDShenYuUserRankUnit shenYuUserRankUnit1 = obj.MyUserRankData;
             global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-            global::Shark.SMDShenYuUserRankUnit p2 = global::Shark.ProtobufSerializer.Read(shenYuUserRankUnit1, reader);
+            global::Shark.SMDShenYuUserRankUnit p2 = ProtobufSerializer.Read(shenYuUserRankUnit1, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token1, reader);
             global::Shark.SMDShenYuUserRankUnit shenYuUserRankUnit2 = p2;
             if (shenYuUserRankUnit2 != null)
@@ -510,7 +509,7 @@ namespace Shark
               global::ProtoBuf.ProtoReader.NoteObject((object) (obj = new global::Shark.GC_GetShenYuRankData()), reader);
             global::Shark.SMDShenYuServerRankUnit yuServerRankUnit1 = obj.MyServerRankData;
             global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-            global::Shark.SMDShenYuServerRankUnit p3 = global::Shark.ProtobufSerializer.Read(yuServerRankUnit1, reader);
+            global::Shark.SMDShenYuServerRankUnit p3 = ProtobufSerializer.Read(yuServerRankUnit1, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
             global::Shark.SMDShenYuServerRankUnit yuServerRankUnit2 = p3;
             if (yuServerRankUnit2 != null)
@@ -542,7 +541,7 @@ namespace Shark
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) soulIllusionUnit, writer);
-        global::Shark.ProtobufSerializer.Write(soulIllusionUnit, writer);
+        ProtobufSerializer.Write(soulIllusionUnit, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
@@ -562,7 +561,7 @@ namespace Shark
             // nested Read.
             global::Shark.StarSoulIllusionUnit soulIllusionUnit1 = obj.StarSoulIllusionData;
             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-            global::Shark.StarSoulIllusionUnit p1 = global::Shark.ProtobufSerializer.Read(soulIllusionUnit1, reader);
+            global::Shark.StarSoulIllusionUnit p1 = ProtobufSerializer.Read(soulIllusionUnit1, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
             global::Shark.StarSoulIllusionUnit soulIllusionUnit2 = p1;
             if (soulIllusionUnit2 != null)
@@ -663,4 +662,3 @@ namespace Shark
       return obj;
     }
   }
-}

@@ -1,8 +1,7 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 using System.Collections.Generic;
+using Shark;
 
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -257,7 +256,7 @@ namespace Shark
                                 // Passing null makes the nested reader build a fresh SMDEquipItem
                                 // for each entry. Even an entry with zero bytes yields a default
                                 // item rather than null.
-                                Shark.SMDEquipItem item2 = Read(null, source);
+                                Shark.SMDEquipItem item2 = Read((Shark.SMDEquipItem)null, source);
                                 global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
                                 list4.Add(item2);
                                 fieldNumber = source.FieldNumber;
@@ -943,7 +942,7 @@ namespace Shark
                                 global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(source);
                                 // Each field 5 entry is decoded into a newly created item, never
                                 // into an existing one.
-                                Shark.SMDEquipItem item3 = Read(null, source);
+                                Shark.SMDEquipItem item3 = Read((Shark.SMDEquipItem)null, source);
                                 global::ProtoBuf.ProtoReader.EndSubItem(token3, source);
                                 list4.Add(item3);
                                 fieldNumber = source.FieldNumber;
@@ -1016,5 +1015,4 @@ namespace Shark
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

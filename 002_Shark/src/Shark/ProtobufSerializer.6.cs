@@ -1,12 +1,10 @@
-using ProtoMessage;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
+using Shark;
 
 #pragma warning disable CS1591, CS0612, NU1701, NU1702
 
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -779,6 +777,5 @@ namespace Shark
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612, NU1701, NU1702

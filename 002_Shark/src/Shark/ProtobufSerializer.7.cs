@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
+using Shark;
 
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         #region Read/Write methods
@@ -577,4 +576,3 @@ namespace Shark
         }
         #endregion
     }
-}

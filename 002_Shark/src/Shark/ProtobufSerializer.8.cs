@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Shark;
 
-namespace Shark
-{
     #region DataTypeDefinitionProtobufSerializer
     public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     {
@@ -224,7 +223,7 @@ namespace Shark
                 // AddImpact as it was.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, b);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(AddImpact, b);
-                global::Shark.ProtobufSerializer.Write(AddImpact, b);
+                ProtobufSerializer.Write(AddImpact, b);
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
             }
             if (a.DeleteImpactIdSpecified)
@@ -388,7 +387,7 @@ namespace Shark
                         // more than once.
                         global::Shark.SMDImpactData AddImpact = (a != null) ? a.AddImpact : null;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                        global::Shark.SMDImpactData readImpact = global::Shark.ProtobufSerializer.Read(AddImpact, b);
+                        global::Shark.SMDImpactData readImpact = ProtobufSerializer.Read(AddImpact, b);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, b);
                         global::Shark.SMDImpactData impact = readImpact;
                         if (impact != null && a != null)
@@ -528,7 +527,7 @@ namespace Shark
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(_, b);
-                    global::Shark.ProtobufSerializer.Write(_, b);
+                    ProtobufSerializer.Write(_, b);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
                 }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -565,7 +564,7 @@ namespace Shark
                             // Each element is read from null, so every occurrence of field 1
                             // yields a fresh item. Unlike AddImpact, list elements are never
                             // merged with one another.
-                            global::Shark.SMDShengLingUnit item = global::Shark.ProtobufSerializer.Read((global::Shark.SMDShengLingUnit)null, b);
+                            global::Shark.SMDShengLingUnit item = ProtobufSerializer.Read((global::Shark.SMDShengLingUnit)null, b);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, b);
                             list.Add(item);
                         } while (b.TryReadFieldHeader(limit));
@@ -603,7 +602,7 @@ namespace Shark
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(_, b);
-                    global::Shark.ProtobufSerializer.Write(_, b);
+                    ProtobufSerializer.Write(_, b);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
                 }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -635,7 +634,7 @@ namespace Shark
                         {
                             List<global::Shark.SMDShenYuFlagData> list = FlagData;
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
-                            global::Shark.SMDShenYuFlagData item = global::Shark.ProtobufSerializer.Read((global::Shark.SMDShenYuFlagData)null, b);
+                            global::Shark.SMDShenYuFlagData item = ProtobufSerializer.Read((global::Shark.SMDShenYuFlagData)null, b);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, b);
                             list.Add(item);
                         } while (b.TryReadFieldHeader(limit));
@@ -843,7 +842,7 @@ namespace Shark
                     // into the right list. All members are written before any applicant.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, b);
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(_, b);
-                    global::Shark.ProtobufSerializer.Write(_, b);
+                    ProtobufSerializer.Write(_, b);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
                 }
             List<global::Shark.TeamMemberInfo> ApplicantList = a.ApplicantList;
@@ -852,7 +851,7 @@ namespace Shark
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, b);
                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(_, b);
-                    global::Shark.ProtobufSerializer.Write(_, b);
+                    ProtobufSerializer.Write(_, b);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
                 }
             // Unknown fields kept from an earlier read come after both member lists.
@@ -860,4 +859,3 @@ namespace Shark
         }
     }
     #endregion
-}

@@ -5,8 +5,6 @@ using ProtoBuf.Meta;
 using Shark;
 
 #pragma warning disable 1591, 0612, 3021
-namespace Shark
-{
 	public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -60,7 +58,7 @@ namespace Shark
 					token = ProtoWriter.StartSubItem(item, writer);
 					// Recurses into the overload for the element type; a null element would reach
 					// that overload, since only the list itself is checked for null.
-					global::Shark.ProtobufSerializer.Write(item, writer);
+					ProtobufSerializer.Write(item, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -86,7 +84,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item2, writer);
-					global::Shark.ProtobufSerializer.Write(item2, writer);
+					ProtobufSerializer.Write(item2, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -97,7 +95,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item3, writer);
-					global::Shark.ProtobufSerializer.Write(item3, writer);
+					ProtobufSerializer.Write(item3, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -126,7 +124,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item4, writer);
-					global::Shark.ProtobufSerializer.Write(item4, writer);
+					ProtobufSerializer.Write(item4, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -137,7 +135,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item5, writer);
-					global::Shark.ProtobufSerializer.Write(item5, writer);
+					ProtobufSerializer.Write(item5, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -174,7 +172,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(petData, writer);
-				global::Shark.ProtobufSerializer.Write(petData, writer);
+				ProtobufSerializer.Write(petData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<global::Shark.SMDPetSoulStoneUnit> petSoulStone = obj.PetSoulStone;
@@ -184,7 +182,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item6, writer);
-					global::Shark.ProtobufSerializer.Write(item6, writer);
+					ProtobufSerializer.Write(item6, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -213,7 +211,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(34, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(guildAlert, writer);
-				global::Shark.ProtobufSerializer.Write(guildAlert, writer);
+				ProtobufSerializer.Write(guildAlert, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			int num25 = obj.CurContribute;
@@ -252,7 +250,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(40, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item10, writer);
-					global::Shark.ProtobufSerializer.Write(item10, writer);
+					ProtobufSerializer.Write(item10, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -278,7 +276,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(44, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item12, writer);
-					global::Shark.ProtobufSerializer.Write(item12, writer);
+					ProtobufSerializer.Write(item12, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -289,7 +287,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(45, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item13, writer);
-					global::Shark.ProtobufSerializer.Write(item13, writer);
+					ProtobufSerializer.Write(item13, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -300,7 +298,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(46, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item14, writer);
-					global::Shark.ProtobufSerializer.Write(item14, writer);
+					ProtobufSerializer.Write(item14, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -317,7 +315,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(49, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item15, writer);
-					global::Shark.ProtobufSerializer.Write(item15, writer);
+					ProtobufSerializer.Write(item15, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -336,7 +334,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(53, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(bloodData, writer);
-				global::Shark.ProtobufSerializer.Write(bloodData, writer);
+				ProtobufSerializer.Write(bloodData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			int num34 = obj.SelStarSkyIndex;
@@ -347,7 +345,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(55, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(avatarData, writer);
-				global::Shark.ProtobufSerializer.Write(avatarData, writer);
+				ProtobufSerializer.Write(avatarData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<int> formation = obj.Formation;
@@ -366,7 +364,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(57, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item17, writer);
-					global::Shark.ProtobufSerializer.Write(item17, writer);
+					ProtobufSerializer.Write(item17, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -380,7 +378,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(59, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item18, writer);
-					global::Shark.ProtobufSerializer.Write(item18, writer);
+					ProtobufSerializer.Write(item18, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -389,7 +387,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(60, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(warehouseData, writer);
-				global::Shark.ProtobufSerializer.Write(warehouseData, writer);
+				ProtobufSerializer.Write(warehouseData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			long num36 = obj.SilenceTime;
@@ -474,7 +472,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(74, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item25, writer);
-					global::Shark.ProtobufSerializer.Write(item25, writer);
+					ProtobufSerializer.Write(item25, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -483,7 +481,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(75, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(runeData, writer);
-				global::Shark.ProtobufSerializer.Write(runeData, writer);
+				ProtobufSerializer.Write(runeData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<int> lvlGiftLimit = obj.LvlGiftLimit;
@@ -503,7 +501,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(78, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(vipInfo, writer);
-				global::Shark.ProtobufSerializer.Write(vipInfo, writer);
+				ProtobufSerializer.Write(vipInfo, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			int num44 = obj.ScenePoint;
@@ -529,7 +527,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(83, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(juHunData, writer);
-				global::Shark.ProtobufSerializer.Write(juHunData, writer);
+				ProtobufSerializer.Write(juHunData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			long num47 = obj.CreatePlayerTime;
@@ -548,7 +546,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(87, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item28, writer);
-					global::Shark.ProtobufSerializer.Write(item28, writer);
+					ProtobufSerializer.Write(item28, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -560,7 +558,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(89, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(tianFuData, writer);
-				global::Shark.ProtobufSerializer.Write(tianFuData, writer);
+				ProtobufSerializer.Write(tianFuData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDOfflineReward offLineData = obj.OffLineData;
@@ -568,7 +566,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(90, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(offLineData, writer);
-				global::Shark.ProtobufSerializer.Write(offLineData, writer);
+				ProtobufSerializer.Write(offLineData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDShenShouData shenShouData = obj.ShenShouData;
@@ -576,7 +574,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(91, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(shenShouData, writer);
-				global::Shark.ProtobufSerializer.Write(shenShouData, writer);
+				ProtobufSerializer.Write(shenShouData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<global::Shark.SMDRankActPlayerData> actRankData = obj.ActRankData;
@@ -586,7 +584,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(92, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item29, writer);
-					global::Shark.ProtobufSerializer.Write(item29, writer);
+					ProtobufSerializer.Write(item29, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -595,7 +593,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(93, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(artifactData, writer);
-				global::Shark.ProtobufSerializer.Write(artifactData, writer);
+				ProtobufSerializer.Write(artifactData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			int num51 = obj.OldVipLvl;
@@ -608,7 +606,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(95, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item30, writer);
-					global::Shark.ProtobufSerializer.Write(item30, writer);
+					ProtobufSerializer.Write(item30, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -620,7 +618,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(97, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(benYuanData, writer);
-				global::Shark.ProtobufSerializer.Write(benYuanData, writer);
+				ProtobufSerializer.Write(benYuanData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDLingBaoData lingBaoData = obj.LingBaoData;
@@ -628,7 +626,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(98, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(lingBaoData, writer);
-				global::Shark.ProtobufSerializer.Write(lingBaoData, writer);
+				ProtobufSerializer.Write(lingBaoData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			// This field is gated twice: the Specified flag must be set and the string must be
@@ -647,7 +645,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(100, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(jieYuanData, writer);
-				global::Shark.ProtobufSerializer.Write(jieYuanData, writer);
+				ProtobufSerializer.Write(jieYuanData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<global::Shark.SMDJieSoulStoneUnit> jieSoulStone = obj.JieSoulStone;
@@ -657,7 +655,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(101, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item31, writer);
-					global::Shark.ProtobufSerializer.Write(item31, writer);
+					ProtobufSerializer.Write(item31, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -668,7 +666,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(102, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item32, writer);
-					global::Shark.ProtobufSerializer.Write(item32, writer);
+					ProtobufSerializer.Write(item32, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -681,7 +679,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(103, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item33, writer);
-					global::Shark.ProtobufSerializer.Write(item33, writer);
+					ProtobufSerializer.Write(item33, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -692,7 +690,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(104, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item34, writer);
-					global::Shark.ProtobufSerializer.Write(item34, writer);
+					ProtobufSerializer.Write(item34, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -703,7 +701,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(105, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item35, writer);
-					global::Shark.ProtobufSerializer.Write(item35, writer);
+					ProtobufSerializer.Write(item35, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -721,7 +719,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(107, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(levelSealdata, writer);
-				global::Shark.ProtobufSerializer.Write(levelSealdata, writer);
+				ProtobufSerializer.Write(levelSealdata, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDXingHunData xingHunData = obj.XingHunData;
@@ -729,7 +727,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(108, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(xingHunData, writer);
-				global::Shark.ProtobufSerializer.Write(xingHunData, writer);
+				ProtobufSerializer.Write(xingHunData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDZhuanJingData zhuanJingData = obj.ZhuanJingData;
@@ -737,7 +735,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(109, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(zhuanJingData, writer);
-				global::Shark.ProtobufSerializer.Write(zhuanJingData, writer);
+				ProtobufSerializer.Write(zhuanJingData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDTeZhiData teZhiData = obj.TeZhiData;
@@ -745,7 +743,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(110, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(teZhiData, writer);
-				global::Shark.ProtobufSerializer.Write(teZhiData, writer);
+				ProtobufSerializer.Write(teZhiData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			// From here on some scalars are written only when their Specified flag is set, so a
@@ -761,7 +759,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(112, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(emotionData, writer);
-				global::Shark.ProtobufSerializer.Write(emotionData, writer);
+				ProtobufSerializer.Write(emotionData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDKneadFaceFinalData kneadFaceFinalData = obj.KneadFaceFinalData;
@@ -769,7 +767,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(113, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(kneadFaceFinalData, writer);
-				global::Shark.ProtobufSerializer.Write(kneadFaceFinalData, writer);
+				ProtobufSerializer.Write(kneadFaceFinalData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			if (obj.WeatherMgrStateSpecified)
@@ -789,7 +787,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(115, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item37, writer);
-					global::Shark.ProtobufSerializer.Write(item37, writer);
+					ProtobufSerializer.Write(item37, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -806,7 +804,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(117, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item38, writer);
-					global::Shark.ProtobufSerializer.Write(item38, writer);
+					ProtobufSerializer.Write(item38, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -832,7 +830,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(120, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(partnerKneadfaceData, writer);
-				global::Shark.ProtobufSerializer.Write(partnerKneadfaceData, writer);
+				ProtobufSerializer.Write(partnerKneadfaceData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			if (obj.PartnerHairSpecified)
@@ -867,7 +865,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(125, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(lingGangData, writer);
-				global::Shark.ProtobufSerializer.Write(lingGangData, writer);
+				ProtobufSerializer.Write(lingGangData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDLingYuanGouData lingYuanGouData = obj.LingYuanGouData;
@@ -875,7 +873,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(126, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(lingYuanGouData, writer);
-				global::Shark.ProtobufSerializer.Write(lingYuanGouData, writer);
+				ProtobufSerializer.Write(lingYuanGouData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDStarSoulAndHunJiangData starSoulAndHunJiangData = obj.StarSoulAndHunJiangData;
@@ -883,7 +881,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(127, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(starSoulAndHunJiangData, writer);
-				global::Shark.ProtobufSerializer.Write(starSoulAndHunJiangData, writer);
+				ProtobufSerializer.Write(starSoulAndHunJiangData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDDestinyData destinyData = obj.DestinyData;
@@ -891,7 +889,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(128, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(destinyData, writer);
-				global::Shark.ProtobufSerializer.Write(destinyData, writer);
+				ProtobufSerializer.Write(destinyData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDSevenStartData sevenStartData = obj.SevenStartData;
@@ -899,7 +897,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(129, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(sevenStartData, writer);
-				global::Shark.ProtobufSerializer.Write(sevenStartData, writer);
+				ProtobufSerializer.Write(sevenStartData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDMarryGiftInfo marryGiftInfo = obj.MarryGiftInfo;
@@ -907,7 +905,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(130, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(marryGiftInfo, writer);
-				global::Shark.ProtobufSerializer.Write(marryGiftInfo, writer);
+				ProtobufSerializer.Write(marryGiftInfo, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDMarryGiftInfo marryGiftPatInfo = obj.MarryGiftPatInfo;
@@ -915,7 +913,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(131, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(marryGiftPatInfo, writer);
-				global::Shark.ProtobufSerializer.Write(marryGiftPatInfo, writer);
+				ProtobufSerializer.Write(marryGiftPatInfo, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDMarryXinWuInfo marryXinWuInfo = obj.MarryXinWuInfo;
@@ -923,7 +921,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(132, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(marryXinWuInfo, writer);
-				global::Shark.ProtobufSerializer.Write(marryXinWuInfo, writer);
+				ProtobufSerializer.Write(marryXinWuInfo, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<global::Shark.SMDRealmPracticeData> realmPracticeDataList = obj.RealmPracticeDataList;
@@ -933,7 +931,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(133, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item41, writer);
-					global::Shark.ProtobufSerializer.Write(item41, writer);
+					ProtobufSerializer.Write(item41, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -944,7 +942,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(134, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item42, writer);
-					global::Shark.ProtobufSerializer.Write(item42, writer);
+					ProtobufSerializer.Write(item42, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -955,7 +953,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(135, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item43, writer);
-					global::Shark.ProtobufSerializer.Write(item43, writer);
+					ProtobufSerializer.Write(item43, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -966,7 +964,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(136, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item44, writer);
-					global::Shark.ProtobufSerializer.Write(item44, writer);
+					ProtobufSerializer.Write(item44, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -975,7 +973,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(137, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(xingYunUserData, writer);
-				global::Shark.ProtobufSerializer.Write(xingYunUserData, writer);
+				ProtobufSerializer.Write(xingYunUserData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<global::Shark.SMDXianYuZhiYiData> xianYuZhiYiData = obj.XianYuZhiYiData;
@@ -985,7 +983,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(138, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item45, writer);
-					global::Shark.ProtobufSerializer.Write(item45, writer);
+					ProtobufSerializer.Write(item45, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -994,7 +992,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(139, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(changeJobSixUserData, writer);
-				global::Shark.ProtobufSerializer.Write(changeJobSixUserData, writer);
+				ProtobufSerializer.Write(changeJobSixUserData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDLingGangXuLing lingGangXuLingData = obj.LingGangXuLingData;
@@ -1002,7 +1000,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(140, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(lingGangXuLingData, writer);
-				global::Shark.ProtobufSerializer.Write(lingGangXuLingData, writer);
+				ProtobufSerializer.Write(lingGangXuLingData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDJiLingData jiLingData = obj.JiLingData;
@@ -1010,7 +1008,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(141, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(jiLingData, writer);
-				global::Shark.ProtobufSerializer.Write(jiLingData, writer);
+				ProtobufSerializer.Write(jiLingData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<int> autoBindData = obj.AutoBindData;
@@ -1027,7 +1025,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(143, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(shouHuangXiData, writer);
-				global::Shark.ProtobufSerializer.Write(shouHuangXiData, writer);
+				ProtobufSerializer.Write(shouHuangXiData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<int> equipShenBingLevel = obj.EquipShenBingLevel;
@@ -1062,7 +1060,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(147, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(shenZhuangData, writer);
-				global::Shark.ProtobufSerializer.Write(shenZhuangData, writer);
+				ProtobufSerializer.Write(shenZhuangData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDShenShiData shenShiData = obj.ShenShiData;
@@ -1070,7 +1068,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(148, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(shenShiData, writer);
-				global::Shark.ProtobufSerializer.Write(shenShiData, writer);
+				ProtobufSerializer.Write(shenShiData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDShenZhiJingData shenZhiJingData = obj.ShenZhiJingData;
@@ -1078,7 +1076,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(149, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(shenZhiJingData, writer);
-				global::Shark.ProtobufSerializer.Write(shenZhiJingData, writer);
+				ProtobufSerializer.Write(shenZhiJingData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			System.Collections.Generic.List<global::Shark.SMDEquipFavActiveUnit> equipFavActiveData = obj.EquipFavActiveData;
@@ -1088,7 +1086,7 @@ namespace Shark
 				{
 					ProtoWriter.WriteFieldHeader(150, global::ProtoBuf.WireType.String, writer);
 					token = ProtoWriter.StartSubItem(item50, writer);
-					global::Shark.ProtobufSerializer.Write(item50, writer);
+					ProtobufSerializer.Write(item50, writer);
 					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
@@ -1103,7 +1101,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(152, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(yuanShenData, writer);
-				global::Shark.ProtobufSerializer.Write(yuanShenData, writer);
+				ProtobufSerializer.Write(yuanShenData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDLongTimeTickStruct longTimeTickStruct = obj.LongTimeTickStruct;
@@ -1111,7 +1109,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(153, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(longTimeTickStruct, writer);
-				global::Shark.ProtobufSerializer.Write(longTimeTickStruct, writer);
+				ProtobufSerializer.Write(longTimeTickStruct, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDDreamland dreamland = obj.Dreamland;
@@ -1119,7 +1117,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(154, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(dreamland, writer);
-				global::Shark.ProtobufSerializer.Write(dreamland, writer);
+				ProtobufSerializer.Write(dreamland, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDStarCraftUserData starCraftUserData = obj.StarCraftUserData;
@@ -1127,7 +1125,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(155, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(starCraftUserData, writer);
-				global::Shark.ProtobufSerializer.Write(starCraftUserData, writer);
+				ProtobufSerializer.Write(starCraftUserData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDChangeJobEightUserData changeJobEightUserData = obj.ChangeJobEightUserData;
@@ -1135,7 +1133,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(156, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(changeJobEightUserData, writer);
-				global::Shark.ProtobufSerializer.Write(changeJobEightUserData, writer);
+				ProtobufSerializer.Write(changeJobEightUserData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			global::Shark.SMDOldGodData oldGodData = obj.OldGodData;
@@ -1143,7 +1141,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(157, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(oldGodData, writer);
-				global::Shark.ProtobufSerializer.Write(oldGodData, writer);
+				ProtobufSerializer.Write(oldGodData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			if (obj.QiYuanBaoGeFreeEndTimeSpecified)
@@ -1157,7 +1155,7 @@ namespace Shark
 			{
 				ProtoWriter.WriteFieldHeader(159, global::ProtoBuf.WireType.String, writer);
 				token = ProtoWriter.StartSubItem(fanLiFuData, writer);
-				global::Shark.ProtobufSerializer.Write(fanLiFuData, writer);
+				ProtobufSerializer.Write(fanLiFuData, writer);
 				ProtoWriter.EndSubItem(token, writer);
 			}
 			// Writes back any unknown fields kept from an earlier read, after all known fields, so
@@ -1165,4 +1163,3 @@ namespace Shark
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 	}
-}

@@ -1,5 +1,4 @@
-namespace Shark
-{
+using Shark;
 	public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -183,7 +182,7 @@ namespace Shark
 							global::ProtoBuf.SubItemToken equipToken = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 							// Passing null makes the nested reader create a fresh ChatShowEquip
 							// for each element, so entries never share state.
-							global::Shark.ChatShowEquip equip = global::Shark.ProtobufSerializer.Read((global::Shark.ChatShowEquip)null, reader);
+							global::Shark.ChatShowEquip equip = ProtobufSerializer.Read((global::Shark.ChatShowEquip)null, reader);
 							global::ProtoBuf.ProtoReader.EndSubItem(equipToken, reader);
 							equipList.Add(equip);
 						} while (reader.TryReadFieldHeader(equipFieldNumber));
@@ -218,7 +217,7 @@ namespace Shark
 							global::System.Collections.Generic.List<global::Shark.AvatarColorInfo> colorList = avatarColorInfo;
 							global::ProtoBuf.SubItemToken colorToken = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 							// A null target gives each colour entry its own new AvatarColorInfo.
-							global::Shark.AvatarColorInfo color = global::Shark.ProtobufSerializer.Read((global::Shark.AvatarColorInfo)null, reader);
+							global::Shark.AvatarColorInfo color = ProtobufSerializer.Read((global::Shark.AvatarColorInfo)null, reader);
 							global::ProtoBuf.ProtoReader.EndSubItem(colorToken, reader);
 							colorList.Add(color);
 						} while (reader.TryReadFieldHeader(colorFieldNumber));
@@ -529,7 +528,7 @@ namespace Shark
 						// StartSubItem limits the nested Read to this field's length-prefixed
 						// bytes. EndSubItem must follow before the outer loop resumes.
 						global::ProtoBuf.SubItemToken kneadFaceToken = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-						global::Shark.SMDKneadFaceFinalData kneadFaceValue = global::Shark.ProtobufSerializer.Read(kneadFaceFinalData, reader);
+						global::Shark.SMDKneadFaceFinalData kneadFaceValue = ProtobufSerializer.Read(kneadFaceFinalData, reader);
 						global::ProtoBuf.ProtoReader.EndSubItem(kneadFaceToken, reader);
 						// Only a non-null result replaces the property. No Specified flag exists
 						// for this field, so presence is shown by the property being non-null.
@@ -763,4 +762,3 @@ namespace Shark
 			return instance;
 		}
 	}
-}

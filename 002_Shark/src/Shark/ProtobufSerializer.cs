@@ -1,6 +1,5 @@
+using Shark;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace Shark
-{
 
     public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     {
@@ -1153,6 +1152,5 @@ namespace Shark
         }
         #endregion
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,7 +1,6 @@
+using Shark;
 #pragma warning disable CS1591, CS0612, CS3021
 // Serializer for SMDWorldCupData : global::Shark.SMDWorldCupData
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -63,7 +62,7 @@ namespace Shark
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                                     // Each rank entry is read with null so a new unit is always
                                     // created rather than merging into an existing element.
-                                    global::Shark.SMDWorldCupRankUnit field = Read(null, reader);
+                                    global::Shark.SMDWorldCupRankUnit field = Read((global::Shark.SMDWorldCupRankUnit)null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                                     // __pbn__prev is the same reference as __pbn__tmp; the copy
                                     // has no effect on which list receives the item.
@@ -89,11 +88,8 @@ namespace Shark
         }
 
     }
-}
 
 // Serializer for SMDWorldCupLastMatchData : global::Shark.SMDWorldCupLastMatchData
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Shark.SMDWorldCupLastMatchData obj, global::ProtoBuf.ProtoWriter writer)
@@ -164,7 +160,7 @@ namespace Shark
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                                     // Null is passed so each element is a fresh instance appended
                                     // in wire order.
-                                    global::Shark.SMDWorldCupBetLastUnit field = Read(null, reader);
+                                    global::Shark.SMDWorldCupBetLastUnit field = Read((global::Shark.SMDWorldCupBetLastUnit)null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                                     __pbn__prev.Add(field);
                                 }
@@ -184,11 +180,8 @@ namespace Shark
         }
 
     }
-}
 
 // Serializer for SMDWorldCupMatchData : global::Shark.SMDWorldCupMatchData
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Shark.SMDWorldCupMatchData obj, global::ProtoBuf.ProtoWriter writer)
@@ -269,7 +262,7 @@ namespace Shark
                                 {
                                     var __pbn__prev = __pbn__tmp;
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                    global::Shark.SMDWorldCupBetUnit field = Read(null, reader);
+                                    global::Shark.SMDWorldCupBetUnit field = Read((global::Shark.SMDWorldCupBetUnit)null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                                     __pbn__prev.Add(field);
                                 }
@@ -288,7 +281,7 @@ namespace Shark
                                 {
                                     var __pbn__prev = __pbn__tmp;
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                    global::Shark.SMDWorldCupBetUnit field = Read(null, reader);
+                                    global::Shark.SMDWorldCupBetUnit field = Read((global::Shark.SMDWorldCupBetUnit)null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                                     __pbn__prev.Add(field);
                                 }
@@ -307,7 +300,7 @@ namespace Shark
                                 {
                                     var __pbn__prev = __pbn__tmp;
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                    global::Shark.SMDWorldCupBetUnit field = Read(null, reader);
+                                    global::Shark.SMDWorldCupBetUnit field = Read((global::Shark.SMDWorldCupBetUnit)null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                                     __pbn__prev.Add(field);
                                 }
@@ -327,11 +320,8 @@ namespace Shark
         }
 
     }
-}
 
 // Serializer for SMDWorldCupRankUnit : global::Shark.SMDWorldCupRankUnit
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Shark.SMDWorldCupRankUnit obj, global::ProtoBuf.ProtoWriter writer)
@@ -412,11 +402,8 @@ namespace Shark
         }
 
     }
-}
 
 // Serializer for SMDWorldCupShopUnit : global::Shark.SMDWorldCupShopUnit
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Shark.SMDWorldCupShopUnit obj, global::ProtoBuf.ProtoWriter writer)
@@ -476,11 +463,8 @@ namespace Shark
         }
 
     }
-}
 
 // Serializer for SMDWorldCupUserData : global::Shark.SMDWorldCupUserData
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -585,7 +569,7 @@ namespace Shark
                                 {
                                     var __pbn__prev = __pbn__tmp;
                                     global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                                    global::Shark.SMDWorldCupShopUnit field = Read(null, reader);
+                                    global::Shark.SMDWorldCupShopUnit field = Read((global::Shark.SMDWorldCupShopUnit)null, reader);
                                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                                     __pbn__prev.Add(field);
                                 }
@@ -615,11 +599,8 @@ namespace Shark
         }
 
     }
-}
 
 // Serializer for SMDWorldServerData : global::Shark.SMDWorldServerData
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Shark.SMDWorldServerData obj, global::ProtoBuf.ProtoWriter writer)
@@ -691,11 +672,8 @@ namespace Shark
         }
 
     }
-}
 
 // Serializer for SMDWuHunJiLingData : global::Shark.SMDWuHunJiLingData
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Shark.SMDWuHunJiLingData obj, global::ProtoBuf.ProtoWriter writer)
@@ -789,11 +767,8 @@ namespace Shark
         }
 
     }
-}
 
 // Serializer for SMDWuShuangSuit : global::Shark.SMDWuShuangSuit
-namespace Shark
-{
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -829,6 +804,5 @@ namespace Shark
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021

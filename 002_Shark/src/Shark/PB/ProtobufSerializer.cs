@@ -3,8 +3,6 @@ using ProtoBuf.Meta;
 using System.Collections.Generic;
 using ProtoBuf;
 using Shark;
-using Shark.PB;
-namespace Shark.PB {
 public sealed partial class ProtobufSerializer : TypeModel {
   /// <summary>
   /// Reads fields until ReadFieldHeader returns 0 at the end of the message or sub-item. A value
@@ -799,4 +797,3 @@ public sealed partial class ProtobufSerializer : TypeModel {
 
 }
 
-}
