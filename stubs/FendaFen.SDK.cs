@@ -151,7 +151,7 @@ namespace FendaFen.SDK
         {
         }
 
-        public Task<string> GetPlayerCreateTime(long charId)
+        public Task<string> GetPlayerCreateTime(string charId)
         {
             return Task.FromResult(string.Empty);
         }

@@ -4,6 +4,9 @@ using System.IO;
 using Shark;
 using Xunit;
 
+// The tests share the server's singletons (DataProvider, ServiceManager, scenes), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SharkTests
 {
     public class TableTests

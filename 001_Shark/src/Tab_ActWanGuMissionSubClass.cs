@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Shark
 {
@@ -12,7 +13,7 @@ namespace Shark
         {
             get { if (!mIsInit) Init(); return m_ActWanGuId; }
         }
-        public int MissionIDList
+        public List<int> MissionIDList
         {
             get { if (!mIsInit) Init(); return m_MissionIDList; }
         }
@@ -22,7 +23,7 @@ namespace Shark
         }
         private int m_Id;
         private int m_ActWanGuId;
-        private int m_MissionIDList;
+        private List<int> m_MissionIDList;
         private int m_Type;
 
         private string dataRow = string.Empty;
@@ -50,7 +51,7 @@ namespace Shark
         {
             string[] tempString = dataRow.Split('\t');
             m_ActWanGuId = int.Parse(tempString[1]);
-            m_MissionIDList = int.Parse(tempString[2]);
+            m_MissionIDList = DataProvider.ParseList(tempString[2], int.Parse);
             m_Type = int.Parse(tempString[3]);
             mIsInit = true;
             dataRow = string.Empty;

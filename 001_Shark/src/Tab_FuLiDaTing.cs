@@ -52,11 +52,11 @@ namespace Shark
         {
             get { if (!mIsInit) Init(); return m_MoneyCost; }
         }
-        public int NormalItemCountList
+        public List<int> NormalItemCountList
         {
             get { if (!mIsInit) Init(); return m_NormalItemCountList; }
         }
-        public int NormalItemIdList
+        public List<int> NormalItemIdList
         {
             get { if (!mIsInit) Init(); return m_NormalItemIdList; }
         }
@@ -80,11 +80,11 @@ namespace Shark
         {
             get { if (!mIsInit) Init(); return m_YBAddExpRate; }
         }
-        public int YBItemCountList
+        public List<int> YBItemCountList
         {
             get { if (!mIsInit) Init(); return m_YBItemCountList; }
         }
-        public int YBItemIdList
+        public List<int> YBItemIdList
         {
             get { if (!mIsInit) Init(); return m_YBItemIdList; }
         }
@@ -107,15 +107,15 @@ namespace Shark
         private int m_MFId;
         private int m_MdId;
         private long m_MoneyCost;
-        private int m_NormalItemCountList;
-        private int m_NormalItemIdList;
+        private List<int> m_NormalItemCountList;
+        private List<int> m_NormalItemIdList;
         private long m_NormalMoneyCost;
         private int m_NormalMoneyType;
         private int m_UnlockParam;
         private int m_UnlockType;
         private long m_YBAddExpRate;
-        private int m_YBItemCountList;
-        private int m_YBItemIdList;
+        private List<int> m_YBItemCountList;
+        private List<int> m_YBItemIdList;
         private long m_YBMoneyCost;
         private int m_YBMoneyType;
 
@@ -153,15 +153,15 @@ namespace Shark
             m_MFId = int.Parse(tempString[8]);
             m_MdId = int.Parse(tempString[9]);
             m_MoneyCost = long.Parse(tempString[10]);
-            m_NormalItemCountList = int.Parse(tempString[11]);
-            m_NormalItemIdList = int.Parse(tempString[12]);
+            m_NormalItemCountList = DataProvider.ParseList(tempString[11], int.Parse);
+            m_NormalItemIdList = DataProvider.ParseList(tempString[12], int.Parse);
             m_NormalMoneyCost = long.Parse(tempString[13]);
             m_NormalMoneyType = int.Parse(tempString[14]);
             m_UnlockParam = int.Parse(tempString[15]);
             m_UnlockType = int.Parse(tempString[16]);
             m_YBAddExpRate = long.Parse(tempString[17]);
-            m_YBItemCountList = int.Parse(tempString[18]);
-            m_YBItemIdList = int.Parse(tempString[19]);
+            m_YBItemCountList = DataProvider.ParseList(tempString[18], int.Parse);
+            m_YBItemIdList = DataProvider.ParseList(tempString[19], int.Parse);
             m_YBMoneyCost = long.Parse(tempString[20]);
             m_YBMoneyType = int.Parse(tempString[21]);
             mIsInit = true;

@@ -5,7 +5,8 @@ namespace Shark
 {
     /// <summary>
     /// One row of the ShenWangZhanJiaEquip table (Table/ShenWangZhanJiaEquip.txt): column 0 the id,
-    /// then AttrIdList, AttrValueList, Name, Quality, SystemRemind.
+    /// then AttrIdList, AttrValueList, Name, Quality, SystemRemind, Component (equip part),
+    /// DecomposeIntegral and DecomposePracticeIntegral (points given back on decompose).
     /// </summary>
     public class Tab_ShenWangZhanJiaEquip : IDataUnit
     {
@@ -33,7 +34,22 @@ namespace Shark
         {
             get { if (!mIsInit) Init(); return m_SystemRemind; }
         }
+        public int Component
+        {
+            get { if (!mIsInit) Init(); return m_Component; }
+        }
+        public int DecomposeIntegral
+        {
+            get { if (!mIsInit) Init(); return m_DecomposeIntegral; }
+        }
+        public int DecomposePracticeIntegral
+        {
+            get { if (!mIsInit) Init(); return m_DecomposePracticeIntegral; }
+        }
         private int m_Id;
+        private int m_Component;
+        private int m_DecomposeIntegral;
+        private int m_DecomposePracticeIntegral;
         private List<int> m_AttrIdList;
         private List<int> m_AttrValueList;
         private string m_Name;
@@ -69,6 +85,9 @@ namespace Shark
             m_Name = tempString[3];
             m_Quality = int.Parse(tempString[4]);
             m_SystemRemind = int.Parse(tempString[5]);
+            m_Component = int.Parse(tempString[6]);
+            m_DecomposeIntegral = int.Parse(tempString[7]);
+            m_DecomposePracticeIntegral = int.Parse(tempString[8]);
             mIsInit = true;
             dataRow = string.Empty;
         }

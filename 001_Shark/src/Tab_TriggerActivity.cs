@@ -18,7 +18,7 @@ namespace Shark
         {
             get { if (!mIsInit) Init(); return m_EffActivityBaseId; }
         }
-        public float EndTime
+        public long EndTime
         {
             get { if (!mIsInit) Init(); return m_EndTime; }
         }
@@ -34,7 +34,7 @@ namespace Shark
         {
             get { if (!mIsInit) Init(); return m_ParamList; }
         }
-        public float RefreshTime
+        public long RefreshTime
         {
             get { if (!mIsInit) Init(); return m_RefreshTime; }
         }
@@ -52,11 +52,11 @@ namespace Shark
         }
         private int m_Id;
         private int m_EffActivityBaseId;
-        private float m_EndTime;
+        private long m_EndTime;
         private bool m_IsEffMirror;
         private bool m_IsMergeAct;
         private List<int> m_ParamList;
-        private float m_RefreshTime;
+        private long m_RefreshTime;
         private int m_RefreshType;
         private int m_SceneId;
         private int m_ScriptID;
@@ -86,11 +86,11 @@ namespace Shark
         {
             string[] tempString = dataRow.Split('\t');
             m_EffActivityBaseId = int.Parse(tempString[1]);
-            m_EndTime = float.Parse(tempString[2]);
+            m_EndTime = long.Parse(tempString[2]);
             m_IsEffMirror = tempString[3].ToUpper().Equals("TRUE");
             m_IsMergeAct = tempString[4].ToUpper().Equals("TRUE");
             m_ParamList = DataProvider.ParseList(tempString[5], int.Parse);
-            m_RefreshTime = float.Parse(tempString[6]);
+            m_RefreshTime = long.Parse(tempString[6]);
             m_RefreshType = int.Parse(tempString[7]);
             m_SceneId = int.Parse(tempString[8]);
             m_ScriptID = int.Parse(tempString[9]);

@@ -9,6 +9,13 @@ namespace Shark
     {
         public CG_EquipGhost_Ask() {}
 
+        public enum ECG_EquipGhost_OptType
+        {
+            ECG_EquipGhost_OptType_Active = 0,
+            ECG_EquipGhost_OptType_LevelUp = 1,
+            ECG_EquipGhost_OptType_CALM = 2,
+        }
+
         private int _OptType;
         [ProtoMember(1, IsRequired = true, Name=@"OptType", DataFormat = DataFormat.TwosComplement)]
         public int OptType

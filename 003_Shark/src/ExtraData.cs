@@ -11,6 +11,9 @@ namespace Shark {
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = "SMDMissionUnit")]
     public class SMDMissionUnit : global::ProtoBuf.IExtensible {
+        // Params per mission: one for each EMission_Param_Idx (0 to 9).
+        public const int c_nMissionParamCount = 10;
+
         private int _MissionId;
         /// <summary>
         /// IsRequired makes protobuf-net write this field even when it is 0. For example, MissionId

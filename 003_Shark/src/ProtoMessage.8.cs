@@ -341,6 +341,11 @@ namespace Shark
 	[Serializable, ProtoContract(Name=@"CG_EquipSuitStone_Ask")]
 	public class CG_EquipSuitStone_Ask : IExtensible
 	{
+		public enum ESet_Type
+		{
+			Insert = 0,
+			Upgrade = 1,
+		}
 		
 		private int _Component;
 		[ProtoMember(1, IsRequired = true, Name=@"Component", DataFormat = DataFormat.ZigZag)]

@@ -383,6 +383,12 @@ namespace Shark
     [Serializable, ProtoContract(Name = @"GC_ResetCamera")]
     public class GC_ResetCamera : IExtensible
     {
+        public enum EGType
+        {
+            Normal = 0,
+            Force = 1,
+        }
+
         /// <summary>
         /// Optional, unlike the required Type in the request messages. An absent Type reads as 0,
         /// so check TypeSpecified.

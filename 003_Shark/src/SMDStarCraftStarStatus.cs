@@ -13,6 +13,13 @@ namespace Shark
   public class SMDStarCraftStarStatus : global::ProtoBuf.IExtensible
   {
     public SMDStarCraftStarStatus() {}
+
+    public enum RewardStatus
+    {
+      NotOccupy = 0,
+      NotReward = 1,
+      Rewarded = 2,
+    }
     
     private int _StarID;
     [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"StarID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

@@ -217,6 +217,10 @@ namespace Shark
 			BREAK = 3,
             [ProtoEnum(Name = @"ACTIVATE", Value = 4)]
 			ACTIVATE = 4,
+			// Names the practise steps use: the single-key promotion is type 0 (the item step of
+			// Wing_FillSuccessPromoteMsg), advancing is type 1.
+			PRACTISE_SIGNLE_UP = ONCE_PRATISE,
+			PRACTISE_ADVANCE = TEN_TIMES_PRATISE,
         }
 
 		/// <summary>

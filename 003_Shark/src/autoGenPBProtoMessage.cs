@@ -14,6 +14,10 @@ namespace Shark
     [ProtoContract(Name = @"GC_StrengthenEquipQH_Ret")]
     public class GC_StrengthenEquipQH_Ret : IExtensible
     {
+        public const int EUPGRADE_SUCCEED = 0;
+        public const int EUPGRADE_CANT = 1;
+        public const int EUPGRADE_MONEY = 2;
+
         private int _Result;
         /// <summary>
         /// IsRequired makes protobuf-net write this field even when it is 0. TwosComplement is a

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using Shark;
-using ProtoMessage;
 using ProtoBuf;
 using System.Data;
 using MySql.Data.MySqlClient;

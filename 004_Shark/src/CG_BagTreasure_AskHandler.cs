@@ -1,7 +1,7 @@
 using System;
 using Shark;
 using CoreLib;
-using LogSystem;
+using static LogSystem;
 public class CG_BagTreasure_AskHandler
 {
 	public static void Execute(Object msg, Player vPlayer)

@@ -1,4 +1,3 @@
-using ProtoMessage;
 using Shark;
 
 public class CG_CG_EquipGongZhen_Ask_Handler

@@ -1,6 +1,5 @@
 using System;
 using Shark;
-using RENVAVAN_RPG;
 
 public class CG_ChangeJobSixRequest_Ask_Handler
 {

@@ -1,5 +1,4 @@
 using CoreLib;
-using ProtoMessage;
 using Shark;
 
 public class CG_DropNotice_Ask_Handler
@@ -23,13 +22,13 @@ public class CG_DropNotice_Ask_Handler
             case (int)EPickNotice.EDropNotice:
                 GetDropNoticeListTask task = new GetDropNoticeListTask();
                 task.UserGuid = user.GetGuid().m_lGuid;
-                ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVICE_SCENEINIT, task);
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task);
                 break;
             case (int)EPickNotice.EShowAward:
                 ShowDropNoticeEquipTask task1 = new ShowDropNoticeEquipTask();
                 task1.UserGuid = user.GetGuid().m_lGuid;
                 task1.EquipGuid = message.EquipGuid;
-                ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVICE_SCENEINIT, task1);
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task1);
                 break;
         }
     }

@@ -1,4 +1,3 @@
-using ProtoMessage;
 using Shark;
 
 public class CG_EQUIP_ITEMHandler
@@ -37,16 +36,16 @@ public class CG_EQUIP_ITEMHandler
         //装备品质成就
 
         int point = (int)user.GetItemBag().GetEquipedPoint(lEquipGuid);
-        if (point == (int)ItemDefine.ItemPosition.PART_AMULET_PENDENT) user.Achievement_EquipNecklace();
+        if (point == (int)EEquipPoint.EEP_NECKLACE) user.Achievement_EquipNecklace();
 
-        if (point == (int)ItemDefine.ItemPosition.PART_RING_L || point == (int)ItemDefine.ItemPosition.PART_RING_R)
+        if (point == (int)EEquipPoint.EEP_LEFT_RING || point == (int)EEquipPoint.EEP_RIGHT_RING)
         {
             int ringNum = 0;
-            if (user.GetItemBag().GetEquipedByNewComponent((int)ItemDefine.ItemPosition.PART_RING_L) != null)
+            if (user.GetItemBag().GetEquipedByNewComponent((int)EEquipPoint.EEP_LEFT_RING) != null)
             {
                 ringNum++;
             }
-            if (user.GetItemBag().GetEquipedByNewComponent((int)ItemDefine.ItemPosition.PART_RING_R) != null)
+            if (user.GetItemBag().GetEquipedByNewComponent((int)EEquipPoint.EEP_RIGHT_RING) != null)
             {
                 ringNum++;
             }

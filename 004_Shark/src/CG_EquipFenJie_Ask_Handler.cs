@@ -1,4 +1,3 @@
-using ProtoMessage;
 using Shark;
 
 public class CG_EquipFenJie_Ask_Handler

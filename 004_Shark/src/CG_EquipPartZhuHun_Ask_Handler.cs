@@ -1,4 +1,3 @@
-using ProtoMessage;
 using Shark;
 
 public class CG_EquipPartZhuHun_Ask_Handler

@@ -1,5 +1,4 @@
 using CoreLib;
-using ProtoMessage;
 using Shark;
 
 public class CG_MondayLuckDrawNotice_Ask_Handler
@@ -20,6 +19,6 @@ public class CG_MondayLuckDrawNotice_Ask_Handler
 
         GetMondayLuckDrawNoticeListTask task = new GetMondayLuckDrawNoticeListTask();
         task.UserGuid = pObjUser.GetGuid().m_lGuid;
-        ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVICE_SCENEINIT, task);
+        ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task);
     }
 }

@@ -1,6 +1,5 @@
 using CoreLib;
 using DotNetty;
-using ProtoMessage;
 using Shark;
 
 public class CG_SendFlower_Ask_Handler

@@ -1,6 +1,5 @@
 using CoreLib;
 using DotNetty;
-using ProtoMessage;
 using Shark;
 
 public class CG_SendKiss_Ask_Handler
@@ -16,6 +15,6 @@ public class CG_SendKiss_Ask_Handler
         SendKissTask task = new SendKissTask();
         task.SenderName = message.MainPlayerName;
         task.RetId = message.OtherPlayerId;
-        ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVICE_CHAT, task);
+        ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_CHAT, task);
     }
 }

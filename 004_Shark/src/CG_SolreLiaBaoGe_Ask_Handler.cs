@@ -1,6 +1,5 @@
 using LitJson;
 using Shark;
-using Shark.CrossServer;
 using System;
 
 public class CG_SolreLiaBaoGe_Ask_Handler

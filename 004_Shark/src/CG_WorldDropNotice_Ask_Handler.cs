@@ -1,5 +1,4 @@
 using CoreLib;
-using ProtoMessage;
 using Shark;
 
 public class CG_WorldDropNotice_Ask_Handler
@@ -24,13 +23,13 @@ public class CG_WorldDropNotice_Ask_Handler
                 GetWorldDropNoticeListTask task = new GetWorldDropNoticeListTask();
                 task.UserGuid = user.GetGuid().m_lGuid;
                 task.WorldServerType = message.WorldServerType;
-                ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVICE_SCENEINIT, task);
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task);
                 break;
             case (int)EPickNotice.EShowAward:
                 ShowWorlNoticeEquipTask task1 = new ShowWorlNoticeEquipTask();
                 task1.UserGuid = user.GetGuid().m_lGuid;
                 task1.EquipGuid = message.EquipGuid;
-                ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVICE_SCENEINIT, task1);
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task1);
                 break;
         }
     }

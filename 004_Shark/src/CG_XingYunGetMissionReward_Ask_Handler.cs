@@ -1,6 +1,5 @@
 using System.Net.Http;
 using ProtoBuf;
-using ProtoMessage;
 using FendaFen;
 
 public class CG_XingYunGetMissionReward_Ask_Handler

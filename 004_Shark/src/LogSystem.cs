@@ -7,9 +7,8 @@ using System.Text;
 using System.Collections.Concurrent;
 
 /// <summary>
-/// Static holder of every named NLog logger the server writes to. Fields start null, so each
-/// accessor returns null until something assigns it; InitConfig only builds the targets and rules,
-/// it does not fill these fields.
+/// Static holder of every named NLog logger the server writes to. The static constructor builds
+/// the targets and rules (InitConfig) and fills each logger.
 /// </summary>
 class LogSystem
 {
@@ -532,6 +531,67 @@ class LogSystem
             _mtaLoggerDic.TryAdd(loggerName, NLog.LogManager.GetLogger(loggerName));
         }
         return _mtaLoggerDic[loggerName];
+    }
+
+    /// <summary>
+    /// Builds the configuration and fills each logger, named as its accessor.
+    /// </summary>
+    static LogSystem()
+    {
+        InitConfig();
+        m_DefaultLogger = NLog.LogManager.GetLogger("Default");
+        m_DebugTrack = NLog.LogManager.GetLogger("DebugTrack");
+        m_ConfigLogger = NLog.LogManager.GetLogger("Config");
+        m_DatabaseLogger = NLog.LogManager.GetLogger("Database");
+        m_SceneLogger = NLog.LogManager.GetLogger("Scene");
+        m_ImpactLogger = NLog.LogManager.GetLogger("Impact");
+        m_LoginLogger = NLog.LogManager.GetLogger("Login");
+        m_ChatLogger = NLog.LogManager.GetLogger("Chat");
+        m_PerformanceLogger = NLog.LogManager.GetLogger("Performance");
+        m_GuildLogger = NLog.LogManager.GetLogger("Guild");
+        m_loginoff_r = NLog.LogManager.GetLogger("loginoff_r");
+        m_roles_r = NLog.LogManager.GetLogger("roles_r");
+        m_money_r = NLog.LogManager.GetLogger("money_r");
+        m_moneyconsume_r = NLog.LogManager.GetLogger("moneyconsume_r");
+        m_recharge_r = NLog.LogManager.GetLogger("recharge_r");
+        m_MailLogger = NLog.LogManager.GetLogger("Mail");
+        m_MailAttachmentsLogger = NLog.LogManager.GetLogger("MailAttachments");
+        m_PvpLogger = NLog.LogManager.GetLogger("Pvp");
+        m_CardGameLogger = NLog.LogManager.GetLogger("CardGame");
+        m_JPushLogger = NLog.LogManager.GetLogger("JPush");
+        m_DiamondLogger = NLog.LogManager.GetLogger("Diamond");
+        m_AuctionLogger = NLog.LogManager.GetLogger("Auction");
+        m_TeamLogger = NLog.LogManager.GetLogger("Team");
+        m_RewardLogger = NLog.LogManager.GetLogger("RewardLogger");
+        m_GMOrderLogger = NLog.LogManager.GetLogger("GMOrderLogger");
+        m_PlayerDieRelive = NLog.LogManager.GetLogger("PlayerDieRelive");
+        m_PlayerDevelopment = NLog.LogManager.GetLogger("PlayerDevelopment");
+        m_SocialIntercourse = NLog.LogManager.GetLogger("SocialIntercourse");
+        m_BeHavior = NLog.LogManager.GetLogger("BeHavior");
+        m_PlayQuit = NLog.LogManager.GetLogger("PlayQuit");
+        m_SplitRateItem = NLog.LogManager.GetLogger("SplitRateItem");
+        m_YuanBaoChange = NLog.LogManager.GetLogger("YuanBaoChange");
+        m_MoneyChange = NLog.LogManager.GetLogger("MoneyChange");
+        m_AuctionValuable = NLog.LogManager.GetLogger("AuctionValuable");
+        m_PlayerBase = NLog.LogManager.GetLogger("PlayerBase");
+        m_ItemMoney = NLog.LogManager.GetLogger("ItemMoney");
+        m_Mission = NLog.LogManager.GetLogger("Mission");
+        m_RMB = NLog.LogManager.GetLogger("RMB");
+        m_RMBError = NLog.LogManager.GetLogger("RMBError");
+        m_online_r = NLog.LogManager.GetLogger("online_r");
+        m_onlinelng_r = NLog.LogManager.GetLogger("onlinelng_r");
+        m_Monitor = NLog.LogManager.GetLogger("Monitor");
+        m_OppoLog = NLog.LogManager.GetLogger("OppoLog");
+        m_KaiFuRank = NLog.LogManager.GetLogger("KaiFuRank");
+        m_NoUserLog = NLog.LogManager.GetLogger("NoUserLog");
+        m_OtherWorld = NLog.LogManager.GetLogger("OtherWorld");
+        m_Marry = NLog.LogManager.GetLogger("Marry");
+        m_CombatPower = NLog.LogManager.GetLogger("CombatPower");
+        m_Flower = NLog.LogManager.GetLogger("Flower");
+        m_KillBoss = NLog.LogManager.GetLogger("KillBoss");
+        m_QiFu = NLog.LogManager.GetLogger("QiFu");
+        m_connet = NLog.LogManager.GetLogger("Connect");
+        m_LoginTrackLogger = NLog.LogManager.GetLogger("LoginTrack");
     }
 
     /// <summary>

@@ -5,11 +5,9 @@ using NLua;
 using NLua.Exceptions;
 using NLua.Method;
 using NLua.Extensions;
-using EntityCommon;
 using Shark;
 using CoreLib;
 using DotNetty;
-using ProtoMessage;
 
 public class CG_GodEquipStrengthen_AskHandler
 {

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Common;
-using LogSystem;
-using ProtoCmd;
 using ProtoBuf;
 using System.Linq;
-using RandomName;
+using static LogSystem;
 
 
-namespace Garrevex
+namespace Shark
 {
     public partial class Obj_User : Obj_Character
     {
@@ -571,8 +568,8 @@ namespace Garrevex
         private bool CheckTaiGuRelicRealm(Tab_TaiGuRelicShopItem shopItemTab)
         {
             // Both bounds are exclusive. Example: {2, 6} admits big levels 3 to 5.
-            if (Realm_GetBigLevel() > shopItemTab.ParamList[0]
-                && Realm_GetBigLevel() < shopItemTab.ParamList[1])
+            if ((int)Realm_GetBigLevel() > shopItemTab.ParamList[0]
+                && (int)Realm_GetBigLevel() < shopItemTab.ParamList[1])
             {
                 if (Realm_IsAllFullLevel())
                 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using EvHttpSharp;
-using ProtoMessage;
 
 namespace LadderServer
 {

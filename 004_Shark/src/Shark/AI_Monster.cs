@@ -747,7 +747,7 @@ using System.Linq;
                 return;
             }
 
-            if (EBehaviorType.EBT_HURT != eBehaviorType)
+            if (EBehaviorType.EBehaviorType_Hostility != eBehaviorType)
             {
                 return;
             }

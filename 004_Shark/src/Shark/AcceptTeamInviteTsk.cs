@@ -1,5 +1,3 @@
-using ScriptFramework;
-using SharkProto;
 
 namespace Shark
 {

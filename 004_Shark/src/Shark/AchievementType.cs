@@ -289,6 +289,7 @@ namespace Shark
         LiHuoTianGongSucces = 134,
         //副本成功
         CopySceneSucces = 135,
+        AT_finish_copyscene = CopySceneSucces,
         //宠物宠物品质
         WarPetQuality = 136,
         //宠物宠物锻造

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common.ServerConfig;
 using CoreLib;
-using ProtoMessage;
-using Shark.Tool;
 
 namespace Shark
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using PKG;
-using Common;
 
 namespace Shark
 {

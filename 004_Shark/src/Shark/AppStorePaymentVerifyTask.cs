@@ -1,15 +1,12 @@
-using Common;
 using CoreLib;
 using LitJson;
-using LogSystem;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
-using FendaFen.Payload;
-using ScriptFramework;
+using Loghelper = LogSystem;
 
 namespace Shark
 {

@@ -1,8 +1,6 @@
 using System;
 
-using PKG;
 using ProtoBuf;
-using SM;
 
 namespace Shark
 {

@@ -5,26 +5,6 @@ namespace Shark
     /// <summary>
     /// 订单状态。
     /// </summary>
-    public enum EOrderStatus
-    {
-        // 未确定状态
-        UnKnow = 0,
-        // 生成成功。
-        GeneratedSuccessed = 1,
-        // 回调成功。
-        CallbackSuccessed = 2,
-        // 生成后，补偿校验成功。
-        CompensateSuccessed = 3,
-    }
-
-    public enum EOrderVerifyResult
-    {
-        UnKnow = 0,
-        Successed = 1,
-        Failed = 2,
-        OrderIdNotExisted = 3,
-    }
-
     public abstract class BillingChannel
     {
         private const string CHANNEL_FILE_PATH = "Server/channel/{0}.json";

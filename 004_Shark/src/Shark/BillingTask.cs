@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CoreLib;
-using LogSystem;
 
 namespace Shark
 {

@@ -1,4 +1,3 @@
-using LogSystem;
 
 namespace Shark
 {

@@ -1,6 +1,4 @@
 using Shark;
-using Common;
-using Shark.GameFSM.Character;
 using UnityEngine;
 
 namespace Shark

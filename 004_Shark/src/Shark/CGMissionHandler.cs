@@ -18,7 +18,7 @@ namespace Shark
             }
             else
             {
-                vPlayer.GetObjUser().Mission_Accept(messageReceived.missionId, selectNum: messageReceived.selectNum); ;
+                vPlayer.GetObjUser().Mission_Accept(messageReceived.missionId, nSelectNum: messageReceived.selectNum); ;
             }
         }
     }

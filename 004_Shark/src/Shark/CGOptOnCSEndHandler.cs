@@ -1,11 +1,5 @@
 using System;
-using GameServerLib;
-using LogSystem;
-using GameData;
 using CoreLib;
-using GameMessage;
-using ManagedIce;
-using Mono.Data.SqliteClient;
 using Shark;
 
 namespace Shark

@@ -1,8 +1,6 @@
 using Shark;
 
 using CoreLib;
-using GameMessage;
-using ManagedIce;
 
 namespace Shark
 {

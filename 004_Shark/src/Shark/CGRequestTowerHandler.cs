@@ -1,9 +1,6 @@
 using Shark;
 
 using CoreLib;
-using GameMessage;
-using ManagedIce;
-using GameData;
 
 namespace Shark
 {

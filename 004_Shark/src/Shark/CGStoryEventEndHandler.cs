@@ -1,4 +1,3 @@
-using Msg.ClientMessage;
 using CoreLib;
 
 namespace Shark

@@ -1,8 +1,6 @@
 using Shark;
 
 using CoreLib;
-using GameData;
-using GameMessage;
 
 namespace Shark
 {

@@ -1,10 +1,4 @@
 using System;
-using GF;
-using GF.Battle;
-using common;
-using GF.stream;
-using MirrorWorld;
-using EntityAid;
 using CoreLib;
 
 namespace Shark

@@ -1,6 +1,5 @@
 using System;
 using Shark;
-using Common;
 
 namespace Shark
 {

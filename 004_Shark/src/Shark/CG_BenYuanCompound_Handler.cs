@@ -1,10 +1,5 @@
 using System;
-using GF;
-using GF.Battle;
-using common;
-using EntityAid;
 using CoreLib;
-using GF.stream;
 
 
 namespace Shark

@@ -1,9 +1,4 @@
 using System;
-using GF;
-using GF.Battle;
-using common;
-using GF.stream;
-using EntityAid;
 using CoreLib;
 
 

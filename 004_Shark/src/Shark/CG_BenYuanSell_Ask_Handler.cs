@@ -1,9 +1,4 @@
-using GF;
 using CoreLib;
-using common;
-using EntityAid;
-using GF.Battle;
-using GF.stream;
 
 namespace Shark
 {

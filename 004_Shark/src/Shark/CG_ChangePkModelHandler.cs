@@ -19,7 +19,7 @@ namespace Shark
             MessageReceived.PkModelId &= ~((Int32)objUserAttributeType.UT_SafeFlag);
             if (vPlayer.GetObjUser().Level >= 60)
             {
-                vPlayer.GetObjUser().SetPkModel(MessageReceived.PkModelId, MessageReceived.IsNoTipsSpecified && MessageReceived.IsNoTips, _syc: true);
+                vPlayer.GetObjUser().SetPkModel(MessageReceived.PkModelId, MessageReceived.IsNoTipsSpecified && MessageReceived.IsNoTips, bIsChangedByUser: true);
             }
             else if (!MessageReceived.IsNoTipsSpecified || !MessageReceived.IsNoTips)
             {

@@ -1,9 +1,6 @@
 using System;
-using GameServerLib;
 
 using CoreLib;
-using Mono.Data.SqliteClient;
-using GameData;
 using Shark;
 
 namespace Shark

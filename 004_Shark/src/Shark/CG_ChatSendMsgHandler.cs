@@ -1,14 +1,7 @@
 using System;
-using GameServerLib;
-using LogSystem;
-using GameData;
 using CoreLib;
-using GameMessage;
-using ManagedIce;
 using System.Collections.Generic;
-using Mono.Data.SqliteClient;
 using Shark;
-using Shark.Mall;
 
 namespace Shark
 {

@@ -1,11 +1,5 @@
 using System;
-using GameServerLib;
-using LogSystem;
-using GameData;
 using CoreLib;
-using GameMessage;
-using ManagedIce;
-using Mono.Data.SqliteClient;
 using Shark;
 
 namespace Shark
@@ -45,7 +39,7 @@ public class CG_ChatSoundMsg_AskHandler
         task.UserName = player.UserName;
         task.Message = kmsg.Message;
         task.SoundData = kmsg.Sound;
-        task.SoundDataLength = Math.Max(1, kmsg.SoundDataLength);		
+        task.SoundDataLength = Math.Max(1, (int)kmsg.SoundDataLength);		
         task.Channal = chaType;
         task.MenPai = player.MenPai;
         task.Level = player.Level;

@@ -1,9 +1,6 @@
 using System;
-using GameServerLib;
 
 using CoreLib;
-using GameData;
-using GameMessage;
 using Shark;
 
 namespace Shark

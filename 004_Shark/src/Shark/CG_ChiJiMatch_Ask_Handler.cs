@@ -1,10 +1,4 @@
-using GameServerLib;
-using LogSystem;
-using GameData;
 using CoreLib;
-using GameMessage;
-using ManagedIce;
-using Mono.Data.SqliteClient;
 using Shark;
 
 namespace Shark

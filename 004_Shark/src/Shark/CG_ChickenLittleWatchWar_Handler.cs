@@ -1,10 +1,5 @@
-using GameServerLib;
-using LogSystem;
-using GameData;
 using CoreLib;
-using GameMessage;
 using System.Collections.Generic;
-using Mono.Data.SqliteClient;
 using Shark;
 
 namespace Shark

@@ -1,5 +1,5 @@
 using System.Data;
-using Common;
+using CoreLib;
 
 namespace Shark
 {

@@ -1,7 +1,5 @@
 using System;
 using CoreLib;
-using GameConfig;
-using GameSessionManager;
 using static LogSystem;
 using Newtonsoft.Json;
 
@@ -78,7 +76,7 @@ namespace Shark
                     // 检查是否有创建草卷(102500064)，优先使用创建草卷创建公会
                     int itemCount = 0;
 
-                    ItemBag vItemBag = vUser.GetItemBag();
+                    SHMComItemBag vItemBag = vUser.GetItemBag();
 
                     // Holding at least one item 102500064 skips the money checks. Nothing is taken
                     // here; the item or the money is only removed after creation succeeds.
@@ -194,8 +192,8 @@ namespace Shark
                     SocialIntercourse.Info("[guildCreate]:Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, guildId: {4}",
                         vPlayer.GetObjLogin().Account, vUser.GetGuid().m_lGuid, vUser.Level, vUser.GetVipLvl(), vUser.GetGuildId());
 
-                    MTAManager.Mta_GameUnionCreatedEvent(vUser, task.GuildData.Guid, task.GuildData.Name);
-                    MTAManager.Mta_GameUnionUserJoinedEvent(vPlayer.GetObjUser(), vPlayer.GetObjUser().GetGuildId(), vPlayer.GetObjUser().GetGuildName());
+                    MTAManager.Mta_GameUnionCreatedEvent(vUser, task.GuildData.Guid, task.GuildData.Name, 0);
+                    MTAManager.Mta_GameUnionUserJoinedEvent(vPlayer.GetObjUser(), vPlayer.GetObjUser().GetGuildId(), vPlayer.GetObjUser().GetGuildName(), 0);
 
                     ////检测公会屏蔽字并自动发送给营销
                     var vUserFav = new

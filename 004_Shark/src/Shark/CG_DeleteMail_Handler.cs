@@ -29,7 +29,7 @@ namespace Shark
                     // The cached mail data is set before the sync is sent, so later reads on the
                     // user match what the client receives.
                     user.SetMailData(task.Mails);
-                    prev.GC_Sync_MailData gcad = new prev.GC_Sync_MailData();
+                    GC_Sync_MailData gcad = new GC_Sync_MailData();
                     gcad.Mails.AddRange(task.Mails);
                     // Type 2 marks this sync as the reply to a delete; the open handler sends Type
                     // 1.

@@ -1,12 +1,5 @@
 using CoreLib;
-using GameServerLib;
-using LogSystem;
-using GameData;
-using EnumerateUtility;
-using ManagedIce;
-using Mono.Data.SqliteClient;
 using Shark;
-using Shark.Trade;
 
 namespace Shark
 {

@@ -1,10 +1,4 @@
-using GameServerLib;
-using ManagedIce;
-using LogSystem;
-using GameMessage;
-using GameMessage.Define;
 using System.Net.Mime;
-using GameData;
 
 
 namespace Shark

@@ -1,6 +1,5 @@
 using CoreLib;
 using System;
-using GameConfig;
 
 namespace Shark
 {

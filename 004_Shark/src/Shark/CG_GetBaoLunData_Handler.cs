@@ -1,6 +1,3 @@
-using GF;
-using common;
-using GF.stream;
 using CoreLib;
 
 namespace Shark

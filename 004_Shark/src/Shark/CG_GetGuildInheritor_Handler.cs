@@ -1,7 +1,4 @@
-using Shark.ShareCommon;
-using Shark.ShareCommonTask;
 using Shark;
-using Broadcast = Shark.ShareCommon.Broadcast;
 
 namespace Shark
 {

@@ -1,6 +1,4 @@
-using Common;
 using CoreLib;
-using Tab_Table;
 
 namespace Shark
 {

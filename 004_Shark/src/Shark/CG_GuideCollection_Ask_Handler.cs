@@ -1,8 +1,5 @@
 using System;
-using Common;
 using CoreLib;
-using Master_OtherWorld;
-using Tab_Table;
 
 namespace Shark
 {

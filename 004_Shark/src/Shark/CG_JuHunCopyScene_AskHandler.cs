@@ -1,8 +1,6 @@
 using Shark;
 
 using CoreLib;
-using GameMessage;
-using GameData.Tab;
 
 namespace Shark
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Msg.ClientMessage;
 using CoreLib;
 
 namespace Shark

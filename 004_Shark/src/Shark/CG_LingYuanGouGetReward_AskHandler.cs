@@ -1,4 +1,3 @@
-using Msg.ClientMessage;
 using Shark;
 
 namespace Shark

@@ -1,4 +1,3 @@
-using Msg.ClientMessage;  
 
 namespace Shark
 {

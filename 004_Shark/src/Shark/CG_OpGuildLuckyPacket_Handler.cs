@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CoreLib;
 using Shark;
-using ProtoMessage;
 
 namespace Shark
 {

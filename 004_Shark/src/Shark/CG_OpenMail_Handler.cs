@@ -27,7 +27,7 @@ namespace Shark
             {
                 if (task.Result == OperateResult.Success)
                 {
-                    prev.GC_Sync_MailData gcad = new prev.GC_Sync_MailData();
+                    GC_Sync_MailData gcad = new GC_Sync_MailData();
                     gcad.Mails.AddRange(task.Mails);
                     // Type 1 marks this sync as the reply to opening mail; the delete handler
                     // sends Type 2.

@@ -1,4 +1,3 @@
-using EvNet.Message;
 
 
 

@@ -1,11 +1,5 @@
-using GameServerLib;
-using LogSystem;
-using GameData;
 using CoreLib;
-using GameMessage;
-using ManagedIce;
 using System.Collections.Generic;
-using Mono.Data.SqliteClient;
 using Shark;
 
 namespace Shark

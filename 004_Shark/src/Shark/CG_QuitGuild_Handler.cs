@@ -1,7 +1,6 @@
 using CoreLib;
 using System;
 using UnityEngine;
-using GameConfig;
 
 namespace Shark
 {

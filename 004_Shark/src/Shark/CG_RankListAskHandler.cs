@@ -1,4 +1,3 @@
-using prev;
 
 namespace Shark
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using Common;
-using LogSystem;
 using CoreLib;
-using ScriptFramework;
 
 namespace Shark
 {

@@ -1,10 +1,6 @@
 using CoreLib;
-using GameMessage;
-using ManagedIce;
-using GameData;
 using System;
 using Shark;
-using Shark.Pet;
 
 namespace Shark
 {

@@ -1,10 +1,4 @@
-using GameServerLib;
-using LogSystem;
 using CoreLib;
-using GameMessage;
-using ManagedIce;
-using GameData.Tab;
-using GameData;
 using Shark;
 
 namespace Shark

@@ -1,8 +1,4 @@
-using GameServerLib;
-using LogSystem;
-using GameData;
 using CoreLib;
-using GameMessage;
 
 
 namespace Shark

@@ -1,5 +1,4 @@
 using System;
-using Msg.ClientMessage;   
 using CoreLib;
 
 namespace Shark

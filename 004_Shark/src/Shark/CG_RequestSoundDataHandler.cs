@@ -1,8 +1,4 @@
-using GameServerLib;
-using LogSystem;
 using CoreLib;
-using GameMessage;
-using GameData.Tab;
 using Shark;
 
 namespace Shark

@@ -1,5 +1,3 @@
-using Shark.ShareCommon;
-using Shark.ShareCommonTask;
 using Shark;
 
 namespace Shark

@@ -1,5 +1,4 @@
 using System;
-using Msg.ClientMessage;
 
 namespace Shark
 {

@@ -1,4 +1,3 @@
-using Common;
 using CoreLib;
 
 namespace Shark

@@ -1,9 +1,4 @@
-using GameServerLib;
-using LogSystem;
-using GameData;
 using CoreLib;
-using GameMessage;
-using ManagedIce;
 
 namespace Shark
 {

@@ -1,6 +1,5 @@
 using System;
 using CoreLib;
-using GameConfig;
 
 namespace Shark
 {

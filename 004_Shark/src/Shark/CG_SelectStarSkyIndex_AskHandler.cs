@@ -1,4 +1,3 @@
-using GameLogic;
 using System;
 namespace Shark
 {

@@ -1,8 +1,5 @@
 using System;
-using Shark.ShareCommon;
-using Shark.ShareCommonTask;
 using Shark;
-using Broadcast = Shark.ShareCommon.Broadcast;
 
 namespace Shark
 {

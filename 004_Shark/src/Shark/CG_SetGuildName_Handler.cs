@@ -1,7 +1,5 @@
 using System;
-using Common;
 using CoreLib;
-using Shark.Module;
 
 namespace Shark
 {

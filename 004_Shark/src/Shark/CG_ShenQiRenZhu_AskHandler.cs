@@ -1,5 +1,4 @@
 using System;
-using LogSystem;
 
 
 namespace Shark

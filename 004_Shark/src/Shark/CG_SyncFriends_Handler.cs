@@ -1,5 +1,4 @@
 using Shark;
-using Common;
 
 namespace Shark
 {

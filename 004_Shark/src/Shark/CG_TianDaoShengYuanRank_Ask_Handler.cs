@@ -1,4 +1,3 @@
-using Common;
 using System.Collections.Generic;
 
 namespace Shark

@@ -1,7 +1,6 @@
 using Shark;
 
 using CoreLib;
-using GameMessage;
 
 namespace Shark
 {

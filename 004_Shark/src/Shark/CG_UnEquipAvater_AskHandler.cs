@@ -1,9 +1,3 @@
-using GF;
-using GF.Battle;
-using common;
-using GF.stream;
-using MirrorWorld;
-using EntityAid;
 using CoreLib;
 
 namespace Shark

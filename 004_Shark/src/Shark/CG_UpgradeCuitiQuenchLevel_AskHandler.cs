@@ -1,4 +1,3 @@
-using GameLogic;
 namespace Shark
 {
 	/// <summary>

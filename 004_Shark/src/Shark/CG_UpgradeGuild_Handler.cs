@@ -1,7 +1,4 @@
-using Shark.ShareCommon;
-using Shark.ShareCommonTask;
 using Shark;
-using Broadcast = Shark.ShareCommon.Broadcast;
 
 namespace Shark
 {
@@ -13,7 +10,7 @@ namespace Shark
             if(vMsg == null)
                 return;
             Obj_User user = vPlayer.GetObjUser();
-            Obj_Scene vScene = vPlayer.GetObjUser().GetScene();
+            Scene vScene = vPlayer.GetObjUser().GetScene();
 			var task = new UpgradeGuildTask();
             task.GuildId = vMsg.GuildId;
             task.PlayerId = vPlayer.GetObjUser().GetGuid().m_lGuid;

@@ -1,6 +1,4 @@
 using System;
-using Shark.ShareCommon;
-using Shark.ShareCommonTask;
 using Shark;
 
 namespace Shark

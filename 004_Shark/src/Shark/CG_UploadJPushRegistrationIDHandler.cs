@@ -1,7 +1,5 @@
-using Common;
 using CoreLib;
-using ProtoMessage;
-using LogSystem;
+using static LogSystem;
 
 namespace Shark
 {

@@ -88,7 +88,7 @@ namespace Shark
 				// "chat" can filter by platform.
 				_rabbitChannel.BasicPublish(
 					exchange: "chat",
-					routingKey: ServerConfig.PlatformId,
+					routingKey: ServerConfig.PlatformId.ToString(),
 					basicProperties: null,
 					body: data
 				);
@@ -448,7 +448,7 @@ namespace Shark
 				factory.Password = ServerConfig.Instance.ChatMonitorPassword;
 				// A one-second connect timeout keeps an unreachable broker from stalling OpenUp
 				// for long. A failure only logs a warning and leaves the channel null.
-				factory.RequestedConnectionTimeout = 1000;
+				factory.RequestedConnectionTimeout = TimeSpan.FromMilliseconds(1000);
 				_rabbitConnection = factory.CreateConnection();
 				_rabbitChannel = _rabbitConnection.CreateModel();
 				// Declares the same topic exchange that MonitorChatInfo publishes to. Declaring it
@@ -696,7 +696,7 @@ namespace Shark
 				var obj = new global::m<int, global::d<string, int, int, EChannalType>, global::f<string, long, string, int, int, string>, global::g<short, string>, global::h<string, string, string, string, string>, global::j<string, string>, string>(10004, obj1, obj2, obj3, obj4, obj5, vTask.requestId);
 				try
 				{
-					string date = await HttpWebUtility.CreateXingFeiChatPostHttpRequestAsync(JsonConvert.SerializeObject(obj), Default);
+					string date = await HttpWebUtility.CreateVelraRiaChatPostHttpRequestAsync(JsonConvert.SerializeObject(obj), Default);
 					if (!string.IsNullOrEmpty(date))
 					{
 						JsonData jd = JsonMapper.ToObject(date);

@@ -1,4 +1,3 @@
-using ProtoMessage.Combat;
 using System;
 using System.Collections.Generic;
 
@@ -733,7 +732,7 @@ namespace Shark
 
                 // Star soul damage is set to zero in ShenMoJiangYu scenes, after any scene
                 // scaling.
-                if (MyUtility.IsInShenMoJiangYuScene(Defender.GetSceneClassID()))
+                if (WorldServerTool.IsInShenMoJiangYuScene(Defender.GetSceneClassID()))
                 {
                     fResultValue = 0;
                 }

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using CoreLib;
-using LogSystem;
 using ProtoBuf;
-using ServerTools;
-using ProtoCSMessage;
-using Common_Data;
 using UnityEngine;
+using static LogSystem;
 
 namespace Shark
 {

@@ -3,8 +3,6 @@ using System.Linq;
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
-using FendaFen.SDK;
-using FendaFen.Event;
 using Newtonsoft.Json;
 using CoreLib;
 

@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ScriptFramework;
-using ProtoCode;
-using ScriptFramework.Extend.NPC;
-using Shark.CoreLib.Packer.Extensions;
 
 namespace Shark
 {

@@ -1,9 +1,5 @@
 using CoreLib;
-using Google.Protobuf;
-using MyCFConfig;
 using Newtonsoft.Json;
-using Shark.PacketBuff;
-using ShareNet.BigSpringCity;
 using System;
 using System.Collections.Generic;
 

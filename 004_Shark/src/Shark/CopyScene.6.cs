@@ -1,13 +1,6 @@
 using System;
 using System.Collections.Generic;
-using VPB;
-using MyDataBase;
-using MyTimer;
-using ScriptFramework;
 using System.Security.Principal;
-using Override;
-using Logger;
-using Option = Logger.Option;
 
 namespace Shark
 {
@@ -184,7 +177,7 @@ namespace Shark
                 {
                     // When the session is unknown, a guest player is built from FullData and then
                     // looked up again. The code that follows assumes this second lookup succeeds.
-                    PlayerPool.Instance.AddLadderPlayer(vTask.Session, vTask.FullData, ScriptFramework.EUserServerType.EST_COPYSCENE);
+                    PlayerPool.Instance.AddLadderPlayer(vTask.Session, vTask.FullData, EUserServerType.EST_COPYSCENE);
                 }
                 player = PlayerPool.Instance.GetPlayerBySession(vTask.Session);
                 Obj_User user = player.GetObjUser();

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ProtoBuf;
-using Msg.ClientMessage;
-using DataAccess;
 
 namespace Shark
 {
@@ -184,7 +182,7 @@ namespace Shark
                 {
                     Msg = msg,
                 };
-                task.RunAsync<SendLadderMsgTask>();
+                task.RunAsync();
             }
 
             if (is_end)
@@ -776,7 +774,7 @@ namespace Shark
             if (m_CopySceneStatus == CopySceneStatus.EStatus_Ready)
             {
                 this.OnCSOpen(user);
-                m_vecCSDataParam[(int)eCopySceneParamIdx.E_CopyScenePara_OpenTimeStampEx] = (int)(TimeUtility.GetLocalMilliseconds() / 1000 % 10000);
+                m_vecCSDataParam[(int)eCopySceneParamIdx.E_CopyScenePara_OpenTimeStampEx] = (int)(CoreLib.TimeManager.Instance.GetLocalMilliseconds() / 1000 % 10000);
                 this.m_nOpenDate = DateTime.Now.Day;
             }
             if (m_CopySceneStatus == CopySceneStatus.EStatus_Opening && m_nWaitStartTime > 0)

@@ -29,7 +29,7 @@ namespace Shark
                     // Each member gets the full table value times their multiple; unlike
                     // RecordTuPoCSExp it is not split by party size.
                     Int64 nMyKillExp = ActivityBonusTab.ParamList[ActivtyType] * Userlist[i].ExpCsMultiple;
-                    Userlist[i].GainExp(nMyKillExp);
+                    Userlist[i].GainExp(nMyKillExp, EExpType.EExp_CopyScene);
                     // The displayed total includes the add rate here, while GainExp receives the
                     // unscaled amount.
                     Userlist[i].ExpCSExpGain = (long)(Userlist[i].ExpCSExpGain + nMyKillExp * (1 + Userlist[i].GetExpAddRate()));
@@ -80,7 +80,7 @@ namespace Shark
                     // Example: 1000 with 3 players gives 333.
                     Int64 nMyKillExp = (long)(ActivityBonusTab.ParamList[ActivtyType] / Userlist.Count * ExpRadio * Userlist[i].ExpCsMultiple);
 
-                    Userlist[i].GainExp(nMyKillExp);
+                    Userlist[i].GainExp(nMyKillExp, EExpType.EExp_CopyScene);
                     Userlist[i].AddExpGlobeType(2, nMyKillExp);
 
                     m_JuHunCSExp += (long)(nMyKillExp * (1 + Userlist[i].GetExpAddRate()));

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Common;
 using Shark;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using ProtoMessage;
 using System.Linq;
 
 namespace Shark
@@ -38,14 +35,14 @@ namespace Shark
                 sgc.PlayerKillScore = m_vecCSDataParam[1];
                 sgc.MosnterKillScore = m_vecCSDataParam[2];
 
-                var stage = vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSStage);
+                var stage = vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSStage);
                 // The displayed stage is one-based and capped at the stage count. With 3 stages
                 // and 3 completed, it shows 3 of 3.
                 sgc.CurStage = stage + 1;
                 if (sgc.CurStage >= StageScore.Count)
                     sgc.CurStage = StageScore.Count;
                 sgc.TotalStage = StageScore.Count;
-                sgc.CurScore = vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSScore);
+                sgc.CurScore = vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSScore);
                 // The target score index is clamped to the last stage. After all stages are done,
                 // the final threshold is shown.
                 sgc.TotalScore = StageScore[stage > StageScore.Count - 1 ? StageScore.Count - 1 : stage];
@@ -65,9 +62,9 @@ namespace Shark
                 vUser.GetPlayer().SendMessage(sgc);
 
                 // This marks participation the first time brawl data is sent.
-                if (vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSJoin) == 0)
+                if (vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSJoin) == 0)
                 {
-                    vUser.SetMissionMD((int)EMissionDataId.MDI_BrawlCSJoin, 1);
+                    vUser.SetMissionMD(EMissionDataId.MDI_BrawlCSJoin, 1);
                 }
             }
         }
@@ -78,7 +75,7 @@ namespace Shark
             if (null != vUser)
             {
                 GC_TianDaoShengYuanInit gc = new GC_TianDaoShengYuanInit();
-                var s = vUser.GetMissionMD((int)EMissionDataId.MDI_TianDaoShengYuanType);
+                var s = vUser.GetMissionMD(EMissionDataId.MDI_TianDaoShengYuanType);
 
                 // The init message is sent only while the rank list for the player's type holds
                 // five or fewer players.
@@ -103,12 +100,12 @@ namespace Shark
                     if (vDie.GetObjType() == ObjType.Type_User)
                     {
                         var vDieUser = vDie as Obj_User;
-                        vUser.SetMissionMD((int)EMissionDataId.MDI_BrawlCSScore, vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSScore) + m_vecCSDataParam[1]);
+                        vUser.SetMissionMD(EMissionDataId.MDI_BrawlCSScore, vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSScore) + m_vecCSDataParam[1]);
                         vUser.SendServerTips(ServerHelper.GetServerTipsStr("#{42002}", m_vecCSDataParam[1].ToString()));
                         vUser.SetEternalTreasureMd(13, m_vecCSDataParam[1]);
 
-                        vUser.SetMissionMD((int)EMissionDataId.MDI_BrawlCSEC, vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSEC) + 1);
-                        var ec = vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSEC);
+                        vUser.SetMissionMD(EMissionDataId.MDI_BrawlCSEC, vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSEC) + 1);
+                        var ec = vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSEC);
 
                         int ratio = 0;
                         if (ec >= 4)
@@ -120,7 +117,7 @@ namespace Shark
                         }
                         // A player's streak resets on being killed by a player; deaths not caused
                         // by a player reset it below.
-                        vDieUser.SetMissionMD((int)EMissionDataId.MDI_BrawlCSEC, 0);
+                        vDieUser.SetMissionMD(EMissionDataId.MDI_BrawlCSEC, 0);
 
                         var tab = DataInstance<Tab_ActivityBonus>.Instance.GetDataById(vUser.Level);
                         if (null != tab)
@@ -132,9 +129,9 @@ namespace Shark
 
                         // The best streak and its achievement update only when the current streak
                         // beats the stored record.
-                        if (ec > vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSMaxEC))
+                        if (ec > vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSMaxEC))
                         {
-                            vUser.SetMissionMD((int)EMissionDataId.MDI_BrawlCSMaxEC, ec);
+                            vUser.SetMissionMD(EMissionDataId.MDI_BrawlCSMaxEC, ec);
                             vUser.Achievement_OnBrawlWS(ec);
                         }
 
@@ -143,7 +140,7 @@ namespace Shark
                     else if (vDie.GetObjType() == ObjType.Type_Monster)
                     {
                         var vMonster = vDie as Obj_Monster;
-                        vUser.SetMissionMD((int)EMissionDataId.MDI_BrawlCSScore, vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSScore) + m_vecCSDataParam[2]);
+                        vUser.SetMissionMD(EMissionDataId.MDI_BrawlCSScore, vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSScore) + m_vecCSDataParam[2]);
                         vUser.SendServerTips(ServerHelper.GetServerTipsStr("#{42001}", m_vecCSDataParam[2].ToString()));
                         vUser.SetEternalTreasureMd(13, m_vecCSDataParam[2]);
                         // The monster respawn is scheduled on the same clock as param 9, delayed
@@ -158,7 +155,7 @@ namespace Shark
                 else if (vDie.GetObjType() == ObjType.Type_User)
                 {
                     var vUser = vDie as Obj_User;
-                    vUser.SetMissionMD((int)EMissionDataId.MDI_BrawlCSEC, 0);
+                    vUser.SetMissionMD(EMissionDataId.MDI_BrawlCSEC, 0);
                 }
             }
         }
@@ -169,15 +166,15 @@ namespace Shark
             if (0 == tCount)
                 return;
 
-            var curScore = vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSScore);
-            var stage = vUser.GetMissionMD((int)EMissionDataId.MDI_BrawlCSStage);
+            var curScore = vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSScore);
+            var stage = vUser.GetMissionMD(EMissionDataId.MDI_BrawlCSStage);
             // Every stage is complete, so no further threshold applies.
             if (stage == tCount)
                 return;
 
             if (curScore >= StageScore[stage])
             {
-                vUser.SetMissionMD((int)EMissionDataId.MDI_BrawlCSStage, stage + 1);
+                vUser.SetMissionMD(EMissionDataId.MDI_BrawlCSStage, stage + 1);
                 var tab = DataInstance<Tab_ActivityBonus>.Instance.GetDataById(vUser.Level);
                 if (null != tab)
                 {
@@ -869,7 +866,7 @@ namespace Shark
                 var player = GetPlayerByGuid(DieGuid);
                 if (null != player)
                 {
-                    LogSystem.PlayerDevelopment.Info("ChijiDebug: PlayerId: {0},PlayerName: {1}, PlayerIp: {2}, DebugStage: Die, MD_1: {3}, MD_2: {4}", player.GetObjUser().GetGuid().m_lGuid, player.GetObjUser().GetName(), PlayerIpDic[player.GetObjUser().GetGuid().m_lGuid], player.GetObjUser().GetMissionMD((int)EMissionDataId.MDI_ChijiYunBei), player.GetObjUser().GetMissionMD((int)EMissionDataId.MDI_ChiJiSkipId));
+                    LogSystem.PlayerDevelopment.Info("ChijiDebug: PlayerId: {0},PlayerName: {1}, PlayerIp: {2}, DebugStage: Die, MD_1: {3}, MD_2: {4}", player.GetObjUser().GetGuid().m_lGuid, player.GetObjUser().GetName(), PlayerIpDic[player.GetObjUser().GetGuid().m_lGuid], player.GetObjUser().GetMissionMD(EMissionDataId.MDI_ChijiYunBei), player.GetObjUser().GetMissionMD(EMissionDataId.MDI_ChiJiSkipId));
                 }
                 else
                 {

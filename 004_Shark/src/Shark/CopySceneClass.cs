@@ -138,7 +138,7 @@ namespace Shark
             for (int i = 0; i < this.m_lstScene.Count; i++)
             {                
                 copy = this.m_lstScene[i] as CopyScene;
-                if (copy.CSStatus <= ECSStatus.ECSStatus_400M && copy.GetSceneUserCount() < 10)
+                if (copy.CSStatus <= CopySceneStatus.EStatus_Opened && copy.GetSceneUserCount() < 10)
                 {
                     if (Math.Abs(copy.GetRealTimeAdaptedLvl() - nLvl) > 50)
                     {

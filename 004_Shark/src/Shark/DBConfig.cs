@@ -3,7 +3,6 @@ using System.Linq;
 using CoreLib;
 using Enyim.Caching.Memcached;
 using System.Net.NetworkInformation;
-using ServerCommon;
 using System.Net.Sockets;
 using System.Net;
 
@@ -90,6 +89,11 @@ namespace Shark
 
         public static string Platform { set; get; }
         public static bool PreLoad { set; get; }
+
+        /// <summary>
+        /// The port the client listeners open.
+        /// </summary>
+        public static int PortForClient { set; get; }
  
 
         public static void LoadDBConfig()
@@ -116,11 +120,9 @@ namespace Shark
         public static void LoadFromServerConfigList()
         {
             // The row is chosen by matching this machine's non-loopback IPv4 addresses against
-            // InternelIp.
+            // InternelIp; with no match, row 1 is used.
             Tab_ServerConfigList cfg = GetServerConfig();
-            // Only on Windows does a missing match fall back to row 1; on any other platform the
-            // exception below stops startup.
-            if (cfg == null && Environment.OSVersion.Platform == PlatformID.Win32NT)
+            if (cfg == null)
             {
                 cfg = DataInstance<Tab_ServerConfigList>.Instance.GetDataById(1);
                 LogSystem.Config.Debug("no internal ip matched from ServerConfigList, use default value");
@@ -131,6 +133,7 @@ namespace Shark
             }
             Host = cfg.DbHost;
             Port = cfg.DbPort;
+            PortForClient = cfg.PortForClient;
             User = cfg.DbUser;
             PASSWD = cfg.DbPassword;
             DBName = cfg.DbName;

@@ -1,4 +1,3 @@
-using Excel2Json;
 namespace Shark
 {
     /// <summary> 数据操作结果 </summary>
@@ -57,6 +56,7 @@ namespace Shark
         DB_TASK_TYPE_YINGYONGBAOGIFT,       //腾讯应用宝礼包
         DB_TASK_TYPE_MARK_WELFARE,          //责任礼包序列
         DB_TASK_TYPE_FULL_ROBOT_DATA,       //机器人数据
-        DB_TASK_TYPE_MAX
+        DB_TASK_TYPE_MAX,
+        DB_TASK_TYPE_NUM = DB_TASK_TYPE_MAX,
     };
 }

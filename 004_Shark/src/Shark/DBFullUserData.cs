@@ -1,6 +1,3 @@
-using Protocol;
-using Common;
-using static Protocol.BINARY;
 
 namespace Shark
 {

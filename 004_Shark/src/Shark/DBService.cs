@@ -12,9 +12,9 @@ using Amib.Threading;
 using Enyim.Caching;
 using Enyim.Caching.Configuration;
 using Enyim.Caching.Memcached;
-using LogSystem;
 using SharkServer;
 using System.Collections.Concurrent;
+using static LogSystem;
 
 namespace Shark
 {
@@ -294,8 +294,6 @@ namespace Shark
                 }
             }
         }
-
-        public static SmdEventCenterData _allEventData = null;
 
         public override void Init()
         {
@@ -913,7 +911,7 @@ namespace Shark
                 }
 
                 // 保存失败重新添加到执行队列, 否则丢弃
-                if (DBOptRetTask.OPT_RET.OPTRET_FAIL == vTask.m_eOptRet && DB_Task_Opertion_Type.OPT_SAVE_DB == vTask.m_eDBOptType)
+                if (DBTaskResult.Result_Fail == vTask.m_eOptRet && DB_Task_Opertion_Type.OPT_SAVE_DB == vTask.m_eDBOptType)
                 {
                     Database.Error("{0} save failed {1} times!", thisTask.GetType().Name, thisTask.ExecutedCount);
                     if (thisTask.MaxExecuteCount > thisTask.ExecutedCount)

@@ -1,7 +1,7 @@
 using System;
 using System.Data.Common;
-using LogSystem;
 using SharkServer;
+using static LogSystem;
 
 namespace Shark
 {

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Text;
-using LogSystem;
 using SharkServer;
+using static LogSystem;
 
 namespace Shark
 {

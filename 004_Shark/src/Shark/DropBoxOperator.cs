@@ -1,10 +1,7 @@
 using NLog;
 using System;
 using System.Collections.Generic;
-using Common;
 using CoreLib;
-using Object;
-using Proto;
 using UnityEngine;
 
 namespace Shark
@@ -52,7 +49,7 @@ namespace Shark
                     // Coin piles are added after the list was handed to the copy scene, so the
                     // scene's item record never holds them, while the drop box shown to players
                     // does.
-                    vScene.CreateDropBox(lst, info.SeeByAll, vUser, vPos, monsterName,MonObjId);
+                    vScene.CreateDropBox(lst, info.SeeByAll == 1, vUser, vPos, monsterName,MonObjId);
                     // Walks the final list, coin piles included, to update the copy scene's
                     // running money totals.
                     for(int index = 0; index < lst.Count; index++)
@@ -188,7 +185,7 @@ namespace Shark
                 AddDropBindMoney(info, list);
                 if (list.Count > 0)
                 {
-                    vScene.CreateDropBox(list, info.SeeByAll, vUser, vPos, monsterName,objId);
+                    vScene.CreateDropBox(list, info.SeeByAll == 1, vUser, vPos, monsterName,objId);
                 }
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using FendaFen.SDK;
 using Newtonsoft.Json;
 
 namespace Shark

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BM.DBDefine;
 using CoreLib;
 
 namespace Shark

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data.Common;
 using SharkServer;
 using CoreLib;
-using LogSystem;
 using UnityEngine;
+using static LogSystem;
 
 namespace Shark
 {

@@ -4,13 +4,9 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Security.Cryptography;
 using System.Text;
-using FendaFen.SDK;
 using CoreLib;
-using CoreLib.db;
 using LitJson;
-using Shark.DB;
 using SharkServer.DB.DBTask;
-using SharkServer.LogicGuild;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -3602,7 +3598,7 @@ namespace Shark
                         handler.AnswerQuery("bagType类型不是100");
                         return;
                     }
-                    if (itemId != (int)CoreLib.MoneyType.MT_YUANBAO && itemId != (int)CoreLib.MoneyType.MT_BIND_YUANBAO)
+                    if (itemId != (int)MONEYTYPE.MT_YUANBAO && itemId != (int)MONEYTYPE.MT_BIND_YUANBAO)
                     {
                         handler.AnswerQuery("货币类型不是1或者21");
                         return;

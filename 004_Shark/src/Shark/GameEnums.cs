@@ -98,6 +98,7 @@ namespace Shark
         Type_ReplaceSkill = 1,
         Type_AddSkill = 2,
         Type_AddAttribute = 3,
+        ECJT_EQUIP_REDIU = 4,
     }
 
     /// <summary>
@@ -446,6 +447,8 @@ namespace Shark
         Type_GroupPoint = 5,
         Type_Robot = 6,
         Type_Max = 7,
+        Type_None = Type_Invalid,
+        Type_Player = Type_User,
     }
 
     /// <summary>

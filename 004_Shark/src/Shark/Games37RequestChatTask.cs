@@ -4,10 +4,9 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web;
-using Common;
 using CoreLib;
 using LitJson;
-using LogSystem;
+using static LogSystem;
 
 namespace Shark
 {

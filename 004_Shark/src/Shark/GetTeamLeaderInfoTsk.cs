@@ -1,5 +1,3 @@
-using ScriptFramework;
-using SharkProto;
 using UnityEngine;
 
 namespace Shark

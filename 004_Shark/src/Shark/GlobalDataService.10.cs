@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EngineNetwork;
 using CoreLib;
-using CorrMan;
 using System.Data;
-using LogSystem;
-using ProtoCmd;
-using GameBase.DBAccess;
-using Tab;
 using LitJson;
-using LuckAppearanceNumber;
+using static LogSystem;
 
 namespace Shark
 {
@@ -652,7 +646,7 @@ namespace Shark
             var RewardMail = DataInstance<Tab_Mail>.Instance.GetDataById(60190);
             if(RewardMail == null )
             {
-                Scene.Error("AddYueKaInfo error mail, user:{0}, mailId:{1}", roleGuid, 60190);
+                LogSystem.Scene.Error("AddYueKaInfo error mail, user:{0}, mailId:{1}", roleGuid, 60190);
                 return;
             }
 
@@ -736,7 +730,7 @@ namespace Shark
             var RewardMail = DataInstance<Tab_Mail>.Instance.GetDataById(60190);
             if (RewardMail == null)
             {
-                Scene.Error("TickYueKaReward error mail, mailId:{0}", 60190);
+                LogSystem.Scene.Error("TickYueKaReward error mail, mailId:{0}", 60190);
                 return;
             }
             foreach (SMDRoleYueKaInfo roleYueKaInfo in m_YueKaRecords.Values)

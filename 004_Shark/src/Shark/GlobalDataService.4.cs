@@ -265,7 +265,7 @@ namespace Shark
                 string scheduleID = m_DictClearPushData[vTask.UserGuid];
                 var push = new PushTask();
                 push.Charguid = vTask.UserGuid;
-                push.RandomPushType = Common.GameDefine.GameDefinePush.ERandomPushType.Clear;
+                push.RandomPushType = ERandomPushType.Clear;
                 push.Msg = scheduleID;
                 push.JPushChannelId = JPushManager.Instance().AdjustJPChannelId(channelID);
                 ServiceManager.Instance.ReceiveTask(ServiceType.PUSH, push);

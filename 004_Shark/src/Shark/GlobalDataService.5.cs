@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
 using ProtoBuf;
-using Shark.LuaFramework;
-using Shark.PlayerLogSize;
 
 namespace Shark
 {

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Lidgren.Network;
 using CoreLib;
-using ProtoMessage;
 using System.Data;
 using MySql.Data.MySqlClient;
-using Enyim.Caching;
-using Enyim.Caching.Memcached;
 using LitJson;
 using UnityEngine;
 

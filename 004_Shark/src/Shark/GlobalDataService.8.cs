@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FendaFen.SDK;
 using CoreLib;
 using cn.jpush.api.push.mode;
 using System.Runtime.CompilerServices;
 using LitJson;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
-using NGame;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 namespace Shark
 {

@@ -6,10 +6,6 @@ using System.Web;
 using Newtonsoft.Json;
 using CoreLib;
 using NLog;
-using Utility;
-using Common;
-using Message;
-using ProtoCmd;
 
 namespace Shark
 {
@@ -54,7 +50,7 @@ namespace Shark
             TransportToUserTask tk = new TransportToUserTask();
             tk.m_Guid.m_lGuid = vTask.PlayerGuid;
             tk.m_Task = vTask;
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
         }
 
         /// <summary>
@@ -75,7 +71,7 @@ namespace Shark
             // cannot be reassigned from stale lists.
             InitSMDBattlefieldPlayerData(null);
             BroadCastClearBattleCampTask tk1 = new BroadCastClearBattleCampTask();
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk1);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk1);
             // Starts from today at 03:10 and adds a day before each test. If today is Wednesday,
             // the next wipe is a week later, never later today. Eight tries always reach a
             // Wednesday.
@@ -123,7 +119,7 @@ namespace Shark
             TransportToUserTask tk = new TransportToUserTask();
             tk.m_Guid.m_lGuid = vTask.PlayerGuid;
             tk.m_Task = vTask;
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
         }
 
         /// <summary>
@@ -185,7 +181,7 @@ namespace Shark
                         tk1.SceneId = 1650;
                         List<int> BuffList = vTask.BattleCamp == (int)BATTLE_CAMP.BC_RED ? tk1.RedBuffIdList : tk1.BlueBuffIdList;
                         GetCampNpcBuff(campData, BuffList);
-                        ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk1);
+                        ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk1);
                     }
                 }
             }
@@ -221,7 +217,7 @@ namespace Shark
                     tk.SceneId = 1650;
                     GetCampNpcBuff(m_BattlefieldPlayerData.RedBattlefieldCampData, tk.RedBuffIdList);
                     GetCampNpcBuff(m_BattlefieldPlayerData.BlueBattlefieldCampData, tk.BlueBuffIdList);
-                    ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+                    ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
                 }
             }
             else if (vTask.Type == (int)BATTLE_NPC_OPT_TYPE.BNO_DESTROY)
@@ -245,7 +241,7 @@ namespace Shark
                             List<int> BuffList = vTask.BattleCamp == (int)BATTLE_CAMP.BC_RED ? tk.RedBuffIdList : tk.BlueBuffIdList;
                             BuffList.Add(levelData.IncPercentBufList[i]);
                             tk.Type = (int)BATTLE_NPC_OPT_TYPE.BNO_DESTROY;
-                            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+                            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
                         }
                         break;
                     }
@@ -299,7 +295,7 @@ namespace Shark
             TransportToUserTask tk = new TransportToUserTask();
             tk.m_Guid.m_lGuid = vTask.PlayerGuid;
             tk.m_Task = vTask;
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
         }
 
         public override void HandleTask(RefreshUserXingYunBlessEventTask vTask)
@@ -307,7 +303,7 @@ namespace Shark
             AddUserXingYunBlessEventTask tk = new AddUserXingYunBlessEventTask();
             tk.ObjId = vTask.ObjId;
             tk.BlessEventId = vTask.BlessEventId;
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
         }
 
         /// <summary>
@@ -338,7 +334,7 @@ namespace Shark
                 TransportToUserTask tk = new TransportToUserTask();
                 tk.m_Guid.m_lGuid = tsk.UserGuid;
                 tk.m_Task = tsk;
-                ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
             }
         }
         /// <summary>
@@ -371,7 +367,7 @@ namespace Shark
         /// Mails season rank rewards. Each ranked player gets the first matching bracket only, and
         /// every other eligible player gets a consolation mail.
         /// </summary>
-        public override void HandleTask(ProtoCmd.SendMainXingZhouRankRewardTask vTask)
+        public override void HandleTask(SendMainXingZhouRankRewardTask vTask)
         {
             List<int> itemIdList = new List<int>();
             List<int> itemNumList = new List<int>();
@@ -558,7 +554,7 @@ namespace Shark
                     UserData = bundle
                 }
             };
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
         }
 
         /// <summary>
@@ -610,7 +606,7 @@ namespace Shark
                     UserData = bundle
                 }
             };
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
         }
 
         /// <summary>
@@ -729,7 +725,7 @@ namespace Shark
             GC_JuBaoPenGrandPrize_Ret Message = new GC_JuBaoPenGrandPrize_Ret();
             // The whole record list is broadcast to all users, not only to the winner.
             Message.Records.AddRange(m_JuBaoPenRecords.ToArray());
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, new BroadcastMsgToAllUserTsk() { GCMsg = Message });
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, new BroadcastMsgToAllUserTsk() { GCMsg = Message });
         }
 
         public override void HandleTask(OpenActivityPrayTask vTask)
@@ -774,7 +770,7 @@ namespace Shark
                     RecordData = m_PrayRecord
                 }
             };
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
         }
         public static SMDPrayRecordData GetActivityPrayRecord()
         {
@@ -1009,7 +1005,7 @@ namespace Shark
                 UserGuid = vTask.Record.UserGuid,
                 ActivityId = vTask.ActivityId
             };
-            ServiceManager.Instance.ReceiveTask((int)ServiceType.SERVER, tk);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVER, tk);
         }
     }
 }

@@ -1,26 +1,16 @@
 using System;
+using CoreLib;
 using System.Collections;
 using System.Numerics;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
-using DengXingChuanShuo.Service;
 using NLog;
-using EvHttpSharp;
 using ProtoBuf;
-using Toolset;
-using Text;
 using LitJson;
-using PFSDKC.PFSDKS.Service;
-using GameServer;
-using ProtoMessage;
-using AsyncTask = GameServer.AsyncTask;
-using UT;
-using Shark.Arms.Common;
 using cn.jpush.api.push;
 using cn.jpush.api.common;
 using cn.jpush.api.push.mode;
-using cn.jpush.api.device;
 using System.IO.Compression;
 
 
@@ -232,11 +222,6 @@ namespace Shark
         private Dictionary<int, List<YueKaReward>> m_YueKaRewardItemsMap;
         private Dictionary<long, SMDRoleYueKaInfo> m_YueKaRecords;
 
-        struct YueKaReward
-        {
-            public int ItemId;
-            public int Num;
-        }
         #endregion
 
         #region get/set

@@ -1,10 +1,7 @@
 using System;
 using ProtoBuf;
 using CoreLib;
-using FendaFen.SDK;
 using LitJson;
-using Common.DB;
-using ProtoMessage;
 using NLog;
 
 namespace Shark

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
-using ProtoMessage;
 using Shark;
 namespace Shark
 {

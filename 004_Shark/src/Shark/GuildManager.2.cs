@@ -1,11 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Shark.Packet;
-using PWorld;
-using ServerModels;
-using Nino.Serialization;
-using GameSvr;
 
 namespace Shark
 {

@@ -712,7 +712,7 @@ namespace Shark
                 sMDGuilds.GuildList.Add(m_Guilds[i].GetSMDRef());
             }
 
-            sMDGuilds.GuildSerial = m_Guildid.m_Serial;
+            sMDGuilds.GuildSerial = (int)m_Guildid.m_Serial;
             sMDGuilds.GuildLuckyPacketSerial = m_GuildLuckyPacketSerial;
             sMDGuilds.GuildBattle = m_GuildBattle;
             // Each player's offline item ids are copied into a GuildOfflineTemItems entry. The

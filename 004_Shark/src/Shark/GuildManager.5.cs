@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CoreLib.ServiceWrapper;
 using CoreLib;
-using CoreLib.ServiceDesign;
 using RabbitMQ.Client;
 using RabbitMQ.Client.Events;
-using ScriptFrameworkLibrary;
-using Sharklib;
 using NLog;
-using Enyim.Caching;
-using Enyim.Caching.Memcached;
-using Sharklib.threadpool;
 using Lidgren.Network;
 using LitJson;
 
@@ -277,19 +270,19 @@ namespace Shark
                 // 上边没有找到离线的情况下进行 下边的操作
                 if (!bExist)
                 {
-                    GuildOfflineRecord tempGuildOfflineData = new GuildOfflineRecord();
-                    tempGuildOfflineData.GuildId = -1;
-                    tempGuildOfflineData.GuildName = null;
-                    tempGuildOfflineData.GuildPosition = -1;
-                    tempGuildOfflineData.GuildSceneInstId = -1;
-                    tempGuildOfflineData.GuildAlert = new SMDGuildAlert();
-                    tempGuildOfflineData.GuildAlert.MemberAlert = false;
-                    tempGuildOfflineData.GuildAlert.GroupAlert = false;
-                    tempGuildOfflineData.GuildAlert.GroupList.Clear();
-                    tempGuildOfflineData.GuildLevel = 0;
+                    GuildOfflineRecord vOfflineData = new GuildOfflineRecord();
+                    vOfflineData.GuildId = -1;
+                    vOfflineData.GuildName = null;
+                    vOfflineData.GuildPosition = -1;
+                    vOfflineData.GuildSceneInstId = -1;
+                    vOfflineData.GuildAlert = new SMDGuildAlert();
+                    vOfflineData.GuildAlert.MemberAlert = false;
+                    vOfflineData.GuildAlert.GroupAlert = false;
+                    vOfflineData.GuildAlert.GroupList.Clear();
+                    vOfflineData.GuildLevel = 0;
 
                     // 玩家不在帮派
-                    RecordPlayerGuildData(PlayerId, tempGuildOfflineData, (int)ELoginType.ELT_Others);
+                    RecordPlayerGuildData(PlayerId, vOfflineData, (int)ELoginType.ELT_Others);
                 }
                 else
                 {

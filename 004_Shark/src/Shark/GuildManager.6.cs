@@ -7,9 +7,6 @@ using System.Net.Mail;
 using System.Net.Security;
 using System.Web;
 using CoreLib;
-using Common.Team;
-using Common.Script;
-using GameServer;
 
 namespace Shark
 {

@@ -5,7 +5,6 @@ using CoreLib;
 using System.Text;
 using System.Linq;
 using LitJson;
-using FendaFen.SDK;
 
 namespace Shark
 {

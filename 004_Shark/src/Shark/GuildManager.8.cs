@@ -1,7 +1,5 @@
 using System;
 using ProtoBuf;
-using FendaFen.SDK;
-using AssemblyCSharp;
 
 namespace Shark
 {

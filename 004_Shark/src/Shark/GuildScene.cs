@@ -867,7 +867,7 @@ namespace Shark
             m_DamageDic[guid] += nDamage;
 
             if (m_SceneRank == null) return;
-            SMDRankUnit unit = RankTool.CreateGDBRank(vUser, m_DamageDic[guid]);
+            SMDRankUnit unit = RankTool.CreateGDBRank(vUser, m_DamageDic[guid], 0);
             if (unit != null)
             {
                 m_SceneRank.TryAddRank(unit);
@@ -921,7 +921,7 @@ namespace Shark
             if(IsCurActivity(EGuildActivityType.GuildDefence))
             {
                 // The rate is stored as an integer percent: 150 gives 1.5.
-                return m_Param[(int)ProtoMessage.GuildDefence.ActivityDefenceData.EXPRate] / 100f;
+                return m_Param[(int)ActivityDefenceData.EXPRate] / 100f;
             }
             return 0;
         }
@@ -1150,7 +1150,7 @@ namespace Shark
             m_Param[nIndex] = nValue;
             // A rate change must push recalculation to everyone present, because
             // GetSceneExpAddRate reads it.
-            if (nIndex == (int)ProtoMessage.GuildDefence.ActivityDefenceData.EXPRate)
+            if (nIndex == (int)ActivityDefenceData.EXPRate)
             {
                 OnAddExpRateChange();
             }

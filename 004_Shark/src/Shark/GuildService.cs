@@ -1,4 +1,5 @@
 using System;
+using CoreLib;
 using System.Collections.Concurrent;
 
 namespace Shark

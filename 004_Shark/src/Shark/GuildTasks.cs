@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using Common;
-using ServerCommon;
-using ScriptFramework;
 
 namespace Shark
 {

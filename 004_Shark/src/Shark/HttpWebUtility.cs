@@ -1,5 +1,3 @@
-using Common;
-using Common.Utils;
 using LitJson;
 using System;
 using System.Collections;

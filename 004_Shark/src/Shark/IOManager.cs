@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using Lidgren.Network;
 using System.Threading;
-using ProtoMessage;
 using CoreLib;
 
 

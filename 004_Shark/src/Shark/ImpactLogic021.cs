@@ -58,7 +58,7 @@ namespace Shark
 
         public override void Activate(Obj_Character me)
         {
-            if (me.GetObjType() != EObjType.User)
+            if (me.GetObjType() != ObjType.Type_User)
                 return;
 
             Dictionary<int, RandomAttrConfig>.ValueCollection collection = m_AttrConfigs.Values;
@@ -90,7 +90,7 @@ namespace Shark
         /// </summary>
         public override void RefreshBuff(ImpactLogic logic, Obj_Character me)
         {
-            if (me.GetObjType() != EObjType.User)
+            if (me.GetObjType() != ObjType.Type_User)
                 return;
 
             ImpactLogic021 other = logic as ImpactLogic021;

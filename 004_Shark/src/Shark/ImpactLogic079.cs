@@ -1,6 +1,3 @@
-using LogSystem;
-using GameConfig;
-using MathLib;
 
 namespace Shark
 {

@@ -1,7 +1,3 @@
-using EventSystem;
-using GameConfig;
-using MathLib;
-using Utility;
 
 namespace Shark
 {

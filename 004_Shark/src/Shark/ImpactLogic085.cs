@@ -1,8 +1,4 @@
-using EventSystem;
-using GameConfig;
-using MathLib;
 using System;
-using Utility;
 
 namespace Shark
 {
@@ -90,7 +86,7 @@ namespace Shark
                 // The percentage is in ten-thousandths of max HP, scaled by a random 90–110%. For
                 // example, 10000 max HP at 500 (5%) with a roll of 100 gives 500 damage, plus the
                 // flat amount.
-                long dec = (long)(m_RealDecHp + me.ActualProperty.HpMax * ((float)this.m_RealDecHpPercent / 10000f * ((float)randommul / (float)Constant.MathDefine.ONEHUNDRED)));			//!<扣除的血量
+                long dec = (long)(m_RealDecHp + me.ActualProperty.HpMax * ((float)this.m_RealDecHpPercent / 10000f * ((float)randommul / 100f)));			//!<扣除的血量
                 me.HealthIncrement(-1 * dec, pOwner, false, 1, 1, 0, false, this.OriginSkillId);
             }
         }

@@ -1,4 +1,3 @@
-using EventSystem;
 
 namespace Shark
 {

@@ -1,5 +1,3 @@
-using EventSystem;
-using Utility;
 
 
 namespace Shark

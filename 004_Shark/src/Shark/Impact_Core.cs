@@ -128,7 +128,7 @@ namespace Shark
         /// when the impact was not applied: unknown impact, no scene, immunity, protection or level
         /// rules, no logic for the ID, or logic Init refusing.
         /// </summary>
-        public bool SendImpactToUnit(Obj_Character target, int impactId, int senderId, int skillId, int skillOriginTargetId = -1, int stackCount = 0)
+        public bool SendImpactToUnit(Obj_Character target, int impactId, int senderId = -1, int skillId = -1, int skillOriginTargetId = -1, int stackCount = 0)
         {
             var impact = DataInstance<Tab_Impact>.Instance.GetDataById(impactId);
             if (target == null || impact == null)

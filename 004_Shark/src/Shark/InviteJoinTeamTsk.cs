@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ScriptFramework;
-using SharkProto;
 
 namespace Shark
 {

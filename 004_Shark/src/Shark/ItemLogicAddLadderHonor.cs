@@ -13,7 +13,7 @@ namespace Shark
                 return;
             }
             // UseParam of 0 or less makes the item grant nothing beyond the base effects.
-            vUser.AddLadderHonor(ELadderType.ELT_1V1, nCount * vItemInfo.UseParam);
+            vUser.AddLadderHonor(ELadderType.ELT_1V1, nCount * vItemInfo.UseParam, false);
         }
     }
 }

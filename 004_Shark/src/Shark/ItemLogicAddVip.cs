@@ -1,4 +1,3 @@
-using GameServer_Old.Core.Script;
 
 namespace Shark
 {

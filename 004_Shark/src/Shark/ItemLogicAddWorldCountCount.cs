@@ -1,5 +1,4 @@
 using System;
-using GameServer_Old.Core.Script;
 
 namespace Shark
 {

@@ -1,5 +1,4 @@
 using CoreLib;
-using LogSystem;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using CoreLib;
-using LogSystem;
 
 namespace Shark
 {

@@ -1,6 +1,3 @@
-using Common;
-using SimpleJSON;
-using GameServer_Old;
 
 namespace Shark
 {

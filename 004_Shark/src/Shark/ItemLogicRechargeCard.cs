@@ -1,9 +1,5 @@
 using RabbitMQ.Client;
-using ProtoObject;
-using ScriptFramework;
 using Shark;
-using SimpleJSON;
-using LogSystem;
 
 namespace Shark
 {

@@ -1,5 +1,3 @@
-using Common;
-using ProtoObject;
 
 namespace Shark
 {

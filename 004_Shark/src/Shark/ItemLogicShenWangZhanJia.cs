@@ -1,4 +1,3 @@
-using ProtoObject;
 using System.Collections.Generic;
 
 namespace Shark

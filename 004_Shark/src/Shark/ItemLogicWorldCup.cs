@@ -1,4 +1,3 @@
-using ProtoObject;
 
 namespace Shark
 {

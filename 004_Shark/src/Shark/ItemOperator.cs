@@ -63,7 +63,7 @@ namespace Shark
         /// 创建物品到背包
         /// </summary>
         /// <returns></returns>
-        public static bool CreateItemToBag(Obj_User vUser, int nItemId, int nCount, bool bSync, EItemSource eSource, bool IsNoTip = false, bool bBind = false, bool IsToTreasureWarehouse = false, long ActiveTime = -1, int SourceItemId = -1, int levelCuiLian = 0, bool isQuality = false)
+        public static bool CreateItemToBag(Obj_User vUser, int nItemId, int nCount, bool bSync = true, EItemSource eSource = EItemSource.EItemSource_Null, bool IsNoTip = false, bool bBind = false, bool IsToTreasureWarehouse = false, long ActiveTime = -1, int SourceItemId = -1, int levelCuiLian = 0, bool isQuality = false)
         {
             bool bRet = false;
 

@@ -1,4 +1,3 @@
-using Common.GameDefine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,8 +7,6 @@ using cn.jpush.api.push.mode;
 using cn.jpush.api.common;
 using cn.jpush.api.push.notification;
 using cn.jpush.api;
-using cn.jpush.api.report;
-using Common.Utils;
 namespace Shark
 {
     /// <summary>
@@ -586,7 +583,7 @@ namespace Shark
         /// <returns>返回定时任务ID</returns>
         public string PushMsgMulTimesBySettingPeriodTime(EJPChannelId channelId, string strRegistrationID, int nSendNo)
         {
-            Common.GameDefine.Tab_RemoteNotification vData = DataInstance<Tab_RemoteNotification>.Instance.GetDataById(nSendNo);
+            Tab_RemoteNotification vData = DataInstance<Tab_RemoteNotification>.Instance.GetDataById(nSendNo);
             // An unknown table ID returns null. So does a trigger type other than daily, weekly or
             // monthly.
             if (vData == null) return null;
@@ -601,24 +598,24 @@ namespace Shark
             string[] strTimeArray = vData.TriggerParam.Split(',');
 
             string trigger_type = string.Empty;
-            switch ((GameDefinePush.PushTriigerType)vData.TriggerType)
+            switch ((PushTriigerType)vData.TriggerType)
             {
-                case GameDefinePush.PushTriigerType.PerWeek:
-                case GameDefinePush.PushTriigerType.PerDay:
-                case GameDefinePush.PushTriigerType.PerMonth:
+                case PushTriigerType.PerWeek:
+                case PushTriigerType.PerDay:
+                case PushTriigerType.PerMonth:
                     break;
                 default:
                     return null;
             }
 
             string[] time = null;
-            if (GameDefinePush.PushTriigerType.PerDay == (GameDefinePush.PushTriigerType)vData.TriggerType)
+            if (PushTriigerType.PerDay == (PushTriigerType)vData.TriggerType)
             {
                 trigger_type = "DAY";
                 // A daily trigger sends no day list.
                 time = null;
             }
-            if (GameDefinePush.PushTriigerType.PerWeek == (GameDefinePush.PushTriigerType)vData.TriggerType)
+            if (PushTriigerType.PerWeek == (PushTriigerType)vData.TriggerType)
             {
                 var array_W = new string[] { "MON", "TUE", "WED", "THU", "FRI", "SAT", "SUN" };
                 time = new string[strTimeArray.Length];
@@ -632,7 +629,7 @@ namespace Shark
                 }
                 trigger_type = "WEEK";
             }
-            if (GameDefinePush.PushTriigerType.PerMonth == (GameDefinePush.PushTriigerType)vData.TriggerType)
+            if (PushTriigerType.PerMonth == (PushTriigerType)vData.TriggerType)
             {
                 trigger_type = "MONTH";
                 time = strTimeArray;
@@ -849,12 +846,12 @@ namespace Shark
             {
                 Tab_RemoteNotification vData = item.Value;
                 // 有时间的不会随机推送
-                if (vData.TriggerType == (int)GameDefinePush.PushTriigerType.PerRandom)
+                if (vData.TriggerType == (int)PushTriigerType.PerRandom)
                 {
                     // 存到数据中
-                    switch ((GameDefinePush.PushTriigerType)vData.TriggerType)
+                    switch ((PushTriigerType)vData.TriggerType)
                     {
-                        case GameDefinePush.PushTriigerType.PerRandom:
+                        case PushTriigerType.PerRandom:
                             {
                                 try
                                 {
@@ -863,13 +860,13 @@ namespace Shark
                                     int eType = Int32.Parse(vData.TriggerParam);
                                     switch (eType)
                                     {
-                                        case (int)GameDefinePush.ERandomPushType.Friend_Msg:
+                                        case (int)ERandomPushType.Friend_Msg:
                                             m_getMsgFromFriendPushData = vData;
                                             break;
-                                        case (int)GameDefinePush.ERandomPushType.Gift_Msg:
+                                        case (int)ERandomPushType.Gift_Msg:
                                             m_getGiftFromPlayerPushData = vData;
                                             break;
-                                        case (int)GameDefinePush.ERandomPushType.Energy_Notice_Msg:
+                                        case (int)ERandomPushType.Energy_Notice_Msg:
                                             m_energyIsFullPushData = vData;
                                             break;
                                     }
@@ -905,18 +902,18 @@ namespace Shark
                     continue;
                 }
 
-                switch ((GameDefinePush.PushTriigerType)vData.TriggerType)
+                switch ((PushTriigerType)vData.TriggerType)
                 {
-                    case GameDefinePush.PushTriigerType.PerWeek:
-                    case GameDefinePush.PushTriigerType.PerDay:
-                    case GameDefinePush.PushTriigerType.PerMonth:
+                    case PushTriigerType.PerWeek:
+                    case PushTriigerType.PerDay:
+                    case PushTriigerType.PerMonth:
                         {
                             PushMsgMulTimesBySettingPeriodTime(this.m_currentSchedulEJPChannelId, string.Empty, vData.ID);
                         }
                         break;
                     // A one-off row is sent with its table name, text and TTL. The returned
                     // schedule ID is not kept.
-                    case GameDefinePush.PushTriigerType.PerTime:
+                    case PushTriigerType.PerTime:
                         {
 
                             // TriggerTime packs the date as YYMMDDHHMM, with 2000 added to the
@@ -932,7 +929,7 @@ namespace Shark
                             this.PushMsgOnceBySettingTime(this.m_currentSchedulEJPChannelId, string.Empty, vData.ID, vData.Name, vData.Notification, strTime, vData.TimeToLive);
                         }
                         break;
-                    case GameDefinePush.PushTriigerType.PerRandom:
+                    case PushTriigerType.PerRandom:
                         {
                             try
                             {
@@ -942,13 +939,13 @@ namespace Shark
                                 int eType = Int32.Parse(vData.TriggerParam);
                                 switch (eType)
                                 {
-                                    case (int)GameDefinePush.ERandomPushType.Friend_Msg:
+                                    case (int)ERandomPushType.Friend_Msg:
                                         m_getMsgFromFriendPushData = vData;
                                         break;
-                                    case (int)GameDefinePush.ERandomPushType.Gift_Msg:
+                                    case (int)ERandomPushType.Gift_Msg:
                                         m_getGiftFromPlayerPushData = vData;
                                         break;
-                                    case (int)GameDefinePush.ERandomPushType.Energy_Notice_Msg:
+                                    case (int)ERandomPushType.Energy_Notice_Msg:
                                         m_energyIsFullPushData = vData;
                                         break;
                                 }
@@ -973,7 +970,7 @@ namespace Shark
             LogSystem.JPush.Debug("PushWorldBoss strRegistrationID={0}", strRegistrationID);
             // The world boss push uses the WorldBossMsg value as sendno and tag. The device must
             // carry that tag.
-            this.PushMsgNow(channelId, (int)GameDefinePush.ETimingPushType.WorldBossMsg, strRegistrationID, strMsg, nTimeToLive);
+            this.PushMsgNow(channelId, (int)ETimingPushType.WorldBossMsg, strRegistrationID, strMsg, nTimeToLive);
         }
 
         public EJPChannelId AdjustJPChannelId(string channelId)
@@ -1006,7 +1003,7 @@ namespace Shark
         {
             LogSystem.JPush.Debug("PushGuaJiStart channelId={0} strRegistrationID={1}", channelId, strRegistrationID);
             // This push uses GuaJiStart as sendno and tag, with the caller's text and TTL.
-            this.PushMsgNow(channelId, (int)GameDefinePush.ETimingPushType.GuaJiStart, strRegistrationID, strMsg, nTimeToLive);
+            this.PushMsgNow(channelId, (int)ETimingPushType.GuaJiStart, strRegistrationID, strMsg, nTimeToLive);
         }
 
         /// <summary>

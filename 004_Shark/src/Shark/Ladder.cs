@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using DotNetty.Codecs;
 using NLog;
 using Shark;
-using TaleofMonsters.Common.utils;
 
 namespace Shark
 {

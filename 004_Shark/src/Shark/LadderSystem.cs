@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Web;
-using LogSystem;
 using System.Data;
 using Serialize = ProtoBuf.Serializer;
 using CoreLib;
+using static LogSystem;
 
 namespace Shark
 {

@@ -1,5 +1,5 @@
-using LogSystem;
 using System;
+using static LogSystem;
 
 namespace Shark
 {

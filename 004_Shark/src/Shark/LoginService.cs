@@ -89,7 +89,7 @@ namespace Shark
 
             var oinfo = new OnlineInfo();
             oinfo.reportTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            oinfo.platformId = ServerConfig.PlatformId;
+            oinfo.platformId = ServerConfig.PlatformId.ToString();
             oinfo.serverId = DBConfig.WorldId.ToString();
             oinfo.onlineNum = m_dicScenePlayingPlayer.Count;
 
@@ -473,7 +473,7 @@ namespace Shark
 
             LogTime = ServerHelper.GetServerTime();
 
-            LogSystem.online_r.Info("{0},{1},{2},{3}", Guid.NewGuid().ToString("N"),
+            LogSystem.online_r.Info("{0},{1},{2},{3}", System.Guid.NewGuid().ToString("N"),
                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                 DBConfig.WorldId, m_dicScenePlayingPlayer.Count);
         }
@@ -534,7 +534,7 @@ namespace Shark
                 factory.UserName = ServerConfig.Instance.ChatMonitorUser;
                 factory.Password = ServerConfig.Instance.ChatMonitorPassword;
                 // The connection timeout reuses the queue refresh interval, which is 10000 ms.
-                factory.RequestedConnectionTimeout = INTERVAL_REFRESH_QUEUE_POS;
+                factory.RequestedConnectionTimeout = TimeSpan.FromMilliseconds(INTERVAL_REFRESH_QUEUE_POS);
                 _rabbitConnection = factory.CreateConnection();
 
                 _rabbitChannel = _rabbitConnection.CreateModel();

@@ -4,12 +4,9 @@ using System.Collections.Generic;
 
 using CoreLib;
 using System.Linq;
-using FrameworkLibrary;
-using Common;
 using LitJson;
 using NLog;
 using ProtoBuf;
-using ScriptingInterface;
 
 namespace Shark
 {
@@ -560,7 +557,7 @@ namespace Shark
                 {
                     return;
                 }
-                vUser.SendServerTips(ServerHelper.GetServerTipsStr("#{34593}", new[] { vStr_1, vStr_2, vStr_3 }));
+                vUser.SendServerTips(ServerHelper.GetServerTipsStr("#{34593}", vStr_1, vStr_2, vStr_3));
             }
             catch (Exception e)
             {

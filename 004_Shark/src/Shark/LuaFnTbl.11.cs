@@ -1,18 +1,11 @@
 using System;
-using ScriptFramework;
 using CoreLib;
-using Common;
-using Common.Data;
-using ScriptFrameworkLibrary;
 using UnityEngine;
 using System.Collections.Generic;
 using NLua;
-using LuaInterface;
 using LitJson;
-using FendaFen.SDK;
 using Lidgren.Network;
 using DotNetty.Transport.Channels;
-using Enyim.Caching.Memcached;
 using System.Security.Cryptography;
 using System.Web;
 
@@ -203,7 +196,7 @@ namespace Shark
                 {
                     // The reward row is looked up by level with a second argument of 0. When no
                     // row exists, no drop is made.
-                    Tab_BossGongChengReward tRewardData = tScene.GetGongChengWorldData(nLevel, 0);
+                    Tab_BossGongChengReward tRewardData = tScene.GetGongChengWorldData(nLevel, 0, false);
                     if (tRewardData == null)
                     {
                         return;
@@ -866,7 +859,7 @@ namespace Shark
                 Tab_SceneClass template = DataInstance<Tab_SceneClass>.Instance.GetDataById(11);
                 if (template != null)
                 {
-                    player.ChangeScene(new SceneID(template.GetId()), new UnityEngine.Vector3(template.Entry_x, 0, template.Entry_z), template.Entry_Rotation);
+                    player.ChangeScene(new SceneID(template.GetId(), 0), new UnityEngine.Vector3(template.Entry_x, 0, template.Entry_z), template.Entry_Rotation);
                 }
 
             }

@@ -993,7 +993,7 @@ namespace Shark
                 var ows = scene as OtherWorldScene;
                 if(ows != null)
                 {
-                    ows.GongChengActivityStart();
+                    ows.GongChengActivityStart(ows.SceneClassId);
                     // The respawning monster of this role is removed when the siege activity
                     // starts. The boss icon is then shown to all users.
                     ows.DeleRespawnMonsterByRoleId(526004);

@@ -299,7 +299,7 @@ namespace Shark
                 }
                 else
                 {
-                    Obj_Standing stand = copyScene.CreateStandUser(copyScene.PvpFullUserData, fFaceDir, fPosX, fPosZ);
+                    Obj_Monster stand = copyScene.CreateStandUser(copyScene.PvpFullUserData, fFaceDir, fPosX, fPosZ);
                     return stand.ObjId;
                 }
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Common;
 using CoreLib;
-using EnumerateFlags;
 using NLua;
 using Shark;
 

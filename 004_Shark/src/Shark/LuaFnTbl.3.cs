@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using LogSystem;
-using H3D.ACTOR;
 using UnityEngine;
+using static LogSystem;
 
 namespace Shark
 {

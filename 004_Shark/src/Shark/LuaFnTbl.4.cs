@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using SkillSystem;
-using ProtoMessage;
 
 namespace Shark
 {

@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using Plugin;
-using Plugin.GodGift;
-using Shark.SubSystem;
-using Plugin.RandEvent;
-using Plugin.YuanBao;
 using UnityEngine;
 
 namespace Shark

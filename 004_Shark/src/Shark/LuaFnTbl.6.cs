@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Shark;
 using System.Collections.Concurrent;
 using CoreLib;
-using GameServer;
 using MySql.Data.MySqlClient;
 
 namespace Shark

@@ -1,9 +1,7 @@
 using System;
-using Common;
-using ProtoMessage;
 using Shark;
 using System.Collections.Generic;
-using LogSystem;
+using static LogSystem;
 
 
 namespace Shark

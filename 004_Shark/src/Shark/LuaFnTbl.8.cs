@@ -7,7 +7,6 @@ using System;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
-using FendaFen.SDK;
 
 namespace Shark
 {

@@ -9,10 +9,6 @@
 using System;
 using System.Net.Sockets;
 using System.Web;
-using Shark.ProtoMessage;
-using Shark.LsqlDB;
-using TianUtils;
-using GleeScriptWarp;
 
 using CoreLib;
 

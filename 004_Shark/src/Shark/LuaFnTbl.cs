@@ -22,11 +22,6 @@ namespace Shark
             set { mLuaFnTable = value; }
         }
 
-        /// <summary>
-        /// Nothing shown here assigns this field, so Instance stays null unless it is set elsewhere
-        /// in the class.
-        /// </summary>
-        private static LuaFnTbl instance;
         public static LuaFnTbl Instance
         {
             get
@@ -180,7 +175,7 @@ namespace Shark
                 if (self != null)
                 {
                     // Height is always 0 and the player keeps the current facing.
-                    self.ChangeScene(new SceneID(sceneId), new Vector3(nPosX, 0, nPosZ), self.FaceDir);
+                    self.ChangeScene(new SceneID(sceneId, 0), new Vector3(nPosX, 0, nPosZ), self.FaceDir);
                 }
             }
             catch (Exception ex)
@@ -327,7 +322,7 @@ namespace Shark
                 Obj_User self = vScene.GetObjById(nObjId) as Obj_User;
                 if (self != null)
                 {
-                    self.GainExp(nExp);
+                    self.GainExp(nExp, EExpType.Normal);
                 }
             }
             catch (Exception ex)

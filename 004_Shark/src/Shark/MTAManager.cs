@@ -94,7 +94,7 @@ namespace Shark
         /// </summary>
         public static string GetPlatformWithUser(Obj_User vUser)
         {
-            return ServerConfig.PlatformId;
+            return ServerConfig.PlatformId.ToString();
         }
 		
         /// <summary>

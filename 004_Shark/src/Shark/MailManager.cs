@@ -525,7 +525,7 @@ namespace Shark
                 }
             }
 
-            Mail.MailSerial = m_Mailid.m_Serial;
+            Mail.MailSerial = (int)m_Mailid.m_Serial;
             return Mail;
         }
     }

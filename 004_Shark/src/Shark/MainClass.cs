@@ -1,8 +1,8 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
 using CoreLib;
-using ProtoMessage;
-using Common;
 
 namespace Shark
 {
@@ -15,6 +15,47 @@ namespace Shark
         }
 
 
+
+        /// <summary>
+        /// Loads the tables (data/Table) and the settings (the ServerConfigList row), starts the
+        /// services and the client listeners (IOManager on the row's PortForClient, the Netty one
+        /// on the port after it), runs until Ctrl+C or SIGTERM, then shuts the services down.
+        /// </summary>
+        public static int Main(string[] args)
+        {
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
+            ManualResetEvent quit = new ManualResetEvent(false);
+            Action<PosixSignalContext> onSignal = ctx => { ctx.Cancel = true; quit.Set(); };
+            using (PosixSignalRegistration.Create(PosixSignal.SIGINT, onSignal))
+            using (PosixSignalRegistration.Create(PosixSignal.SIGTERM, onSignal))
+            {
+                try
+                {
+                    DataProvider.Instance.Init(ReadTxtTable, s => LogSystem.Config.Error(s));
+                    LoadConfiguration();
+                    InitGameLogics();
+                    RegistAllService();
+                    ServiceManager.Instance.Start();
+                    IOManager.Instance.Init(DBConfig.PortForClient);
+                    DotServerNetty.Instance.Init(DBConfig.PortForClient + 1);
+                    LogSystem.Default.Info("server listens on ports {0} and {1}", DBConfig.PortForClient, DBConfig.PortForClient + 1);
+                }
+                catch (Exception e)
+                {
+                    LogSystem.Default.Fatal("start failed: {0}", e);
+                    NLog.LogManager.Shutdown();
+                    return 1;
+                }
+
+                quit.WaitOne();
+                LogSystem.Default.Info("server shutting down");
+                ServiceManager.Instance.Shutdown();
+                DotServerNetty.Instance.ShutdownGracefully();
+                LogSystem.Default.Info("server stopped");
+                NLog.LogManager.Shutdown();
+            }
+            return 0;
+        }
 
         #region 初始化GameLogics
 

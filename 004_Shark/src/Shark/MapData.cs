@@ -1,6 +1,5 @@
 namespace Shark
 {
-    using ProtoMessage;
     using UnityEngine;
     public class MapData
     {

@@ -1,7 +1,4 @@
 using System;
-using GameData;
-using ProtoMessage;
-using ScriptFramework;
 using Shark;
 
 

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using Lidgren.Network;
 
-using Msg.ClientMessage;
-using Msg.ServerMessage;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using CoreLib;
-using BilliardTask;
 using DotNetty.Transport.Channels;
 
 namespace Shark

@@ -4,7 +4,7 @@ using SharkServer.DB.DBTask;
 using static LogSystem;
 
 namespace Shark {
-    class MonitorTool {
+    partial class MonitorTool {
         /// <summary>
         /// 物品
         /// </summary>
@@ -25,7 +25,7 @@ namespace Shark {
             }
             // Item, equipment and money ids share one table, so the Type check keeps a row of
             // another kind from being counted under this id.
-            if (vTabMonitorBase.Type != (Int32) EMonitorType.Item) {
+            if (vTabMonitorBase.Type != (Int32) MonitorType.Item) {
                 return;
             }
             SMDMonitorUnit vMonitorUnit = GetMonitorUnit(vUser, nId);
@@ -101,7 +101,7 @@ namespace Shark {
             if (vTabMonitorBase == null) {
                 return;
             }
-            if (vTabMonitorBase.Type != (Int32)EMonitorType.Item) {
+            if (vTabMonitorBase.Type != (Int32)MonitorType.Item) {
                 return;
             }
             SMDMonitorUnit vMonitorUnit = GetMonitorUnit(vUser, nId);
@@ -131,7 +131,7 @@ namespace Shark {
             if (vTabMonitorBase == null) {
                 return;
             }
-            if (vTabMonitorBase.Type != (Int32)EMonitorType.Equip) {
+            if (vTabMonitorBase.Type != (Int32)MonitorType.Equip) {
                 return;
             }
 
@@ -157,7 +157,7 @@ namespace Shark {
             if (vTabMonitorBase == null) {
                 return;
             }
-            if (vTabMonitorBase.Type != (Int32)EMonitorType.Money) {
+            if (vTabMonitorBase.Type != (Int32)MonitorType.Money) {
                 return;
             }
 
@@ -184,7 +184,7 @@ namespace Shark {
             if (vTabMonitorBase == null) {
                 return;
             }
-            if (vTabMonitorBase.Type != (Int32)EMonitorType.Money) {
+            if (vTabMonitorBase.Type != (Int32)MonitorType.Money) {
                 return;
             }
             SMDMonitorUnit vMonitorUnit = GetMonitorUnit(vUser, nIndexId);

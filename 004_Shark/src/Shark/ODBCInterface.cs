@@ -4,7 +4,7 @@ using System.Data.Common;
 
 using MySql.Data;
 using MySql.Data.MySqlClient;
-using LogSystem;
+using static LogSystem;
 
 namespace Shark
 {

@@ -1,15 +1,7 @@
-using CorrMan;
 using Lidgren.Network;
 using LitJson;
-using LuckAppearanceNumber;
-using ProtoCmd;
-using ProtoCmd.CopyMap;
 using System;
 using System.Collections.Generic;
-using SLG.FightSystem.Combat;
-using SLG.FightSystem.Component;
-using SLG.FightSystem.Component.BattleCore;
-using SLG.SLGServer;
 
 namespace Shark
 {

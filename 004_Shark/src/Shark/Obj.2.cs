@@ -1,5 +1,4 @@
 using ProtoBuf;
-using ProtoTable;
 using UnityEngine;
 
 namespace Shark

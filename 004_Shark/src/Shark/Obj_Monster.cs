@@ -1041,7 +1041,7 @@ namespace Shark
             {
                 user.Achievement_OnKillMonster(DataId);
 				user.AddPaintingMiss(EPaintingMissType.eKillMonster, AchievementUpdateType.INCREASE, 1);
-                user.RefreshXingYunMissionProgress(XingYunMissionEventType.eEventType_KillMonster);
+                user.RefreshXingYunMissionProgress(XingYunMissionEventType.eEventType_KillMonster, true);
 
                 user.StarCraftMission_OnKillMonsterCount(GetSceneClassID(), 1);
             }
@@ -3197,7 +3197,7 @@ namespace Shark
         {
             int nSceneClass = GetSceneClassID();
 
-            if (MyUtility.IsInShenMoJiangYuScene(nSceneClass))
+            if (WorldServerTool.IsInShenMoJiangYuScene(nSceneClass))
             {
                 int nGoldValue = ActualProperty.GoldAttackElectric;
                 int nUserGoldValue = vUser.ActualProperty.GoldAttackElectric;

@@ -1,4 +1,3 @@
-using CollisionSystem;
 using UnityEngine;
 
 namespace Shark

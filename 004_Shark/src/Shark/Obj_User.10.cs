@@ -2,8 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using Common;
-using Shark.CrossServer;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
@@ -478,7 +476,7 @@ namespace Shark
             return (m_UserData.m_DBFullUserData.m_UserBaseData.GetGuildId());
         }
 
-        public void SetGuildId(Int64 GuildId, bool bSync = true)
+        public void SetGuildId(Int64 GuildId = -1, bool bSync = true)
         {
             m_UserData.m_DBFullUserData.m_UserBaseData.SetGuildId(GuildId);
 
@@ -541,7 +539,7 @@ namespace Shark
             return (m_GuildPosition);
         }
 
-        public void SetGuildPosition(Int32 GuildPosition, bool bSync = true)
+        public void SetGuildPosition(Int32 GuildPosition = -1, bool bSync = true)
         {
             m_GuildPosition = GuildPosition;
             if (bSync)
@@ -575,7 +573,7 @@ namespace Shark
             return m_UserData.m_DBFullUserData.m_UserBinaryData.GetGuildSceneInstId();
         }
 
-        public void SetGuildSceneInstId(Int32 GuildSceneInstId, bool bSync = true)
+        public void SetGuildSceneInstId(Int32 GuildSceneInstId = -1, bool bSync = true)
         {
             m_UserData.m_DBFullUserData.m_UserBinaryData.SetGuildSceneInstId(GuildSceneInstId);
             if (bSync)

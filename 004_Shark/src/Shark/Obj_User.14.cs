@@ -1,11 +1,5 @@
-using GameDefine;
-using ProtoMessage;
-using Common;
-using Enyim.Caching.Memcached;
-using EvHttpSharp;
 using LitJson;
 using NLog;
-using SharkCommon;
 using System;
 using System.Data;
 using System.Collections.Generic;
@@ -427,7 +421,7 @@ namespace Shark
 
         public void MarkChangeScene()
         {
-            m_nTimeChangeScene = Obj.NowTime;
+            m_nTimeChangeScene = NowTime;
         }
 
         /// <summary>
@@ -436,7 +430,7 @@ namespace Shark
         /// </summary>
         public bool IsChangeSceneFlag()
         {
-            return (Obj.NowTime - m_nTimeChangeScene) < 2000L;
+            return (NowTime - m_nTimeChangeScene) < 2000L;
         }
 
         /// <summary>
@@ -459,10 +453,10 @@ namespace Shark
         {
             bool bCheck = false;
             const long lRequestTime = 5000L;
-            if (Obj.NowTime - m_lTimeLastRequestCDK > lRequestTime)
+            if (NowTime - m_lTimeLastRequestCDK > lRequestTime)
             {
                 bCheck = true;
-                m_lTimeLastRequestCDK = Obj.NowTime;
+                m_lTimeLastRequestCDK = NowTime;
             }
 
             return bCheck;
@@ -474,17 +468,17 @@ namespace Shark
         /// </summary>
         public string GetCDTime()
         { 
-            return Math.Abs(5 - (int)(Obj.NowTime - m_lTimeLastRequestCDK) / Level_Max).ToString();
+            return Math.Abs(5 - (int)(NowTime - m_lTimeLastRequestCDK) / Level_Max).ToString();
         }
 
         public bool CheckRequestFlowerLimit()
         {
             bool bCheck = false;
             const long lRequestTime = 300000L;
-            if (Obj.NowTime - m_RequestFlowerTime > lRequestTime)
+            if (NowTime - m_RequestFlowerTime > lRequestTime)
             {
                 bCheck = true;
-                m_RequestFlowerTime = Obj.NowTime;
+                m_RequestFlowerTime = NowTime;
             }
 
             return bCheck;
@@ -492,7 +486,7 @@ namespace Shark
 
         public string GetFlowerCDTime()
         {
-            return Math.Abs(300 - (int)(Obj.NowTime - m_RequestFlowerTime) / Level_Max).ToString();
+            return Math.Abs(300 - (int)(NowTime - m_RequestFlowerTime) / Level_Max).ToString();
         }
 
         /// <summary>
@@ -502,10 +496,10 @@ namespace Shark
         {
             bool bCheckInformRequest = false;
             const long lRequestTime = 20000L;
-            if (Obj.NowTime - m_lTimeLastInform > lRequestTime)
+            if (NowTime - m_lTimeLastInform > lRequestTime)
             {
                 bCheckInformRequest = true;
-                m_lTimeLastInform = Obj.NowTime;
+                m_lTimeLastInform = NowTime;
             }
             else
             {
@@ -518,10 +512,10 @@ namespace Shark
         {
             bool bCheckInformRequest = false;
             const long lRequestTime = 20000L;
-            if (Obj.NowTime - m_LastSyncShenYuRankCombatTime > lRequestTime)
+            if (NowTime - m_LastSyncShenYuRankCombatTime > lRequestTime)
             {
                 bCheckInformRequest = true;
-                m_LastSyncShenYuRankCombatTime = Obj.NowTime;
+                m_LastSyncShenYuRankCombatTime = NowTime;
             } 
             return bCheckInformRequest;
         }

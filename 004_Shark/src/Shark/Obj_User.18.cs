@@ -605,7 +605,7 @@ namespace Shark
                 SetMissionMD((EMissionDataId) vBase.StartWordLevelMd, WorldLevel);
         }
 
-        public void ClearActivityDate(Tab_SYHXianYuShengHuiBase vBase,int TimeLimitAcId,int WorldLevel)
+        public void ClearActivityDate(Tab_SYHXianYuShengHuiBase vBase,int TimeLimitAcId = -1,int WorldLevel = -1)
         {
             // The same round ID means this round's data was already reset, so only the stored
             // world level is updated.

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using LogSystem;
 using ProtoBuf;
 using Lidgren.Network;
-using Shark.GM;
 using CoreLib;
-using CoreLib.Net;
+using static LogSystem;
 
 namespace Shark
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Shark;
 using ProtoBuf;
-using ProtoMessage;
 using CoreLib;
 namespace Shark
 {
@@ -422,7 +421,7 @@ namespace Shark
             OnFunctionLevelUp();
             //境界等级触发任务
             Mission_RealmUp();
-            GetNewTeamShipByLevel(Realm_GetLvl());
+            GetNewTeamShipByLevel(Realm_GetLvl(), true);
             
             //馨悦阁检查开启
             CheckAvatarOpenLimit(EAvatarOpenType.EAOT_AvatarOpenLimit,true);
@@ -745,7 +744,7 @@ namespace Shark
 
         public EBattleCamp m_BattleCamp = EBattleCamp.EBC_RED;
 
-        public Player GetPlayer()
+        public override Player GetPlayer()
         {
             return m_Player;
         }
@@ -806,7 +805,7 @@ namespace Shark
         {
             return m_AI as AI_User;
         }
-        public Guid64 GetGuid()
+        public override Guid64 GetGuid()
         {
             return m_guid;
         }

@@ -1,12 +1,5 @@
-using GameCore;
-using LogSystem;
 using Newtonsoft.Json;
 using NLog.Fluent;
-using ProtoCommon;
-using ProtoCore;
-using Shark.ExceptionSummary;
-using Shark.Proto;
-using SharkLibrary;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,16 +1,8 @@
 using System;
 using System.Collections.Generic;
-using ScriptFrameworkLibrary;
-using CommonFramework;
-using StLogSystem;
 using System.Linq;
 using CEngine = CoreLib;
 using Shark;
-using SMToRedis;
-using KFrame.Othello;
-using Shark.Olympia;
-using Shark.Global;
-using KFrame.FestivalInfo;
 
 namespace Shark
 {
@@ -903,7 +895,7 @@ namespace Shark
         {
             GetLevelSealInfoTask task = new GetLevelSealInfoTask();
             task.UserGuid = GetGuid().m_lGuid;
-            CEngine.ServiceManager.Instance.ReceiveTask(CEngine.ServiceType.REDIS_SPECIAL_SERVICE, task);
+            CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.REDIS_SPECIAL_SERVICE, task);
         }
 
         //<summary>

@@ -1,7 +1,4 @@
 using CoreLib;
-using Framework;
-using Framework.Loader;
-using LogSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -364,7 +361,7 @@ namespace Shark
                     {
                         //get exp
                         long exp = isBingo ? tabActiveData.ParamList[3] : (long)(tabActiveData.ParamList[3] * tabData.Coefficient);
-                        GainExp(exp, Framework.EExpType.eET_Other);
+                        GainExp(exp, EExpType.eET_Other);
                         SMDWitComData.SumExp += exp;
                     }
 
@@ -698,7 +695,7 @@ namespace Shark
                         (long)(tabActiveData.ParamList[ServerConfig.Instance.PeelFruitsExpColumn] * 0.6);
 
                     AddMoney(MONEYTYPE.MT_BIND_SYCEES, money, EMoneySource.Action_Fruits, true);
-                    GainExp(exp, Framework.EExpType.eET_Other);
+                    GainExp(exp, EExpType.eET_Other);
 
                 }
             }

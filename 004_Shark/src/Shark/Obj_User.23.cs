@@ -102,7 +102,7 @@ namespace Shark
                     DelMoney(MONEYTYPE.BIND_MONEY, nNeedMoney, EMoneySource.Money_LuckyRollSuper);
 
                     string strBagItemName = DataInstance<Tab_CommonItem>.Instance.GetDataById(nCostCount)?.Name;
-                    MTAManager.Mta_GamePropertyChangedEvent(this, EItemDel.Item_LuckyRollSuper.ToString(), nCostCount, strBagItemName, nCount - nLunckyCount, nLunckyCount, isCash: true);
+                    MTAManager.Mta_GamePropertyChangedEvent(this, EItemDel.Item_LuckyRollSuper.ToString(), nCostCount, strBagItemName, nCount - nLunckyCount, nLunckyCount, bIsDelete: true);
 
                     nCount = nLunckyCount;
                 }

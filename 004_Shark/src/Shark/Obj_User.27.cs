@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Shark.Util;
-using GameCoreLib.Net.BaseNetEngine.DataStream;
 using MySql.Data.MySqlClient;
-using ProtoMessage;
 using Newtonsoft.Json;
 using LitJson;
-using LanguageTextData;
 using System.Linq;
 using CoreLib;
 
@@ -753,12 +749,12 @@ namespace Shark
                     // 给男榜加分
                     RankTool.AddLoveCharmManRank(this, ERankId.LoveCharmMan, charm);
                     // 给女榜减分
-                    RankTool.RemoveLoveCharmGirlRank(this, ERankId.LoveCharmGirl);
+                    RankTool.RemoveLoveCharmGirlRank(this, ERankId.LoveCharmGirl, charm);
                 }
                 else if (nSex == 2 && IsMarryRankOpen() && charm > 0)
                 {
                     // 如果转换的是女性，那么给女榜加分，给男榜减分
-                    RankTool.RemoveLoveCharmManRank(this, ERankId.LoveCharmMan);
+                    RankTool.RemoveLoveCharmManRank(this, ERankId.LoveCharmMan, charm);
                     RankTool.AddLoveCharmGirlRank(this, ERankId.LoveCharmGirl, charm);
                 }
 

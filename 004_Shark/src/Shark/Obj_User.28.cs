@@ -1,4 +1,3 @@
-using FendaFen.SDK;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -237,7 +236,7 @@ namespace Shark
             {
                 int Id = this.MenPai + i;
                 Tab_ChangeJobBase pChangeJobBase = DataInstance<Tab_ChangeJobBase>.Instance.GetDataById(Id);
-                if (null != pChangeJobBase && pChangeJobBase.Type == EChangeJobType.ECJT_EQUIP_REDIU)
+                if (null != pChangeJobBase && pChangeJobBase.Type == (int)EChangeJobType.ECJT_EQUIP_REDIU)
                 {
                     ChangeJobLogic ChangJobLog = ChangeJobLogicManager.Instance.TryGetLogic(pChangeJobBase.Type);
                     if (ChangJobLog == null)
@@ -345,7 +344,7 @@ namespace Shark
                     if (nType == 0)
                     {
                         var nBigLevel = Realm_GetBigLevel();
-                        if (nBigLevel < nParam)
+                        if ((int)nBigLevel < nParam)
                         {
                             bCanFinish = false;
                             break;

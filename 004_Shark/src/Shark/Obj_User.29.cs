@@ -2,15 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
-using message;
-using SHARK_SERVER.MathUtils;
-using SHARK_SERVER.UserServerCommand;
 using System.Data;
-using BaseCommon;
-using Enyim.Caching;
-using ProtoMessage;
-using Shark.ResultProcessor;
-using Shark.ScriptCompute;
 using Shark;
 
 namespace Shark
@@ -1109,7 +1101,7 @@ namespace Shark
                 CopyScene cscene = scene as CopyScene;
                 if (cscene != null)
                 {
-                    cscene.DelChiJiPlayerByGuid(this.GetGuid().m_lGuid);
+                    cscene.DelChiJiPlayerByGuid(this.GetGuid().m_lGuid, -1);
                     Tab_CopySceneLimit tabCopyScene = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(cscene.CopySceneId);
                     if (null == tabCopyScene)
                     {

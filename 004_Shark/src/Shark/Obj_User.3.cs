@@ -1,37 +1,12 @@
-using Chill;
-using Common;
 using CoreLib;
-using LogSystem;
 using ProtoBuf;
-using ProtoMessage;
-using ScriptSystem;
-using ServiceCenter;
 using Shark;
-using SharkDomain.SpawnObj;
 using SharkServer;
-using SharkServer.AsyncRetrieve;
-using SharkServer.AsyncRetrieve.JSTaskFactory;
-using SharkServer.BingoRank;
-using SharkServer.Common.Helper;
-using SharkServer.DBTask;
-using SharkServer.DBTask.ShareData;
-using SharkServer.HuiChuan;
-using SharkServer.JSTask;
-using SharkServer.MicroService;
-using SharkServer.MicroService.Guild;
-using SharkServer.NetWorkService.NetWork;
-using SharkServer.Obj.Character.SkillComponent;
-using SharkServer.Shark3V3PVPRank;
-using SharkServer.SharkGame.Obj.Character;
-using SharkServer.SharkGame.Obj.Character.MainBaseComponent;
-using ShashouMessage.FriendsMessage.Tos;
-using SkillSystem;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Net.Sockets;
-using FendaFen.SDK;
 using LitJson;
 
 namespace Shark
@@ -337,7 +312,7 @@ namespace Shark
 				LogSystem.PlayerBase.Info("[PlayerLogout]: Account: {0}, Guid: {1}, WorldId: {2}, OnlineTime: {3}s, loginTime: {4}, logoutTime: {5}", GetPlayer().GetObjLogin().Account, GetGuid().m_lGuid, DBConfig.WorldId, onLine / 1000, new DateTime(LoginTime * TimeSpan.TicksPerMillisecond).ToString("yyyy-MM-dd HH:mm:ss"), new DateTime(LastLogoutTime * TimeSpan.TicksPerMillisecond).ToString("yyyy-MM-dd HH:mm:ss"));
 
 				// A fresh GUID in "N" format gives each online-duration row its own key.
-				LogSystem.onlinelng_r.Info("{0},{1},{2},{3},{4},{5},{6},{7}", Guid.NewGuid().ToString("N"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), DBConfig.WorldId, GetPlayer().GetObjLogin().Account, GetPlayer().channelName, GetGuid().m_lGuid, GetName(), onLine / 1000);
+				LogSystem.onlinelng_r.Info("{0},{1},{2},{3},{4},{5},{6},{7}", System.Guid.NewGuid().ToString("N"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), DBConfig.WorldId, GetPlayer().GetObjLogin().Account, GetPlayer().channelName, GetGuid().m_lGuid, GetName(), onLine / 1000);
 				MTAManager.It_Mta_GamePlayerLoginRecordEvent(this, false, channel_id, true);
 			}
 		}

@@ -1,25 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Attr;
-using GameLogic;
-using ProgramCommon;
-using ProgramCommon.Util;
-using ProgramCommon.Thread;
-using ProgramCommon.ActivityProgress;
-using ProgramCommon.Item;
-using ProgramCommon.Price;
-using ProtoMessage;
-using ProtoMessage.SceneData;
-using ProtoMessage.Share;
-using ProgramCommon.DesignDefine;
-using ProgramCommon.Riding;
-using ProgramCommon.ScriptVariable;
-using ProgramCommon.Sundry;
-using ProgramCommon.Xingzuo;
-using ProgramCommon.SceneData;
-using ProgramCommon.Tao;
-using ProgramCommon.FashionCollection;
 
 namespace Shark
 {
@@ -958,7 +939,7 @@ namespace Shark
                         continue;
                     MsgCopySceneEnd.RewardItemId.Add(tcs.RewardItemIDList[i]);
                     MsgCopySceneEnd.RewardItemCount.Add(tcs.RewardItemCountList[i]);
-                    ItemOperator.CreateItemToBag(this, tcs.RewardItemIDList[i], tcs.RewardItemCountList[i], true, EItemSource.EIS_TowerEnd, isBind: true);
+                    ItemOperator.CreateItemToBag(this, tcs.RewardItemIDList[i], tcs.RewardItemCountList[i], true, EItemSource.EIS_TowerEnd, bBind: true);
                 }
                 // The sect index chooses a per-sect reward item. An index that is too large, or an
                 // item id of 0 or less, gives no item.
@@ -970,7 +951,7 @@ namespace Shark
                     {
                         MsgCopySceneEnd.RewardItemId.Add(lastitemid);
                         MsgCopySceneEnd.RewardItemCount.Add(1);
-                        ItemOperator.CreateItemToBag(this, tcs.RewardJobIDList[menPaiTower], 1, true, EItemSource.EIS_TowerEnd, isBind: true);
+                        ItemOperator.CreateItemToBag(this, tcs.RewardJobIDList[menPaiTower], 1, true, EItemSource.EIS_TowerEnd, bBind: true);
                     }
                 }
                 GetPlayer().SendMessage(MsgCopySceneEnd);
@@ -1039,7 +1020,7 @@ namespace Shark
                 //成就
                 Achievement_CsShopExchange();
 
-                ItemOperator.CreateItemToBag(this, itemExchange.AwardItemId, 1, true, EItemSource.EIS_CsShopExchange, isBind:itemExchange.IsBind);
+                ItemOperator.CreateItemToBag(this, itemExchange.AwardItemId, 1, true, EItemSource.EIS_CsShopExchange, bBind: itemExchange.IsBind == 1);
 
                 return true;
             }
@@ -1092,7 +1073,7 @@ namespace Shark
                         {
                             SetMissionMD(EMissionDataId.EMDT_FLED_TIME, nNowServerTimer);
                             //沈墨降魇处理
-                            if (MyUtility.IsInShenMoJiangYuScene(BigSceneId) == true)
+                            if (WorldServerTool.IsInShenMoJiangYuScene(BigSceneId) == true)
                             {
                                 Scene sceen = GetScene();
                                 if (null != sceen)

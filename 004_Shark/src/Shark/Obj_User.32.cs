@@ -1,6 +1,6 @@
-using Common;
 using System;
 using System.Collections.Generic;
+using static LogSystem;
 
 
 
@@ -9,8 +9,6 @@ namespace Shark
     using System.Collections.Concurrent;
     using System.Diagnostics;
     using System.Linq;
-    using TimeMonitor;
-    using LogSystem;
     using ActivityTypeId = Int32;
 
 

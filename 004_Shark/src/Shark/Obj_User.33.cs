@@ -4,17 +4,10 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Web;
-using FendaFen.SDK;
 using cn.jpush.api;
-using Common;
 using DotNetty.Buffers;
-using Google.Protobuf.Collections;
-using Google.Protobuf.WellKnownTypes;
 using LitJson;
 using MySql.Data.MySqlClient;
-using ProtobufSerializer;
-using SharkNet;
-using SharkServer.Platform;
 using System.Net.Http;
 
 namespace Shark
@@ -59,7 +52,7 @@ namespace Shark
                 this.SendZhuHunItemNotEnoughtTip(tabTarget.IsStep);
                 return;
             }
-            if (!ItemOperator.DeleteItemById(this, tabTarget.ItemId, EItemDel.EItemDel_ZhuanHua, tabTarget.ItemCount, bSend: true))
+            if (!ItemOperator.DeleteItemById(this, tabTarget.ItemId, EItemDel.EItemDel_ZhuanHua, tabTarget.ItemCount, bSync: true))
             {
                 this.SendZhuHunItemNotEnoughtTip(tabTarget.IsStep);
                 return;
@@ -179,7 +172,7 @@ namespace Shark
                 this.SendZhuHunItemNotEnoughtTip(targetTab.IsStep);
                 return;
             }
-            if (!ItemOperator.DeleteItemById(this, targetTab.ItemId, EItemDel.EItemDel_ZhuanHua, targetTab.ItemCount, bSend: true))
+            if (!ItemOperator.DeleteItemById(this, targetTab.ItemId, EItemDel.EItemDel_ZhuanHua, targetTab.ItemCount, bSync: true))
             {
                 this.SendZhuHunItemNotEnoughtTip(targetTab.IsStep);
                 return;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Msg.ClientMessage;
-using Msg.LogMessage;
-using DataTable;
 
 namespace Shark
 {

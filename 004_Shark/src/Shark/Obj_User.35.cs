@@ -253,7 +253,7 @@ namespace Shark
             }
             if (IsDayLastSecond(1))
             {
-                MTAManager.It_Mta_GamePlayerLoginRecordEvent(this, false, channel_id, isLastLoginTime: true);// 玩家最后登录时间
+                MTAManager.It_Mta_GamePlayerLoginRecordEvent(this, false, channel_id, bIsLogOut: true);// 玩家最后登录时间
             }
             if (IsDayLastSecond(0))
             {

@@ -576,7 +576,7 @@ namespace Shark
             Mission_LevelUp();
             Firend_LevelUp();
             Collect_LevelUp(Level);
-            GetNewTeamShipByLevel(Level);
+            GetNewTeamShipByLevel(Level, false);
 
             RechargeGift_LevelUp(Level);
             LevelGift_LevelUp(nOldLevel, Level);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Google.Protobuf.ProtoMessage;
 using System.Linq;
 namespace Shark
 {
@@ -103,7 +102,7 @@ namespace Shark
 			this.m_DimensionTimer.CleanUp();
 		}
 
-		public void CancleDimensionId(int nDelay)
+		public void CancleDimensionId(int nDelay = 0)
 		{
 			// A positive delay defers the reset to the dimension timer. Zero or a negative delay
 			// resets to dimension 0 at once, and OnDimensionIdChange then clears the timer.
@@ -119,7 +118,7 @@ namespace Shark
 
 		public void CheckOverdue()
 		{
-			List<SMDComItem> comItemLst = base.GetItemBag().GetComItemLst();
+			List<SMDComItem> comItemLst = this.GetItemBag().GetComItemLst();
 			// Walks backwards so RemoveAt(i) does not shift the entries still to be visited. A
 			// DeletTime of -1 means the item never expires; any other value is compared against
 			// the server time, not the local clock.
@@ -278,7 +277,7 @@ namespace Shark
 			{
 				gC_ReconnectSyncData.isBloodAwake = true;
 			}
-			gC_ReconnectSyncData.MissionData = base.GetMissionData().Data;
+			gC_ReconnectSyncData.MissionData = this.GetMissionData().Data;
 			this.GetPlayer().SendMessage(gC_ReconnectSyncData);
 			
 			GC_ItemList gC_ItemList = new GC_ItemList();
@@ -396,8 +395,8 @@ namespace Shark
 				{
 					return;
 				}
-				this.SetMissionMD((EMissionDataId)dataById.MDId, (int)base.GetMissionMD((EMissionDataId)dataById.MDId));
-				this.SetMissionMD(EMissionDataId.eMD_ChiJiLevel, (int)base.GetMissionMD(EMissionDataId.eMD_ChiJiLevel));
+				this.SetMissionMD((EMissionDataId)dataById.MDId, (int)this.GetMissionMD((EMissionDataId)dataById.MDId));
+				this.SetMissionMD(EMissionDataId.eMD_ChiJiLevel, (int)this.GetMissionMD(EMissionDataId.eMD_ChiJiLevel));
 				this.Achievement_OnLogin();
 			}
 		}
@@ -411,7 +410,7 @@ namespace Shark
 				{
 					return;
 				}
-				this.SetMissionMD((EMissionDataId)dataById.MDId, (int)base.GetMissionMD((EMissionDataId)dataById.MDId));
+				this.SetMissionMD((EMissionDataId)dataById.MDId, (int)this.GetMissionMD((EMissionDataId)dataById.MDId));
 				// An exception from OnBianShenEnd is logged and swallowed, so the rest of the
 				// reconnect sync still runs.
 				try

@@ -1,17 +1,7 @@
-using BDFramework;
-using Bright.DataStruct;
-using Common;
-using Common.Define;
 using LitJson;
-using Shark.Interface;
-using Shark.MySqlDatabase;
-using Shark.Util;
-using ShareResource;
-using SharkCorePackage;
 using System;
 using System.Collections.Concurrent;
 using UnityEngine;
-using LogSystem = global::LogSystem;
 using System.Linq;
 
 namespace Shark

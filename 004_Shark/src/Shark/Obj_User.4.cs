@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EvNet.Message;
-using ProtoMessage;
 using UnityEngine;
 using ProtoBuf;
 using NLog;
@@ -9,7 +7,6 @@ using System.Data.Common;
 using MySql.Data.MySqlClient;
 using System.Net.Http;
 using CoreLib;
-using FendaFen.SDK;
 
 namespace Shark
 {

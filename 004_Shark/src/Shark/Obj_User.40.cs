@@ -5,10 +5,6 @@ using System.Data;
 using System.Timers;
 using SysLog = global::LogSystem;
 using CoreLib;
-using CoreLib.Net;
-using ProtoMessage;
-using SharpNetwork;
-using Excel;
 
 using SysDiagnotis = System.Diagnostics;
 
@@ -990,6 +986,32 @@ namespace Shark
                 SendServerTips("功能未开启" + nFunctionId.ToString());
             }
             return isResult;
+        }
+
+        /// <summary>
+        /// A system of the user changed its level (eFuncId, with what changed in the params):
+        /// the functions that open by levels are checked again.
+        /// </summary>
+        public void OnFunctionLevelUp(EFunctionOpenID eFuncId = (EFunctionOpenID)(-1), int nParam1 = -1, int nParam2 = -1, object param = null)
+        {
+            CheckOpenFunction();
+        }
+
+        /// <summary>
+        /// A function was just opened: it counts for the achievements, and the systems that keep
+        /// data set theirs up (ShenZhiJing 285, XingYun 558).
+        /// </summary>
+        public void OnFunctionOpened(int nFuncId, int nParam)
+        {
+            Achievement_FunctionOpen(nFuncId);
+            if (nFuncId == 285)
+            {
+                OnShenZhiJingOpen();
+            }
+            else if (nFuncId == 558)
+            {
+                OnXingYunFunctionOpen();
+            }
         }
 
         /// <summary>

@@ -1,10 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Foundation;
-using Network;
-using Object;
-using ProtoCommon;
-using ProtoMessage;
 
 namespace Shark
 {
@@ -876,7 +871,7 @@ namespace Shark
                     }
 
 					int itemNum = tab.DoubleRewIndex == j ? tab.ItemNumList[j] * 2 : tab.ItemNumList[j];
-					ItemOperator.CreateItemToBag(this, tab.ItemIdList[j], itemNum, isBind: true, itemSource: EItemSource.JILING_GETITEM);
+					ItemOperator.CreateItemToBag(this, tab.ItemIdList[j], itemNum, true, EItemSource.JILING_GETITEM, bBind: true);
                }
 
                 LogSystem.PlayerDevelopment.Info("[CreateJiLingItem]: Account: {0}, GuidId: {1}, Name: {2}, MenPai: {3}, Sex: {4}, Level: {5}, VipLvl: {6}, RewSceneId: {7}",

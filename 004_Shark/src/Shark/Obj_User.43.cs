@@ -1,22 +1,14 @@
 using System;
 using System.Collections.Generic;
-using LogSystem;
-using Common;
 using ProtoBuf;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using ScriptFramework;
-using ProtoMessage;
 
-using Platform;
 using System.Collections.Concurrent;
 using LitJson;
 using System.Net.Http;
-using System.Runtime.Caching;
 using System.Web;
-using Message.IdGenerator;
-using ConfigDb;
-using Substrate;
+using static LogSystem;
 
 namespace Shark
 {

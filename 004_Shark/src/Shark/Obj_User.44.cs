@@ -1,13 +1,6 @@
 using System;
 using System.Collections.Generic;
-using mole;
-using LogSystem;
-using SPacket;
-using MapConfig;
-using ServerShared;
-using GameCore;
-using TConfig;
-using SocketServer;
+using static LogSystem;
 
 namespace Shark
 {

@@ -1,5 +1,4 @@
 using System;
-using ScriptFrameworkLibrary;
 
 namespace Shark
 {   
@@ -243,7 +242,7 @@ namespace Shark
         /// Same as OnMissionAccept, but without the special cases for missions 77, 65 and the
         /// escort range. Changes to the shared steps must be made in both methods.
         /// </summary>
-        public void OnMissionAcceptFor( int nMissionId, bool bIsCallByTeam, int nSelectNum = 1 ){
+        public void OnMissionAcceptFor( int nMissionId, bool bIsCallByTeam = false, int nSelectNum = 1 ){
             Tab_MissionBase vMission = DataInstance<Tab_MissionBase>.Instance.GetDataById( nMissionId );
             if ( vMission == null ){
                 return;
@@ -943,7 +942,7 @@ namespace Shark
         /// <param name="bDoubleExp"></param>
         /// <param name="nSelectNum"></param>
         /// <returns></returns>
-        public bool Mission_Complete( int nMissionId, long nBindId, bool bDoubleExp = false, int nSelectNum = 1 )
+        public bool Mission_Complete( int nMissionId, long nBindId = -1, bool bDoubleExp = false, int nSelectNum = 1 )
         {            
             // All conditions must hold: the mission is held, events are already cared, the state
             // is completed, and the completion check passes. The last mission of a round cannot be

@@ -1,8 +1,6 @@
 using System;
-using Common;
 using Lidgren.Network;
 using NLog;
-using ProtoMessage;
 using UnityEngine;
 
 namespace Shark

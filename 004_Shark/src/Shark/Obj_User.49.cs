@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
-using ProtoMessage;
-using LogSystem;
 using LitJson;
 using UnityEngine;
 
@@ -342,7 +340,7 @@ namespace Shark
             if (nBindUsedCount > 0)
             {
                 // Crafts counted as bound always produce bound gems.
-                if (!CreateOldGodDiamond(nCompId, nBindUsedCount, EItemSource.ItemOperator, bSync: true, bIsBind: true, lstCreatedGuid: lstCreatedGuid))
+                if (!CreateOldGodDiamond(nCompId, nBindUsedCount, EItemSource.ItemOperator, bSync: true, isBind: true, lstGuid: lstCreatedGuid))
                     return;
             }
 
@@ -350,7 +348,7 @@ namespace Shark
             {
                 // Crafts counted as unbound are bound only if the common item came from bound
                 // stock.
-                if (!CreateOldGodDiamond(nCompId, nUnBindUsedCount, EItemSource.ItemOperator, bSync: true, bIsBind: bNeedBind, lstCreatedGuid: lstCreatedGuid))
+                if (!CreateOldGodDiamond(nCompId, nUnBindUsedCount, EItemSource.ItemOperator, bSync: true, isBind: bNeedBind, lstGuid: lstCreatedGuid))
                     return;
             }
 
@@ -465,7 +463,7 @@ namespace Shark
 
             bool bIsBind = bBind1 || bBind2;
             List<long> lstCreatedGuid = new List<long>();
-            if (!CreateOldGodDiamond(nCompId, 1, EItemSource.ItemOperator, bSync: true, bIsBind: bIsBind, lstCreatedGuid: lstCreatedGuid))
+            if (!CreateOldGodDiamond(nCompId, 1, EItemSource.ItemOperator, bSync: true, isBind: bIsBind, lstGuid: lstCreatedGuid))
                 return;
 
             GC_OldGodDiamondCompound_Ret cRet = new GC_OldGodDiamondCompound_Ret();

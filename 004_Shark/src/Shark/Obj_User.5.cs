@@ -590,7 +590,7 @@ namespace Shark
                 OnBianShen(GetBianShenId(), false, false);
             }
             CheckShouHuActvieTime();
-            RemoveImpactOnEnterScene();
+            ClearDeBuff();
             OnEnterSceneAddPointSceneBuff();
             ChangeToScenePkMode();
             // Counters are cleared on every scene entry, so they never carry over from one scene

@@ -1,6 +1,4 @@
 using CoreLib;
-using Shark.MessageCommon;
-using Shark.MessageCommon.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -525,7 +523,7 @@ namespace Shark
                 return nValue;
             }
 
-            if (target.GetObjType() != EObjType.User)
+            if (target.GetObjType() != ObjType.Type_User)
             {
                 return nValue;
             }
@@ -566,7 +564,7 @@ namespace Shark
                 return nValue;
             }
 
-            if (target.GetObjType() != EObjType.User)
+            if (target.GetObjType() != ObjType.Type_User)
             {
                 return nValue;
             }

@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
-using FendaFen.SDK;
-using Common;
-using LogSystem;
 using NLua;
 using NLua.Exceptions;
-using ProtoMessage;
-using Shark.ProgramEvent;
-using Shark.Data;
+using static LogSystem;
 
 namespace Shark
 {

@@ -3,142 +3,14 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using CoreLib;
 using DotNetty.Transport.Channels;
-using EntityDBVisit.User;
-using LogSystem;
-using ManagedSnappy;
-using MonsterCommonAttrTable;
-using NLogTool;
-using SMDRankTable;
-using StorageTable;
-using UserAccountCommon;
-using UserAddMonsterTable;
-using UserAttrTable;
-using UserBossInfo;
-using UserCommonInfo;
-using UserContainerTable;
-using UserCultivationExtPartTable;
-using UserEnchantmentTable;
-using UserExchangeTable;
-using UserFriendDataTable;
-using UserIntimacyShipTable;
-using UserIntimacyTable;
-using UserItemExchangeTable;
-using UserItemTable;
-using UserMailTable;
-using UserMarriageTable;
-using UserMemberCenterDataTable;
-using UserMissionTable;
-using UserMonsterBoxTable;
-using UserMonsterTable;
-using UserRelationTable;
-using UserSchoolTable;
-using UserSchoolTable.Lesson;
-using UserTaskTable;
-using UserTeamTable;
-using UserTianMoQiXiTable;
-using VIPBase;
-using UserDanceTable;
-using UserAcarTable;
 using System.Net.Http;
-using GameSeverLibrary;
-using ServerModels;
-using Login;
-using UserGMKnightInfo;
-using UserHarmTable;
-using UserAchievementTable;
-using UserLevelAwardTable;
-using Obj_GM;
-using UserFortuneTable;
 using System.Web;
-using Serializer = Utility.Serializer;
 using DateTime = System.DateTime;
-using StorageTable.ActorCopy;
-using UserImpactTable;
-using UserMonsterMergeTable;
-using UserOfflineTable;
-using UserBroadCastTable;
-using UserGuildTable;
-using UserStudyGameTable;
 
 namespace Shark
 {
-    public class Obj_User : Obj_Character
+    public partial class Obj_User : Obj_Character
     {
-        private Guid64 m_guid;
-
-        public const int Level_Max = 1000;
-
-        private int m_nGuYun;
-
-        private string m_LeaderName;
-
-        private int m_lOverTime;
-
-        private const int TEN_TIMES_PRATISE_COUNT = 10;
-
-        public string m_GuildName;
-
-        public EBattleCamp m_BattleCamp;
-
-        public override int Level { get; set; }
-
-        /// <summary>
-        /// 实际背包空位
-        /// </summary>
-        public int AvailableBagSize { get { return GetAvailableBgSize() + GetNextSceneMailCount() + GetRetinueMailCount(); } }
-
-        /// <summary>
-        /// 玩家门派
-        /// </summary>
-        public int MenPai { get { return GetDataContainer().GetData(EUserDataType.MenPai); } }
-
-        /// <summary>
-        /// 玩家性别
-        /// </summary>
-        public int Sex { get { return GetDataContainer().GetData(EUserDataType.Sex); } }
-
-        /// <summary>
-        /// 玩家名字
-        /// </summary>
-        public string UserName { get { return GetDataContainer().GetData(EUserDataType.Name); } }
-
-        /// <summary>
-        /// 当前所在的场景
-        /// </summary>
-        public int CurSceneClassId { get; set; }
-
-        public int PetLevel => DataContainer.GetData(EUserDataType.GuardianPetLvl);
-
-        /// <summary>
-        /// 最后一次登出时间
-        /// </summary>
-        public long LastLogoutTime { get; set; }
-
-        /// <summary>
-        /// 队伍ID
-        /// </summary>
-        public int TeamId { get; set; }
-
-        /// <summary>
-        /// 成就点数
-        /// </summary>
-        public int AchievementPoint { get; set; }
-
-        public int CurHeadPeiShiID => DataContainer.GetData(EUserDataType.HeadPet);
-        /// <summary>
-        /// 玩家的战斗力
-        /// </summary>
-        public long m_nCombatPower { get; set; }
-
-        public Tab_OfflineReward CacheOfflineRewardData { get; set; }
-        public float CacheOfflineRate { get; set; }
-
-        public override ObjProperty ActualProperty
-        {
-            get { return m_ActualProperty; }
-        }
-
-        private SHMFriendData FriendData { get { return ((SHMFriendData)GetContainer((EContainerTypeDef)1)); } }
         #region 战场
         /// <summary>
         /// 提交战场资源

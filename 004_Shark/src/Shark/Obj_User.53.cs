@@ -4,10 +4,9 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using CoreLib;
 using LitJson;
-using LogSystem;
 using Vector3 = System.Numerics.Vector3;
 using UnityEngine;
-using UserAttributeSystem;
+using static LogSystem;
 
 namespace Shark
 {

@@ -4,13 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LitJson;
 using ProtoBuf;
-using ProtoMessage;
-using ProtoMessage.UserData;
-using ProtoMessage.Activity;
-using ProtoMessage.Chat;
-using Project;
-using Project.Activity;
-using Project.ConstData;
 
 namespace Shark
 {
@@ -212,7 +205,7 @@ namespace Shark
 						nMoney = (long) (vBase.LowRatio * tabBonus.ParamList[vBase.ParamList[0]] * vBase.Ratio);
 					}
 
-					AddMoney(MONEYTYPE.MONEY_BINDGOLD, nFindTime * nMoney);
+					AddMoney(MONEYTYPE.MONEY_BINDGOLD, nFindTime * nMoney, EMoneySource.EMS_AutoFind);
                 }
             }
 
@@ -297,7 +290,7 @@ namespace Shark
                     // HighGoldItemCount as bound gold.
                     if (tabBase.HighGoldItemId != -1)
                     {
-						AddMoney(MONEYTYPE.MONEY_BINDGOLD, nFindTime * tabBase.HighGoldItemCount);
+						AddMoney(MONEYTYPE.MONEY_BINDGOLD, nFindTime * tabBase.HighGoldItemCount, EMoneySource.EMS_AutoFind);
 					}
 				}
 			}
@@ -342,7 +335,7 @@ namespace Shark
 					}
 					if (tabBase.LowGoldItemId != -1)
 					{
-						AddMoney(MONEYTYPE.MONEY_BINDGOLD, nFindTime * tabBase.LowGoldItemCount);
+						AddMoney(MONEYTYPE.MONEY_BINDGOLD, nFindTime * tabBase.LowGoldItemCount, EMoneySource.EMS_AutoFind);
 					}
 				}
 			}
@@ -634,7 +627,7 @@ namespace Shark
 								// bag-space check above.
 								SetMissionMD((EMissionDataId)tabBase.MDId, GetMissionMD((EMissionDataId)tabBase.MDId) - nMDNum);
 								SetMissionMD((EMissionDataId)tabBase.VipMDId, GetMissionMD((EMissionDataId)tabBase.VipMDId) - nVipMDNum);
-								DelMoney(MONEYTYPE.MONEY_ANIMAEYUAN, nCount);
+								DelMoney(MONEYTYPE.MONEY_ANIMAEYUAN, nCount, EMoneySource.EMS_AutoFind);
 								GetFindReward(tabCurrent, nFindTime, nStage);
 								LogSystem.YuanBaoChange.Info(
 								"[getbackreward]: Account: {0}, Name: {1}, Level: {2},VIPLvl: {3},FindId: {4}, Stage: {5},MoneyNum: {6}",
@@ -718,7 +711,7 @@ namespace Shark
 							else
 							{
 								SetMissionMD((EMissionDataId)tabBase.MDId, GetMissionMD((EMissionDataId)tabBase.MDId) - nMDNum);
-								DelMoney(MONEYTYPE.MONEY_BIND_MONEY, tabBase.LowCost * nFindTime);
+								DelMoney(MONEYTYPE.MONEY_BIND_MONEY, tabBase.LowCost * nFindTime, EMoneySource.EMS_AutoFind);
 								GetFindReward(tabCurrent, nFindTime, nStage);
 								LogSystem.YuanBaoChange.Info(
 								"[getbackreward]: Account: {0}, Name: {1}, Level: {2},VIPLvl: {3},FindId: {4}, Stage: {5},MoneyNum: {6}",

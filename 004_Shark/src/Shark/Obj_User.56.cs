@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Shark.AntiCheat;
-using Shark.Manager;
-using Shark.Manager_DB;
-using Shark.SysMail;
-using Server;
-using Shark.ServerUtils.Credits;
 
 namespace Shark
 {
@@ -30,7 +24,7 @@ namespace Shark
                 return;
             }
 
-            HashSet<int> vOwnBagDataList = GetTimeLimitBagData();
+            List<int> vOwnBagDataList = GetTimeLimitBagData();
             if (vOwnBagDataList.Contains(bagTab.ID)) {
                 return;
             }
@@ -88,7 +82,7 @@ namespace Shark
         }
         public void ClearTimeLimitBag()
         {
-            HashSet<int> ownBagList = GetTimeLimitBagData();
+            List<int> ownBagList = GetTimeLimitBagData();
             ownBagList.Clear();
             LoginTimeLimitBagData();
         }

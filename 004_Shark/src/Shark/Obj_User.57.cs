@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common;
-using ProtobufMsg;
-using ProtoMessage;
 
-using Constant;
 
 namespace Shark
 {

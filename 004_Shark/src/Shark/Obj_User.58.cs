@@ -977,9 +977,9 @@ namespace Shark
                 //设置属性值
                 ShouHuangXiLevel = 1;
 
-                GC_ActiveShouHuangXi_Ret ack = new GC_ActiveShouHuangXi_Ret();
-                ack.Level = ShouHuangXiLevel;
-                GetPlayer().SendMessage(ack);
+                GC_ActiveShouHuangXi_Ret vActiveAck = new GC_ActiveShouHuangXi_Ret();
+                vActiveAck.Level = ShouHuangXiLevel;
+                GetPlayer().SendMessage(vActiveAck);
 
                 LogSystem.PlayerDevelopment.Info($"[ShouHuangXiLevelUp] Accout: {GetPlayer().GetObjLogin().Account}, Guid: {GetGuid().m_lGuid}, Name: {UserName}, Level: {Level}, ShouHuangXiLevel: {ShouHuangXiLevel}");
                 return;

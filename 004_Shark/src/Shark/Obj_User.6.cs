@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Common;
 using CoreLib;
 
 namespace Shark
@@ -752,7 +751,7 @@ namespace Shark
             // LastDeathTime is stored as server time multiplied by 10000; readers must use the
             // same scale.
             LastDeathTime = ServerHelper.GetServerTime() * 10000;
-            AutoReliveInGuaJi = GetGuaJiParam(EGuaJiGameSetType.eGJGameSet_ReliveInPlace);
+            AutoReliveInGuaJi = IsGuaJiOpen(EGuaJiGameSetType.eGJGameSet_ReliveInPlace);
 
             //死亡停止移动
             if (IsMoving())

@@ -1,8 +1,6 @@
-using LogSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Utility;
 
 
 namespace Shark
@@ -443,7 +441,7 @@ namespace Shark
             // using a skill that is no longer owned.
             if (CurSkillLogic != null)
             {
-                SkillExData vSkillData = CurSkillLogic.GetSkillExData();
+                Tab_SkillEx vSkillData = CurSkillLogic.GetSkillExData();
                 if (vSkillData != null
                     && vSkillData.SkillExID == nSkillExId)
                     CurSkillLogic.Finish();

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using CoreLib;
 using Lidgren.Network;
-using Logger;
 using UnityEngine;
-using FendaFen.SDK;
 
 namespace Shark
 {
@@ -51,7 +49,7 @@ namespace Shark
         }
 
         //获取星魂
-        public void GetNewStarSoul(int nId, bool bSync)
+        public void GetNewStarSoul(int nId, bool bSync = true)
         {
             Tab_StarSoulUnitBase pStarSoulUnit = DataInstance<Tab_StarSoulUnitBase>.Instance.GetDataById(nId);
             if (pStarSoulUnit == null)
@@ -797,7 +795,7 @@ namespace Shark
 
         public void AutoSale()
         {
-            if (!GetGuaJiParam(EGuaJiGameSetType.GUAJI_BAG_EQUIP_SALE))
+            if (!IsGuaJiOpen(EGuaJiGameSetType.GUAJI_BAG_EQUIP_SALE))
             {
                 return;
             }     

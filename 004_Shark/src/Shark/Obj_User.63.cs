@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CoreLib;
-using ProtobufMessage.GameMessage;
 using Shark;
 
 namespace Shark

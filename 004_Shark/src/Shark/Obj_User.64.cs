@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using SharkServer;
 using CoreLib;
-using ProtoMessage;
 using UnityEngine;
 #endregion
 
@@ -157,7 +156,7 @@ namespace Shark
         /// </summary>
         public void OpenTeamShipSystem()
         {
-            SMDTeamShipData teamShipData = GetTeamShipData();
+            var teamShipData = GetTeamShipData();
             teamShipData.Clear();
         }
         #endregion
@@ -409,7 +408,7 @@ namespace Shark
                     }
                 case ETianFuEffectType.Impact:
                     {
-                        Impact.Impact_Core.Instance.SendImpactToUnit(this, tab.TakeEffectValue, ObjId, -1, -1, 0);
+                        Impact_Core.Instance.SendImpactToUnit(this, tab.TakeEffectValue, ObjId, -1, -1, 0);
                         break;
                     }
             }
@@ -472,7 +471,7 @@ namespace Shark
                 case ETianFuEffectType.Impact:
                     {
                         RemoveImpactById(tab.TakeEffectValue);
-                        Impact.Impact_Core.Instance.SendImpactToUnit(this, tab.TakeEffectValue, ObjId, -1, -1, 0);
+                        Impact_Core.Instance.SendImpactToUnit(this, tab.TakeEffectValue, ObjId, -1, -1, 0);
                         break;
                     }
             }
@@ -497,7 +496,7 @@ namespace Shark
             //洗天赋点卡
             if (nCount <= 0)
             {
-                int cost = ShopOperator.GetItemMoneyCost(102500026);
+                int cost = ShopOperator.GetItemMoneyCost(102500026, 1);
                 if (cost < 0)
                     return;
                 if (!CanDelMoneyByPwdStage(MONEYTYPE.MONEY_BIND_CASH, cost))
@@ -584,7 +583,7 @@ namespace Shark
                 {
                     case ETianFuEffectType.Impact:
                         {
-                            Impact.Impact_Core.Instance.SendImpactToUnit(this, tab.TakeEffectValue, ObjId, -1, -1, 0);
+                            Impact_Core.Instance.SendImpactToUnit(this, tab.TakeEffectValue, ObjId, -1, -1, 0);
                             break;
                         }
                 }

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using NetworkClasses.Servers.GameServer;
-using ProtoMessage;
-using Common;
 
 namespace Shark
 {

@@ -6,10 +6,6 @@ using System.Timers;
 using CoreLib;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using ProtoMessage;
-using ScriptFramework;
-using MarsTimer;
-using HuamanBehaviourTree;
 using System.Diagnostics;
 
 namespace Shark

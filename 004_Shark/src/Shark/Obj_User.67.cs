@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Google.Protobuf.Collections;
 using cn.jpush.api.push.notification;
 using CoreLib;
-using DataProperty;
-using EvHttpSharp;
 using LitJson;
-using Logger.LogRecord;
 using Newtonsoft.Json;
-using ProtoMessage;
-using WhiteM.Lua;
 
 namespace Shark
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Proto;
 
 namespace Shark
 {
@@ -86,7 +85,7 @@ namespace Shark
                 }
                 else
                 {
-                    ItemOperator.CreateItemToBag(this, vSimpleItem[i].ItemId, vSimpleItem[i].Count, _autoUse: true, type: EItemSource.E_ITEM_SOURCE_TREASURE, isBind: isBind);
+                    ItemOperator.CreateItemToBag(this, vSimpleItem[i].ItemId, vSimpleItem[i].Count, true, EItemSource.E_ITEM_SOURCE_TREASURE, bBind: isBind);
                 }
 
                 if (IsNewTreasureLuckItem(tbTreasureShow, vSimpleItem[i]))

@@ -1,13 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sunlight;
-using Sunlight.Common;
-using Sunlight.Util;
-using ProtoMessage;
-using Sunlight.Timer;
-using Sunlight.Common.Thread;
-using Sunlight.Login;
 
 namespace Shark
 {

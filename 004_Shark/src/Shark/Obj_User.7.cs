@@ -162,7 +162,7 @@ namespace Shark
             // never grants the boost.
             if (ServerConfig.Instance.ADDLExpRate > 0.01f || ServerConfig.Instance.YuanShenAddExpRate > 0.01f)
             {
-                ImpactLogic pImpact = GetImpactById(ServerConfig.Instance.ExpRateImpact);
+                ImpactLogic pImpact = GetImpactById((int)ServerConfig.Instance.ExpRateImpact);
                 //减去服务器配置制定的时间，决定剩余加成时间
                 int nLeftTime = (int)(ServerConfig.Instance.ADDLExpRateEndTime - System.DateTime.Now).TotalSeconds;
                 if (pImpact == null)
@@ -171,8 +171,8 @@ namespace Shark
                     // nothing is added.
                     if (nLeftTime > 0)
                     {
-                        Impact_Core.Instance.SendImpactToUnit(this, ServerConfig.Instance.ExpRateImpact, -1, -1, -1);
-                        pImpact = GetImpactById(ServerConfig.Instance.ExpRateImpact);
+                        Impact_Core.Instance.SendImpactToUnit(this, (int)ServerConfig.Instance.ExpRateImpact, -1, -1, -1);
+                        pImpact = GetImpactById((int)ServerConfig.Instance.ExpRateImpact);
                         if (pImpact != null)
                         {
                             // The boost is added only when the player does not already carry it,
@@ -193,15 +193,15 @@ namespace Shark
                 return;
             if (ServerConfig.Instance.MergeADDLExpRate > 0.01f)
             {
-                ImpactLogic pImpact = GetImpactById(ServerConfig.Instance.MergeExpRateImpact);
+                ImpactLogic pImpact = GetImpactById((int)ServerConfig.Instance.MergeExpRateImpact);
                 //减去服务器配置制定的时间，决定剩余加成时间
                 int nLeftTime = (int)(ServerConfig.Instance.MergeADDLExpRateEndTime - System.DateTime.Now).TotalSeconds;
                 if (pImpact == null)
                 {
                     if (nLeftTime > 0)
                     {
-                        Impact_Core.Instance.SendImpactToUnit(this, ServerConfig.Instance.MergeExpRateImpact, -1, -1, -1);
-                        pImpact = GetImpactById(ServerConfig.Instance.MergeExpRateImpact);
+                        Impact_Core.Instance.SendImpactToUnit(this, (int)ServerConfig.Instance.MergeExpRateImpact, -1, -1, -1);
+                        pImpact = GetImpactById((int)ServerConfig.Instance.MergeExpRateImpact);
                         if (pImpact != null)
                         {
                             pImpact.OnAddSetDuration(this, nLeftTime * Level_Max);
@@ -842,6 +842,15 @@ namespace Shark
             {
                 return m_UserData.m_DBFullUserData.m_UserBaseData.BindYuanBao;
             }
+        }
+
+        /// <summary>
+        /// Whether spending from this source counts as consumption (VIP exp and the spending
+        /// activities): GM changes and auction trading do not.
+        /// </summary>
+        private bool CanAddVipExp(EMoneySource eSource)
+        {
+            return eSource != EMoneySource.GM && eSource != EMoneySource.EMoneySource_GMCommand && eSource != EMoneySource.EMS_AuctionDraw;
         }
 
         public void SetYuanBao(int nYuanBao, EMoneySource eSource, bool bSync = true, bool bIsNoTip = false)

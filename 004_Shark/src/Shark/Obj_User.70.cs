@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using ProtoMessage;
-using Common;
-using LogSystem;
 using System.Linq.Expressions;
+using static LogSystem;
 namespace Shark
 {
     //伙伴私有

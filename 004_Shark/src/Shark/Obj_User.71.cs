@@ -4,16 +4,9 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Runtime;
 using UnityEngine;
-using Network;
 using CoreLib;
 using NLog;
-using COM_PlayerInfo = Shark.COMA3_Project.ProtoMessage.COM_PlayerInfo;
-using CG_AskPlayerInfo = Shark.COMA3_Project.ProtoMessage.CG_AskPlayerInfo;
-using GC_AskPlayerInfo_Ret = Shark.COMA3_Project.ProtoMessage.GC_AskPlayerInfo_Ret;
 using FendaFen;
-using COM_FriendInfo_Simple = Shark.COMA3_Project.ProtoMessage.COM_FriendInfo_Simple;
-using CG_EquipAdvanced = Shark.COMA3_Project.ProtoMessage.CG_EquipAdvanced;
-using GC_EquipAdvanced_Ret = Shark.COMA3_Project.ProtoMessage.GC_EquipAdvanced_Ret;
 
 namespace Shark
 {

@@ -1,26 +1,10 @@
 using System;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
-using Shark.DataBase;
-using Shark.DataBase.EntityFramework;
-using ZyGames.Framework.Common;
-using ZyGames.Framework.Game.Cache;
-using ZyGames.Framework.Game.Contact;
-using ZyGames.Framework.Game.Context;
-using ZyGames.Framework.Game.Lang;
-using ZyGames.Framework.Game.Null;
-using ZyGames.Framework.Game.Runtime;
-using ZyGames.Framework.Game.Service;
-using ZyGames.Framework.Common.Security;
-using Common;
 using NLog;
-using RpcExternalInterface;
-using Shark.Net;
 using Shark;
 using System.Linq;
 using Lidgren.Network;
-using SDK.Common;
-using FendaFen.SDK.VertifySdk;
 
 namespace Shark
 {

@@ -2,21 +2,12 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 
-using GamePacket;
 using ProtoBuf;
-using MyTools;
 
-using Item;
-using FendaFen.SDK;
-using FendaFen.SDK.utils;
 using LitJson;
 using Shark;
 using MySql.Data.MySqlClient;
 using CoreLib;
-using Common;
-using Lua;
-using LogDefine;
-using DBConfigDefine;
 
 namespace Shark
 {
@@ -420,7 +411,7 @@ public partial class Obj_User : Obj_Character
             }
 
             //触发兴运事件
-            ChatOperator.SendSystemShoutChat(CurXingYunGuideEventData.SystemBroadCastId, ESystemMessageType.MS_Activity_8, CurXingYunGuideEventData.WorldServerType != -1, CurXingYunGuideEventData.WorldServerType != -1, UserName, GetGuid().m_lGuid, null, SceneName, TargetName, CurXingYunGuideEventData.ExtraDropItemName);
+            ChatOperator.SendSystemShoutChat(CurXingYunGuideEventData.SystemBroadCastId, ESystemMessageType.MS_Activity_8, CurXingYunGuideEventData.WorldServerType != -1, CurXingYunGuideEventData.WorldServerType != -1, UserName, GetGuid().m_lGuid, null, SceneName, TargetName, CurXingYunGuideEventData.ExtraDropItemName.ToString());
 
             XingYunTotalFortune = 0;
             XingYunDailyFortune = 0;

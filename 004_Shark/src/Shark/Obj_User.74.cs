@@ -982,11 +982,6 @@ namespace Shark
 		#endregion
 
 		#region 符文魔纹
-		public struct RunesTreasureItem
-		{
-			public int	ItemId;
-			public int	Seat;
-		}
 		#endregion
 
         #region 武道会，天下会

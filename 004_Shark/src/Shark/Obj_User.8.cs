@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Lidgren.Network;
 using ProtoBuf;
 using System.Collections.Concurrent;
-using Enyim.Caching.Memcached;
 using NLog;
 using MySql.Data.MySqlClient;
 using UnityEngine;
@@ -1097,7 +1096,7 @@ namespace Shark
 		/// <summary>
 		/// 同步章节的进度
 		/// </summary>
-		public void SyncMissionSectionProc(bool bIsInit, bool bIsMissionComplete)
+		public void SyncMissionSectionProc(bool bIsInit, bool bIsMissionComplete = false)
 		{
 			GC_Sync_MissionSectionProc msg = new GC_Sync_MissionSectionProc();
 			msg.MissionSectionProc = m_UserData.m_DBFullUserData.m_UserBinaryData.MissionSectionProc;

@@ -206,7 +206,7 @@ namespace Shark
             }
 
             // 通知客户端
-            var msg = new Proto.GC_Privilege_Ret
+            var msg = new GC_Privilege_Ret
             {
                 Action = 1,
                 Param = rewardId,
@@ -270,7 +270,7 @@ namespace Shark
                 return;
             }
 
-            data.rewardShenWangBuyDate = this.GetDateNowStr();
+            data.rewardShenWangBuyDate = GetDateNowStr();
             // Index 0 of rewardStatusShenWang is set to 1 for the purchased tier.
             data.rewardStatusShenWang[0]= 1;
             // The state is saved right away because a real-money purchase has just changed it.
@@ -391,7 +391,7 @@ namespace Shark
             }
             // The client reply is sent before the mail template lookup. The client is notified
             // even when delivery then fails on a missing template.
-            var msg = new Proto.GC_ChongJiGift_Ret();
+            var msg = new GC_ChongJiGift_Ret();
             msg.Id = 0;
             this.GetPlayer().SendMessage(msg);
             var vTable = DataInstance<Tab_Mail>.Instance.GetDataById(vRMB.MailId);
@@ -423,7 +423,7 @@ namespace Shark
                     //BOSS限时投资
                     if(RMBBuyBOSSInvest(1))
                     {
-                        var msg = new Proto.GC_BOSSInvest_Ret();
+                        var msg = new GC_BOSSInvest_Ret();
                         msg.RetType = 1;
                         this.GetPlayer().SendMessage(msg);
                     }
@@ -512,7 +512,7 @@ namespace Shark
                 // processed.
                 if (!SetDirectBuyGiftMd(tbGift, tbRmb))
                 {
-                    var msgN = new Proto.GC_BuyDirectBuyGiftSuccess();
+                    var msgN = new GC_BuyDirectBuyGiftSuccess();
                     msgN.Result = 0;
                     msgN.RmbId = vRMB.ID;
                     this.GetPlayer().SendMessage(msgN);
@@ -540,7 +540,7 @@ namespace Shark
             bSendSuccessful = true;
             // A success reply is sent after the mail, even if some gifts sent failure replies
             // above.
-            var msg = new Proto.GC_BuyDirectBuyGiftSuccess();
+            var msg = new GC_BuyDirectBuyGiftSuccess();
             msg.Result = 1;
             msg.RmbId = vRMB.ID;
             this.GetPlayer().SendMessage(msg);

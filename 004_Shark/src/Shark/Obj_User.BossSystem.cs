@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using protocol;
-using LogSystem;
-using GameData;
 
 namespace Shark
 {
@@ -666,7 +663,7 @@ namespace Shark
                                 // GetMoneyType is 0 or more and BossMoney is above 0.
                                 if (BossData.GetMoneyType >= 0 && BossData.BossMoney > 0)
                                 {
-                                    AddMoney((MONEYTYPE)BossData.GetMoneyType, BossData.BossMoney, GameData.EMoneySource.MONEY_ADD_KILL_BOSS, true, false);
+                                    AddMoney((MONEYTYPE)BossData.GetMoneyType, BossData.BossMoney, EMoneySource.MONEY_ADD_KILL_BOSS, true, false);
                                 }
 
                                 ScenePoint = 0;
@@ -1162,7 +1159,7 @@ namespace Shark
             // progress.
             if (bossData.GetMoneyType >= 0 && bossData.BossMoney > 0)
             {
-                AddMoney((MONEYTYPE)bossData.GetMoneyType, bossData.BossMoney, GameData.EMoneySource.MONEY_ADD_KILL_BOSS, true, false);
+                AddMoney((MONEYTYPE)bossData.GetMoneyType, bossData.BossMoney, EMoneySource.MONEY_ADD_KILL_BOSS, true, false);
             }
 
             //击杀怪物次数

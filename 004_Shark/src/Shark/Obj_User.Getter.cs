@@ -9,6 +9,7 @@ namespace Shark
         /// Returns the stored list itself, so changes made through it change saved data.
         /// </summary>
         public List<SMDJingXiXianGouUnit> JingXiXianGouList => m_UserData.m_DBFullUserData.m_UserBinaryData.JingXiXianGouList;
+        public SHMAuctionData AuctionData => m_UserData.m_DBFullUserData.m_AuctionData;
 
         public void RemoveJingXiXianGouUnit(int nId)
         {

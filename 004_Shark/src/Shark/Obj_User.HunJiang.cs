@@ -1,6 +1,4 @@
 using ProtoBuf;
-using ProtoMessage;
-using ScriptFrameworkLibrary.Script;
 using System.Collections.Generic;
 
 namespace Shark
@@ -94,7 +92,7 @@ namespace Shark
          */
         private void CheckJiBan()
         {
-            if (!IsOpenFunction(FunctionOption.EFunctionID.FunctionID_HunJiangJiBan))
+            if (!IsOpenFunction(EFunctionID.FunctionID_HunJiangJiBan))
             {
                 return;
             }
@@ -455,7 +453,7 @@ namespace Shark
 
         public void RefreshHunJiangShangZhenState()
         {
-            if (!IsOpenFunction(FunctionOption.EFunctionID.FunctionID_HunJiang))
+            if (!IsOpenFunction(EFunctionID.FunctionID_HunJiang))
             {
                 return;
             }
@@ -950,7 +948,7 @@ namespace Shark
           
         public void RefreshHunJiangJuHunInfo()
         {
-            if (!IsOpenFunction(FunctionOption.EFunctionID.FunctionID_StarSoulDust))
+            if (!IsOpenFunction(EFunctionID.FunctionID_StarSoulDust))
             {
                 return;
             }

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using CoreLib;
-using EvHttpSharp;
-using EvHttpSharp.Util;
-using OpenHotfix;
-using Shark.StreamWriter;
 
 namespace Shark
 {

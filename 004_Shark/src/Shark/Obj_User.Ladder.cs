@@ -1,6 +1,5 @@
 using System;
 using CoreLib;
-using ProtoMessage.CGMessage;
 
 
 namespace Shark

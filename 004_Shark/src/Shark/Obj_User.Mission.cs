@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Shark.Param_User;
 
 namespace Shark
 {
@@ -34,7 +33,7 @@ namespace Shark
                 {
                     // Completion only happens if exactly one of the item could be deleted; if
                     // deletion fails the mission stays in its current state.
-                    if (ItemOperator.DeleteItemById(this, nItemId, (int)EItemDel.eIDT_OnMission, 1, true, true))
+                    if (ItemOperator.DeleteItemById(this, nItemId, EItemDel.eIDT_OnMission, 1, true, true))
                     {
                         SetMissionState(nMissionId, EMission_State.MISSION_STATE_COMPLETE);
                         OnMissStateCompleted(vInfo);
@@ -231,7 +230,7 @@ namespace Shark
                     nClientAccpetCount += 1;
                 }
 
-                if (nClientAccpetCount >= SMissionData.MAX_USER_MISSIONS_NEED_RESULT)
+                if (nClientAccpetCount >= Param_User.SMissionData.MAX_USER_MISSIONS_NEED_RESULT)
                 {
                     return true;
                 }
@@ -556,10 +555,10 @@ namespace Shark
             return 0;
         }
 
-        public void SetMissionCaredEvent(int nMissionId, EMission_Event eEvent, bool bFlag)
+        public void SetMissionCaredEvent(int nMissionId, EMission_Event eEvent, bool bFlag = true)
         {
             int idx = GetMissionIndexById(nMissionId);
-            if (0 <= idx && idx < SMissionData.MAX_USER_MISSIONS)
+            if (0 <= idx && idx < Param_User.SMissionData.MAX_USER_MISSIONS)
             {
                 SMDMissionUnit vMissionUnit = GetCurMissionList()[idx];
 
@@ -611,7 +610,7 @@ namespace Shark
             }
         }
 
-        public bool DelMissionById(int nMissionId, bool bIsCallByTeam)
+        public bool DelMissionById(int nMissionId, bool bIsCallByTeam = false)
         {
             int nIdx = GetMissionIndexById(nMissionId);
             if (-1 != nIdx)
@@ -1173,6 +1172,27 @@ namespace Shark
             return false;
         }
 
+        /// <summary>
+        /// Gives the mission up: the script's OnMissionAbandon runs while the mission is still
+        /// held, the shape and dimension it gave end, and it leaves the list and its timers.
+        /// </summary>
+        public void Mission_Abandon(int nMissionId)
+        {
+            if (-1 == GetMissionIndexById(nMissionId))
+            {
+                return;
+            }
+            Scene vScene = GetScene();
+            if (vScene != null)
+            {
+                vScene.GetLuaInterface().ExeScript(GetMissionScriptId(nMissionId), ScriptDef.DEF_MISSION_ON_ABANDON, new object[] { vScene, this.ObjId, nMissionId });
+            }
+            MissionFailed(nMissionId);
+            RemoveMissionFailedCheck(nMissionId);
+            RemoveMissionExpireTimeCheck(nMissionId);
+            DelMissionById(nMissionId);
+        }
+
         void MissionFailed(int nMissionId)
         {
             SetMissionState(nMissionId, EMission_State.MISSION_STATE_ABANDON);
@@ -1267,6 +1287,22 @@ namespace Shark
 
             RemoveMissionFailedCheck(nMissionId);
 
+        }
+
+        // 获得任务开始时间参数
+        public long GetMissionTime(int nMissionId)
+        {
+            return (GetMissionParam(nMissionId, (int)EMission_Param_Idx.PARAM_START_TIME_LOW) & 0xFFFFFFFF) | ((GetMissionParam(nMissionId, (int)EMission_Param_Idx.PARAM_START_TIME_HIGH) & 0xFFFFFFFF) << 32);
+        }
+
+        void AddMissionFailedTimeCheck(int nMissionId, long fTime)
+        {
+            m_MissionFailedTimeCheck[nMissionId] = fTime;
+        }
+
+        void RemoveMissionFailedCheck(int nMissionId)
+        {
+            m_MissionFailedTimeCheck.Remove(nMissionId);
         }
 
         void AddMissionExpireTimeCheck(int nMissionId)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SMD;
 
 namespace Shark
 {
@@ -487,7 +486,7 @@ namespace Shark
         /// <summary>
         /// 镕耀夺宝  
         /// </summary>
-        public void RongYaoLotteryActivity(int nType)
+        public void RongYaoLotteryActivity(int nType = 0)
         {
             if (DateTime.Now > ServerConfig.Instance.RongYaoLotteryEndTime || DateTime.Now < ServerConfig.Instance.RongYaoLotteryStartTime)
             {
@@ -1022,7 +1021,7 @@ namespace Shark
             AddNewPassiveSkill(501031, false);///请注意大小月额外增加的一个技能
             for (int i = 0; i < ArtifactList.Count; i++)
             {
-                SMD.SMDArtifactUnit s_Artifact = ArtifactList[i];
+                SMDArtifactUnit s_Artifact = ArtifactList[i];
                 var tab_Artifact = DataInstance<Tab_ArtifactBase>.Instance.GetDataById(s_Artifact.Id);
                 if (null == tab_Artifact)
                 {
@@ -1127,7 +1126,7 @@ namespace Shark
             }
             if (table.SystemBroadCastId > 0)
             {
-                ChatOperator.SendSystemShoutChat((int)table.SystemBroadCastId, ESystemMessageType.ESMT_CHAT_SYSTEM_VOICE, false, false, UserName, GetGuid().m_lGuid, null, table.Name);
+                ChatOperator.SendSystemShoutChat((int)table.SystemBroadCastId, ESystemMessageType.ESMT_CHAT_SYSTEM_VOICE, false, false, UserName, GetGuid().m_lGuid, null, table.Name.ToString());
             }
             ReCalculateProperty();
             global::LogSystem.PlayerDevelopment.Info("[ArtifactGet]: Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3},ArtifactId: {4}, nScore: {5}, Rank: {6}", GetPlayer().GetObjLogin().Account, this.GetGuid().m_lGuid, Level, GetVipLvl(), nId, nScore, nRank);

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
-using Common;
-using LogSystem;
+using CoreLib;
+using static LogSystem;
 
 namespace Shark
 {
@@ -72,7 +72,7 @@ namespace Shark
         /// </summary>
         /// <param name="type"></param>
         /// <param name="INCREASE"></param>
-        public bool RefreshStarCraftMissionProgress(StarCraftMissionTriggerType type, bool INCREASE, int progressNum = 1)
+        public bool RefreshStarCraftMissionProgress(StarCraftMissionTriggerType type, bool INCREASE = true, int progressNum = 1)
         {
             if (!IsInStarCraftSeason())
             {
@@ -539,8 +539,7 @@ namespace Shark
                 impactLogic[i].DestoryImpact(this);
             }
 
-            RemovePassiveSkill();
-            RemovePassiveSkill();
+            RemoveStarCraftPassiveSkill();
 
             SMDStarCraftStarStatus xTempStatus = GetStarCraftStarStatus(nStarID);
             if (xTempStatus.MaxPingFen < xingYuPingFenTab.PingJi)
@@ -675,7 +674,7 @@ namespace Shark
                 DelMoney(MONEYTYPE.MONEY_MENPIAO, nNeedMenpiao, EMoneySource.Copy_Star);
             }
 
-            TriggerPassiveSkill(EPassiveSkillTriggerType.OnStarCraftMopup);
+            TriggerPassiveSkill(EPassiveSkillTriggerType.OnStarCraftMopup, ObjId, 0);
 
             int nScore = GetStarCraftChallengeScore(vPingFenTab.Score);
             AddStarCraftScore(nStarID, nScore);
@@ -688,8 +687,7 @@ namespace Shark
                 impactLogic[i].DestoryImpact(this);
             }
 
-            RemovePassiveSkill();
-            RemovePassiveSkill();
+            RemoveStarCraftPassiveSkill();
 
             //扫荡获得物品
             GC_XingYuReward_Ret vOtherReward = new GC_XingYuReward_Ret();

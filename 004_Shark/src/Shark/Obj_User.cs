@@ -1,17 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using Shark.PbMessage;
 
-using PbMessage;
-using Shark.DataTable;
-using DataTable;
-using Shark.Log;
-using Shark.DataTable.PathAI;
 using System.Linq;
-using Shark.Buff;
-using LogSystem;
-using Shark.Data;
 using System.Security.Cryptography;
 using DotNetty.Common.Utilities;
 
@@ -86,7 +77,7 @@ namespace Shark
                 }
             }
                                                                        
-            ItemOperator.CreateItemToBag(this, nItemId, nSrcCount, true, EItemSource.Item_Diamond_BiHunHeCheng, bIsBindItem: bAllUnBind);
+            ItemOperator.CreateItemToBag(this, nItemId, nSrcCount, true, EItemSource.Item_Diamond_BiHunHeCheng, bBind: bAllUnBind);
 
             LogSystem.Diamond.Debug($"all unbind srcCount={nConsumeSrcCount} tgtCount={nSrcCount}");
 
@@ -263,7 +254,7 @@ namespace Shark
                 }
                 else
                 {
-                    ItemOperator.CreateItemToBag(this, ret, 1, true, EItemSource.Item_Diamond_TuXiXiaLai, bIsBindItem: true);
+                    ItemOperator.CreateItemToBag(this, ret, 1, true, EItemSource.Item_Diamond_TuXiXiaLai, bBind: true);
                 }
             }
 
@@ -730,7 +721,7 @@ namespace Shark
 
                 if (mEquipData != null && mEquipData.Component == TEN_TIMES_PRATISE_COUNT)
                 {
-                    ItemOperator.CreateItemToBag(this, vComData.CompoundID, vComData.CompoundNum, true, EItemSource.Item_MenPiao_HeCheng,bIsBindItem: !(nItem1IsBand && nItem2IsBand), bIsPermanent: false, lActiveTime: nActiveTime);
+                    ItemOperator.CreateItemToBag(this, vComData.CompoundID, vComData.CompoundNum, true, EItemSource.Item_MenPiao_HeCheng,bBind: !(nItem1IsBand && nItem2IsBand), ActiveTime: nActiveTime);
                 }
                 else
                 {
@@ -774,7 +765,7 @@ namespace Shark
 
             if(nBindNum > 0)
             {
-                ItemOperator.CreateItemToBag(this, vComData.CompoundID, nBindNum, true, EItemSource.Item_MenPiao_HeCheng, bIsBindItem: true);
+                ItemOperator.CreateItemToBag(this, vComData.CompoundID, nBindNum, true, EItemSource.Item_MenPiao_HeCheng, bBind: true);
             }
 
             SendMenPiaoCompoundResult(vComData, true);
@@ -843,7 +834,7 @@ namespace Shark
 
             }
             
-            ItemOperator.CreateItemToBag(this, nItemId, 1, true, EItemSource.Item_PeiShi_HeCheng, bIsBindItem: bIsBindItem);
+            ItemOperator.CreateItemToBag(this, nItemId, 1, true, EItemSource.Item_PeiShi_HeCheng, bBind: bIsBindItem);
 
             GC_NewCompound_Ret vMessage = new GC_NewCompound_Ret();
             vMessage.ItemId = nItemId;
@@ -1046,7 +1037,7 @@ namespace Shark
 
             if (nBindNum > 0)
             {
-                ItemOperator.CreateItemToBag(this, vComData.CompoundID, nBindNum, true, EItemSource.Item_Soulpower_HeCheng, bIsBindItem: true);
+                ItemOperator.CreateItemToBag(this, vComData.CompoundID, nBindNum, true, EItemSource.Item_Soulpower_HeCheng, bBind: true);
             }
 
             SendMenPiaoCompoundResult(vComData, true);

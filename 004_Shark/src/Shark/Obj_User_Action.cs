@@ -1,6 +1,4 @@
 using CoreLib;
-using SceneServer;
-using Script;
 using System;
 using System.Collections.Generic;
 
@@ -898,17 +896,17 @@ namespace Shark
                         //已经在附近
                         if ((memObj.GetScenePos() - GetScenePos()).sqrMagnitude < 20*20)
                         {
-                            memObj.SendTeamResultMessage(ServerMessageDefine.ServerMessage.MESSAGE_SUCCESS_TEAM_TRANSPORT_ALREADY_NEAR, false, -1, UserName);
+                            memObj.SendTeamResultMessage((int)ServerMessageDefine.ServerMessage.MESSAGE_SUCCESS_TEAM_TRANSPORT_ALREADY_NEAR, false, -1, UserName);
                             continue;
                         }
                         if (memObj.GetScene() is CopyScene)
                         {
-                            memObj.SendTeamResultMessage(ServerMessageDefine.ServerMessage.MESSAGE_SUCCESS_TEAM_TRANSPORT_ALREADY_NEAR, false, -1, UserName);
+                            memObj.SendTeamResultMessage((int)ServerMessageDefine.ServerMessage.MESSAGE_SUCCESS_TEAM_TRANSPORT_ALREADY_NEAR, false, -1, UserName);
                             continue;
                         }
                         if (memObj.CombatState != (int)ECOMBATSTATE.NON_COMBAT_STATE)
                         {
-                            memObj.SendTeamResultMessage(ServerMessageDefine.ServerMessage.MESSAGE_SUCCESS_TEAM_TRANSPORT_ALREADY_NEAR
+                            memObj.SendTeamResultMessage((int)ServerMessageDefine.ServerMessage.MESSAGE_SUCCESS_TEAM_TRANSPORT_ALREADY_NEAR
                                 , false, -1, UserName);
                             continue;
                         }

@@ -5,7 +5,6 @@ using System.Linq;
 using CoreLib;
 using LitJson;
 
-using ProtoMessage;
 
 // 用户相关的活动
 

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using Common;
-using GameFramework;
 using ProtoBuf;
-using ProtoCSharp;
-using SharpConfigLib;
 
-using ProtoMessage;
 using CoreLib;
 using System.Linq;
 
@@ -179,7 +174,7 @@ namespace Shark
             // every case the stall list is resynced afterwards.
             if(eResult == OperateResult.OR_REMOVE_ITEM_FAILED)
             {
-                bool bSuc = GiveBackItem(vAuctionItem);
+                bool bSuc = GiveBackItem(vAuctionItem.ComItem, vAuctionItem.EquipItem, vAuctionItem.BenYuanItem, vAuctionItem.JieYuanItem, vAuctionItem.OldGodDiamond);
                 LogSystem.Auction.Debug(" stall off response userGuid is{0}, itemGuid is {1},eResult is {2},ItemGiveBackSuccessed is {3} ", m_guid.m_lGuid, lItemGuid, eResult, bSuc);
             }
             else
@@ -237,10 +232,10 @@ namespace Shark
                             MTAManager.Mta_GamePropertyChangedEvent(this, EItemSource.EIS_Auction.ToString(), data.Id, data.Name, vAuctionItem.ComItem.ItemCount, GetItemBag().GetItemCountById(vAuctionItem.ComItem.ItemId), false);
                         }
 
-                        GC_Add_ITEM packet = new GC_Add_ITEM();
-                        packet.m_lstComItem.Add(vAuctionItem.ComItem);
+                        GC_Add_ITEM vAddPacket = new GC_Add_ITEM();
+                        vAddPacket.m_lstComItem.Add(vAuctionItem.ComItem);
 
-                        GetPlayer().SendMessage(packet);
+                        GetPlayer().SendMessage(vAddPacket);
                     } else if(vAuctionItem.EquipItem != null)
                     {
                         if (AvailableBagSize < 1)
@@ -279,9 +274,9 @@ namespace Shark
                         vAuctionItem.EquipItem.ItemDealCd = System.DateTime.Now.Year * 10000 + System.DateTime.Now.Month * 100 + System.DateTime.Now.Day;
                         OnItemChange();
 
-                        GC_Add_ITEM packet = new GC_Add_ITEM();
-                        packet.m_lstEquip.Add(vAuctionItem.EquipItem);
-                        GetPlayer().SendMessage(packet);
+                        GC_Add_ITEM vAddPacket = new GC_Add_ITEM();
+                        vAddPacket.m_lstEquip.Add(vAuctionItem.EquipItem);
+                        GetPlayer().SendMessage(vAddPacket);
                     }
                     else if (vAuctionItem.BenYuanItem != null)
                     {
@@ -940,10 +935,10 @@ namespace Shark
                         // UseParam is a duration in days, converted to milliseconds. For example,
                         // 7 gives 7 * DAY_MILLISECOND. A negative UseParam falls back to
                         // ExpireDays, and if both are negative the deadline is -1.
-                        long lDeadline = comItem.UseParam < 0 ? -1 : comItem.UseParam * (long)Common.ConstDefine.DAY_MILLISECOND;
+                        long lDeadline = comItem.UseParam < 0 ? -1 : comItem.UseParam * (long)ConstDefine.DAY_MILLISECOND;
                         if (lDeadline < 0)
                         {
-                            lDeadline = tab1.ExpireDays < 0 ? -1 : tab1.ExpireDays * (long)Common.ConstDefine.DAY_MILLISECOND;
+                            lDeadline = tab1.ExpireDays < 0 ? -1 : tab1.ExpireDays * (long)ConstDefine.DAY_MILLISECOND;
                         }
                         AddAvatar(nId, lDeadline, bNotify, bSync);
                     }

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DBEntity;
-using GameData;
-using Shark_GameTable;
 using System.Collections.Concurrent;
-using SMD;
 
 namespace Shark
 {
@@ -34,18 +30,18 @@ namespace Shark
 
                     // The trailing 1 is passed on every new grant. The fit type comes from the
                     // table's EquipType.
-                    OnAvatarChange(smdAvatarUnit.Id, FitTypeByAvatarType((ConstDefine.EAvatarType)tabAvatar.EquipType), 1);
+                    OnAvatarChange(smdAvatarUnit.Id, FitTypeByAvatarType((EAvatarType)tabAvatar.EquipType), 1);
                     if (tabAvatar.EquipOnGet)
                     {
-                        switch ((ConstDefine.EAvatarType)tabAvatar.EquipType)
+                        switch ((EAvatarType)tabAvatar.EquipType)
                         {
-                            case ConstDefine.EAvatarType.EAvatar_Weapon:
+                            case EAvatarType.EAvatar_Weapon:
                                 SelectWeaponAvatar(smdAvatarUnit.Id, true);
                                 break;
-                            case ConstDefine.EAvatarType.EAvatar_Cloth:
+                            case EAvatarType.EAvatar_Cloth:
                                 SelectClothAvatar(smdAvatarUnit.Id, true);
                                 break;
-                            case ConstDefine.EAvatarType.EAvatar_Hair:
+                            case EAvatarType.EAvatar_Hair:
                                 {
                                     SelectHairAvatar(smdAvatarUnit.Id, true);
 
@@ -92,7 +88,7 @@ namespace Shark
                 return;
             }
 
-            SMDAvatarUnit smdAvatarUnit = AddAvatarUnit(nInitHairId);
+            SMDAvatarUnit smdAvatarUnit = AddAvatarUnit(nInitHairId, -1);
             if (smdAvatarUnit != null)
             {
                 Tab_PlayerSkinBase tabAvatar = DataInstance<Tab_PlayerSkinBase>.Instance.GetDataById(smdAvatarUnit.Id);
@@ -100,9 +96,9 @@ namespace Shark
                 {
                     if (tabAvatar.EquipOnGet)
                     {
-                        switch ((ConstDefine.EAvatarType)tabAvatar.EquipType)
+                        switch ((EAvatarType)tabAvatar.EquipType)
                         {
-                            case ConstDefine.EAvatarType.EAvatar_Hair:
+                            case EAvatarType.EAvatar_Hair:
                                 SelectHairAvatar(smdAvatarUnit.Id, true);
                                 break;
                         }
@@ -133,7 +129,7 @@ namespace Shark
             else
             {
                 bNewAdd = true;
-                smdAvatarUnit = AddAvatarUnit(nInitHairId);
+                smdAvatarUnit = AddAvatarUnit(nInitHairId, -1);
             }
 
             if (bChangeMenPai)
@@ -157,13 +153,13 @@ namespace Shark
                     {
                         AddAvatarExp(tabAvatar.AvatarExp);
 
-                        OnAvatarChange(smdAvatarUnit.Id, FitTypeByAvatarType((ConstDefine.EAvatarType)tabAvatar.EquipType), 1);
+                        OnAvatarChange(smdAvatarUnit.Id, FitTypeByAvatarType((EAvatarType)tabAvatar.EquipType), 1);
                     }
                     if (tabAvatar.EquipOnGet)
                     {
-                        switch ((ConstDefine.EAvatarType)tabAvatar.EquipType)
+                        switch ((EAvatarType)tabAvatar.EquipType)
                         {
-                            case ConstDefine.EAvatarType.EAvatar_Hair:
+                            case EAvatarType.EAvatar_Hair:
                                 SelectHairAvatar(smdAvatarUnit.Id, true);
                                 break;
                         }
@@ -335,7 +331,7 @@ namespace Shark
                             {
                                 // Items are only deleted once the count check passes. If either
                                 // the check or the delete fails, the whole equip is cancelled.
-                                if (!ItemOperator.DeleteItemById(this, idxColor.CostItemID, ItemDefine.EItemDel.eItemDel_AvatarColor, idxColor.CostNum))
+                                if (!ItemOperator.DeleteItemById(this, idxColor.CostItemID, EItemDel.eItemDel_AvatarColor, idxColor.CostNum))
                                 {
                                     return;
                                 }
@@ -691,7 +687,7 @@ namespace Shark
                 int itemNum = smdComItem.ItemCount;
                 // The whole stack is deleted. Exp is only counted after the delete succeeds, so a
                 // failed delete gives nothing.
-                if (!ItemOperator.DeleteItemByGuid(this, smdComItem.ItemGuid, ItemDefine.EItemDel.eItemDel_AvatarDecompose, itemNum))
+                if (!ItemOperator.DeleteItemByGuid(this, smdComItem.ItemGuid, EItemDel.eItemDel_AvatarDecompose, itemNum))
                 {
                     continue;
                 }
@@ -823,7 +819,7 @@ namespace Shark
                 if (nItemCount >= tabFitting.UpdateItemNumList[nFixMenPaiId - 1])
                 {
                     if (!ItemOperator.DeleteItemById(this, tabFitting.UpdateItemList[nFixMenPaiId - 1],
-                        ItemDefine.EItemDel.eItemDel_AvatarUpdate, tabFitting.UpdateItemNumList[nFixMenPaiId - 1]))
+                        EItemDel.eItemDel_AvatarUpdate, tabFitting.UpdateItemNumList[nFixMenPaiId - 1]))
                     {
                         return;
                     }
@@ -887,7 +883,7 @@ namespace Shark
                 return;
             }
 
-            if (!ItemOperator.DeleteItemById(this, nItemId, ItemDefine.EItemDel.eItemDel_AvatarUpdate, nItemNum))
+            if (!ItemOperator.DeleteItemById(this, nItemId, EItemDel.eItemDel_AvatarUpdate, nItemNum))
             {
                 return;
             }
@@ -923,7 +919,7 @@ namespace Shark
         /// <param name="eSource">来源，用于日志</param>
         /// <param name="bSync">是否通知客户端</param>
         /// <returns>创建是否成功</returns>
-        public bool CreateBenYuanItemByCopyScene(int nItemId, int nCount, ItemDefine.EItemSource eSource, bool bSync,
+        public bool CreateBenYuanItemByCopyScene(int nItemId, int nCount, EItemSource eSource, bool bSync,
             bool isBind, List<SMDBenYuanItemUnit> BenYuanList)
         {
             // 校验数据
@@ -998,7 +994,7 @@ namespace Shark
         /// <param name="eSource">来源，用于日志</param>
         /// <param name="bSync">是否通知客户端</param>
         /// <returns>创建是否成功</returns>
-        public bool CreateBenYuanItem(int nItemId, int nCount, ItemDefine.EItemSource eSource, bool bSync,
+        public bool CreateBenYuanItem(int nItemId, int nCount, EItemSource eSource, bool bSync,
             bool isBind, List<long> lstGuid)
         {
             // 校验数据

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common;
-using FendaFen.SDK;
-using ProtoMessage;
 using SharkServer;
-using Shark.DA;
 using Vector3 = UnityEngine.Vector3;
 
 namespace Shark
@@ -263,7 +259,7 @@ namespace Shark
                     if (rhouJieBi != 0)
                         AddMoney(MONEYTYPE.MONEYTYPE_CARD, rhouJieBi, EMoneySource.EM_STARMAP_CHALLENGE_SUCCESS);
                     
-                    ret.result = (int)GC_StarPicture_Challenge_Ret.eResult.Challenge_Succeed;
+                    ret.result = (int)GC_StarPicture_Challenge_Ret.OprResult.SUCCESS;
                     ret.challengeCount = GetChallengeCount(nStarPictureId);
                     RequestCardChallengeId = nStarPictureId;
                     RequestGoToCopyScene(300);
@@ -279,12 +275,12 @@ namespace Shark
                 }
                 else
                 {
-                    ret.result = (int)GC_StarPicture_Challenge_Ret.eResult.Challenge_CardsNotEnough;
+                    ret.result = (int)GC_StarPicture_Challenge_Ret.OprResult.SOME_CARD_NOT_ENOUGH;
                 }
             }
             else
             {
-                ret.result = (int)GC_StarPicture_Challenge_Ret.eResult.Challenge_IsLightened;
+                ret.result = (int)GC_StarPicture_Challenge_Ret.OprResult.ALREADY_LIGHTENED;
             }
 
             GetPlayer().SendMessage(ret);
@@ -358,7 +354,7 @@ namespace Shark
             }
 
             ret.starPictureId = nStarPictureId;
-            ret.result = (int)GC_StarPicture_Lighten_Ret.eResult.Lighten_Succeed;
+            ret.result = (int)GC_StarPicture_Lighten_Ret.OprResult.SUCCESS;
             GetPlayer().SendMessage(ret);
         }
 
@@ -396,7 +392,7 @@ namespace Shark
             else
             {
                 GC_StarPicture_Lighten_Ret ret = new GC_StarPicture_Lighten_Ret();
-                ret.result = (int)GC_StarPicture_Lighten_Ret.eResult.Lighten_FiaildInChallengeCopyMap;
+                ret.result = (int)GC_StarPicture_Lighten_Ret.OprResult.CHALLENGE_FAILED;
                 ret.starPictureId = nStarPictureId;
                 GetPlayer().SendMessage(ret);
             }
@@ -435,7 +431,7 @@ namespace Shark
                 ret.extraPropertyGearIdArr = new byte[2];
                 ret.extraPropertyGearIdArr[0] = (byte)GetExtraPropertyGearId1(nStarPictureId);
                 ret.extraPropertyGearIdArr[1] = (byte)GetExtraPropertyGearId2(nStarPictureId);
-                ret.result = (int)GC_StarPicture_Redraw_Ret.eResult.Redraw_Succeed;
+                ret.result = (int)GC_StarPicture_Redraw_Ret.OprResult.SUCCESS;
                 GetPlayer().SendMessage(ret);
                 LogSystem.PlayerDevelopment.Info("[cardRefresh]:Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, cardRefreshId: {4}",
                     GetPlayer().GetObjLogin().Account, GetGuid().m_lGuid, Level, GetVipLvl(), nStarPictureId);

@@ -511,7 +511,7 @@ namespace Shark
         /// 当公会巡捕天数排行第一(不需要离线)
         /// </summary>
         /// <param name="count"></param>
-        public void Achievement_GangOne(int count)
+        public void Achievement_GangOne(int count = 1)
         {
             Achievement_UpdateProcess(AchievementType.Gang_One, count, AchievementUpdateType.ABSOLUTE);
         }

@@ -1,5 +1,3 @@
-using Framework;
-using GodLike;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,7 +61,7 @@ namespace Shark
             Mission_OnAttributeChange(EMALogic.EMALogic_BloodLevel);
 
             //推送消息
-            var msg = new GodLike.GC_LevelUpBlood();
+            var msg = new GC_LevelUpBlood();
             // The client receives the same data object read at the start; its Level and BreachLv
             // show the new values only if the setters above change it in place.
             msg.LevelUpData = data;

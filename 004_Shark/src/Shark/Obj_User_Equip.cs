@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Common;
-using Shark.Helper;
-using ProtoMessage;
-using LogSystem;
+using static LogSystem;
 
 namespace Shark
 {
@@ -473,7 +470,7 @@ namespace Shark
 
                     // When the bound copies alone cannot cover the cost, unbound copies are spent
                     // too, and the result is bound.
-                    if (GetItemBag().GetBindItemCount(103000501) < nRougeRedMatCount)
+                    if (GetItemBag().GetBindItemCount(103000501, true) < nRougeRedMatCount)
                         bIsTargetBind = true;
                     // The material stack is taken before the equipment. If an equipment deletion
                     // fails afterwards, the stack is already gone.

@@ -2,14 +2,6 @@ using System;
 using System.Collections.Generic;
 using CoreLib;
 using Lidgren.Network;
-using ScriptFramework;
-using Database;
-using AttackRobot;
-using BattleLogicData;
-using BattleLogicData.ByteBuf;
-using static CLLibrary.CLHelper;
-using DataCenter;
-using ServerShared;
 
 
 namespace Shark

@@ -65,7 +65,7 @@ namespace Shark
                     msg.LevelID = lvLID;
                     msg.SmallLevel = 1;
                     msg.SmallTotalLevel = 1;
-                    GetPlayer().SendMessage<GC_UnlockPetMount_Ret>(msg);
+                    GetPlayer().SendMessage(msg);
                 }
                 // Reached only for item unlocks, after the item is spent, whether or not a
                 // FittingBase row exists.
@@ -99,7 +99,7 @@ namespace Shark
 
             GC_PetSetSelMountIdx_Ret msg = new GC_PetSetSelMountIdx_Ret();
             msg.Index = PetSelMountIndex;
-            GetPlayer().SendMessage<GC_PetSetSelMountIdx_Ret>(msg);
+            GetPlayer().SendMessage(msg);
         }
 
         public void SetSelPetMount(int nId)
@@ -290,7 +290,7 @@ namespace Shark
         }
 
         //增加新坐骑
-        public void AddNewPetMount(int nId, bool bSync)
+        public void AddNewPetMount(int nId, bool bSync = true)
         {
             SetPetMountId(nId, bSync);
             Tab_PetMount tabPM = DataInstance<Tab_PetMount>.Instance.GetDataById(nId);
@@ -317,7 +317,7 @@ namespace Shark
             }
             if(bSync)
             {
-                GetPlayer().SendMessage<GC_GetNewPetMoutSkill>(cmdGetSkill);
+                GetPlayer().SendMessage(cmdGetSkill);
             }
             
             Tab_PetMount tabOld = DataInstance<Tab_PetMount>.Instance.GetDataById(PetSelMountIndex);
@@ -360,7 +360,7 @@ namespace Shark
                 }
             }   
             ReCalculateProperty(ERefeshAttrType.Base);
-            GetPlayer().SendMessage<GC_DelPetMount>(msg);
+            GetPlayer().SendMessage(msg);
             // After deletion the selection falls back to mount 1, which may also change or remove
             // the ridden model.
             SelectPetMount(1);
@@ -419,7 +419,7 @@ namespace Shark
             GC_LearnPetMountSkill_Ret response = new GC_LearnPetMountSkill_Ret();
             response.SkillId = nSkillId;
             response.Level = nLevel;
-            GetPlayer().SendMessage<GC_LearnPetMountSkill_Ret>(response);
+            GetPlayer().SendMessage(response);
         }
 
         //根据技能获取坐骑数据
@@ -876,7 +876,7 @@ namespace Shark
             response.LevelID = nLevelUpId;
             response.SmallLevel = nSmallLevel;
             response.SmallTotalLevel = nSmallTotalLevel;
-            GetPlayer().SendMessage<GC_FittingLevelUp_Ret>(response);
+            GetPlayer().SendMessage(response);
 
             global::LogSystem.Default.Debug("[AddFittingWingLevelUp], Update success,StarLevel:{0},m_lGuid:{1},Name:{2}", nSmallTotalLevel, GetGuid().m_lGuid, UserName);           
         }
@@ -1009,7 +1009,7 @@ namespace Shark
             {
                 return;
             }
-            if (CombatState != ECombatStateType.eCST_STATE_NONE)
+            if (CombatState != ECombatState.ECS_NOTINCOMBAT)
             {
                 return;
             }

@@ -2,21 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Globalization;
-using Common;
-using Common.GameDefine;
-using Common.GameDefine.GameDefinePush;
 using CoreLib;
-using CoreLib.Tab;
-using EMA;
-using EMA.Action;
-using EMA.BlackCard;
-using EMA.Core;
-using EMA.Tab;
-using EMA.Tips;
-using EMA.Tool;
-using MsgTools;
-using Protocol.IServerProtocol;
-using PB;
 
 namespace Shark
 {

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CoreLib;
-using Shark.Util;
-using LogSystem;
-using ScriptEngine;
-using Shark.Packet;
-using ProtoCoder;
-using ProtoMessage;
+using static LogSystem;
 
 namespace Shark
 {

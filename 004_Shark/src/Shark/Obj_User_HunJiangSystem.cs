@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using LogSystem;
-using GameConfig;
 using Shark;
-using Utility;
 
 namespace Shark
 {

@@ -1,4 +1,3 @@
-using Shark.DBProto;
 using System;
 using System.Collections.Generic;
 

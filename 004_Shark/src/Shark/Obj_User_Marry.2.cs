@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using CoreLib;
-using GameMessageProcessor;
 using System.Web;
 using Shark;
 

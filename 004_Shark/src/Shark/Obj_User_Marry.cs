@@ -10,7 +10,7 @@ namespace Shark
     {
         public void SendLevelUpMail(Int32 oldLevel, Int32 level)
         {
-            if (oldLevel < 30 && level >= 30 && Realm_GetBigLevel() > ERealm.ERealm_MarryRealm1)
+            if (oldLevel < 30 && level >= 30 && (int)Realm_GetBigLevel() > (int)ERealm.ERealm_MarryRealm1)
             {
                 Int32 nMailId = (int)Realm_GetBigLevel() + 20;
                 Tab_Mail MailTab = DataInstance<Tab_Mail>.Instance.GetDataById(nMailId);
@@ -309,11 +309,11 @@ namespace Shark
             Int64 iPartnerGuid = GetPartnerGuid();
             String sPartnerName = GetPartnerName();
             GetOnlineUserTask(EFriendOptType.FRIEND_OPT_MARRYMSG_SHARE, iPartnerGuid, new MarryMsgOpt(m_guid.m_lGuid, iPartnerGuid, ServerHelper.GetServerTime()
-            , GetName(), true, new_status: 0));
+            , GetName(), true, OptType: 0));
             GetOnlineUserTask(EFriendOptType.FRIEND_OPT_MARRYMSG_SHARE, iPartnerGuid, new MarryMsgOpt(m_guid.m_lGuid, iPartnerGuid, ServerHelper.GetServerTime()
-            , GetName(), true, new_status: 6));
+            , GetName(), true, OptType: 6));
 
-            SetPartnerInfo("");
+            SetPartnerInfo("", 0);
 
             SetDicorceTime(ServerHelper.GetServerTime());
             SendServerTips("#{34525}");

@@ -1,6 +1,3 @@
-using ClientProtocol;
-using FrameWork;
-using FrameWork.Logic;
 
 /// <summary>
 /// 记忆挑战

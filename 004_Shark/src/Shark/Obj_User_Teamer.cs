@@ -1,10 +1,7 @@
-using SMDataSet;
-using SharkProtoMessage;
 using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
 using NLog;
-using Shark.Item;
 
 namespace Shark
 {
@@ -188,7 +185,7 @@ namespace Shark
         #region 自定义
         public void SendToTeamService(BaseTask vTask)
         {
-            ServiceManager.Instance.ReceiveTask((int)CoreLib.ServiceType.SERVICE_TEAM, vTask);
+            ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.SERVICE_TEAM, vTask);
         }
 
         /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using Shark;
-using ProtoMessage;
-using ScriptFrameworkLibrary;
 using CoreLib;
 
 namespace Shark

@@ -1,5 +1,3 @@
-using ClientProtocol;
-using FrameWork.Logic;
 using System;
 
 /// <summary>

@@ -1,12 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GameData;
-using Shark.Packet;
-using Shark.Util;
-using LogSystem;
-using ScriptEngine;
-using ProtoCoder;
-using ProtoMessage;
 using System.Linq;
 
 namespace Shark

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GameDefine;
-using Common;
-using ProtoMessage;
 using NLog;
 using LitJson;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CoreLib;
-using CommClass;
 using System.Linq;
-using Common;
 
 namespace Shark
 {

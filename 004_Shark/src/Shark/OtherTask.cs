@@ -1,5 +1,4 @@
 using System;
-using Network.Serv;
 using ProtoBuf;
 
 namespace Shark

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
-using Shark.ConfigTable;
-using Shark.NetMessage;
-using LogSystem;
+using static LogSystem;
 
 namespace Shark
 {
@@ -1284,7 +1282,7 @@ namespace Shark
             {
                 tObj.Camp = ESceneCamp.ESC_Red;
                 tObj.OnCampChange(CampIdEnum.CIE_Red);
-				OtherWorld.Error("ShenYu Scene Set User Camp Error! Guid: {0}, Name: {1}, WorldId: {2}, ServerType: {3}",
+				LogSystem.OtherWorld.Error("ShenYu Scene Set User Camp Error! Guid: {0}, Name: {1}, WorldId: {2}, ServerType: {3}",
 					tObj.GetGuid().m_lGuid, tObj.UserName, tObj.NativeWorldId, tObj.EnterServerType);
             }
             tObj.RefreshShenYuCombatRank();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Lidgren.Network;
 using CoreLib;
-using ProtoMessage;
 using System.Net;
 
 namespace Shark
@@ -2177,7 +2176,7 @@ namespace Shark
         /// </summary>
         void OnLoadShenYuData(SMDShenYuData data)
         {
-            ShenYuServerData.ResetShenYuData(data);
+            ShenYuServerData.ResetShenYuData(data, true);
 
             if (data == null || data.MatchTime != ServerConfig.ShenYuMatchTime)
             {

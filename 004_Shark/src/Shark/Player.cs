@@ -1,4 +1,3 @@
-using Common;
 using CoreLib;
 using System;
 using System.Collections.Concurrent;
@@ -827,6 +826,7 @@ namespace Shark
             Add_For_ChangeScene,
             Add_For_QuitInputAccount,  // 角色选择界面退出到 输入账号
             Add_For_QuitSelectRole,   // 角色扮演界面 退出到角色选择
+            Add_For_Login = Add_For_EnterWorld,
             
         };
         //玩家掉线的原因

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using Common.Collections;
 using Lidgren.Network;
 using DotNetty.Transport.Channels;
 

@@ -1,6 +1,3 @@
-using Common;
-using ScriptFramework;
-using ScriptFramework.Interpreter;
 
 namespace Shark
 {

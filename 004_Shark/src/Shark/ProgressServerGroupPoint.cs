@@ -1,7 +1,4 @@
 using System;
-using Common;
-using ScriptFramework;
-using ScriptFramework.Interpreter;
 
 namespace Shark
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SharkServer.Data;
 
 
 namespace Shark
@@ -149,7 +148,7 @@ namespace Shark
                     {
                         val += (int) (val * factor);
                     }
-                    AddPropertyByAttrType(type, val, vProperty);
+                    AddPropertyByAttrType(type, (int)val, vProperty);
                 }
             }
         }

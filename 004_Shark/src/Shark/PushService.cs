@@ -1,7 +1,6 @@
 using CoreLib;
 using System;
 using System.Collections.Generic;
-using Common.GameDefine.GameDefinePush;
 
 namespace Shark
 {

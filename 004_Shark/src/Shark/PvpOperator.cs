@@ -1,6 +1,5 @@
 using System.Linq;
 using CoreLib;
-using ProtoMessage;
 
 namespace Shark
 {

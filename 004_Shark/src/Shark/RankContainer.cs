@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common;
 using CoreLib;
 
 namespace Shark
@@ -50,7 +49,7 @@ namespace Shark
             }
         }
 
-        public List<SMDRankUnit> GetRankList(int nGroup)
+        public List<SMDRankUnit> GetRankList(int nGroup = 0)
         {
             if (null != m_RankGroups && nGroup >= 0 && nGroup < m_RankGroups.Length)
                 return m_RankGroups[nGroup];

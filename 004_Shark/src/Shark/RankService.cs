@@ -1,15 +1,11 @@
 using FendaFen.Payload;
 using CoreLib;
-using CoreLib.Util;
-using JinGang.Msg;
-using LogSystem;
 using Newtonsoft.Json;
-using S3.ProtoDefinition.Cs.Message;
-using Shark.Cache;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Data;
+using static LogSystem;
 
 namespace Shark
 {
@@ -578,7 +574,7 @@ namespace Shark
 
             TransportToUserTask vTransport = new TransportToUserTask();
             vTransport.m_Task = vRetTask;
-            vTransport.m_Guid = new CoreLib.Guid64 { m_lGuid = lGuid };
+            vTransport.m_Guid = new Guid64 { m_lGuid = lGuid };
             ServiceManager.Instance.ReceiveTask(ServiceType.Manager, vTransport);
         }
 

@@ -1,6 +1,5 @@
 using System;
 using CoreLib;
-using FendaFen.SDK;
 
 namespace Shark
 {

@@ -2,7 +2,8 @@ using System;
 using System.Threading.Tasks;
 using CoreLib;
 using LitJson;
-using LogSystem;
+using Loghelper = LogSystem;
+using static LogSystem;
 
 namespace Shark
 {

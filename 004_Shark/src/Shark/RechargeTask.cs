@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using CoreLib;
 using LitJson;
-using LogSystem;
+using Loghelper = LogSystem;
     
 namespace Shark
 {

@@ -1,6 +1,4 @@
 using System;
-using ScriptFramework;
-using SharkProto;
 
 namespace Shark
 {

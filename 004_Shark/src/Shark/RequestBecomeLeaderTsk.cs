@@ -1,6 +1,4 @@
 using NLog;
-using ScriptFramework;
-using SharkProto;
 
 namespace Shark
 {

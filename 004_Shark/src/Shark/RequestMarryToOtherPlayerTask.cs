@@ -1,7 +1,5 @@
 using NLog;
 using System;
-using ScriptFramework;
-using SharkProto;
 
 namespace Shark
 {

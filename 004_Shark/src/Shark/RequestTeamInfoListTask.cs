@@ -1,7 +1,5 @@
 using NLog;
 using System.Collections.Generic;
-using ScriptFramework;
-using SharkProto;
 
 namespace Shark
 {

@@ -1,7 +1,4 @@
 using CoreLib;
-using EvMessage;
-using ProtoMessage;
-using SMDProtobuf;
 using System;
 using System.Collections.Generic;
 

@@ -1601,7 +1601,7 @@ namespace Shark
                 Int32 nCount = comItemList[i].ItemCount;
                 Int32 nItemDataId = comItemList[i].ItemId;
                 Boolean bItemBind = comItemList[i].ItemBind;
-                EItemClass eItemClass = nItemDataId.GetItemClass();
+                EItemClass eItemClass = ItemTool.GetItemClass(nItemDataId);
                 // This GM helper removes matching stacks from the end of the bag first, then from
                 // the warehouse. It only handles Misc, Equip and Armor classes, and other classes
                 // are ignored. Binding has to match exactly.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
-using Common;
 namespace Shark
 {
     public class SHMGuildData : ShmUnit<SMDGuildData>
@@ -383,13 +382,13 @@ namespace Shark
         {
             for (int i = 0; i < m_Data.Members.Count; i++)
             {
-                if (GuildPosition == (int)GuildSharkServer.GuildPosition.eGuildPositionChief &&
-                    m_Data.Members[i].GuildPosition == (int)GuildSharkServer.GuildPosition.eGuildPositionChief)
+                if (GuildPosition == (int)Shark.GuildPosition.eGuildPositionChief &&
+                    m_Data.Members[i].GuildPosition == (int)Shark.GuildPosition.eGuildPositionChief)
                 {
                     return m_Data.Members[i].CharGuid;
                 }
-                else if (GuildPosition == (int)GuildSharkServer.GuildPosition.eGuildPositionViceGroupLeader &&
-                    m_Data.Members[i].GuildPosition == (int)GuildSharkServer.GuildPosition.eGuildPositionViceGroupLeader)
+                else if (GuildPosition == (int)Shark.GuildPosition.eGuildPositionViceGroupLeader &&
+                    m_Data.Members[i].GuildPosition == (int)Shark.GuildPosition.eGuildPositionViceGroupLeader)
                 {
                     return m_Data.Members[i].CharGuid;
                 }
@@ -643,7 +642,7 @@ namespace Shark
             playerInfoUrlData = new List<UrlData>() { preZongZhuInfoUrlData, curZongZhuInfoUrlData };
 
             ChatOperator.SendChatChannalMsgTask(ServerHelper.GetServerTipsStr("#{1620001}", PreChiefName,
-               newZongZhu.CharName), EChannalType.ECHANNELTYPE_GUILD, playerInfoUrlData, -1, -1, m_Data.Guid, new SceneID());
+               newZongZhu.CharName), EChannalType.ECHANNELTYPE_GUILD, playerInfoUrlData, -1, -1, m_Data.Guid);
 
             // The pending flag is cleared only after a real handover, so a guild that reached the
             // pending state keeps it until a new chief is assigned here.
@@ -703,9 +702,9 @@ namespace Shark
             {
                 // The position value is compared as an enum, so this relies on positions below
                 // group leader having smaller numeric values.
-                if ((GuildSharkServer.GuildPosition.eGuildPositionGroupLeader > (GuildSharkServer.GuildPosition)m_Data.Members[i].GuildPosition
+                if ((GuildPosition.eGuildPositionGroupLeader > (GuildPosition)m_Data.Members[i].GuildPosition
                 && m_Data.Members[i].GroupId > 0)
-                || ((int)GuildSharkServer.GuildPosition.eGuildPositionNone == m_Data.Members[i].GuildPosition
+                || ((int)GuildPosition.eGuildPositionNone == m_Data.Members[i].GuildPosition
                 && m_Data.Members[i].GroupId > 0))    //如果玩家的帮派身份没有分组权限并且该玩家的分组号不属于GuildGroup.0
                 {
                     for (int j = 0; j < m_Data.Groups[m_Data.Members[i].GroupId].GroupMembers.Count; j++)
@@ -986,7 +985,7 @@ namespace Shark
             SMDGuildDonationRecord ftempRecord = new SMDGuildDonationRecord();
             ftempRecord.ItemType = 1;
             ftempRecord.EquipItem = vEquip;
-            ftempRecord.OptData = Common.ServerHelper.GetServerTime();
+            ftempRecord.OptData = ServerHelper.GetServerTime();
             ftempRecord.OptPlayerName = OptName;
             ftempRecord.OptType = (int)GuildWarehouseOptType.eWarehouseOptTake;
             m_Data.GuildWarehouse.GuildDonationRecord.Add(ftempRecord);
@@ -1009,7 +1008,7 @@ namespace Shark
                 {
                     SMDGuildDonationRecord ftempDeleteStackItemRecord = new SMDGuildDonationRecord();
                     ftempDeleteStackItemRecord.ItemType = 0;
-                    ftempDeleteStackItemRecord.OptData = Common.ServerHelper.GetServerTime();
+                    ftempDeleteStackItemRecord.OptData = ServerHelper.GetServerTime();
                     ftempDeleteStackItemRecord.OptPlayerName = OptName;
                     ftempDeleteStackItemRecord.OptType = OptType;
                     ftempDeleteStackItemRecord.ItemNum = ItemNum;
@@ -1030,7 +1029,7 @@ namespace Shark
                         SMDGuildDonationRecord ftempDeleteRecord = new SMDGuildDonationRecord();
                         ftempDeleteRecord.ItemType = 1;
                         ftempDeleteRecord.EquipItem = m_Data.GuildWarehouse.EquipItem[i];
-                        ftempDeleteRecord.OptData = Common.ServerHelper.GetServerTime();
+                        ftempDeleteRecord.OptData = ServerHelper.GetServerTime();
                         ftempDeleteRecord.OptPlayerName = OptName;
                         ftempDeleteRecord.OptType = OptType;
                         m_Data.GuildWarehouse.GuildDonationRecord.Add(ftempDeleteRecord);
@@ -1054,7 +1053,7 @@ namespace Shark
             SMDGuildDonationRecord ftempAutoDeleteRecord = new SMDGuildDonationRecord();
             ftempAutoDeleteRecord.ItemType = -1;
             ftempAutoDeleteRecord.EquipItem = null;
-            ftempAutoDeleteRecord.OptData = Common.ServerHelper.GetServerTime();
+            ftempAutoDeleteRecord.OptData = ServerHelper.GetServerTime();
             ftempAutoDeleteRecord.OptPlayerName = "";
             ftempAutoDeleteRecord.OptType = count;
 

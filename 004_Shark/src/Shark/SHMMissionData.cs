@@ -12,6 +12,13 @@ namespace Shark
     /// </summary>
     public class SHMMissionData : ShmUnit<SMDMission>
     {
+        public const int c_nInvalidId = -1;
+        // Mission data ids (and mission flag ids) run below 10240; mission ids below 65536.
+        public const int c_nMaxMissionDataCount = 10240;
+        public const int c_nMisisonFlagCount = c_nMaxMissionDataCount / 8;
+        public const int c_nMaxMissionCommitCount = 65536;
+        public const int c_nMissionCommitFlagCount = c_nMaxMissionCommitCount / 8;
+
         public SHMMissionData()
         {
             m_Data = new SMDMission();

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Timers;
-using Proto;
-using GameSvrCommon;
 
 namespace Shark
 {

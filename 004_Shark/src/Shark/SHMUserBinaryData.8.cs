@@ -8,6 +8,27 @@ namespace Shark
     public partial class SHMUserBinaryData : ShmUnit<SMDUserBinaryData>
     {
         /// <summary>
+        /// Created on first read, so a record saved before the system existed reads as empty.
+        /// </summary>
+        public SMDWarPetBaseData GetSMDWarPetBaseData()
+        {
+            if (Data.WarPetBaseData == null)
+            {
+                Data.WarPetBaseData = new SMDWarPetBaseData();
+            }
+            return Data.WarPetBaseData;
+        }
+
+        public SMDCombatPetSceneData GetSMDCombatPetSceneData()
+        {
+            if (Data.CombatPetUnits == null)
+            {
+                Data.CombatPetUnits = new SMDCombatPetSceneData();
+            }
+            return Data.CombatPetUnits;
+        }
+
+        /// <summary>
         /// Looks up a unit by its position in CombatPetUnits, not by a stored id. It returns null
         /// when PassId is negative or not below the count.
         /// </summary>

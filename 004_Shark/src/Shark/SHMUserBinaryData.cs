@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common;
-using Ow;
 using ProtoBuf;
-using ServerModels;
 using Shark;
 
 namespace Shark

@@ -5,14 +5,10 @@ using System.Security;
 using System.Net.Sockets;
 using NLog;
 using CoreLib;
-using Common;
-using ScriptFramework;
-using SmartThreadPoolLib;
 using UnityEngine;
 using Shark;
 using System.Diagnostics;
 using System.Collections.Concurrent;
-using EvHttpSharp;
 
 namespace Shark
 {

@@ -725,7 +725,7 @@ namespace Shark
                             vPlayer.GetObjUser().SetGuildPosition(vTask.GuildMsg.GuildPosition, true);
                             // Title 130000001 is rebroadcast after a position change.
                             if (vPlayer.GetObjUser().CurrentTitle == 130000001)
-                                vPlayer.GetObjUser().Title_BroadCast();
+                                vPlayer.GetObjUser().Title_BroadCast(true);
                         }
                         break;
                     case 4:

@@ -1,29 +1,17 @@
 using System;
-using Shark.ActivityMissionData;
 using System.Collections.Generic;
 using System.Web;
-using ProtoMessage;
 using UnityEngine;
 using DotNetty.Transport.Channels;
 using System.Diagnostics;
 
-using SmartThreadPoolTest;
-using BindingInfo = ProtoMessage.BindingInfo;
-using Enyim.Caching.Memcached;
 
-using ThreadPoolTest;
 using NLog;
 
 namespace Shark
 {
-    public abstract class Scene : ServiceCeil
+    public abstract partial class Scene : ServiceCeil
     {
-        public int SceneClassId
-        {
-            get;
-            set;
-        }
-
         public override void HandleTask(UpdateTemporaryIncantaion vTask)
         {
             Player vSenderPlayer = GetPlayerByGuid(vTask.lSenderID);

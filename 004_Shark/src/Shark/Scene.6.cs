@@ -1,13 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MapCollision;
-using Shark.SceneDivide;
-using ProtoMessage;
-using Script;
-using Common;
-using Common.Channel;
-using LogSystem;
-using ProtoType;
+using static LogSystem;
 
 namespace Shark
 {
@@ -1012,7 +1005,7 @@ namespace Shark
             {
                 Obj_Monster Monster = new Obj_Monster();
                 AddNonUserObj(Monster);
-                Monster.Init(pAttr, fFaceDir, fPosX, fPosZ);
+                Monster.Init(pAttr, fFaceDir, fPosX, fPosZ, 0);
 
                 Monster.SetPatrolId(-1);
 

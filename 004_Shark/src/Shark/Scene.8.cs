@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CoreLib;
-using ProtocolConfig;
-using BasicObject;
 using System.Runtime.InteropServices;
-using ProtoMessage;
 
 namespace Shark
 {

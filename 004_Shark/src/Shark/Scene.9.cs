@@ -232,7 +232,7 @@ namespace Shark
             }
             else
             {
-                BindObj obj = null;
+                ObjBindInfo obj = null;
                 int nOldObjId = -1;
                 if (user.TryGetBindChild(vTask.lUserGuid, out obj))
                 {
@@ -554,6 +554,29 @@ namespace Shark
                     this.CreateGroupPoint(nId, -1, nPosX, nPosZ);
                     break;
                 }
+            }
+        }
+
+        /// <summary>Active scene buffs (group points) of the group point id.</summary>
+        public int GetSceneBuffCount(int nGroupPointId)
+        {
+            int nCount = 0;
+            foreach (Obj_GroupPoint vPoint in GetGroupPoints())
+            {
+                if (vPoint.Active && vPoint.GroupPoint != null && vPoint.GroupPoint.Id == nGroupPointId)
+                    nCount++;
+            }
+            return nCount;
+        }
+
+        /// <summary>Living monsters of the role end their life now (removed by their lifetime handling).</summary>
+        public void DeleteMonsterByRBID(int nRoleBaseId)
+        {
+            foreach (Obj obj in m_dicObj.Values)
+            {
+                Obj_Monster monster = obj as Obj_Monster;
+                if (null != monster && monster.IsAlive && monster.RoleBaseAttrTab != null && monster.RoleBaseAttrTab.Id == nRoleBaseId)
+                    monster.LifeEndTime = CurTime;
             }
         }
 

@@ -3,13 +3,8 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using CoreLib;
 using DotNetty.Common;
-using HumanH;
 using Lidgren.Network;
 using MySql.Data.MySqlClient;
-using ProtoMessage;
-using Shark.Mall;
-using ProtoCs;
-using ProtoCs.Mall;
 using UnityEngine;
 
 namespace Shark
@@ -111,7 +106,7 @@ namespace Shark
                     // Scenes with TiredDeath apply the same impact after either relive mode.
                     if (TabScene.TiredDeath)
                     {
-                        Impact.Impact_Core.Instance.SendImpactToUnit(vUser, 1005100, vUser.ObjId, -1, -1, 0);
+                        Impact_Core.Instance.SendImpactToUnit(vUser, 1005100, vUser.ObjId, -1, -1, 0);
                     }
                 }
 
@@ -131,7 +126,7 @@ namespace Shark
                 {
                     if (TabScene.TiredDeath)
                     {
-                        Impact.Impact_Core.Instance.SendImpactToUnit(vUser, 1005100, vUser.ObjId, -1, -1, 0);
+                        Impact_Core.Instance.SendImpactToUnit(vUser, 1005100, vUser.ObjId, -1, -1, 0);
                     }
                 }
 
@@ -352,7 +347,7 @@ namespace Shark
             return false;
         }
 
-        public int GetAliveHostileMonsterCount(int rolebaseId)
+        public int GetAliveHostileMonsterCount(int rolebaseId = -1)
         {
             int nCount = 0;
             Obj_Monster monster = null;

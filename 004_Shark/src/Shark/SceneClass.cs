@@ -1,5 +1,4 @@
 using System;
-using ProtoMessage;
 using System.Collections.Generic;
 using CoreLib;
 using System.Collections.Concurrent;

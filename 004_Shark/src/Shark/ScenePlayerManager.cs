@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CommonUtility;
 using CoreLib;
-using ProtoMessage;
-using EntityHelper;
-using EvServerAPI;
-using Common;
 
 namespace Shark
 {

@@ -1,5 +1,3 @@
-using PKG;
-using EvHttp;
 using NLua;
 
 namespace Shark

@@ -1,10 +1,7 @@
-using Common;
-using Common.Utils;
 using LitJson;
 using static LogSystem;
 using System.Threading.Tasks;
 using System.Web;
-using SdkReward;
 
 namespace Shark
 {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ScriptFramework;
-using SharkProto;
 using UnityEngine;
 
 namespace Shark

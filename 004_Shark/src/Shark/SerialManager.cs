@@ -2,11 +2,7 @@ using System;
 using System.Threading;
 using System.Security.Cryptography;
 using CoreLib;
-using ProtoMessage;
 using Shark;
-using Enyim.Caching;
-using Enyim.Caching.Memcached;
-using Enyim.Caching.Memcached.Results;
 
 namespace Shark
 {
@@ -71,7 +67,7 @@ namespace Shark
             // the serial.
             this.m_Itemguid.m_nWorldId = worldId;
             this.m_Itemguid.m_Serial = serial;
-            this.m_Itemguid.m_Type = (uint)GuidType.ITEM;
+            this.m_Itemguid.m_Type = (int)GuidType.ITEM;
         }
 
         object itemlock = new object();
@@ -90,7 +86,7 @@ namespace Shark
 
         public int GetCurrentItemSerial()
         {
-            return this.m_Itemguid.m_Serial;
+            return (int)this.m_Itemguid.m_Serial;
         }
 
         //公会使用的流水号	Type = GUID_T_GUILD
@@ -99,26 +95,35 @@ namespace Shark
         {
             this.m_Guildid.m_nWorldId = worldId;
             this.m_Guildid.m_Serial = serial;
-            this.m_Guildid.m_Type = (uint)GuidType.GUILD;
+            this.m_Guildid.m_Type = (int)GuidType.GUILD;
         }
 
+        object guildlock = new object();
+        object maillock = new object();
         public long AllocateGuildguid()
         {
-            // Increments the whole 64-bit guid atomically rather than only the serial. It takes no
-            // lock, unlike item allocation.
-            return System.Threading.Interlocked.Increment(ref this.m_Guildid.m_lGuid);
+            // Increments the whole 64-bit guid rather than only the serial, under its own lock.
+            lock (guildlock)
+            {
+                this.m_Guildid.m_lGuid = this.m_Guildid.m_lGuid + 1;
+                return this.m_Guildid.m_lGuid;
+            }
         }
 
         public int GetCurrentGuildSerial()
         {
-            return this.m_Guildid.m_Serial;
+            return (int)this.m_Guildid.m_Serial;
         }
 
         public long AllocateMailguid()
         {
             // m_Mailid is never initialised here, so the world and type parts stay at their
             // defaults unless they are set elsewhere.
-            return System.Threading.Interlocked.Increment(ref this.m_Mailid.m_lGuid);
+            lock (maillock)
+            {
+                this.m_Mailid.m_lGuid = this.m_Mailid.m_lGuid + 1;
+                return this.m_Mailid.m_lGuid;
+            }
         }
 
     }

@@ -436,7 +436,7 @@ namespace Shark
             gcServerCfgMsg.PetExpCriticalDuration = Convert.ToInt32((ServerConfig.Instance.PetExpCriticalRateEndTime - ServerConfig.Instance.PetExpCriticalRateStartTime).TotalDays);
             gcServerCfgMsg.YunGouStartDay = ServerConfig.Instance.YunGouStartDay;
             gcServerCfgMsg.m_YunGouDayDuration = ServerConfig.Instance.YunGouDayDuration;
-            gcServerCfgMsg.IsCanShowCDK = ServerConfig.Instance.IsCanShowCDK;
+            gcServerCfgMsg.IsCanShowCDK = ServerConfig.Instance.IsCanShowCDK ? 1 : 0;
 
             gcServerCfgMsg.RechargeActivityBaseId = ServerConfig.Instance.GetRechargeActivityBaseId();
             gcServerCfgMsg.FireWorkActivityBaseId = ServerConfig.Instance.GetFireWorkActivityBaseId();

@@ -1523,7 +1523,7 @@ namespace Shark
         public static void CheckFreeGift(Obj_User vUser)
         {
             GC_FreeGift_Ret vGiftMsg = new GC_FreeGift_Ret();
-            Dictionary<int, Tab_ShopItem>.ValueCollection vValues = DataInstance<Tab_ShopItem>.Instance.ListData;
+            Dictionary<int, Tab_ShopItem>.ValueCollection vValues = DataInstance<Tab_ShopItem>.Instance.GetData().Values;
             foreach (var role in vValues)
             {
                 // Free gifts are zero-price goods whose RefType is not -1. A gift is listed while

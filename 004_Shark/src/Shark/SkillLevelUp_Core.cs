@@ -1,5 +1,4 @@
 using System;
-using Shark.DB;
 
 namespace Shark
 {

@@ -44,13 +44,13 @@ namespace Shark
         /// </summary>
         private bool InActionGap()
         {
-            Tab_SkillBase data = global::DataInstance<Tab_SkillBase>.Instance.GetDataById(m_skillExData.BaseId);
+            Tab_SkillBase data = DataInstance<Tab_SkillBase>.Instance.GetDataById(m_skillExData.BaseId);
             if (data == null)
                 return false;
 
             if ((data.SkillClass & (int)EBaseSkillClass.EBSC_Delay) != 0)
             {
-                Tab_SkillDelay delay_data = global::DataInstance<Tab_SkillDelay>.Instance.GetDataById(data.Id);
+                Tab_SkillDelay delay_data = DataInstance<Tab_SkillDelay>.Instance.GetDataById(data.Id);
                 if (delay_data != null)
                 {
                     long passTime = Me.NowTime - m_StartTime;
@@ -74,13 +74,13 @@ namespace Shark
 
         private bool InLastGap()
         {
-            Tab_SkillBase data = global::DataInstance<Tab_SkillBase>.Instance.GetDataById(m_skillExData.BaseId);
+            Tab_SkillBase data = DataInstance<Tab_SkillBase>.Instance.GetDataById(m_skillExData.BaseId);
             if (data == null)
                 return false;
 
             if ((data.SkillClass & (int)EBaseSkillClass.EBSC_Delay) != 0)
             {
-                Tab_SkillDelay delay_data = global::DataInstance<Tab_SkillDelay>.Instance.GetDataById(data.Id);
+                Tab_SkillDelay delay_data = DataInstance<Tab_SkillDelay>.Instance.GetDataById(data.Id);
                 if (delay_data != null)
                 {
                     long passTime = Me.NowTime - m_StartTime;

@@ -38,7 +38,7 @@ namespace Shark
 
         public OperateResult ProcessSkillRequest(Obj_Character me, int skillId, int targetId)
         {
-            Tab_SkillEx skillEx = global::DataInstance<Tab_SkillEx>.Instance.GetDataById(skillId);
+            Tab_SkillEx skillEx = DataInstance<Tab_SkillEx>.Instance.GetDataById(skillId);
             if (skillEx == null)
                 return OperateResult.RE_SKILL_UNKNOWN_ERROR;
 
@@ -170,7 +170,7 @@ namespace Shark
 
         protected bool CheckTargetType(Obj_Character me, Obj_Character target, int skillBaseId)
         {
-            Tab_SkillBase data = global::DataInstance<Tab_SkillBase>.Instance.GetDataById(skillBaseId);
+            Tab_SkillBase data = DataInstance<Tab_SkillBase>.Instance.GetDataById(skillBaseId);
             if (data == null)
                 return false;
 

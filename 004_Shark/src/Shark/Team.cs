@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CorpusTool;
 using CoreLib;
 using ProtoBuf;
-using Shark.Model.Server;
 
 namespace Shark
 {
@@ -614,7 +612,7 @@ namespace Shark
         /// own clone, because TransToUser writes the receiver guid into the task it is given, and a
         /// shared instance would carry only the last receiver.
         /// </summary>
-        public void BroadCastToMem(BaseBrdcstTask vTask, Int64 lGuidEx)
+        public void BroadCastToMem(BaseBrdcstTask vTask, Int64 lGuidEx = -1)
         {
             for (int i = 0; i < 3; ++i)
             {

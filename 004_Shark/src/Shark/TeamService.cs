@@ -1,12 +1,7 @@
 using System;
 using CoreLib;
-using ExcelData;
 using System.Linq;
-using SMDMail;
-using SMDChat;
 using System.Collections.Generic;
-using FendaFen.SDK;
-using LogSystem;
 namespace Shark
 {
     class TeamService : Service

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Common;
-using Common.Log;
 
 namespace Shark
 {

@@ -1,11 +1,15 @@
 using System;
-using ScriptFramework;
-using SharkProto;
 
 namespace Shark
 {
     public class WorldCupTool
     {
+        /// <summary>Tab_WorldCupShop.Type: common items are bought with a daily limit.</summary>
+        public enum WorldCupShopItemType
+        {
+            Common = 0,
+        }
+
         /// 世界杯活动是否开启
         public static bool IsWorldCupActive()
         {

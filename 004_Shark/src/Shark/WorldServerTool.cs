@@ -16,7 +16,7 @@ namespace Shark
         /// True only when this process's internal IP equals the configured host for that
         /// world-server kind; any other type gives false.
         /// </summary>
-        public static bool IsWorldServer(int type)
+        public static bool IsWorldServer(int type = (int)EWorldServerType.WSLocal)
         {
             switch ((EWorldServerType)type)
             {
@@ -27,7 +27,7 @@ namespace Shark
             }
             return false;
         }
-        public static bool IsWorldServerEnable(int type)
+        public static bool IsWorldServerEnable(int type = (int)EWorldServerType.WSLocal)
         {
             switch ((EWorldServerType)type)
             {

@@ -1,0 +1,7 @@
+namespace Shark
+{
+    public enum ErrorCode
+    {
+        Success = 0,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Shark
+{
+    /// <summary>
+    /// Guild announcement records beside EGuildAnnouncementType's.
+    /// </summary>
+    public enum GuildRecordEvent
+    {
+        eGuildRecord_SystemSetZongZhu = 2,
+    }
+}

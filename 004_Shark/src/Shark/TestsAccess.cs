@@ -1,0 +1,2 @@
+// The tests (tests/) drive the server's internal classes (scenes, Skill_Core, Impact_Core).
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("tests")]

@@ -1,0 +1,10 @@
+namespace Shark
+{
+    public class UpgradeGuildFormationRetTask : BaseTask
+    {
+        public override void ReflectHandle(BaseService vService)
+        {
+            vService.HandleTask(this);
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Reflection;
+using Shark;
+using SharkServer;
+using SharkServer.DB.DBTask;
+using Xunit;
+
+namespace SharkTests
+{
+    /// <summary>
+    /// Runs the DB tasks against the MariaDB that 004_Shark/sql/setup-db.sh prepares
+    /// (127.0.0.1:3306, database/user/password shark). Each run makes its own characters.
+    /// </summary>
+    public class DbTests
+    {
+        public DbTests()
+        {
+            var db = new MysqlDbWrapper();
+            db.Init("127.0.0.1", 3306, "shark", "shark", "shark");
+            db.ValidateConnection();
+            // DBService.Init sets this wrapper; tasks without their own wrapper fall back to it.
+            typeof(DBService).GetField("DbWrapper", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, db);
+            // The world row that schema.sql seeds (DBServerDataTask takes WorldId from it).
+            DBConfig.WorldId = 1;
+        }
+
+        static DBCreateCharTask CreateChar(string account)
+        {
+            // DBService's worker runs Load() for a task committed for load.
+            var task = new DBCreateCharTask { Account = account, CharName = account, Menpai = 2, Sex = 1 };
+            Assert.True(task.Load());
+            Assert.Equal((int)DBCreateCharTask.CreateCharResult.SUCCESS, task.Result);
+            return task;
+        }
+
+        static string NewAccount()
+        {
+            return "t" + Guid.NewGuid().ToString("N").Substring(0, 16);
+        }
+
+        [Fact]
+        public void CreateCharacterThenLoadCharacterList()
+        {
+            string account = NewAccount();
+            long guid = CreateChar(account).Charguid;
+
+            var list = new DBLoadCharListTask { Account = account };
+            Assert.True(list.Load());
+            var unit = Assert.Single(list.CharListData);
+            Assert.Equal(guid, unit.CharGuid);
+            Assert.Equal(account, unit.CharName);
+            Assert.Equal(2, unit.CharMenPai);
+            Assert.Equal(1, unit.CharSex);
+
+            // The name is unique: a second character with it is refused.
+            var again = new DBCreateCharTask { Account = NewAccount(), CharName = account, Menpai = 2, Sex = 1 };
+            again.Load();
+            Assert.Equal((int)DBCreateCharTask.CreateCharResult.SAME_NAME, again.Result);
+        }
+
+        [Fact]
+        public void BanCharacterThenReadBanList()
+        {
+            string account = NewAccount();
+            long guid = CreateChar(account).Charguid;
+            // The character's first save writes its char_extra row, which the ban updates.
+            var extra = new DBUserExtraDataTask { Charguid = guid, Data = new DBFullUserData().GetSMD().binarydata };
+            Assert.True(extra.SaveToDB());
+            Assert.True(new DBUserExtraDataTask { Charguid = guid, Data = new DBFullUserData().GetSMD().binarydata }.Load());
+
+            var ban = new DBBanOfflinePlayerTask { guid = guid, bannedType = 0, banTime = 3600 * 1000, banReason = "test", operatorId = "1", operatorname = "gm" };
+            Assert.True(ban.SaveToDB());
+
+            var info = new DBBanInfoTask();
+            Assert.True(info.Load());
+            var entry = Assert.Single(info.vBanInfoList, b => b.Guid == guid);
+            Assert.Equal(0, entry.BanType);
+            Assert.Equal(account, entry.Account);
+            Assert.Equal("test", entry.BanReason);
+            Assert.Equal("gm", entry.operatorname);
+            Assert.True(entry.BanEndTime > entry.BanStartTime);
+
+            var count = new DBBanListCount();
+            Assert.True(count.Load());
+            Assert.Equal(info.vBanInfoList.Count, count.nCount);
+        }
+    }
+}
