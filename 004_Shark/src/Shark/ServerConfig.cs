@@ -146,7 +146,7 @@ namespace Shark
         public DateTime ActivityFireworkStartTime { get; set; }
         public int ActivityPointToWorldCupPoint { get; set; }
         public SMDActivityTrigger ActivityPray { get; set; }
-        public DateTime ActivityRankEndTime { get; set; }
+        public DateTime ActivityRankEndTime { get; set; } = new DateTime(1970, 1, 1);
         public DateTime ActivityRankStartTime { get; set; }
         public DateTime ActivityReChargeEndTime { get; set; }
         public DateTime ActivityReChargeStartTime { get; set; }
@@ -378,8 +378,9 @@ namespace Shark
         public DateTime MarryShopActivityEndTime { get; set; }
         public DateTime MarryShopActivityStartTime { get; set; }
         public int MaxCountCommonItem { get; set; }
-        public int MaxOnlinePlayerCount { get; set; }
-        public int MaxPlayerCountOnLoginQueue { get; set; }
+        // Nothing sets these two while the server runs; the login queue needs a capacity.
+        public int MaxOnlinePlayerCount { get; set; } = 1000;
+        public int MaxPlayerCountOnLoginQueue { get; set; } = 1000;
         public int MaxXiLianNum { get; set; }
         public int MergeActivityIdSignIn { get; set; }
         public float MergeADDLExpRate { get; set; }

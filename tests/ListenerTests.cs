@@ -1,0 +1,74 @@
+namespace SharkTests
+{
+    using System;
+    using System.Net;
+    using System.Net.Http;
+    using System.Net.Sockets;
+    using System.Threading;
+    using LadderServer;
+    using Lidgren.Network;
+    using Shark;
+    using Xunit;
+
+    public class ListenerTests
+    {
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void WebServerAnswersThroughRegisteredHandler()
+        {
+            ushort port = (ushort)FreePort();
+            EvhttpSystem.AddListener(port, "ladder", "GET", query => "got " + query["id"]);
+            try
+            {
+                using (HttpClient client = new HttpClient())
+                {
+                    Assert.Equal("got 42", client.GetStringAsync("http://127.0.0.1:" + port + "/ladder?id=42").Result);
+                    HttpResponseMessage missing = client.GetAsync("http://127.0.0.1:" + port + "/other").Result;
+                    Assert.Equal(HttpStatusCode.NotFound, missing.StatusCode);
+                }
+            }
+            finally
+            {
+                EvhttpSystem.Shutdown();
+            }
+        }
+
+        [Fact]
+        public void IOManagerHandsClientMessageToDispatch()
+        {
+            int port = FreePort();
+            IOManager.Instance.Init(port);
+            NetClient client = new NetClient(new NetPeerConfiguration("RoomServer"));
+            try
+            {
+                client.Start();
+                client.Connect("127.0.0.1", port);
+                NetOutgoingMessage ask = client.CreateMessage();
+                SpinWait.SpinUntil(() => client.ConnectionStatus == NetConnectionStatus.Connected, 5000);
+                ask.Write(Serialize.Encode(new CG_ReconnectWithSession { Session = "no such session" }));
+                Assert.Equal(NetSendResult.Sent, client.SendMessage(ask, NetDeliveryMethod.ReliableOrdered));
+
+                // Dispatch answers an unknown session with result 1.
+                NetIncomingMessage reply = null;
+                SpinWait.SpinUntil(() => (reply = client.ReadMessage()) != null && reply.MessageType == NetIncomingMessageType.Data, 5000);
+                Assert.Equal(NetIncomingMessageType.Data, reply.MessageType);
+                byte[] body = new byte[reply.LengthBytes];
+                reply.ReadBytes(body, 0, body.Length);
+                Assert.Equal(1, Assert.IsType<GC_ReconnectWithSession_Ret>(Serialize.Decode(body, 0)).result);
+            }
+            finally
+            {
+                client.Shutdown("bye");
+                IOManager.Instance.Stop();
+            }
+        }
+    }
+}
