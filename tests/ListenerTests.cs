@@ -5,6 +5,7 @@ namespace SharkTests
     using System.Net.Http;
     using System.Net.Sockets;
     using System.Threading;
+    using CoreLib;
     using LadderServer;
     using Lidgren.Network;
     using Shark;
@@ -38,6 +39,55 @@ namespace SharkTests
             finally
             {
                 EvhttpSystem.Shutdown();
+            }
+        }
+
+        private class CharacterService : Service
+        {
+            public readonly ManualResetEventSlim Handled = new ManualResetEventSlim(false);
+            public TransportToUserTask Got;
+
+            public override ServiceType GetServiceId()
+            {
+                return ServiceType.Character;
+            }
+
+            public override void Init()
+            {
+                AddInvoker(new Invoker(this, 10, 10));
+            }
+
+            public override void HandleTask(TransportToUserTask vTask)
+            {
+                Got = vTask;
+                Handled.Set();
+            }
+        }
+
+        [Fact]
+        public void AppStorePaymentComesBackUnpaidFromStandIn()
+        {
+            string host = "http://127.0.0.1:" + FreePort();
+            HttpListener stand = Shark.Stubs.VerifyServices.Start(host + "/");
+            string oldHost = ServerConfig.VerifyServiceHost;
+            ServerConfig.VerifyServiceHost = host;
+            CharacterService character = new CharacterService();
+            ServiceManager.Instance.RegistService(character);
+            ServiceManager.Instance.Start();
+            try
+            {
+                AppStorePaymentVerifyTask task = new AppStorePaymentVerifyTask { productId = "6", orderId = "o1", origin_orderId = "o1", receipt = "r", lGuid = 7 };
+                task.Execute().Wait();
+                Assert.True(character.Handled.Wait(5000));
+                GC_PaymentVerify_Ret ret = Assert.IsType<GC_PaymentVerify_Ret>(((SendMsgToOtherPlayerTask)character.Got.m_Task).m_Msg);
+                Assert.Equal("o1", ret.OrderId);
+                Assert.Equal(0, ret.Result);
+            }
+            finally
+            {
+                ServiceManager.Instance.Shutdown(5000);
+                ServerConfig.VerifyServiceHost = oldHost;
+                stand.Stop();
             }
         }
 

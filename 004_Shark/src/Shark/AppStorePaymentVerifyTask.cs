@@ -42,17 +42,17 @@ namespace Shark
             string url = string.Empty;
             if (DBConfig.WorldId < 200) //体验服
             {
-                url = "https://sandbox.itunes.apple.com/verifyReceipt";
+                url = ServerConfig.VerifyServiceHost + "/verifyReceipt";
             }
             else
             {
                 if (ServerConfig.Instance.AppStoreFormalEnv == 1)
                 {
-                    url = "https://buy.itunes.apple.com/verifyReceipt";
+                    url = ServerConfig.VerifyServiceHost + "/verifyReceipt";
                 }
                 else
                 {
-                    url = "https://sandbox.itunes.apple.com/verifyReceipt";
+                    url = ServerConfig.VerifyServiceHost + "/verifyReceipt";
                 }
             }
             HttpWebResponse vResponse = null;
@@ -437,12 +437,12 @@ namespace Shark
             if (channelId == "1301")
             {
                 jd["uId"] = uId;
-                url = "http://ws.ga.16801.com/inter/v3/rechargeLog.page";
+                url = ServerConfig.VerifyServiceHost + "/inter/v3/rechargeLog.page";
             }
             else
             {
                 jd["uId"] = uId;
-                url = "http://ws.ga.16801.com/inter/v3/rechargeLog.page";
+                url = ServerConfig.VerifyServiceHost + "/inter/v3/rechargeLog.page";
             }
             var sign = HttpWebUtility.GetSign(jd, gameKey, Loghelper.RMB);
             //添加参数

@@ -527,6 +527,8 @@ namespace Shark
         public int TreasurePlaceWorldLvl { get; set; }
         public int TreasureTenNeedTimes { get; set; }
         public string Version { get; set; }
+        // Base of the sign-in and payment verify services (stubs/VerifyServices.cs stands in for them here).
+        public static string VerifyServiceHost { get; set; } = "http://127.0.0.1:18090";
         public int WanGuActOpenTriggerId { get; set; }
         public List<int> WanGuActServerOpenedStartTime = new List<int>();
         public int WanGuExpCriticalFiveRate { get; set; }

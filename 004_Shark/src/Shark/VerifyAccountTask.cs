@@ -72,7 +72,7 @@ namespace Shark
             parameters.Add("sign", strSign);
             LogSystem.Login.Debug("param={0} sign={1}", parameters.ToString(), strSign);
 
-            string verifyUrl = @"http://api3.partner-a.example/conapi/query/query_user.html";
+            string verifyUrl = ServerConfig.VerifyServiceHost + @"/conapi/query/query_user.html";
             await CreateHttpRequest(EPlatform.Platform_Android, this, parameters, vMsg.strAccount, verifyUrl);
         }
 
@@ -105,7 +105,7 @@ namespace Shark
             parameters.Add("sessid", vMsg.sessionId);
             parameters.Add("sign", strSign);
             LogSystem.Login.Debug("param={0} sign={1}", parameters.ToString(), strSign);
-            verifyUrl = @"http://api.sdk.partner-b.example/Api/Member/CheckLogin";
+            verifyUrl = ServerConfig.VerifyServiceHost + @"/Api/Member/CheckLogin";
             await CreateHttpRequest(EPlatform.Platform_Android, this, parameters, vMsg.strAccount, verifyUrl);
         }
 
@@ -140,7 +140,7 @@ namespace Shark
             parameters.Add("Token", vMsg.token);
             parameters.Add("Sign", strSign);
             LogSystem.Login.Debug("param={0} sign={1}", parameters.ToString(), strSign);
-            verifyUrl = @"https://api.partner-c.example/api/MemberV3/LoginCheck";
+            verifyUrl = ServerConfig.VerifyServiceHost + @"/api/MemberV3/LoginCheck";
             await CreateHttpRequest(EPlatform.Platform_Android, this, parameters, vMsg.strAccount, verifyUrl);
         }
 
@@ -189,7 +189,7 @@ namespace Shark
             Dictionary<string, string> parameters = new Dictionary<string, string>();
             parameters.Add("token", vMsg.sessionId);
             LogSystem.Login.Debug("account={0} token={1}", vMsg.strAccount, vMsg.sessionId);
-            verifyUrl = @"https://ups-ws.partner-d.example/usercenter/oauth/check_token";
+            verifyUrl = ServerConfig.VerifyServiceHost + @"/usercenter/oauth/check_token";
             await CreateHttpRequest(EPlatform.Platform_iOS, this, parameters, vMsg.strAccount, verifyUrl);
         }
 
@@ -223,7 +223,7 @@ namespace Shark
             parameters.Add("Token", vMsg.sessionId);
             parameters.Add("Sign", strSign);
             LogSystem.Login.Debug("param={0} sign={1}", parameters.ToString(), strSign);
-            verifyUrl = @"https://api.partner-c.example/api/MemberV3/LoginCheck";
+            verifyUrl = ServerConfig.VerifyServiceHost + @"/api/MemberV3/LoginCheck";
             await CreateHttpRequest(EPlatform.Platform_iOS, this, parameters, vMsg.strAccount, verifyUrl);
         }
 
@@ -238,7 +238,7 @@ namespace Shark
             parameters.Add("uid", vMsg.strAccount);
             parameters.Add("product_code", productCode);
             LogSystem.Login.Debug("RequestQuickSDKAccountVerify token={0} uid={1} product_code={2} channel={3}", vMsg.sessionId.ToString(), vMsg.strAccount.ToString(), productCode, vMsg.channelId);
-            verifyUrl = @"http://checkuser.sdk.quicksdk.net/v2/checkUserInfo";
+            verifyUrl = ServerConfig.VerifyServiceHost + @"/v2/checkUserInfo";
             await CreateHttpRequest(this, parameters, vMsg.strAccount, verifyUrl);
         }
         #endregion
@@ -272,7 +272,7 @@ namespace Shark
             parameters.Add("token", vMsg.sessionId);
             parameters.Add("sign", sign);
             LogSystem.Login.Debug("appId={0} token={1} sign={2}", appId, vMsg.sessionId.ToString(), sign);
-            verifyUrl = @"http://user.api.partner-e.example/game/verify/token";
+            verifyUrl = ServerConfig.VerifyServiceHost + @"/game/verify/token";
             await CreateHttpRequest(EPlatform.Platform_iOS, this, parameters, vMsg.strAccount, verifyUrl);
 
         }
@@ -693,13 +693,13 @@ namespace Shark
                 {
                     appId = YSDKPaymentVerifyTask.APP_ID;
                     appKey = YSDKPaymentVerifyTask.SANDBOX_APP_KEY;
-                    verifyUrl = @"http://ysdk.qq.com/auth/qq_check_token";
+                    verifyUrl = ServerConfig.VerifyServiceHost + @"/auth/qq_check_token";
                 }
                 else
                 {
                     appId = "WX_APP_ID_PLACEHOLDER";
                     appKey = "WX_APP_KEY_PLACEHOLDER";
-                    verifyUrl = @"http://ysdk.qq.com/auth/wx_check_token";
+                    verifyUrl = ServerConfig.VerifyServiceHost + @"/auth/wx_check_token";
                 }
 
                 DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));

@@ -21,9 +21,9 @@ namespace Shark
     /// </summary>
     public class YSDKPaymentVerifyTask : IAsyncTask
     {
-        public static string SANDBOX_HOST = "https://ysdktest.qq.com";
+        public static string SANDBOX_HOST => ServerConfig.VerifyServiceHost;
         public static string SANDBOX_APP_KEY = "YOUR_YSDK_SANDBOX_APP_KEY";
-        public static string REAL_HOST = "https://ysdk.qq.com";
+        public static string REAL_HOST => ServerConfig.VerifyServiceHost;
         public static string REAL_APP_KEY = "YOUR_YSDK_APP_KEY";
         public static string APP_ID = "YOUR_YSDK_APP_ID";
 
