@@ -5195,10 +5195,6 @@ namespace Shark
         Mirage = 2,
     }
 
-    public enum EMonitorType
-    {
-    }
-
     public enum EAbnormalType
     {
         EABNORMAL_TYPE_BURN = 0,
@@ -6710,10 +6706,6 @@ namespace Shark
     public enum GuildMsgType
     {
         T_REFRESH_GUILD_BASIC_INFO = 0,
-    }
-
-    public enum ECSStatus
-    {
     }
 
     public enum ESceneGroupPointType
