@@ -52,6 +52,15 @@ namespace Shark
             return m_dicSections.TryGetValue(strSection, out section) && section.TryGetValue(strKey, out strValue);
         }
 
+        /// <summary>
+        /// The keys and values of a section; empty when it is missing.
+        /// </summary>
+        public IEnumerable<KeyValuePair<string, string>> GetSection(string strSection)
+        {
+            Dictionary<string, string> section;
+            return m_dicSections.TryGetValue(strSection, out section) ? section : new Dictionary<string, string>();
+        }
+
         public string GetValue(string strSection, string strKey, string strDefault)
         {
             string strValue;

@@ -146,6 +146,7 @@ namespace Shark
         public static void LoadConfiguration()
         {
             DBConfig.LoadFromServerConfigList();
+            ServerConfig.Instance.LoadSettings(ServerConfig.SETTINGS_FILE_PATH);
 
             LogSystem.Config.Debug("Server run with configuration below:");
             LogSystem.Config.Debug("Database host: {0}, port: {1}, user: {2}", DBConfig.Host, DBConfig.Port, DBConfig.User);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace Shark
 {
@@ -136,6 +137,39 @@ namespace Shark
         public void LoadReloadableConfig()
         {
             DBConfig.LoadFromServerConfigList();
+            LoadSettings(SETTINGS_FILE_PATH);
+        }
+
+        public const string SETTINGS_FILE_PATH = "data/Server/ServerConfig.ini";
+
+        /// <summary>
+        /// Sets each "Name = value" line of the [settings] section of the file to the setting of
+        /// that name: a property, or the field m_Name behind a getter.
+        /// </summary>
+        public void LoadSettings(string strPath)
+        {
+            IniFile ini = new IniFile(strPath);
+            const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            foreach (KeyValuePair<string, string> pair in ini.GetSection("settings"))
+            {
+                PropertyInfo property = GetType().GetProperty(pair.Key, flags);
+                FieldInfo field = property == null ? GetType().GetField("m_" + pair.Key, flags) ?? GetType().GetField(pair.Key, flags) : null;
+                Type type = property != null ? property.PropertyType : field != null ? field.FieldType : null;
+                if (type == null)
+                {
+                    LogSystem.Config.Error("unknown setting {0} in {1}", pair.Key, strPath);
+                    continue;
+                }
+                object value = type == typeof(DateTime) ? DateTime.Parse(pair.Value) : Convert.ChangeType(pair.Value, type);
+                if (property != null)
+                {
+                    property.SetValue(property.GetMethod.IsStatic ? null : this, value);
+                }
+                else
+                {
+                    field.SetValue(field.IsStatic ? null : this, value);
+                }
+            }
         }
 
         #region settings
