@@ -27,7 +27,11 @@ namespace Shark
         public delegate void MsgHandler(object msg);
         private Dictionary<Type, MsgHandler> _dicHandler = new Dictionary<Type, MsgHandler>();
 
-        private const int Port = 8831;
+        // The HttpPort setting (8831 in the shipped settings).
+        private static ushort Port
+        {
+            get { return ServerConfig.Instance.HttpPort; }
+        }
 
         private LadderSystem() { }
 

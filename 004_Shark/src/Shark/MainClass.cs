@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Specialized;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using CoreLib;
@@ -38,6 +40,7 @@ namespace Shark
                     ServiceManager.Instance.Start();
                     IOManager.Instance.Init(DBConfig.PortForClient);
                     DotServerNetty.Instance.Init(DBConfig.PortForClient + 1);
+                    StartWebListener();
                     LogSystem.Default.Info("server listens on ports {0} and {1}", DBConfig.PortForClient, DBConfig.PortForClient + 1);
                 }
                 catch (Exception e)
@@ -49,12 +52,43 @@ namespace Shark
 
                 quit.WaitOne();
                 LogSystem.Default.Info("server shutting down");
+                LadderSystem.Instance.Stop();
                 ServiceManager.Instance.Shutdown();
                 DotServerNetty.Instance.ShutdownGracefully();
                 LogSystem.Default.Info("server stopped");
                 NLog.LogManager.Shutdown();
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The web listener on the HttpPort setting: LadderSystem takes the ladder server's messages
+        /// (path "ladder"), each GMQuery method that takes an HttpHandler answers on the path of its
+        /// name (e.g. /OnQueryCharList?type=1&amp;userId=ACCOUNT). With the LadderStandIn setting the
+        /// ladder server's stand-in listens on LadderAddr.
+        /// </summary>
+        public static void StartWebListener()
+        {
+            LadderSystem.Instance.Start();
+            foreach (MethodInfo method in typeof(GMQuery).GetMethods())
+            {
+                ParameterInfo[] parameters = method.GetParameters();
+                if (parameters.Length != 1 || parameters[0].ParameterType != typeof(HttpHandler))
+                {
+                    continue;
+                }
+                LadderServer.EvhttpSystem.AddListener(ServerConfig.Instance.HttpPort, method.Name, "GET", (NameValueCollection query) =>
+                {
+                    string answer = null;
+                    method.Invoke(GMQuery.Instance, new object[] { new HttpHandler(query, text => answer = text) });
+                    return answer;
+                });
+            }
+            if (ServerConfig.Instance.LadderStandIn == 1)
+            {
+                Shark.Stubs.LadderStandIn.Start(ServerConfig.Instance.LadderAddr, "http://127.0.0.1:" + ServerConfig.Instance.HttpPort + "/ladder",
+                    data => Serialize.Decode(data, 0), Serialize.Encode);
+            }
         }
 
         #region 初始化GameLogics

@@ -335,6 +335,8 @@ namespace Shark
         public int GuildWarehouseMustItemId { get; set; }
         public int HighShouHuPeng { get; set; }
         public int HighShouHuRen { get; set; }
+        // The web listener's port: the ladder server's messages (LadderSystem) and the GM queries.
+        public ushort HttpPort { get; set; }
         public static string InternalServerIp { get; set; } = "127.0.0.1";
         public int InvBuffIdForEnterScene { get; set; }
         public bool Is669Monitor { get; set; }
@@ -379,6 +381,8 @@ namespace Shark
         public int KINGMOBAI_TRIGGER_TIME_3 { get; set; }
         public int KINGMOBAI_TRIGGER_TIME_4 { get; set; }
         public string LadderAddr { get; set; }
+        // 1: the server starts the ladder server's stand-in (stubs/LadderServer.cs) on LadderAddr.
+        public int LadderStandIn { get; set; }
         public int LevelPlayerCheck { get; set; }
         public int LevelRewardDuration { get; set; }
         public DateTime LevelRewardEndTime { get; set; }

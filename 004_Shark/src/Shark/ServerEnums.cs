@@ -1029,14 +1029,14 @@ namespace Shark
         ELadderType_Mission = 2,
         ELadderType_Honor1v1 = 3,
         ELadderType_Honor5v5 = 4,
-        ELT_SOLO = 5,
-        LADDER_TYPE_1V1 = 6,
-        ELD_1V1 = 7,
-        ELT_1V1 = 8,
+        ELT_SOLO = ELadderType_1v1,
+        LADDER_TYPE_1V1 = ELadderType_1v1,
+        ELD_1V1 = ELadderType_1v1,
+        ELT_1V1 = ELadderType_1v1,
         LT_Normal = 9,
-        ELT_LianDanFang = 10,
-        Solo = 11,
-        E_COMMON = 12,
+        ELT_LianDanFang = ELadderType_1v1,
+        Solo = ELadderType_1v1,
+        E_COMMON = ELadderType_1v1,
     }
 
     public enum EItemDel
@@ -2218,8 +2218,8 @@ namespace Shark
         WSShenYu = 1,
         WORLDSERVER_YILUOSUPER = 2,
         Shi1_Cross = 3,
-        ShenYu = 4,
-        BlackRobber = 5,
+        ShenYu = WSShenYu,
+        BlackRobber = WSLocal,
         WSMax = 6,
     }
 

@@ -102,7 +102,6 @@ namespace CoreLib
 
         ODBC_SERVICE = DB,
         SERVICE_DB = DB,
-        SERVICE_DBSVR = DB,
         TCP_DB_SERVER = DB,
         TYPE_NET = DB,
 
@@ -240,6 +239,7 @@ namespace CoreLib
         OtherWorld = OTHERWORLD,
         PERSISTENT_PRODUCTOR = OTHERWORLD,
         ROB = OTHERWORLD,
+        SERVICE_DBSVR = OTHERWORLD,
         SERVICE_OTHERWORLD = OTHERWORLD,
         ShenYu = OTHERWORLD,
         WORLDMANAGER = OTHERWORLD,
