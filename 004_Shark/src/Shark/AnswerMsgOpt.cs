@@ -44,7 +44,7 @@ namespace Shark
 
 			// Only the achievement type is stored; the operation type is not written.
 			vFriendOfflineMsgUnit.MsgResult = nAchievementType;
-			vFriendOfflineMsgUnit.UnitType = (int)EFriendOfflineUnitType.EFO_Ach_QA;
+			vFriendOfflineMsgUnit.UnitType = (int)EFriendMsgType.FRIEND_MSG_TYPE_ANSWER;
 		}
 	}
 }

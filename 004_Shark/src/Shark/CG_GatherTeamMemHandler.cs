@@ -1,12 +1,23 @@
 namespace Shark
 {
 	/// <summary>
-	/// Registered handler whose body is empty, so this request currently has no effect.
+	/// The team leader summons the members to the leader's place (Obj_User.GatherTeamMem).
 	/// </summary>
 	internal class CG_GatherTeamMemHandler
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
+			CG_GatherTeamMem cG_GatherTeamMem = msg as CG_GatherTeamMem;
+			if (cG_GatherTeamMem == null)
+			{
+				return;
+			}
+			Obj_User objUser = vPlayer.GetObjUser();
+			if (objUser == null)
+			{
+				return;
+			}
+			objUser.GatherTeamMem();
 		}
 	}
 }

@@ -34,7 +34,7 @@ namespace Shark
 		{
 			base.FillSDMData(vFriendOfflineMsgUnit);
 
-			vFriendOfflineMsgUnit.UnitType = (int)EFriendOfflineUnitType.EFO_Billing;
+			vFriendOfflineMsgUnit.UnitType = (int)EFriendMsgType.FRIEND_MSG_TYPE_BILLING;
 			// The record's generic Type field carries the channel, and Message carries the product
 			// id as text.
 			vFriendOfflineMsgUnit.Type = ChannelType;

@@ -40,7 +40,7 @@ namespace Shark
 		{
 			base.FillSDMData(vFriendOfflineMsgUnit);
 
-			vFriendOfflineMsgUnit.UnitType = (int)EFriendOfflineUnitType.EFO_Deal;
+			vFriendOfflineMsgUnit.UnitType = (int)EFriendMsgType.FRIEND_MSG_TYPE_DEAL;
 			vFriendOfflineMsgUnit.DealRecord = m_DealRecord;
 		}
 	}

@@ -63,7 +63,7 @@ namespace Shark
 		{
 			base.FillSDMData(vFriendOfflineMsgUnit);
 
-			vFriendOfflineMsgUnit.UnitType = (int)EFriendOfflineUnitType.EFO_Gift;
+			vFriendOfflineMsgUnit.UnitType = (int)EFriendMsgType.FRIEND_MSG_TYPE_GIFT;
 			// Ids and counts are copied in separate loops, so lists of different lengths are
 			// written unchanged; both lists must be non-null.
 			for (int i = 0; i < m_ItemList.Count; i++)

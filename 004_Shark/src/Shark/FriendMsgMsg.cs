@@ -186,7 +186,7 @@ namespace Shark
 		{
 			base.FillSDMData(vFriendOfflineMsgUnit);
 
-			vFriendOfflineMsgUnit.UnitType = (int)EFriendOfflineUnitType.EFO_ChatMsg;
+			vFriendOfflineMsgUnit.UnitType = (int)EFriendMsgType.FRIEND_MSG_TYPE_MSG;
 			vFriendOfflineMsgUnit.Message = m_Message;
 			vFriendOfflineMsgUnit.Type = m_nMsgType;
 			vFriendOfflineMsgUnit.MsgResult = m_nResult;

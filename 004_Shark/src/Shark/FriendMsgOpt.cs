@@ -56,7 +56,7 @@ namespace Shark
 		{
 			base.FillSDMData(vFriendOfflineMsgUnit);
 
-			vFriendOfflineMsgUnit.UnitType = (int)EFriendOfflineUnitType.EFO_Relation;
+			vFriendOfflineMsgUnit.UnitType = (int)EFriendMsgType.FRIEND_MSG_TYPE_OPT;
 			vFriendOfflineMsgUnit.Type = m_nOptType;
 			vFriendOfflineMsgUnit.FriendMember = m_FriendMember;
 		}

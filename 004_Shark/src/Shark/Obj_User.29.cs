@@ -80,7 +80,7 @@ namespace Shark
                 return EChatSendResult.Failed;
             }
 
-            if (nChannalType == (int)ChatChannalType.ALL)
+            if (nChannalType == (int)EChannalType.EChannalType_Cross)
             {
                 if (!WorldServerTool.IsWorldServerEnable(0))
                 {
@@ -139,7 +139,7 @@ namespace Shark
             }
 
 
-            if (nChannalType == (int)ChatChannalType.TEAM)
+            if (nChannalType == (int)EChannalType.EChannalType_TeamMessage)
             {
                 if (!IsInTeam())
                 {
@@ -147,7 +147,7 @@ namespace Shark
                     return eRes;
                 }
             }
-            if (nChannalType == (int)ChatChannalType.GUILD)
+            if (nChannalType == (int)EChannalType.EChannalType_Guild)
             {
                 if (GetGuildId() < 0)
                 {

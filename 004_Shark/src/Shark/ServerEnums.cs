@@ -1227,11 +1227,11 @@ namespace Shark
         EFT_None = 0,
         EFT_Friend = 1,
         EFT_BlackName = 2,
-        EFriendType_black = 3,
-        EFriendType_recent = 4,
-        Teammate = 5,
-        EFriendType_BlackList = 6,
-        EFriendType_Firend = 7,
+        EFriendType_black = EFT_BlackName,
+        EFriendType_recent = EFT_Friend,
+        Teammate = EFT_Friend,
+        EFriendType_BlackList = EFT_BlackName,
+        EFriendType_Firend = EFT_Friend,
     }
 
     public enum EEquipPoint
@@ -1457,8 +1457,8 @@ namespace Shark
         SMFID_COST_REMINDER = 116,
         MFI_FuDaiTips = 117,
         RoleWelfareState = 118,
-        EMFI_IsCanWedding = 119,
-        MFI_ORDER_WEDDING = 120,
+        EMFI_IsCanWedding = EMFI_YUYUEHUNLI,
+        MFI_ORDER_WEDDING = EMFI_YUYUEHUNLI,
         MFID_EXPCOPYSCENE_DAILY = 121,
         PEROPLE_WEAPON_ORACLE = 122,
         eMDBF_WorldBoss_End = 123,
@@ -1806,18 +1806,18 @@ namespace Shark
         EFriendOptType_Refresh = 1,
         EFriendOptType_Add = 2,
         EFriendOptType_OtherOpt = 3,
-        UpdataPartenMenPai = 4,
-        EMarry_Msg = 5,
-        MARRY_INFO_ADD_FAVOR = 6,
-        MarryMsg = 7,
-        EFOT_UPDATE_INFO_NAME = 8,
-        EFOT_SendItem = 9,
-        EFriendOpt_MarryMsg = 10,
-        EFriend_MarryMessage = 11,
-        FRIEND_OPT_MARRYMSG_SHARE = 12,
-        EFriendOptType_BrocastMsg = 13,
-        EFOT_ADDMARRYMSG = 14,
-        FOPT_SYNC_MARRY_BUTT = 15,
+        UpdataPartenMenPai = EFriendOptType_OtherOpt,
+        EMarry_Msg = EFriendOptType_OtherOpt,
+        MARRY_INFO_ADD_FAVOR = EFriendOptType_OtherOpt,
+        MarryMsg = EFriendOptType_OtherOpt,
+        EFOT_UPDATE_INFO_NAME = EFriendOptType_OtherOpt,
+        EFOT_SendItem = EFriendOptType_OtherOpt,
+        EFriendOpt_MarryMsg = EFriendOptType_OtherOpt,
+        EFriend_MarryMessage = EFriendOptType_OtherOpt,
+        FRIEND_OPT_MARRYMSG_SHARE = EFriendOptType_OtherOpt,
+        EFriendOptType_BrocastMsg = EFriendOptType_OtherOpt,
+        EFOT_ADDMARRYMSG = EFriendOptType_OtherOpt,
+        FOPT_SYNC_MARRY_BUTT = EFriendOptType_OtherOpt,
     }
 
     public enum GCConfirmType
@@ -1977,8 +1977,8 @@ namespace Shark
     {
         EFG_Friend = 0,
         EFG_BlackName = 1,
-        EFriendGroup_All = 2,
-        EFriendGroup_Black = 3,
+        EFriendGroup_All = EFG_Friend,
+        EFriendGroup_Black = EFG_BlackName,
         EFG_Max = 4,
     }
 
@@ -2909,12 +2909,12 @@ namespace Shark
         COUNTRY_WORLD = 10,
         COUNTRY_FRACTION = 11,
         ECT_Broadcast = 12,
-        ECT_MsgOnePerson = 13,
-        ECT_MsgScene = 14,
-        ECT_MsgGuild = 15,
-        ECT_MsgGroup = 16,
-        ECT_Guild = 17,
-        ECT_MsgFormTeamShout = 18,
+        ECT_MsgOnePerson = EChannalType_MyFriend,
+        ECT_MsgScene = EChannalType_Current,
+        ECT_MsgGuild = EChannalType_Guild,
+        ECT_MsgGroup = EChannalType_TeamMessage,
+        ECT_Guild = EChannalType_Guild,
+        ECT_MsgFormTeamShout = EChannalType_TeamFormMessage,
         ECT_GuildLuckyPacket = 19,
         EChannalType_Guild = 20,
         EChannalType_Cross = 21,
@@ -2927,17 +2927,17 @@ namespace Shark
         EChannalType_TeamMessage = 28,
         EChannalType_ShenYuServer = 29,
         EChannalType_YuanShenChat = 30,
-        EC_Sys_Guild = 31,
-        Guild = 32,
+        EC_Sys_Guild = EChannalType_Guild,
+        Guild = EChannalType_Guild,
         ECT_System = 33,
-        T_SYSTEM_GUILD = 34,
+        T_SYSTEM_GUILD = EChannalType_Guild,
         ECT_Session = 35,
-        Union = 36,
-        Team = 37,
-        CHANNEL_TEAM = 38,
-        ECHANNELTYPE_GUILD = 39,
+        Union = EChannalType_Guild,
+        Team = EChannalType_TeamMessage,
+        CHANNEL_TEAM = EChannalType_TeamMessage,
+        ECHANNELTYPE_GUILD = EChannalType_Guild,
         CHL_Private = 40,
-        SCT_CURRENT = 41,
+        SCT_CURRENT = EChannalType_Current,
     }
 
     public enum EPrivilegeId
@@ -3414,7 +3414,7 @@ namespace Shark
     public enum EChatSendResult
     {
         BeSilenced = 0,
-        Success = 1,
+        Success = 10,
         Failed = 2,
         CanNotSendWorldMessageByCenterOutLine = 3,
         NoEnoughGolden = 4,
@@ -3423,7 +3423,7 @@ namespace Shark
         YouNotInTeam = 7,
         YouNotInGuild = 8,
         NoActiveEmotion = 9,
-        Result_Ok = 10,
+        Result_Ok = Success,
     }
 
     public enum EMarryActivityChickenMissionType
@@ -4556,13 +4556,13 @@ namespace Shark
 
     public enum eRetMyMarry
     {
-        RetMyMarry_NoEnouthGold = 0,
-        RetMyMarry_PlayerNotExist = 1,
-        RetMyMarry_SameSex = 2,
-        RetMyMarry_LevelNotEnough = 3,
+        RetMyMarry_NoEnouthGold = 13,
+        RetMyMarry_PlayerNotExist = 14,
+        RetMyMarry_SameSex = 11,
+        RetMyMarry_LevelNotEnough = 2,
         RetMyMarry_AlreadyMarried = 4,
-        RetMyMarry_DavorceCDNotFinish = 5,
-        RetMyMarry_AlreadyAskMarried = 6,
+        RetMyMarry_DavorceCDNotFinish = 3,
+        RetMyMarry_AlreadyAskMarried = 5,
     }
 
     public enum ESceneClass
@@ -4659,16 +4659,6 @@ namespace Shark
         MARRYFORM = 5,
     }
 
-    public enum EFriendOfflineUnitType
-    {
-        EFO_Ach_QA = 0,
-        EFO_Billing = 1,
-        EFO_Deal = 2,
-        EFO_Gift = 3,
-        EFO_ChatMsg = 4,
-        EFO_Relation = 5,
-    }
-
     public enum ETianFuEffectType
     {
         TYPE_PASSIVE_SKILL = 0,
@@ -4711,12 +4701,12 @@ namespace Shark
 
     public enum EFriendSearchType
     {
-        EFriendSearchType_Null = 0,
+        FRIEND_SEARCH_BY_NAME = 0,
         FRIEND_SEARCH_BY_GUID = 1,
-        FRIEND_SEARCH_BY_NAME = 2,
-        FRIEND_SEARCH_RECOMMEND = 3,
-        EFriendSearchType_Name = 4,
-        EFriendSearchType_Guid = 5,
+        FRIEND_SEARCH_RECOMMEND = 2,
+        EFriendSearchType_Null = FRIEND_SEARCH_RECOMMEND,
+        EFriendSearchType_Name = FRIEND_SEARCH_BY_NAME,
+        EFriendSearchType_Guid = FRIEND_SEARCH_BY_GUID,
     }
 
     public enum EDestinyValueQuality
@@ -5022,10 +5012,10 @@ namespace Shark
 
     public enum EMarrySwitchType
     {
-        EMST_Accept = 0,
-        EMST_PartnerOffline = 1,
-        EMST_Refuse = 2,
-        EMST_OutTime = 3,
+        EMST_Accept = 4,
+        EMST_PartnerOffline = 3,
+        EMST_Refuse = 1,
+        EMST_OutTime = 2,
     }
 
     public enum EStarWishTreasureType
@@ -5362,9 +5352,9 @@ namespace Shark
 
     public enum EMarryMyRetMsg
     {
-        EMMM_Accept = 0,
-        EMMM_Refuse = 1,
-        EMMM_3sOutTime = 2,
+        EMMM_Accept = 1,
+        EMMM_Refuse = 3,
+        EMMM_3sOutTime = 18,
     }
 
     public static class EImpactLogicId
@@ -5635,9 +5625,9 @@ namespace Shark
 
     public enum EMarryOtherReqRet
     {
-        EMOR_OffLine = 0,
+        EMOR_OffLine = eRetMyMarry.RetMyMarry_PlayerNotExist,
         EMOR_Success = 1,
-        EMOR_AlreadyMarry = 2,
+        EMOR_AlreadyMarry = eRetMyMarry.RetMyMarry_AlreadyMarried,
     }
 
     public enum EGuildBaseEvent
@@ -5701,13 +5691,6 @@ namespace Shark
         ELWT_LingWu = 0,
         ELWT_XingLing = 1,
         ELWT_RiLing = 2,
-    }
-
-    public enum ChatChannalType
-    {
-        ALL = 0,
-        TEAM = 1,
-        GUILD = 2,
     }
 
     public enum EBattlefieldBossParam
@@ -6375,7 +6358,7 @@ namespace Shark
     public enum EMailState
     {
         Unread = 0,
-        EMS_Received = 1,
+        EMS_Received = 2,
     }
 
     public enum EModifyGuildMessageType
@@ -6825,7 +6808,7 @@ namespace Shark
 
     public enum EMsg
     {
-        EM_FriendSystem = 0,
+        EM_FriendSystem = 9,
     }
 
     public enum ERetId
