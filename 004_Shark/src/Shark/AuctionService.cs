@@ -47,6 +47,16 @@ namespace Shark
                     OnSellTick();
             }
 
+            if (!m_ItemNoticeTimer.IsSetTimer())
+                m_ItemNoticeTimer.BeginTimer(ServerConfig.Instance.TIME_ITEMSAVE_CHECK, nTime);
+            else if (m_ItemNoticeTimer.CountingTimer(nTime))
+                OnNoticTick();
+
+            if (!m_ItemReviewTimer.IsSetTimer())
+                m_ItemReviewTimer.BeginTimer(ServerConfig.Instance.TIME_ITEMSAVE_CHECK, nTime);
+            else if (m_ItemReviewTimer.CountingTimer(nTime))
+                OnReviewTick();
+
             if (!m_TimerDbFaseSave.IsSetTimer())
             {
                 m_TimerDbFaseSave.BeginTimer(TIME_MSG_DB_SAVE, nTime);
@@ -149,9 +159,9 @@ namespace Shark
                 }
             }
 
-            for (int i = 0; i < vItemGuidList.Count; i++)
+            foreach (long lItemGuid in vItemGuidList)
             {
-                SMDAuctionItem vItem = m_UserStalls.Get(vItemGuidList.Last.Value);
+                SMDAuctionItem vItem = m_UserStalls.Get(lItemGuid);
 
                 if (vItem == null)
                     continue;
@@ -188,9 +198,9 @@ namespace Shark
                 }
             }
 
-            for (int i = 0; i < vItemGuidList.Count; i++)
+            foreach (long lItemGuid in vItemGuidList)
             {
-                SMDAuctionItem vItem = m_UserStalls.GetOnReview(vItemGuidList.Last.Value);
+                SMDAuctionItem vItem = m_UserStalls.GetOnReview(lItemGuid);
 
                 if (vItem == null)
                     continue;

@@ -107,7 +107,7 @@ namespace Shark
 
         public void OnStatllOn(SMDAuctionItem vAuctionItem, OperateResult eResult, bool bIsReAdd)
         {
-            bool bSucceed = eResult == OperateResult.ADD_ITEM_SUCCEED || eResult == OperateResult.eOperateSuccessful;
+            bool bSucceed = eResult == OperateResult.ADD_ITEM_SUCCEED;
             if (!bSucceed)
             {
                 // A first listing that failed still holds the item taken from the bag.

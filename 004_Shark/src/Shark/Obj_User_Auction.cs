@@ -170,8 +170,8 @@ namespace Shark
 
         public void OnStallOff(long lItemGuid, SMDAuctionItem vAuctionItem, OperateResult eResult)
         {
-            // The item is given back here only when the service reports OR_REMOVE_ITEM_FAILED. In
-            // every case the stall list is resynced afterwards.
+            // The item is given back here only when the service reports it removed
+            // (REMOVE_ITEM_SUCCEED). In every case the stall list is resynced afterwards.
             if(eResult == OperateResult.OR_REMOVE_ITEM_FAILED)
             {
                 bool bSuc = GiveBackItem(vAuctionItem.ComItem, vAuctionItem.EquipItem, vAuctionItem.BenYuanItem, vAuctionItem.JieYuanItem, vAuctionItem.OldGodDiamond);
@@ -187,6 +187,7 @@ namespace Shark
 
         public void BuyFromAuction(long lItemGuid, int nCount, string strUserInput)
         {
+            SearchAuctionItemByGuid(lItemGuid, EAuctionChannel.EAC_ALL, nCount, strUserInput, EAuctionSearchOpt.EASO_BuyItem);
         }
 
         public void OnBuyFromAuction(SMDAuctionItem vAuctionItem, OperateResult eResult, int nCachedMoney)

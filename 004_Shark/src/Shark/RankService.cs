@@ -117,6 +117,7 @@ namespace Shark
                         continue;
                     if (TimeCheck.IsTrigger((ETriggerType)data.Value.BounsType, data.Value.BounsTime))
                     {
+                        SendRankBonus(data.Key);
                     }
                     // A refresh trigger clears the whole container, all groups included.
                     if (TimeCheck.IsTrigger((ETriggerType)data.Value.RefreshType, data.Value.RefreshTime))
