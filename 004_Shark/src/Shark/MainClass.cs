@@ -73,6 +73,7 @@ namespace Shark
             ProgressLogicManager.Instance.InitLogic();
             ChangeJobLogicManager.Instance.InitLogic();        
             DropTableManager.Instance.InitLogic();          //掉落系统
+            Impact_Core.Init();
         }
 
         #endregion 初始化GameLogics

@@ -193,6 +193,7 @@ namespace Shark
             msg.CreateResult = task.Result;
             if (task.Result == (int)DBCreateCharTask.CreateCharResult.SUCCESS)
             {
+                m_Player.GetObjUser().CreateChar(task.Charguid, strName, nMenPai, nSex, Account, task.RebateRmb, kneadFace);
                 m_Player.PlayerStatus = EPlayerStatus.Login_Create_Char_Ok;
                 CharCount++;
                 CharListUnit unit = new CharListUnit();

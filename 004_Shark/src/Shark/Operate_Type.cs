@@ -19,7 +19,7 @@ namespace Shark
         OT_Base = OT_REPLACE,
         OT_CLEAR = OT_REPLACE,
         OT_SYNC = OT_REPLACE,
-        OT_NUMBER = OT_REPLACE,
+        OT_NUMBER = OT_ADD,
         Default = OT_REPLACE,
         OT_INC = OT_ADD,
         OT_PERCENT = OT_MUL,
