@@ -222,9 +222,11 @@ namespace Shark
             SelectedCharguid = lCharGuid;
             DBFullUserDataTask task = new DBFullUserDataTask();
             task.Charguid = lCharGuid;
+            bool bLoaded = false;
             try
             {
-                task.Load();
+                // False also while a ban is in effect (BanStatus 0).
+                bLoaded = task.Load();
             }
             catch (Exception e)
             {
@@ -233,7 +235,7 @@ namespace Shark
             }
 
             DBFullUserData vData = null;
-            if (task.Result == DBFullUserDataTask.ExecResult.SUCCESS && task.FullUserData != null
+            if (bLoaded && task.Result == DBFullUserDataTask.ExecResult.SUCCESS && task.FullUserData != null
                 && task.FullUserData.basedata != null && task.FullUserData.basedata.Account == Account)
             {
                 vData = new DBFullUserData();
