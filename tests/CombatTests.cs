@@ -1,11 +1,78 @@
 namespace SharkTests
 {
+    using System.Collections.Generic;
     using System.IO;
     using Shark;
     using Xunit;
 
     public class CombatTests
     {
+        private static string Row(params object[] cells)
+        {
+            return string.Join("\t", cells);
+        }
+
+        // Over the shipped tables: a skill (logic 0) whose impact (logic 0) always hits for 400
+        // (SkillCalculate 9003); a monster role giving 120 exp and drop box 9200 (item 100002001,
+        // always); the exp of levels 1-3.
+        private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
+        {
+            { "Table/SceneClass.txt", Row(1, 0, "FALSE", "FALSE", "FALSE", "TRUE", "FALSE", -1, "FALSE", 0, 0, 0, 0, 0, 0, 0, 0, "FALSE", "FALSE", 100, 0, "Field", 0, 0, 0, 0, 0, 0, 0, "0", 1, 100, -1, "FALSE", "FALSE", 0, 100, 0, 16) },
+            { "Table/SkillEx.txt", Row(9000, 9000, -1, "TRUE", "", "", 0, "", "", "9002", "FALSE", "TRUE", "FALSE", "FALSE", "", -1, 10, 0, 0, 9000, 0, -1, 1) },
+            { "Table/SkillBase.txt", Row(9000, 1, 1, 1, 1, -1, 0, 0) },
+            { "Table/Impact.txt", Row(9002, 0, 0, -1, "FALSE", 9002, "FALSE", "FALSE", "FALSE", 0, 1, 0, 0, "-1|0|-1|9003|10000|1|0|0|0|0|0|-1") },
+            { "Table/SkillCalculate.txt", Row(9003, 400, 1, 400, -1) },
+            { "Table/RoleBaseAttr.txt", Row(9100, -1, 0, 1, 0, 0, 1, 0, -1, 0, 9200, 120, "FALSE", "FALSE", "FALSE", 0, "FALSE", 1, 0, 0, "Wolf", 0, "", 0, 0, -1, 0, "", 0, -1, 0) },
+            { "Table/DropBox.txt", Row(9200, 0, 0, 0, 1, 0, "1", "1", "FALSE", "1000000", "100002001", "", "", "", "", 0, 1) },
+            { "Table/MissionLimit.txt", Row(1632, "FALSE", 0, -1, 100, -1) },
+            { "Table/LevelExp.txt", Row(10001, 100, 1) + "\n" + Row(10002, 200, 2) + "\n" + Row(10003, 300, 3) },
+        };
+
+        [Fact]
+        public void SkillKillsMonsterAndTheKillerGetsItsExpAndDrop()
+        {
+            DataProvider.Instance.Init(name => Tables.TryGetValue(name, out string text) ? text : File.ReadAllText("data/" + name), error => { });
+            Impact_Core.Init();
+            new GlobalDataService().Init();
+
+            MainScene scene = new MainScene(new SceneConfigInfo());
+            scene.SceneClassId = 1;
+            scene.InitZone();
+
+            Obj_User user = new Player().GetObjUser();
+            scene.AddUserImmediate(user, false);
+            user.Active = true;
+            user.Level = 1;
+            user.CampId = CampIdEnum.NoCamp;
+            user.ActualProperty.SetHpMax(Operate_Type.OT_Base, 1000);
+            user.SetHp(1000);
+            user.SetScenePos(10f, 10f);
+            user.m_OwnSkills[9000] = new SkillCommonData(9000);
+
+            Obj_Monster monster = scene.CreateMonster(DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(9100), 0f, 12f, 10f);
+            monster.SetHp(1000);
+
+            // A skill the user does not own is refused.
+            Assert.Equal(OperateResult.OR_Unknow, Skill_Core.Instance.ProcessSkillRequest(user, 9001, monster.ObjId));
+            for (int i = 0; i < 10 && monster.IsAlive; i++)
+            {
+                Assert.Equal(OperateResult.RE_SUCCESS, Skill_Core.Instance.ProcessSkillRequest(user, 9000, monster.ObjId));
+            }
+            Assert.False(monster.IsAlive);
+
+            // 120 exp: level 2 (100) and 20 left.
+            Assert.Equal(2, user.Level);
+            Assert.Equal(20, user.GetCurrentExp());
+
+            Obj_DropBox box = null;
+            for (int id = monster.ObjId + 1; id < monster.ObjId + 100 && box == null; id++)
+            {
+                box = scene.GetObjById(id, true) as Obj_DropBox;
+            }
+            Assert.NotNull(box);
+            Assert.Equal(new List<long> { user.GetGuid().m_lGuid }, box.OwnerGuidList);
+            Assert.Equal(new List<int> { 100002001 }, ((GC_DROPITEM_INFO)box.CreateNewObjectMsg()).dropItemIds);
+        }
         [Fact]
         public void LuaFunctionReturnsWhatTheScriptComputesAndCommonEventFillsTheDialog()
         {

@@ -39,7 +39,7 @@ namespace Shark
         public int skillfailType
         {
             get { return _skillfailType; }
-            set { _skillfailType = value; }
+            set { _skillfailType = value; _skillfailTypeSpecified = true; }
         }
         private bool _skillfailTypeSpecified;
         public bool skillfailTypeSpecified
@@ -54,7 +54,7 @@ namespace Shark
         public string skillname
         {
             get { return _skillname; }
-            set { _skillname = value; }
+            set { _skillname = value; _skillnameSpecified = true; }
         }
         private bool _skillnameSpecified;
         public bool skillnameSpecified

@@ -224,6 +224,23 @@ namespace Shark
             SetHp(nHp);
             OnSetHp();
 
+            // The characters around see the change and the HP it leaves.
+            if (GetScene() != null)
+            {
+                GC_DetailHealsAndDamages msg = new GC_DetailHealsAndDamages();
+                msg.m_nReceiverId = ObjId;
+                msg.m_nSenderId = sender != null ? sender.ObjId : -1;
+                msg.m_lHpModification = nIncrement;
+                msg.m_bCritical = bCritical;
+                msg.m_nDamageType = nDamageType;
+                msg.m_nCount = (uint)Math.Max(nCount, 0);
+                msg.m_fInterval = (uint)Math.Max(nInterval, 0);
+                msg.m_IsHuiXin = bIsHuixin;
+                msg.m_skillId = nIdSkill;
+                msg.m_nowHp = Hp;
+                GetScene().BroadCast(msg, ZoneID);
+            }
+
             if (!IsAlive)
             {
                 OnDie(sender != null ? sender.ObjId : -1);
@@ -327,6 +344,10 @@ namespace Shark
             {
                 m_AI.OnDamage(nDamage, attacker);
             }
+            if (CurSkillLogic != null)
+            {
+                CurSkillLogic.OnDamage();
+            }
 
             HealthIncrement(-nDamage, attacker, bCritical, nDamageType, nCount, nInterval, IsHuixin, nIdSkill);
         }
@@ -336,8 +357,8 @@ namespace Shark
         }
 
         /// <summary>
-        /// Death: the skill and the movement stop, combat ends, the AI is told and the scene sees
-        /// the character die.
+        /// Death: the skill and the movement stop, combat ends, the AI is told, the characters
+        /// around see the character die and the scene hears of it.
         /// </summary>
         public virtual void OnDie(int nIdKiller)
         {
@@ -363,6 +384,7 @@ namespace Shark
                 msg.IsDie = true;
                 msg.KillerObjId = nIdKiller;
                 GetScene().BroadCast(msg, ZoneID);
+                GetScene().OnObjDie(this, nIdKiller);
             }
         }
 
@@ -444,21 +466,31 @@ namespace Shark
         }
 
         /// <summary>
-        /// Sends HP and AP to the users that watch this character.
+        /// Sends HP to the users that selected this character; those no longer in the scene
+        /// leave the list.
         /// </summary>
         public void SyncAttrToCareList()
         {
             Scene scene = GetScene();
             if (scene == null)
                 return;
-            for (int i = 0; i < m_lstIdObjCared.Count; i++)
+            GC_SyncSelectTargetAttr msg = new GC_SyncSelectTargetAttr();
+            msg.ObjId = ObjId;
+            msg.CurHp = Hp;
+            msg.HpMax = ActualProperty.HpMax;
+            msg.HpPercent = ActualProperty.HpMax > 0 ? (int)(Hp * 100 / ActualProperty.HpMax) : 0;
+            for (int i = m_lstIdObjCared.Count - 1; i >= 0; i--)
             {
-                Obj_User user = scene.GetObjById(m_lstIdObjCared[i]) as Obj_User;
-                if (user != null && user.GetPlayer() != null)
+                Obj_User user = scene.GetObjById(m_lstIdObjCared[i], true) as Obj_User;
+                if (user != null)
                 {
-                    GC_SyncAttr msg = new GC_SyncAttr();
-                    msg.Ap = Ap;
-                    user.GetPlayer().SendMessage(msg);
+                    msg.AwardState = GetAwardState(m_lstIdObjCared[i]);
+                    if (user.GetPlayer() != null)
+                        user.GetPlayer().SendMessage(msg);
+                }
+                else
+                {
+                    m_lstIdObjCared.RemoveAt(i);
                 }
             }
         }

@@ -1837,7 +1837,7 @@ namespace Shark
 
     public enum EExpType
     {
-        EXPFROMTYPE_NULL = 0,
+        EXPFROMTYPE_NULL = 21,
         EET_GuildDefence = 1,
         EET_Auction = 2,
         EExp_CopyScene = 3,
@@ -1858,7 +1858,7 @@ namespace Shark
         EET_Participate = 18,
         EET_COPYSCENE = 19,
         ExpType_ActivityReceive = 20,
-        EET_Native_Monster = 21,
+        EET_Native_Monster = 0,
         EET_UnLimit = 22,
         jingyangledou = 23,
         EXP_TYPE_MARRY = 24,
@@ -7123,7 +7123,7 @@ namespace Shark
 
     public enum ESkillLogic
     {
-        ESL_ProgressSkill = 0,
+        ESL_ProgressSkill = 5,
     }
 
     public enum EItemSubClass
