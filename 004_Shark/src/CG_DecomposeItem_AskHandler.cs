@@ -9,5 +9,17 @@ public class CG_DecomposeItem_AskHandler
         {
             return;
         }
+
+        Obj_User user = vPlayer.GetObjUser();
+        if(user == null)
+        {
+            return;
+        }
+
+        // 分解道具
+        for (int i = 0; i < message.ItemGuid.Count && i < message.ItemCount.Count; i++)
+        {
+            ItemOperator.DecomposeItem(user, message.ItemGuid[i], message.ItemCount[i]);
+        }
     }
 }

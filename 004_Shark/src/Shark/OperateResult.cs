@@ -137,7 +137,7 @@ namespace Shark
         OR_OUT_RANGE = 111,
         OR_PACKET_NOT_ENOUGH_NUM = 112,
         OR_PackMax = 113,
-        OR_PARAM_ERROR = 114,
+        OR_PARAM_ERROR = OR_ERROR,
         OR_PLAYER_ALREADY_OFFLINE = 115,
         OR_PlayerIdNotFind = 116,
         OR_QUESTION_CORRECT = 117,
