@@ -396,12 +396,12 @@ namespace Shark
 
         public bool IsMissionCompleted(SMDMissionUnit missionUnit)
         {
-            return missionUnit.State == (int)EMissionState.EMissionState_Commit;
+            return missionUnit.State == (int)EMission_State.MISSION_STATE_COMPLETE;
         }
 
         public bool IsMissionFailed(SMDMissionUnit missionUnit)
         {
-            return missionUnit.State == (int)EMissionState.EMissionState_Fail;
+            return missionUnit.State == (int)EMission_State.MISSION_STATE_ABANDON;
         }
     }
 }

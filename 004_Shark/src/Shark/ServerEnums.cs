@@ -3355,19 +3355,19 @@ namespace Shark
         EMLT_ROUNDEVENT = 12,
         EMLT_SCRIPTEVENT = 13,
         EMLT_NPCFOLLOW = 14,
-        Deliver = 15,
-        CheckPropetry = 16,
-        KillMonster = 17,
-        CollectItem = 18,
-        KillMonster_UseItem = 19,
-        CollectItem_Special = 20,
-        ScriptMission = 21,
-        AttackNum = 22,
+        Deliver = EMLT_DELIVERY,
+        CheckPropetry = EMLT_ATTR,
+        KillMonster = EMLT_KILL,
+        CollectItem = EMLT_COLLECTLOOT,
+        KillMonster_UseItem = EMLT_USEITEM,
+        CollectItem_Special = EMLT_COLLECT,
+        ScriptMission = EMLT_SCRIPTEVENT,
+        AttackNum = EMLT_ATTACK,
         PractiseNum = 23,
-        MISSION_LOGIC_TYPE_LOOTING_ITEM = 24,
+        MISSION_LOGIC_TYPE_LOOTING_ITEM = EMLT_COLLECTLOOT,
         MISSION_LOGIC_TYPE_EXPLOTATION = 25,
-        MISSION_LOGIC_TYPE_LEVEL_UP = 26,
-        MISSION_LOGIC_TYPE_USE_ITEM = 27,
+        MISSION_LOGIC_TYPE_LEVEL_UP = EMLT_LEVELUP,
+        MISSION_LOGIC_TYPE_USE_ITEM = EMLT_USEITEM,
     }
 
     public enum EGuildBattleCamp
@@ -3675,8 +3675,8 @@ namespace Shark
         MISSION_CHECK_DISABLE = 1,
         MISSION_CHECK_HAVE_DONE = 2,
         MISSION_CHECK_SUCCESS = 3,
-        EMCR_AVAILABLE = 4,
-        EMCR_CAREDALREADY = 5,
+        EMCR_AVAILABLE = MISSION_CHECK_SUCCESS,
+        EMCR_CAREDALREADY = MISSION_CHECK_FULL,
     }
 
     public enum EMission_Event
@@ -3695,21 +3695,21 @@ namespace Shark
         MISSION_EVENT_ATTACK = 11,
         MISSION_EVENT_ATTRIBUTE = 12,
         MISSION_EVENT_ROUND = 13,
-        EMEVENT_COLLECT = 14,
-        EMEVENT_TEAMCOLLECT = 15,
-        EMEVENT_KILL = 16,
-        EMEVENT_TEAMKILL = 17,
-        EMEVENT_AREA = 18,
-        EMEVENT_USEITEM = 19,
-        EMEVENT_GUIDE_SET = 20,
-        EMEVENT_GUIDE_ATTR = 21,
-        EMEVENT_ATTACK = 22,
-        EMEVENT_ROUND = 23,
-        EMEVENT_ATTRIBUTE = 24,
-        EMEVENT_KILLINCOPY = 25,
-        EMEVENT_LEVELUP = 26,
+        EMEVENT_COLLECT = MISSION_EVENT_COLLECTION,
+        EMEVENT_TEAMCOLLECT = MISSION_EVENT_TEAM_COLLECTION,
+        EMEVENT_KILL = MISSION_EVENT_KILL,
+        EMEVENT_TEAMKILL = MISSION_EVENT_TEAM_KILL,
+        EMEVENT_AREA = MISSION_EVENT_ENTER,
+        EMEVENT_USEITEM = MISSION_EVENT_USE_ITEM,
+        EMEVENT_GUIDE_SET = MISSION_EVENT_GUIDE,
+        EMEVENT_GUIDE_ATTR = MISSION_EVENT_ATTRIBUTE,
+        EMEVENT_ATTACK = MISSION_EVENT_ATTACK,
+        EMEVENT_ROUND = MISSION_EVENT_ROUND,
+        EMEVENT_ATTRIBUTE = MISSION_EVENT_ATTRIBUTE,
+        EMEVENT_KILLINCOPY = MISSION_EVENT_COPY_SCENE,
+        EMEVENT_LEVELUP = MISSION_EVENT_LEVEL_UP,
         EME_OnTimer = 27,
-        EME_OnCollectItem = 28,
+        EME_OnCollectItem = MISSION_EVENT_COLLECTION,
     }
 
     public enum StarCraftMissionTriggerType
@@ -5204,8 +5204,8 @@ namespace Shark
 
     public enum EMissionLogicType
     {
-        CollectItem = 0,
-        LumberManScript = 1,
+        CollectItem = EMission_Logic_Type.EMLT_COLLECT,
+        LumberManScript = EMission_Logic_Type.EMLT_SCRIPTEVENT,
         ZhuQueMission = 2,
     }
 
@@ -5914,12 +5914,6 @@ namespace Shark
     {
         Refresh = 0,
         LevelUp = 1,
-    }
-
-    public enum EMissionState
-    {
-        EMissionState_Commit = 0,
-        EMissionState_Fail = 1,
     }
 
     public enum ESceneSpecType
