@@ -35,10 +35,16 @@ namespace Shark
         }
 
         /// <summary>
-        /// The mission a robot born in the scene follows; no table names one, so 0 (none).
+        /// The mission a robot born in the scene starts its chain with: the first mission whose
+        /// accept NPC stands in that scene; 0 (none) if there is none.
         /// </summary>
         public int GetRobotSceneMission(int nSceneId)
         {
+            foreach (Tab_MissionBase vMission in DataInstance<Tab_MissionBase>.Instance.ListData)
+            {
+                if (vMission.AccepteNpcSceneID == nSceneId)
+                    return vMission.Id;
+            }
             return 0;
         }
     }

@@ -97,14 +97,20 @@ namespace Shark
                 AcceptMissionToTeamMember(vMission.Id);
         }
 
-        // 跳过任务: a held round mission (SubId set) counts as done and is handed in at once.
+        // 跳过引导任务 (CG_MissionSkip): a held guide mission counts as done, its guide flag set as
+        // GuideComplete sets it; it is then handed in as any other.
         public void MissionSkip(int nMissionId, int nIndex)
         {
             Tab_MissionBase vMission = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (vMission == null || vMission.SubId == -1 || !IsHaveMission(nMissionId) || IsLastRoundMission(nMissionId))
+            if (vMission == null || vMission.LogicType != (int)EMission_Logic_Type.EMLT_ATTR || !IsHaveMission(nMissionId))
                 return;
+            Tab_MissionGuide vGuide = DataInstance<Tab_MissionGuide>.Instance.GetDataById(vMission.LogicID);
+            if (vGuide != null && vGuide.GuideTypeID != -1)
+                SetMissionMF((EMissionFlagId)vGuide.GuideTypeID, true);
+            SetMissionCaredEvent(nMissionId, EMission_Event.EMEVENT_GUIDE_SET, false);
+            SetMissionCaredEvent(nMissionId, EMission_Event.EMEVENT_GUIDE_ATTR, false);
             SetMissionState(nMissionId, EMission_State.EMSTATE_COMPLETED);
-            OnMissionComplete(nMissionId, -1, false, false, nIndex > 0 ? nIndex : 1);
+            OnMissStateCompleted(vMission);
         }
 
         // 主线章节: MissionSectionProc is section * 1000 + the main missions done in it.
