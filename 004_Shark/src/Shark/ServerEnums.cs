@@ -3234,18 +3234,18 @@ namespace Shark
 
     public enum EGuildPosition
     {
-        EGP_Elder = 0,
+        EGP_Elder = 3,
         EGP_Chief = 1,
         EGP_VChief = 2,
-        EGP_CaptainGroup = 3,
-        EGP_MemberGroup = 4,
-        EGP_Member = 5,
-        EGP_Common = 6,
-        EGP_Leader = 7,
-        EGD_Member = 8,
-        EGP_Membet = 9,
-        EGP_ViceChief = 10,
-        EGP_CHIEF = 11,
+        EGP_CaptainGroup = 4,
+        EGP_MemberGroup = 5,
+        EGP_Member = 6,
+        EGP_Common = EGP_Member,
+        EGP_Leader = EGP_Chief,
+        EGD_Member = EGP_Member,
+        EGP_Membet = EGP_Member,
+        EGP_ViceChief = EGP_VChief,
+        EGP_CHIEF = EGP_Chief,
     }
 
     public enum EItemUseLimitType

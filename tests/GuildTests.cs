@@ -1,0 +1,172 @@
+namespace SharkTests
+{
+    using System.Collections.Concurrent;
+    using System.IO;
+    using CoreLib;
+    using Shark;
+    using Xunit;
+
+    public class GuildTests
+    {
+        // The shipped tables (GuildBase, CommonItem, RankBase).
+        private static void LoadTables()
+        {
+            DataProvider.Instance.Init(name => File.Exists(Path.Combine("data", name)) ? File.ReadAllText(Path.Combine("data", name)) : "", error => { });
+        }
+
+        private static SMDGuildData CreateGuild(GuildManager gm, long chief)
+        {
+            // Creating a guild reads the global data's kings.
+            new GlobalDataService().Init();
+            SMDGuildData guild = new SMDGuildData();
+            OperateResult ret = gm.CreateGuild("G" + chief, "", new SMDGuildMember { CharGuid = chief, CharName = "A", GuildPosition = (int)EGuildPosition.EGP_Leader }, new SMDKingAvatarData(), ref guild);
+            // The handler charges the cost and sets the guild only on RC_Success.
+            Assert.Equal((int)EResultCode.RC_Success, (int)ret);
+            return guild;
+        }
+
+        [Fact]
+        public void ProposerJoinsWhenTheChiefAcceptsAndCannotApplyAgain()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 1001);
+            bool autoAccept = true;
+            gm.SetGuildAutoAccept(guild.Guid, 1001, ref autoAccept);
+
+            SMDGuildMember b = new SMDGuildMember { CharGuid = 1002, CharName = "B" };
+            SMDGuildProposer proposer = new SMDGuildProposer { CharGuid = 1002, CharName = "B" };
+            SMDGuildData joined = null;
+            // Without auto accept the application is recorded: plain success, not a join.
+            Assert.Equal((int)EResultCode.RC_Success, (int)gm.ApplyPlayerGuild(guild.Guid, b, proposer, ref joined));
+            Assert.Null(joined);
+
+            Assert.Equal((int)EResultCode.RC_Success, (int)gm.AddPlayerGuild(guild.Guid, 1001, "A", 1002, ref joined));
+            Assert.Contains(joined.Members, m => m.CharGuid == 1002);
+            Assert.Equal((int)EResultCode.RC_PlayerInGuild, (int)gm.ApplyPlayerGuild(guild.Guid, b, proposer, ref joined));
+
+            string inheritor = null;
+            Assert.Equal((int)EResultCode.RC_Success, (int)gm.QuitGuild(guild.Guid, 1002, ref inheritor));
+            Assert.Equal((int)EResultCode.RC_Success, (int)gm.GetAllGuildMembersData(guild.Guid, ref joined));
+            Assert.DoesNotContain(joined.Members, m => m.CharGuid == 1002);
+        }
+
+        [Fact]
+        public void AutoAcceptJoinsAtOnceAndADividendIsTakenOnce()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 2001);
+            SMDGuildMember b = new SMDGuildMember { CharGuid = 2002, CharName = "B", CharDividend = 30 };
+            SMDGuildData joined = null;
+            Assert.Equal((int)EResultCode.RC_GuildJoinSuccess, (int)gm.ApplyPlayerGuild(guild.Guid, b, new SMDGuildProposer { CharGuid = 2002 }, ref joined));
+            Assert.Equal(guild.Guid, joined.Guid);
+
+            int dividend = 0;
+            Assert.Equal(OperateResult.RESULT_SUCCESS, gm.GetDividend(guild.Guid, 2002, ref dividend));
+            Assert.Equal(30, dividend);
+            Assert.NotEqual(OperateResult.RESULT_SUCCESS, gm.GetDividend(guild.Guid, 2002, ref dividend));
+        }
+
+        [Fact]
+        public void WarehouseDonationAnswersWhatTheHandlerTakesForSuccess()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 3001);
+            int result = 0;
+            SMDGuildWarehouse warehouse = null;
+            long integral = 0;
+            gm.DonationItemToGuildWarehouse(guild.Guid, 3001, new SMDEquipItem { ItemId = 100006001 }, "A", ref result, ref warehouse, ref integral);
+            // CG_DonationToGuildWarehouseHandler keeps the item in the warehouse only on 1; any
+            // other answer gives it back.
+            Assert.Equal(1, result);
+            gm.DonationItemToGuildWarehouse(guild.Guid, 3999, new SMDEquipItem { ItemId = 100006001 }, "X", ref result, ref warehouse, ref integral);
+            Assert.NotEqual(1, result);
+        }
+
+        // Stands in for the user side: takes the result tasks the auction service sends back.
+        private class UserSide : Service
+        {
+            public readonly BlockingCollection<object> Got = new BlockingCollection<object>();
+
+            public override ServiceType GetServiceId()
+            {
+                return ServiceType.ASYNC;
+            }
+
+            public override void Init()
+            {
+                AddInvoker(new Invoker(this, 10, 10));
+            }
+
+            public override void HandleTask(TransportToUserTask vTask)
+            {
+                Got.Add(vTask.m_Task);
+            }
+        }
+
+        private static T Next<T>(UserSide side) where T : class
+        {
+            Assert.True(side.Got.TryTake(out object task, 5000));
+            return Assert.IsType<T>(task);
+        }
+
+        [Fact]
+        public void ListingSellsOnceAndAWithdrawnListingIsGivenBack()
+        {
+            LoadTables();
+            ServerConfig.Instance.MaxCountCommonItem = 50;
+            UserSide side = new UserSide();
+            ServiceManager.Instance.RegistService(side);
+            ServiceManager.Instance.Start();
+            try
+            {
+                AuctionService auction = new AuctionService();
+                auction.AddAuctionItem(4001, new SMDComItem { ItemId = 100006001, ItemCount = 1 }, null, null, null, null, 20, null);
+                AddAuctionItemResultTask added = Next<AddAuctionItemResultTask>(side);
+                // OnStatllOn keeps the item on the stall only on ADD_ITEM_SUCCEED.
+                Assert.Equal(OperateResult.ADD_ITEM_SUCCEED, added.m_eResult);
+                Assert.Equal((int)EAuctionItemState.ON_SELL, added.m_AuctionItem.State);
+                long sold = added.m_AuctionItem.ComItem.ItemGuid;
+
+                auction.BuyAuctionItem(4002, sold, 1, 20);
+                // OnBuyFromAuction hands over the item on OR_ACCEPT_BUY and refunds otherwise.
+                Assert.Equal(OperateResult.OR_ACCEPT_BUY, Next<BuyAuctionItemResultTask>(side).m_eResult);
+                auction.BuyAuctionItem(4003, sold, 1, 20);
+                Assert.NotEqual(OperateResult.OR_ACCEPT_BUY, Next<BuyAuctionItemResultTask>(side).m_eResult);
+
+                auction.AddAuctionItem(4001, new SMDComItem { ItemId = 100006001, ItemCount = 2 }, null, null, null, null, 30, null);
+                long kept = Next<AddAuctionItemResultTask>(side).m_AuctionItem.ComItem.ItemGuid;
+                auction.RemoveAuctionItem(4001, kept);
+                // OnStallOff gives the item back on OR_REMOVE_ITEM_FAILED.
+                RemoveAuctionItemResultTask removed = Next<RemoveAuctionItemResultTask>(side);
+                Assert.Equal(OperateResult.OR_REMOVE_ITEM_FAILED, removed.m_eResult);
+                Assert.Equal(2, removed.m_AuctionItem.ComItem.ItemCount);
+            }
+            finally
+            {
+                ServiceManager.Instance.Shutdown(5000);
+            }
+        }
+
+        [Fact]
+        public void LevelRankTakesTheLevelUnitsHighestFirst()
+        {
+            LoadTables();
+            if (RankLogicManager.Instance.TryGet(ERankType.Common) == null)
+            {
+                RankLogicManager.Instance.InitLogic();
+            }
+            // The container of the rank the asker's own entry (RK_LEVEL) names takes the units the
+            // level-up adds (ERI_Level).
+            RankContainer rank = new RankContainer((int)ERankId.RK_LEVEL);
+            rank.TryAddRank(new SMDRankUnit { RankId = (int)ERankId.ERI_Level, Guid = 1, IntParam1 = 12 });
+            rank.TryAddRank(new SMDRankUnit { RankId = (int)ERankId.ERI_Level, Guid = 2, IntParam1 = 30 });
+            Assert.Equal(new long[] { 2, 1 }, rank.GetRankList(0).ConvertAll(u => u.Guid).ToArray());
+        }
+    }
+}
