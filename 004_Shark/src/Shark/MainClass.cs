@@ -20,6 +20,8 @@ namespace Shark
         /// Loads the tables (data/Table) and the settings (the ServerConfigList row), starts the
         /// services and the client listeners (IOManager on the row's PortForClient, the Netty one
         /// on the port after it), runs until Ctrl+C or SIGTERM, then shuts the services down.
+        /// With --verify-stand-in it also starts the sign-in and payment verify stand-in
+        /// (stubs/VerifyServices.cs) at ServerConfig.VerifyServiceHost.
         /// </summary>
         public static int Main(string[] args)
         {
@@ -33,6 +35,10 @@ namespace Shark
                 {
                     DataProvider.Instance.Init(ReadTxtTable, s => LogSystem.Config.Error(s));
                     LoadConfiguration();
+                    if (Array.IndexOf(args, "--verify-stand-in") >= 0)
+                    {
+                        Shark.Stubs.VerifyServices.Start(ServerConfig.VerifyServiceHost + "/");
+                    }
                     InitGameLogics();
                     RegistAllService();
                     ServiceManager.Instance.Start();
