@@ -1,7 +1,8 @@
 // Stand-in for the Enyim memcached client (EnyimMemcached, not served by any registry): the
 // configuration, Store and Get that the server calls, speaking memcached's text protocol to the
 // configured servers (a key goes to one server chosen by its hash). Values keep their type in the
-// item flags: byte[] is stored raw, strings as UTF-8 and other primitives as invariant text.
+// item flags: byte[] and ArraySegment<byte> are stored raw (read back as byte[]), strings as UTF-8
+// and other primitives as invariant text.
 namespace Enyim.Caching.Memcached
 {
     public enum StoreMode
@@ -64,6 +65,11 @@ namespace Enyim.Caching
             {
                 flags = RawDataFlag;
                 data = (byte[])value;
+            }
+            else if (value is ArraySegment<byte>)
+            {
+                flags = RawDataFlag;
+                data = ((ArraySegment<byte>)value).ToArray();
             }
             else
             {

@@ -10,7 +10,7 @@ namespace Shark
 	/// </summary>
 	public class DBCreateOrderTask : DBBaseTask
 	{
-		private string allocate_order_guid_cmd = "allocate_char_guid(@worldid);";
+		private string allocate_order_guid_cmd = "call allocate_char_guid(@worldid);";
 		public long OrderId { get; set; }
 		public int ChannelType { get; set; }
 		public long CharGuid { get; set; }
