@@ -100,6 +100,11 @@ namespace SharkTests
         {
             public readonly List<BaseTask> Got = new List<BaseTask>();
 
+            public override ServiceType GetServiceId()
+            {
+                return ServiceType.User;
+            }
+
             public override void HandleTask(TransportToUserTask vTask)
             {
                 Got.Add(vTask.m_Task);
