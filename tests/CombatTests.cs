@@ -1,8 +1,12 @@
 namespace SharkTests
 {
+    using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Reflection;
+    using DotNetty.Transport.Channels.Embedded;
     using Shark;
+    using SharkServer;
     using Xunit;
 
     public class CombatTests
@@ -95,6 +99,45 @@ namespace SharkTests
             // The shipped common-event script (20005) answers with a dialog naming the index.
             lua.ExeScript(20005, ScriptDef.DEF_COMMON_EVENT_FUNC_NAME, scene, user.ObjId, 5);
             Assert.Equal("Event 5", scene.GetMisBufList().Get(0).Data[0]);
+        }
+
+        [Fact]
+        public void GMCommandRunsByItsNumberOnlyWhenOnAndForAGMAccount()
+        {
+            var db = new MysqlDbWrapper();
+            db.Init("127.0.0.1", 3306, "shark", "shark", "shark");
+            typeof(DBService).GetField("DbWrapper", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, db);
+            DBConfig.WorldId = 1;
+            ServerConfig.Instance.GMCommandOn = 1;
+
+            // The player is not on a local address, so its account must be a GM account.
+            Player player = new Player();
+            player.OnReconnectTCP(new EmbeddedChannel());
+            player.GetObjLogin().Account = "gm" + Guid.NewGuid().ToString("N").Substring(0, 16);
+            Obj_User user = player.GetObjUser();
+            CG_GMCommand money = new CG_GMCommand { CommandId = (int)EGMCommand.EGMCommand_Money, Param3 = 500 };
+
+            GMManager.Instance.ProcessGMCommand(money, user);
+            Assert.Equal(0, user.GetMoneyByType(MONEYTYPE.MONEY_NORMAL));
+
+            using (var conn = db.GetConnection())
+            {
+                conn.Open();
+                using (var comm = conn.CreateCommand())
+                {
+                    comm.CommandText = "insert into account_gm (account) values (@account);";
+                    DbHelper.AddParameter(comm, "@account", player.GetObjLogin().Account);
+                    comm.ExecuteNonQuery();
+                }
+            }
+            GMManager.Instance.ProcessGMCommand(money, user);
+            Assert.Equal(500, user.GetMoneyByType(MONEYTYPE.MONEY_NORMAL));
+
+            // An unknown number does nothing, and nothing runs while the GM commands are off.
+            GMManager.Instance.ProcessGMCommand(new CG_GMCommand { CommandId = 999, Param3 = 500 }, user);
+            ServerConfig.Instance.GMCommandOn = 0;
+            GMManager.Instance.ProcessGMCommand(money, user);
+            Assert.Equal(500, user.GetMoneyByType(MONEYTYPE.MONEY_NORMAL));
         }
     }
 }
