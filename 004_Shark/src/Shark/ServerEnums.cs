@@ -6587,7 +6587,7 @@ namespace Shark
 
     public enum eNpcType
     {
-        Boss = 0,
+        Boss = 3,
     }
 
     public enum ERespawnType
