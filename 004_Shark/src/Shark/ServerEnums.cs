@@ -1837,7 +1837,7 @@ namespace Shark
 
     public enum EExpType
     {
-        EXPFROMTYPE_NULL = 0,
+        EXPFROMTYPE_NULL = 21,
         EET_GuildDefence = 1,
         EET_Auction = 2,
         EExp_CopyScene = 3,
@@ -1858,7 +1858,7 @@ namespace Shark
         EET_Participate = 18,
         EET_COPYSCENE = 19,
         ExpType_ActivityReceive = 20,
-        EET_Native_Monster = 21,
+        EET_Native_Monster = 0,
         EET_UnLimit = 22,
         jingyangledou = 23,
         EXP_TYPE_MARRY = 24,
@@ -2225,16 +2225,16 @@ namespace Shark
 
     public enum EItemUseLogicId
     {
-        EIUL_Mission = 0,
+        EIUL_Mission = 2,
         EIUL_HpMedicine = 1,
-        EIUL_GiftBox = 2,
+        EIUL_GiftBox = 0,
         EIUL_CreateMonster = 3,
         EIUL_Circum = 4,
         EIUL_DelNegative = 5,
-        EIUL_Avatar = 6,
+        EIUL_Avatar = 20,
         EIUL_AutoSreach = 7,
         EIUL_MoneyLimit = 8,
-        EIUL_Wing = 9,
+        EIUL_Wing = 24,
         EIUL_ExpRate = 10,
         EIUL_GelCardOC = 11,
         EIUL_RuneBox = 12,
@@ -2243,25 +2243,25 @@ namespace Shark
         EIUL_AddVip = 15,
         EIUL_UseLuaScripts = 16,
         EIUL_VipInvest7Days = 17,
-        EIUL_JuHunBox = 18,
-        EIUL_PetMount = 19,
-        EIUL_StageGift = 20,
+        EIUL_JuHunBox = 35,
+        EIUL_PetMount = 36,
+        EIUL_StageGift = 32,
         EIUL_ZhanShouBox = 21,
         EIUL_ArtifactBox = 22,
         EIUL_WorldCUpBet = 23,
-        EIUL_BenYuanBox = 24,
-        EIUL_AddLadderHonor = 25,
+        EIUL_BenYuanBox = 9,
+        EIUL_AddLadderHonor = 28,
         EIUL_AddLadderJiFen = 26,
         EIUL_Firework = 27,
-        EIUL_Flower = 28,
+        EIUL_Flower = 25,
         EIUL_AddLadderCount = 29,
         EIUL_AddMarryTime = 30,
-        EIUL_JieYuanBox = 31,
-        EIUL_PeiShi = 32,
+        EIUL_JieYuanBox = 51,
+        EIUL_PeiShi = 6,
         EIUL_ShowGiftBox = 33,
         EIUL_EmotionItem = 34,
-        EIUL_AddVipTime = 35,
-        EIUL_StarSoul = 36,
+        EIUL_AddVipTime = 18,
+        EIUL_StarSoul = 31,
         EIUL_UIShowGiftBox = 37,
         EIUL_XingWen = 38,
         EIUL_GreetingCard = 39,
@@ -2276,9 +2276,9 @@ namespace Shark
         EIUL_YuanShenExpAddRate = 48,
         EIUL_AddYuanShenLevelOrExp = 49,
         EIUL_ReduceShenYuCopyTired = 50,
-        EIUL_LightStarCraft = 51,
+        EIUL_LightStarCraft = 53,
         EIUL_AddPassiveSkill = 52,
-        EIUL_ItemOldGodBox = 53,
+        EIUL_ItemOldGodBox = 98,
         EIUL_ItemOldGodDiamond = 54,
         EIUL_RechargeCard = 55,
         EIUL_Privilege = 56,
@@ -2289,9 +2289,9 @@ namespace Shark
         EIUL_AddWorldCountCount = 61,
         EIUL_ReduceShenYuCopyTired13 = 62,
         EIUL_PetSoulStone = 63,
-        EUILI_NOUSE = 64,
-        EUILI_DROP_BOX = 65,
-        MapPointGen = 66,
+        EUILI_NOUSE = -1,
+        EUILI_DROP_BOX = EIUL_GiftBox,
+        MapPointGen = EIUL_CreateMonster,
     }
 
     public enum EPropertyType
@@ -3234,18 +3234,18 @@ namespace Shark
 
     public enum EGuildPosition
     {
-        EGP_Elder = 0,
+        EGP_Elder = 3,
         EGP_Chief = 1,
         EGP_VChief = 2,
-        EGP_CaptainGroup = 3,
-        EGP_MemberGroup = 4,
-        EGP_Member = 5,
-        EGP_Common = 6,
-        EGP_Leader = 7,
-        EGD_Member = 8,
-        EGP_Membet = 9,
-        EGP_ViceChief = 10,
-        EGP_CHIEF = 11,
+        EGP_CaptainGroup = 4,
+        EGP_MemberGroup = 5,
+        EGP_Member = 6,
+        EGP_Common = EGP_Member,
+        EGP_Leader = EGP_Chief,
+        EGD_Member = EGP_Member,
+        EGP_Membet = EGP_Member,
+        EGP_ViceChief = EGP_VChief,
+        EGP_CHIEF = EGP_Chief,
     }
 
     public enum EItemUseLimitType
@@ -3257,78 +3257,78 @@ namespace Shark
 
     public enum EItemClass
     {
-        EIC_COMMON = 0,
-        EIC_EQUIP = 1,
+        EIC_COMMON = 10,
+        EIC_EQUIP = 11,
         EIC_SHENZHUANG = 2,
-        EIC_CARD = 3,
-        EIC_TITLE = 4,
+        EIC_CARD = 12,
+        EIC_TITLE = 13,
         EIC_POSE = 5,
         EIC_RUNE = 6,
         EIC_JUHUN = 7,
         EIC_JUHUNITEM = 8,
-        EIC_SHENSHOU = 9,
-        EIC_BENYUAN = 10,
-        EIC_JIEYUAN = 11,
-        EIC_XINGHUN = 12,
-        EIC_SHENWANG = 13,
+        EIC_SHENSHOU = 20,
+        EIC_BENYUAN = 22,
+        EIC_JIEYUAN = 23,
+        EIC_XINGHUN = 59,
+        EIC_SHENWANG = 25,
         EIC_WARPET = 14,
         EIC_JILING = 15,
         EIC_OLDGOD = 16,
         EIC_OLDGOD_DIAMOND = 17,
         EIC_NOCLASS = 18,
-        ITEMCLASS_BENYUAN = 19,
-        ITEMCLASS_JIEYUAN = 20,
-        ITEMCLASS_OldGod = 21,
-        eIT_BenYuanItem = 22,
-        eIT_JieYuan = 23,
-        eIT_OldGodDiamond = 24,
-        EItemClass_EquipBenyuan = 25,
+        ITEMCLASS_BENYUAN = EIC_BENYUAN,
+        ITEMCLASS_JIEYUAN = EIC_JIEYUAN,
+        ITEMCLASS_OldGod = EIC_OLDGOD_DIAMOND,
+        eIT_BenYuanItem = EIC_BENYUAN,
+        eIT_JieYuan = EIC_JIEYUAN,
+        eIT_OldGodDiamond = EIC_OLDGOD_DIAMOND,
+        EItemClass_EquipBenyuan = EIC_BENYUAN,
         eIC_XingHunTeZhi = 26,
         EIC_FUHUN = 27,
         EIC_MIJI = 28,
         EIC_TREASURE = 29,
-        EIC_SHENWANGEQUIP = 30,
+        EIC_SHENWANGEQUIP = EIC_SHENWANG,
         EIC_HUNJIANG = 31,
-        MoJingZhanYiZuJian = 32,
-        XuanFengZhanYiZuJian = 33,
-        DaoZhanYiZuJian = 34,
-        JiuShenShi = 35,
-        EquipClass = 36,
-        EquipDiamondClass = 37,
-        ShenShou = 38,
-        ShenWangEquipClass = 39,
-        WarPet = 40,
-        OldGodItem = 41,
-        OldGodDiamond = 42,
-        IC_BENYUAN = 43,
-        EICLASS_JIEYUAN = 44,
+        MoJingZhanYiZuJian = EIC_SHENSHOU,
+        XuanFengZhanYiZuJian = EIC_BENYUAN,
+        DaoZhanYiZuJian = EIC_JIEYUAN,
+        JiuShenShi = EIC_OLDGOD_DIAMOND,
+        EquipClass = EIC_EQUIP,
+        EquipDiamondClass = EIC_SHENZHUANG,
+        ShenShou = EIC_SHENSHOU,
+        ShenWangEquipClass = EIC_SHENWANG,
+        WarPet = EIC_WARPET,
+        OldGodItem = EIC_OLDGOD,
+        OldGodDiamond = EIC_OLDGOD_DIAMOND,
+        IC_BENYUAN = EIC_BENYUAN,
+        EICLASS_JIEYUAN = EIC_JIEYUAN,
         ItemClass_ShenWei = 45,
         EIC_VEHICLE_EQUIP = 46,
-        EIC_Pet = 47,
-        EIC_MountsFate = 48,
-        EIC_MountsRapport = 49,
-        EIC_OldGodRune = 50,
-        EIC_OldGodDiamond = 51,
-        ECLASS_EQUIP = 52,
+        EIC_Pet = EIC_SHENSHOU,
+        EIC_MountsFate = EIC_BENYUAN,
+        EIC_MountsRapport = EIC_JIEYUAN,
+        EIC_OldGodRune = EIC_OLDGOD,
+        EIC_OldGodDiamond = EIC_OLDGOD_DIAMOND,
+        ECLASS_EQUIP = EIC_EQUIP,
         EIC_JingHua = 53,
         EIC_Fashion = 54,
-        EIC_Equip = 55,
-        EIC_HongMeng = 56,
+        EIC_Equip = EIC_EQUIP,
+        EIC_HongMeng = EIC_SHENZHUANG,
         EIC_ShenWu = 57,
-        EIC_JieYuan = 58,
-        EIC_XingHunEquip = 59,
+        EIC_JieYuan = EIC_JIEYUAN,
+        EIC_XingHunEquip = EIC_XINGHUN,
         EIC_XingHunShard = 60,
-        EIC_OldGodItem = 61,
-        EICLASS_BENYUAN = 62,
+        EIC_OldGodItem = EIC_OLDGOD,
+        EICLASS_BENYUAN = EIC_BENYUAN,
         MainCloth = 63,
         SkinNecklace = 64,
         SkinSwordCloth = 65,
         Pet = 66,
-        Misc = 67,
-        Equip = 68,
-        Armor = 69,
-        EIC_XuXingLingShi = 70,
-        EIC_XuXingLingLi = 71,
+        Misc = EIC_COMMON,
+        Equip = EIC_EQUIP,
+        Armor = EIC_SHENZHUANG,
+        EIC_XuXingLingShi = EIC_JUHUN,
+        EIC_XuXingLingLi = EIC_JUHUNITEM,
         EIC_HorseEgg = 72,
         EIC_WarPetEgg = 73,
     }
@@ -3355,19 +3355,19 @@ namespace Shark
         EMLT_ROUNDEVENT = 12,
         EMLT_SCRIPTEVENT = 13,
         EMLT_NPCFOLLOW = 14,
-        Deliver = 15,
-        CheckPropetry = 16,
-        KillMonster = 17,
-        CollectItem = 18,
-        KillMonster_UseItem = 19,
-        CollectItem_Special = 20,
-        ScriptMission = 21,
-        AttackNum = 22,
+        Deliver = EMLT_DELIVERY,
+        CheckPropetry = EMLT_ATTR,
+        KillMonster = EMLT_KILL,
+        CollectItem = EMLT_COLLECTLOOT,
+        KillMonster_UseItem = EMLT_USEITEM,
+        CollectItem_Special = EMLT_COLLECT,
+        ScriptMission = EMLT_SCRIPTEVENT,
+        AttackNum = EMLT_ATTACK,
         PractiseNum = 23,
-        MISSION_LOGIC_TYPE_LOOTING_ITEM = 24,
+        MISSION_LOGIC_TYPE_LOOTING_ITEM = EMLT_COLLECTLOOT,
         MISSION_LOGIC_TYPE_EXPLOTATION = 25,
-        MISSION_LOGIC_TYPE_LEVEL_UP = 26,
-        MISSION_LOGIC_TYPE_USE_ITEM = 27,
+        MISSION_LOGIC_TYPE_LEVEL_UP = EMLT_LEVELUP,
+        MISSION_LOGIC_TYPE_USE_ITEM = EMLT_USEITEM,
     }
 
     public enum EGuildBattleCamp
@@ -3675,8 +3675,8 @@ namespace Shark
         MISSION_CHECK_DISABLE = 1,
         MISSION_CHECK_HAVE_DONE = 2,
         MISSION_CHECK_SUCCESS = 3,
-        EMCR_AVAILABLE = 4,
-        EMCR_CAREDALREADY = 5,
+        EMCR_AVAILABLE = MISSION_CHECK_SUCCESS,
+        EMCR_CAREDALREADY = MISSION_CHECK_FULL,
     }
 
     public enum EMission_Event
@@ -3695,21 +3695,21 @@ namespace Shark
         MISSION_EVENT_ATTACK = 11,
         MISSION_EVENT_ATTRIBUTE = 12,
         MISSION_EVENT_ROUND = 13,
-        EMEVENT_COLLECT = 14,
-        EMEVENT_TEAMCOLLECT = 15,
-        EMEVENT_KILL = 16,
-        EMEVENT_TEAMKILL = 17,
-        EMEVENT_AREA = 18,
-        EMEVENT_USEITEM = 19,
-        EMEVENT_GUIDE_SET = 20,
-        EMEVENT_GUIDE_ATTR = 21,
-        EMEVENT_ATTACK = 22,
-        EMEVENT_ROUND = 23,
-        EMEVENT_ATTRIBUTE = 24,
-        EMEVENT_KILLINCOPY = 25,
-        EMEVENT_LEVELUP = 26,
+        EMEVENT_COLLECT = MISSION_EVENT_COLLECTION,
+        EMEVENT_TEAMCOLLECT = MISSION_EVENT_TEAM_COLLECTION,
+        EMEVENT_KILL = MISSION_EVENT_KILL,
+        EMEVENT_TEAMKILL = MISSION_EVENT_TEAM_KILL,
+        EMEVENT_AREA = MISSION_EVENT_ENTER,
+        EMEVENT_USEITEM = MISSION_EVENT_USE_ITEM,
+        EMEVENT_GUIDE_SET = MISSION_EVENT_GUIDE,
+        EMEVENT_GUIDE_ATTR = MISSION_EVENT_ATTRIBUTE,
+        EMEVENT_ATTACK = MISSION_EVENT_ATTACK,
+        EMEVENT_ROUND = MISSION_EVENT_ROUND,
+        EMEVENT_ATTRIBUTE = MISSION_EVENT_ATTRIBUTE,
+        EMEVENT_KILLINCOPY = MISSION_EVENT_COPY_SCENE,
+        EMEVENT_LEVELUP = MISSION_EVENT_LEVEL_UP,
         EME_OnTimer = 27,
-        EME_OnCollectItem = 28,
+        EME_OnCollectItem = MISSION_EVENT_COLLECTION,
     }
 
     public enum StarCraftMissionTriggerType
@@ -4534,13 +4534,13 @@ namespace Shark
 
     public enum EOpenFunction
     {
-        EOpenFunction_FenJie = 0,
-        EOpenFunction_WeaponAdvance = 1,
-        EOpenFunction_DiaInlaySet_FunctionOpen = 2,
-        EOpenFunction_ZhuHun_FunctionOpen = 3,
-        EOpenFunction_FavEquip = 4,
-        EOpenFunction_QuickEquip = 5,
-        EOpenFunction_ShenZhuangCompose = 6,
+        EOpenFunction_FenJie = 301,
+        EOpenFunction_WeaponAdvance = 302,
+        EOpenFunction_DiaInlaySet_FunctionOpen = 303,
+        EOpenFunction_ZhuHun_FunctionOpen = 304,
+        EOpenFunction_FavEquip = 245,
+        EOpenFunction_QuickEquip = 305,
+        EOpenFunction_ShenZhuangCompose = 306,
     }
 
     public enum Level2PwdType
@@ -5194,8 +5194,8 @@ namespace Shark
 
     public enum EMissionLogicType
     {
-        CollectItem = 0,
-        LumberManScript = 1,
+        CollectItem = EMission_Logic_Type.EMLT_COLLECT,
+        LumberManScript = EMission_Logic_Type.EMLT_SCRIPTEVENT,
         ZhuQueMission = 2,
     }
 
@@ -5890,19 +5890,13 @@ namespace Shark
     public static class EItemMainClass
     {
         public const int ItemMainClassJewel = 0;
-        public const int ItemMainClassEquip = 1;
+        public const int ItemMainClassEquip = (int)EItemClass.EIC_EQUIP;
     }
 
     public enum EGoldenBadgeAction
     {
         Refresh = 0,
         LevelUp = 1,
-    }
-
-    public enum EMissionState
-    {
-        EMissionState_Commit = 0,
-        EMissionState_Fail = 1,
     }
 
     public enum ESceneSpecType
@@ -6593,7 +6587,7 @@ namespace Shark
 
     public enum eNpcType
     {
-        Boss = 0,
+        Boss = 3,
     }
 
     public enum ERespawnType
@@ -6913,7 +6907,7 @@ namespace Shark
 
     public enum TabItemClass
     {
-        EIC_COMMON_ITEM = 0,
+        EIC_COMMON_ITEM = (int)EItemClass.EIC_COMMON,
     }
 
     public enum EWarPetGeneration
@@ -6993,7 +6987,7 @@ namespace Shark
 
     public enum EItemBindType
     {
-        EIBT_1_BINDING = 0,
+        EIBT_1_BINDING = 1,
     }
 
     public enum EActivityId
@@ -7123,7 +7117,7 @@ namespace Shark
 
     public enum ESkillLogic
     {
-        ESL_ProgressSkill = 0,
+        ESL_ProgressSkill = 5,
     }
 
     public enum EItemSubClass
