@@ -32,7 +32,7 @@ namespace Shark
         public string UserName
         {
             get { return _UserName; }
-            set { _UserName = value; }
+            set { _UserName = value; _UserNameSpecified = true; }
         }
         private bool _UserNameSpecified;
         public bool UserNameSpecified
@@ -47,7 +47,7 @@ namespace Shark
         public long UserGuid
         {
             get { return _UserGuid; }
-            set { _UserGuid = value; }
+            set { _UserGuid = value; _UserGuidSpecified = true; }
         }
         private bool _UserGuidSpecified;
         public bool UserGuidSpecified
@@ -78,7 +78,7 @@ namespace Shark
         public string DicInfo
         {
             get { return _DicInfo; }
-            set { _DicInfo = value; }
+            set { _DicInfo = value; _DicInfoSpecified = true; }
         }
         private bool _DicInfoSpecified;
         public bool DicInfoSpecified
