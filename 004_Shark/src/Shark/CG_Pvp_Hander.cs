@@ -4,12 +4,16 @@ namespace Shark
     {
         public static void Execute(object msg, Player vPlayer)
         {
-            // Only checks the message type; no enrollment is performed.
             CG_PvpEnroll req = msg as CG_PvpEnroll;
             if (req == null)
             {
                 return;
             }
+            // The enrolment that Lua's LuaFnPvpEnroll reaches, for the arena type (1) that
+            // CG_PvpMatch applies for; no NPC is the target.
+            var objUser = vPlayer.GetObjUser();
+            if (objUser != null)
+                objUser.PvpEnroll(objUser.ObjId, -1, 1);
         }
     }
 

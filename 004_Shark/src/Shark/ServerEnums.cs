@@ -5757,8 +5757,8 @@ namespace Shark
 
     public enum ECopySceneSpecialType
     {
-        Pvp = 0,
-        CrossServerPvp = 1,
+        Pvp = 50,
+        CrossServerPvp = 51,
     }
 
     public enum EAnswerRewradType
