@@ -717,21 +717,31 @@ namespace Shark
             m_TargetPos = vPos;
             m_fStopRange = fStopRange;
             m_bMoving = true;
+            BroadCastMove();
+            return OperateResult.OR_OK;
+        }
 
+        /// <summary>
+        /// The characters around see the leg from the current position to the target.
+        /// </summary>
+        private void BroadCastMove()
+        {
             if (GetScene() != null)
             {
                 GC_MOVE msg = new GC_MOVE();
                 msg.serverid = ObjId;
-                msg.posx = vPos.x;
-                msg.posz = vPos.z;
+                msg.posx = m_TargetPos.x;
+                msg.posz = m_TargetPos.z;
                 msg.curx = GetScenePos().x;
                 msg.curz = GetScenePos().z;
-                msg.stoprange = fStopRange;
+                msg.stoprange = m_fStopRange;
                 GetScene().BroadCast(msg, ZoneID);
             }
-            return OperateResult.OR_OK;
         }
 
+        /// <summary>
+        /// Walks the path point by point; each leg is seen as it starts.
+        /// </summary>
         public OperateResult CommandMoveTo(List<Vector3> lstPath, float fStopRange = 0f)
         {
             if (lstPath == null || lstPath.Count == 0)
@@ -801,6 +811,7 @@ namespace Shark
                 {
                     m_TargetPos = m_MovePath[0];
                     m_MovePath.RemoveAt(0);
+                    BroadCastMove();
                 }
                 else
                 {

@@ -228,7 +228,7 @@ namespace Shark
             }
             catch (Exception e)
             {
-                LogSystem.Login.Error("RequestSelectChar {0} {1}: {2}", Account, lCharGuid, e.Message);
+                LogSystem.Login.Error("RequestSelectChar {0} {1}: {2}", Account, lCharGuid, e);
                 task.Result = DBFullUserDataTask.ExecResult.FAIL_BASE_DATA;
             }
 
@@ -255,7 +255,7 @@ namespace Shark
                 return;
             }
 
-            m_Player.GetObjUser().SerializeFromDB(vData);
+            m_Player.GetObjUser().LoadChar(vData.GetSMD().basedata.CharGuid, vData.GetSMD());
             m_Player.PlayerStatus = EPlayerStatus.Login_Ready_Enter_World;
         }
 

@@ -14,6 +14,7 @@ namespace Shark
         public const int c_nCardIdBase = 120000000;
         public const int c_nMaxStarPicture = 128;
         public const int c_nMaxCardCount = 9999;
+        public const int c_nMaxCardSlot = 1000;
         private const byte c_bCopyMapFlag = 0x80;
         private const int c_nMaxStarPower = 100;
         private const int c_nMaxExtraPropGearId = 5;
@@ -27,7 +28,8 @@ namespace Shark
 
         #region 卡片
         /// <summary>
-        /// Gives a new or loaded record its card block and one byte per star picture.
+        /// Gives a new or loaded record its card block, one level byte per card slot and one byte
+        /// per star picture (DBUserBytesDataTask reads each blob into these arrays as sized).
         /// </summary>
         public void BornedCardsData()
         {
@@ -45,7 +47,7 @@ namespace Shark
             card.m_spExtraPropGearId2 = Sized(card.m_spExtraPropGearId2, c_nMaxStarPicture);
             card.m_spStarPower = Sized(card.m_spStarPower, c_nMaxStarPicture);
             card.m_spChallengeCount = Sized(card.m_spChallengeCount, c_nMaxStarPicture);
-            card.m_CardLevels = Sized(card.m_CardLevels, 0);
+            card.m_CardLevels = Sized(card.m_CardLevels, c_nMaxCardSlot);
         }
 
         private static byte[] Sized(byte[] data, int nSize)
