@@ -40,7 +40,7 @@ namespace Shark
         {
             GC_LOGIN_RET msg = new GC_LOGIN_RET();
             msg.result = (int)eResult;
-            msg.session = Session;
+            msg.session = m_Player.Session;
             m_Player.SendMessage(msg);
         }
 
@@ -90,7 +90,7 @@ namespace Shark
             {
                 GC_LOGIN_RET msg = new GC_LOGIN_RET();
                 msg.result = (int)GC_LOGIN_RET.LOGINRESULT.QUEUEING;
-                msg.session = Session;
+                msg.session = m_Player.Session;
                 msg.QueuePos = m_nQueueIdx;
                 msg.WaitSec = (m_nQueueIdx + 1) * nAverageWaitSec;
                 m_Player.SendMessage(msg);
