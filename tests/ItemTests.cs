@@ -1,0 +1,88 @@
+namespace SharkTests
+{
+    using System.IO;
+    using Shark;
+    using Xunit;
+
+    public class ItemTests
+    {
+        static ItemTests()
+        {
+            ItemLogicManager.Instance.InitLogics();
+        }
+
+        // The shipped item, equipment and shop rows (data/Table), and the settings (bag size).
+        private static Obj_User NewUser()
+        {
+            DataProvider.Instance.Init(name => File.Exists("data/" + name) ? File.ReadAllText("data/" + name) : "", error => { });
+            ServerConfig.Instance.LoadSettings(ServerConfig.SETTINGS_FILE_PATH);
+            Obj_User user = new Player().GetObjUser();
+            user.Level = 1;
+            return user;
+        }
+
+        [Fact]
+        public void ItemClassIsTheIdAboveItsLowSevenDigits()
+        {
+            Assert.Equal(EItemClass.EIC_COMMON, ItemTool.GetItemClass(100003001));
+            Assert.Equal(EItemClass.EIC_EQUIP, ItemTool.GetItemClass(110003001));
+            Assert.Equal(EItemClass.EIC_CARD, ItemTool.GetItemClass(120000015));
+            Assert.Equal(EItemClass.EIC_TITLE, ItemTool.GetItemClass(130000013));
+            Assert.Equal(EItemClass.EIC_SHENSHOU, ItemTool.GetItemClass(201000001));
+            Assert.Equal(EItemClass.EIC_SHENWANG, ItemTool.GetItemClass(250001094));
+        }
+
+        [Fact]
+        public void ItemsFillStacksThenTheBagThenTheTempBag()
+        {
+            Obj_User user = NewUser();
+            Assert.True(user.TotolBagSize > 0);
+
+            // 150 notes at 99 a stack take two slots; 49 more fill the second stack without a slot.
+            Assert.True(ItemOperator.CreateItemToBag(user, 100003001, 150, false, EItemSource.GM, true));
+            Assert.Equal(150, user.GetItemBag().GetItemCountById(100003001));
+            Assert.Equal(user.TotolBagSize - 2, user.AvailableBagSize);
+            Assert.True(ItemOperator.CreateItemToBag(user, 100003001, 48, false, EItemSource.GM, true));
+            Assert.Equal(user.TotolBagSize - 2, user.AvailableBagSize);
+
+            // Each sword takes a slot; once the bag is full the next goes to the temp bag.
+            Assert.True(ItemOperator.CreateItemToBag(user, 110003001, user.AvailableBagSize, false, EItemSource.GM, true));
+            Assert.Equal(0, user.AvailableBagSize);
+            Assert.True(ItemOperator.CreateItemToBag(user, 110003001, 1, false, EItemSource.GM, true));
+            Assert.Equal(user.TmpBagSize - 1, user.AvailabelTmpBagSize);
+        }
+
+        [Fact]
+        public void ItemBelowItsLevelIsRefusedAndAMoneyItemPays()
+        {
+            Obj_User user = NewUser();
+            ItemOperator.CreateItemToBag(user, 100003002, 1, false, EItemSource.GM, true);
+            long high = user.GetItemBag().GetItemGuidByDataId(100003002);
+            Assert.False(ItemOperator.UseItem(user, high, 1, false));
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003002));
+
+            ItemOperator.CreateItemToBag(user, 100003001, 3, false, EItemSource.GM, true);
+            long note = user.GetItemBag().GetItemGuidByDataId(100003001);
+            Assert.True(ItemOperator.UseItem(user, note, 2, false));
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003001));
+            Assert.Equal(200, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
+        }
+
+        [Fact]
+        public void BuyTakesPriceTimesCountAndIsRefusedWithoutMoney()
+        {
+            Obj_User user = NewUser();
+            // The sword costs 10 yuanbao; a new user has none.
+            Assert.False(ShopOperator.BuyItemFromShop(user, 300000002, out int result, 1, false));
+            Assert.Equal(88, result);
+            Assert.Equal(0, user.GetItemBag().GetItemCountById(110003001));
+
+            // Three notes at 50 bound money each (discount 10 is full price).
+            user.AddMoney(MONEYTYPE.MONEY_BIND_MONEY, 1000, EMoneySource.GM, false);
+            user.ShopCDTime = 0;
+            Assert.True(ShopOperator.BuyItemFromShop(user, 300000001, out result, 3, false));
+            Assert.Equal(850, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
+            Assert.Equal(3, user.GetItemBag().GetItemCountById(100003001));
+        }
+    }
+}
