@@ -221,8 +221,8 @@ namespace Shark
         ERI_HistoryReceive = 2,
         ERI_HistorySend = 3,
         ERI_Achievement = 4,
-        ERI_Level = 5,
-        ERI_CombatPower = 6,
+        ERI_Level = ERI_LEVEL,
+        ERI_CombatPower = ERI_COMBATPOWER,
         ERI_Realm = 7,
         ERI_LingGongTopLevel = 8,
         ERI_LingYuTopLevel = 9,
@@ -263,33 +263,33 @@ namespace Shark
         ERI_FaBao = 44,
         ERI_SolreLiaBaoGe = 45,
         ERI_CangLing = 46,
-        RK_LEVEL = 47,
-        RK_TOTAL = 48,
-        RK_REALM = 49,
-        RK_AchievementPoint = 50,
-        RK_WeekReceiveGift = 51,
-        RK_WeekSendGift = 52,
-        RK_HistoryReceiveGift = 53,
-        RK_HistorySendGift = 54,
-        RK_ZHUQUE = 55,
-        RK_GuildBattleRank = 56,
-        RK_TOWER = 57,
-        RK_ZuoJi = 58,
-        RK_SuiCong = 59,
-        RK_OffLine = 60,
-        RK_ACATAR = 61,
-        RK_LADDER = 62,
-        RK_LingGongZhi = 63,
-        RK_LingYu = 64,
-        RK_Love_Charm_Man = 65,
-        RK_Love_Charm_Girl = 66,
-        RK_WarPet = 67,
-        RK_HuaShen = 68,
+        RK_LEVEL = ERI_Level,
+        RK_TOTAL = ERI_CombatPower,
+        RK_REALM = ERI_Realm,
+        RK_AchievementPoint = ERI_Achievement,
+        RK_WeekReceiveGift = ERI_WeekReceive,
+        RK_WeekSendGift = ERI_WeekSend,
+        RK_HistoryReceiveGift = ERI_HistoryReceive,
+        RK_HistorySendGift = ERI_HistorySend,
+        RK_ZHUQUE = ERI_ZhuQue,
+        RK_GuildBattleRank = ERI_GuildBattleRank,
+        RK_TOWER = ERI_Tower,
+        RK_ZuoJi = ERI_ZuoJi,
+        RK_SuiCong = ERI_StarSoul,
+        RK_OffLine = ERI_OffLine,
+        RK_ACATAR = ERI_Acatar,
+        RK_LADDER = ERI_Ladder,
+        RK_LingGongZhi = ERI_LingGongTopLevel,
+        RK_LingYu = ERI_LingYuTopLevel,
+        RK_Love_Charm_Man = ERI_Kaifu7DaysLoveCharmMan,
+        RK_Love_Charm_Girl = ERI_Kaifu7DaysLoveCharmGirl,
+        RK_WarPet = ERI_WarPet,
+        RK_HuaShen = ERI_HuaShen,
         ERI_BeastTotalCombat = 69,
         ID_WarpetSkillGrade = 70,
-        RI_CombatPower = 71,
+        RI_CombatPower = ERI_COMBATPOWER,
         ERankId_JingFu = 72,
-        CombatPower = 73,
+        CombatPower = ERI_COMBATPOWER,
         ERankId_EquipStone = 74,
         GetKillingCount = 75,
         ERankTypeMarryMan = 76,
@@ -1029,14 +1029,14 @@ namespace Shark
         ELadderType_Mission = 2,
         ELadderType_Honor1v1 = 3,
         ELadderType_Honor5v5 = 4,
-        ELT_SOLO = 5,
-        LADDER_TYPE_1V1 = 6,
-        ELD_1V1 = 7,
-        ELT_1V1 = 8,
+        ELT_SOLO = ELadderType_1v1,
+        LADDER_TYPE_1V1 = ELadderType_1v1,
+        ELD_1V1 = ELadderType_1v1,
+        ELT_1V1 = ELadderType_1v1,
         LT_Normal = 9,
-        ELT_LianDanFang = 10,
-        Solo = 11,
-        E_COMMON = 12,
+        ELT_LianDanFang = ELadderType_1v1,
+        Solo = ELadderType_1v1,
+        E_COMMON = ELadderType_1v1,
     }
 
     public enum EItemDel
@@ -1227,11 +1227,11 @@ namespace Shark
         EFT_None = 0,
         EFT_Friend = 1,
         EFT_BlackName = 2,
-        EFriendType_black = 3,
-        EFriendType_recent = 4,
-        Teammate = 5,
-        EFriendType_BlackList = 6,
-        EFriendType_Firend = 7,
+        EFriendType_black = EFT_BlackName,
+        EFriendType_recent = EFT_Friend,
+        Teammate = EFT_Friend,
+        EFriendType_BlackList = EFT_BlackName,
+        EFriendType_Firend = EFT_Friend,
     }
 
     public enum EEquipPoint
@@ -1457,8 +1457,8 @@ namespace Shark
         SMFID_COST_REMINDER = 116,
         MFI_FuDaiTips = 117,
         RoleWelfareState = 118,
-        EMFI_IsCanWedding = 119,
-        MFI_ORDER_WEDDING = 120,
+        EMFI_IsCanWedding = EMFI_YUYUEHUNLI,
+        MFI_ORDER_WEDDING = EMFI_YUYUEHUNLI,
         MFID_EXPCOPYSCENE_DAILY = 121,
         PEROPLE_WEAPON_ORACLE = 122,
         eMDBF_WorldBoss_End = 123,
@@ -1806,18 +1806,18 @@ namespace Shark
         EFriendOptType_Refresh = 1,
         EFriendOptType_Add = 2,
         EFriendOptType_OtherOpt = 3,
-        UpdataPartenMenPai = 4,
-        EMarry_Msg = 5,
-        MARRY_INFO_ADD_FAVOR = 6,
-        MarryMsg = 7,
-        EFOT_UPDATE_INFO_NAME = 8,
-        EFOT_SendItem = 9,
-        EFriendOpt_MarryMsg = 10,
-        EFriend_MarryMessage = 11,
-        FRIEND_OPT_MARRYMSG_SHARE = 12,
-        EFriendOptType_BrocastMsg = 13,
-        EFOT_ADDMARRYMSG = 14,
-        FOPT_SYNC_MARRY_BUTT = 15,
+        UpdataPartenMenPai = EFriendOptType_OtherOpt,
+        EMarry_Msg = EFriendOptType_OtherOpt,
+        MARRY_INFO_ADD_FAVOR = EFriendOptType_OtherOpt,
+        MarryMsg = EFriendOptType_OtherOpt,
+        EFOT_UPDATE_INFO_NAME = EFriendOptType_OtherOpt,
+        EFOT_SendItem = EFriendOptType_OtherOpt,
+        EFriendOpt_MarryMsg = EFriendOptType_OtherOpt,
+        EFriend_MarryMessage = EFriendOptType_OtherOpt,
+        FRIEND_OPT_MARRYMSG_SHARE = EFriendOptType_OtherOpt,
+        EFriendOptType_BrocastMsg = EFriendOptType_OtherOpt,
+        EFOT_ADDMARRYMSG = EFriendOptType_OtherOpt,
+        FOPT_SYNC_MARRY_BUTT = EFriendOptType_OtherOpt,
     }
 
     public enum GCConfirmType
@@ -1977,8 +1977,8 @@ namespace Shark
     {
         EFG_Friend = 0,
         EFG_BlackName = 1,
-        EFriendGroup_All = 2,
-        EFriendGroup_Black = 3,
+        EFriendGroup_All = EFG_Friend,
+        EFriendGroup_Black = EFG_BlackName,
         EFG_Max = 4,
     }
 
@@ -2218,8 +2218,8 @@ namespace Shark
         WSShenYu = 1,
         WORLDSERVER_YILUOSUPER = 2,
         Shi1_Cross = 3,
-        ShenYu = 4,
-        BlackRobber = 5,
+        ShenYu = WSShenYu,
+        BlackRobber = WSLocal,
         WSMax = 6,
     }
 
@@ -2909,12 +2909,12 @@ namespace Shark
         COUNTRY_WORLD = 10,
         COUNTRY_FRACTION = 11,
         ECT_Broadcast = 12,
-        ECT_MsgOnePerson = 13,
-        ECT_MsgScene = 14,
-        ECT_MsgGuild = 15,
-        ECT_MsgGroup = 16,
-        ECT_Guild = 17,
-        ECT_MsgFormTeamShout = 18,
+        ECT_MsgOnePerson = EChannalType_MyFriend,
+        ECT_MsgScene = EChannalType_Current,
+        ECT_MsgGuild = EChannalType_Guild,
+        ECT_MsgGroup = EChannalType_TeamMessage,
+        ECT_Guild = EChannalType_Guild,
+        ECT_MsgFormTeamShout = EChannalType_TeamFormMessage,
         ECT_GuildLuckyPacket = 19,
         EChannalType_Guild = 20,
         EChannalType_Cross = 21,
@@ -2927,17 +2927,17 @@ namespace Shark
         EChannalType_TeamMessage = 28,
         EChannalType_ShenYuServer = 29,
         EChannalType_YuanShenChat = 30,
-        EC_Sys_Guild = 31,
-        Guild = 32,
+        EC_Sys_Guild = EChannalType_Guild,
+        Guild = EChannalType_Guild,
         ECT_System = 33,
-        T_SYSTEM_GUILD = 34,
+        T_SYSTEM_GUILD = EChannalType_Guild,
         ECT_Session = 35,
-        Union = 36,
-        Team = 37,
-        CHANNEL_TEAM = 38,
-        ECHANNELTYPE_GUILD = 39,
+        Union = EChannalType_Guild,
+        Team = EChannalType_TeamMessage,
+        CHANNEL_TEAM = EChannalType_TeamMessage,
+        ECHANNELTYPE_GUILD = EChannalType_Guild,
         CHL_Private = 40,
-        SCT_CURRENT = 41,
+        SCT_CURRENT = EChannalType_Current,
     }
 
     public enum EPrivilegeId
@@ -3042,8 +3042,8 @@ namespace Shark
     {
         COMMON = 0,
         MAIN = 1,
-        ISLAND = 2,
-        COPY = 3,
+        ISLAND = 3,
+        COPY = 2,
         GUILD_BOSS = 4,
         K_DEVIL_BOSS = 5,
         GUILD_WAR_FEST_SCENE = 6,
@@ -3071,10 +3071,10 @@ namespace Shark
         SPECIAL_BOSS = 28,
         BOSS_ATTR = 29,
         openType = 30,
-        Public = 31,
-        KingScene = 32,
+        Public = 0,
+        KingScene = 1,
         CrossField = 33,
-        Copy = 34,
+        Copy = 2,
         GuildCopy = 35,
         GuildBattle = 36,
         LadderPlayer = 37,
@@ -3234,18 +3234,18 @@ namespace Shark
 
     public enum EGuildPosition
     {
-        EGP_Elder = 0,
+        EGP_Elder = 3,
         EGP_Chief = 1,
         EGP_VChief = 2,
-        EGP_CaptainGroup = 3,
-        EGP_MemberGroup = 4,
-        EGP_Member = 5,
-        EGP_Common = 6,
-        EGP_Leader = 7,
-        EGD_Member = 8,
-        EGP_Membet = 9,
-        EGP_ViceChief = 10,
-        EGP_CHIEF = 11,
+        EGP_CaptainGroup = 4,
+        EGP_MemberGroup = 5,
+        EGP_Member = 6,
+        EGP_Common = EGP_Member,
+        EGP_Leader = EGP_Chief,
+        EGD_Member = EGP_Member,
+        EGP_Membet = EGP_Member,
+        EGP_ViceChief = EGP_VChief,
+        EGP_CHIEF = EGP_Chief,
     }
 
     public enum EItemUseLimitType
@@ -3355,19 +3355,19 @@ namespace Shark
         EMLT_ROUNDEVENT = 12,
         EMLT_SCRIPTEVENT = 13,
         EMLT_NPCFOLLOW = 14,
-        Deliver = 15,
-        CheckPropetry = 16,
-        KillMonster = 17,
-        CollectItem = 18,
-        KillMonster_UseItem = 19,
-        CollectItem_Special = 20,
-        ScriptMission = 21,
-        AttackNum = 22,
+        Deliver = EMLT_DELIVERY,
+        CheckPropetry = EMLT_ATTR,
+        KillMonster = EMLT_KILL,
+        CollectItem = EMLT_COLLECTLOOT,
+        KillMonster_UseItem = EMLT_USEITEM,
+        CollectItem_Special = EMLT_COLLECT,
+        ScriptMission = EMLT_SCRIPTEVENT,
+        AttackNum = EMLT_ATTACK,
         PractiseNum = 23,
-        MISSION_LOGIC_TYPE_LOOTING_ITEM = 24,
+        MISSION_LOGIC_TYPE_LOOTING_ITEM = EMLT_COLLECTLOOT,
         MISSION_LOGIC_TYPE_EXPLOTATION = 25,
-        MISSION_LOGIC_TYPE_LEVEL_UP = 26,
-        MISSION_LOGIC_TYPE_USE_ITEM = 27,
+        MISSION_LOGIC_TYPE_LEVEL_UP = EMLT_LEVELUP,
+        MISSION_LOGIC_TYPE_USE_ITEM = EMLT_USEITEM,
     }
 
     public enum EGuildBattleCamp
@@ -3414,7 +3414,7 @@ namespace Shark
     public enum EChatSendResult
     {
         BeSilenced = 0,
-        Success = 1,
+        Success = 10,
         Failed = 2,
         CanNotSendWorldMessageByCenterOutLine = 3,
         NoEnoughGolden = 4,
@@ -3423,7 +3423,7 @@ namespace Shark
         YouNotInTeam = 7,
         YouNotInGuild = 8,
         NoActiveEmotion = 9,
-        Result_Ok = 10,
+        Result_Ok = Success,
     }
 
     public enum EMarryActivityChickenMissionType
@@ -3675,8 +3675,8 @@ namespace Shark
         MISSION_CHECK_DISABLE = 1,
         MISSION_CHECK_HAVE_DONE = 2,
         MISSION_CHECK_SUCCESS = 3,
-        EMCR_AVAILABLE = 4,
-        EMCR_CAREDALREADY = 5,
+        EMCR_AVAILABLE = MISSION_CHECK_SUCCESS,
+        EMCR_CAREDALREADY = MISSION_CHECK_FULL,
     }
 
     public enum EMission_Event
@@ -3695,21 +3695,21 @@ namespace Shark
         MISSION_EVENT_ATTACK = 11,
         MISSION_EVENT_ATTRIBUTE = 12,
         MISSION_EVENT_ROUND = 13,
-        EMEVENT_COLLECT = 14,
-        EMEVENT_TEAMCOLLECT = 15,
-        EMEVENT_KILL = 16,
-        EMEVENT_TEAMKILL = 17,
-        EMEVENT_AREA = 18,
-        EMEVENT_USEITEM = 19,
-        EMEVENT_GUIDE_SET = 20,
-        EMEVENT_GUIDE_ATTR = 21,
-        EMEVENT_ATTACK = 22,
-        EMEVENT_ROUND = 23,
-        EMEVENT_ATTRIBUTE = 24,
-        EMEVENT_KILLINCOPY = 25,
-        EMEVENT_LEVELUP = 26,
+        EMEVENT_COLLECT = MISSION_EVENT_COLLECTION,
+        EMEVENT_TEAMCOLLECT = MISSION_EVENT_TEAM_COLLECTION,
+        EMEVENT_KILL = MISSION_EVENT_KILL,
+        EMEVENT_TEAMKILL = MISSION_EVENT_TEAM_KILL,
+        EMEVENT_AREA = MISSION_EVENT_ENTER,
+        EMEVENT_USEITEM = MISSION_EVENT_USE_ITEM,
+        EMEVENT_GUIDE_SET = MISSION_EVENT_GUIDE,
+        EMEVENT_GUIDE_ATTR = MISSION_EVENT_ATTRIBUTE,
+        EMEVENT_ATTACK = MISSION_EVENT_ATTACK,
+        EMEVENT_ROUND = MISSION_EVENT_ROUND,
+        EMEVENT_ATTRIBUTE = MISSION_EVENT_ATTRIBUTE,
+        EMEVENT_KILLINCOPY = MISSION_EVENT_COPY_SCENE,
+        EMEVENT_LEVELUP = MISSION_EVENT_LEVEL_UP,
         EME_OnTimer = 27,
-        EME_OnCollectItem = 28,
+        EME_OnCollectItem = MISSION_EVENT_COLLECTION,
     }
 
     public enum StarCraftMissionTriggerType
@@ -3742,9 +3742,9 @@ namespace Shark
 
     public enum EAuctionItemType
     {
-        BENYUANITEM = 0,
-        JIEYUANITEM = 1,
-        OLDGOD_DIAMOND = 2,
+        BENYUANITEM = 2,
+        JIEYUANITEM = 3,
+        OLDGOD_DIAMOND = 5,
     }
 
     public enum EReturnClientStatus
@@ -4478,7 +4478,7 @@ namespace Shark
         MISSION_ID_CHANGE_JOB_TWO = 1,
         MISSION_ID_MAIN_FINISH = 2,
         MISSION_FIRST_GET_BIAN_SHEN = 3,
-        MISSION_ID_MAIN_REPORT = 4,
+        MISSION_ID_MAIN_REPORT = 1632,
         MISSION_ID_GUIDE_1ST_END = 5,
         MISSION_ID_GUIDE_2ND_END = 6,
         MISSION_ID_REPLAY_GUIDE_END = 7,
@@ -4556,13 +4556,13 @@ namespace Shark
 
     public enum eRetMyMarry
     {
-        RetMyMarry_NoEnouthGold = 0,
-        RetMyMarry_PlayerNotExist = 1,
-        RetMyMarry_SameSex = 2,
-        RetMyMarry_LevelNotEnough = 3,
+        RetMyMarry_NoEnouthGold = 13,
+        RetMyMarry_PlayerNotExist = 14,
+        RetMyMarry_SameSex = 11,
+        RetMyMarry_LevelNotEnough = 2,
         RetMyMarry_AlreadyMarried = 4,
-        RetMyMarry_DavorceCDNotFinish = 5,
-        RetMyMarry_AlreadyAskMarried = 6,
+        RetMyMarry_DavorceCDNotFinish = 3,
+        RetMyMarry_AlreadyAskMarried = 5,
     }
 
     public enum ESceneClass
@@ -4659,16 +4659,6 @@ namespace Shark
         MARRYFORM = 5,
     }
 
-    public enum EFriendOfflineUnitType
-    {
-        EFO_Ach_QA = 0,
-        EFO_Billing = 1,
-        EFO_Deal = 2,
-        EFO_Gift = 3,
-        EFO_ChatMsg = 4,
-        EFO_Relation = 5,
-    }
-
     public enum ETianFuEffectType
     {
         TYPE_PASSIVE_SKILL = 0,
@@ -4711,12 +4701,12 @@ namespace Shark
 
     public enum EFriendSearchType
     {
-        EFriendSearchType_Null = 0,
+        FRIEND_SEARCH_BY_NAME = 0,
         FRIEND_SEARCH_BY_GUID = 1,
-        FRIEND_SEARCH_BY_NAME = 2,
-        FRIEND_SEARCH_RECOMMEND = 3,
-        EFriendSearchType_Name = 4,
-        EFriendSearchType_Guid = 5,
+        FRIEND_SEARCH_RECOMMEND = 2,
+        EFriendSearchType_Null = FRIEND_SEARCH_RECOMMEND,
+        EFriendSearchType_Name = FRIEND_SEARCH_BY_NAME,
+        EFriendSearchType_Guid = FRIEND_SEARCH_BY_GUID,
     }
 
     public enum EDestinyValueQuality
@@ -4861,11 +4851,11 @@ namespace Shark
 
     public enum EResultCode
     {
-        RC_GuildCreate_MoneyError = 0,
-        RC_GuildCreate_LevelError = 1,
-        RC_PlayerInGuild = 2,
-        RC_Success = 3,
-        RC_GuildJoinSuccess = 4,
+        RC_GuildCreate_MoneyError = (int)OperateResult.OR_NOT_ENOUGH_MONEY,
+        RC_GuildCreate_LevelError = (int)OperateResult.E_LEVEL_NOT_FIT,
+        RC_PlayerInGuild = (int)OperateResult.RE_Guild_Apply_Exist,
+        RC_Success = (int)OperateResult.RE_Success,
+        RC_GuildJoinSuccess = (int)OperateResult.RE_Guild_Apply_Success,
     }
 
     public enum LimitType
@@ -5022,10 +5012,10 @@ namespace Shark
 
     public enum EMarrySwitchType
     {
-        EMST_Accept = 0,
-        EMST_PartnerOffline = 1,
-        EMST_Refuse = 2,
-        EMST_OutTime = 3,
+        EMST_Accept = 4,
+        EMST_PartnerOffline = 3,
+        EMST_Refuse = 1,
+        EMST_OutTime = 2,
     }
 
     public enum EStarWishTreasureType
@@ -5204,8 +5194,8 @@ namespace Shark
 
     public enum EMissionLogicType
     {
-        CollectItem = 0,
-        LumberManScript = 1,
+        CollectItem = EMission_Logic_Type.EMLT_COLLECT,
+        LumberManScript = EMission_Logic_Type.EMLT_SCRIPTEVENT,
         ZhuQueMission = 2,
     }
 
@@ -5362,9 +5352,9 @@ namespace Shark
 
     public enum EMarryMyRetMsg
     {
-        EMMM_Accept = 0,
-        EMMM_Refuse = 1,
-        EMMM_3sOutTime = 2,
+        EMMM_Accept = 1,
+        EMMM_Refuse = 3,
+        EMMM_3sOutTime = 18,
     }
 
     public static class EImpactLogicId
@@ -5635,9 +5625,9 @@ namespace Shark
 
     public enum EMarryOtherReqRet
     {
-        EMOR_OffLine = 0,
+        EMOR_OffLine = eRetMyMarry.RetMyMarry_PlayerNotExist,
         EMOR_Success = 1,
-        EMOR_AlreadyMarry = 2,
+        EMOR_AlreadyMarry = eRetMyMarry.RetMyMarry_AlreadyMarried,
     }
 
     public enum EGuildBaseEvent
@@ -5701,13 +5691,6 @@ namespace Shark
         ELWT_LingWu = 0,
         ELWT_XingLing = 1,
         ELWT_RiLing = 2,
-    }
-
-    public enum ChatChannalType
-    {
-        ALL = 0,
-        TEAM = 1,
-        GUILD = 2,
     }
 
     public enum EBattlefieldBossParam
@@ -5914,12 +5897,6 @@ namespace Shark
     {
         Refresh = 0,
         LevelUp = 1,
-    }
-
-    public enum EMissionState
-    {
-        EMissionState_Commit = 0,
-        EMissionState_Fail = 1,
     }
 
     public enum ESceneSpecType
@@ -6375,7 +6352,7 @@ namespace Shark
     public enum EMailState
     {
         Unread = 0,
-        EMS_Received = 1,
+        EMS_Received = 2,
     }
 
     public enum EModifyGuildMessageType
@@ -6825,7 +6802,7 @@ namespace Shark
 
     public enum EMsg
     {
-        EM_FriendSystem = 0,
+        EM_FriendSystem = 9,
     }
 
     public enum ERetId
@@ -7552,8 +7529,8 @@ namespace Shark
     public enum MPGuildWarehouseError
     {
         ServerDataError = 0,
-        PlayerNotExistInGuild = 1,
-        Success = 2,
+        PlayerNotExistInGuild = 2,
+        Success = 1,
         SeverDataError = 3,
         PlayerNotExistInWarehouse = 4,
         GuildWarehouseFull = 5,
