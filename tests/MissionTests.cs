@@ -8,37 +8,14 @@ namespace SharkTests
 
     public class MissionTests
     {
-        private static string Row(params object[] cells)
-        {
-            return string.Join("\t", cells);
-        }
-
-        // Mission 401 delivers (done on accept) and leads to 402, which asks for two kills of any
-        // monster (target 0) once 401 is done.
-        private static string Mission(int id, int limitId, int logicType, int next)
-        {
-            return Row(id, 0, 0, -1, -1, -1, -1, 0, 0, -1, 0, -1, -1, -1, -1, -1, "FALSE", limitId, id, logicType, 1, -1, next, id, -1, -1, 0, 0, 0, -1);
-        }
-
-        private static readonly Dictionary<string, string> Tables = new Dictionary<string, string>
-        {
-            { "Table/SceneClass.txt", Row(1, 0, "FALSE", "FALSE", "FALSE", "TRUE", "FALSE", -1, "FALSE", 0, 0, 0, 0, 0, 0, 0, 0, "FALSE", "FALSE", 100, 0, "Field", 0, 0, 0, 0, 0, 0, 0, "0", 1, 100, -1, "FALSE", "FALSE", 0, 100, 0, 16) },
-            { "Table/MissionBase.txt", Mission(401, 401, 3, 402) + "\n" + Mission(402, 402, 2, -1) },
-            { "Table/MissionLimit.txt", Row(401, "FALSE", 0, -1, 0, -1) + "\n" + Row(402, "FALSE", 0, -1, 0, 401) },
-            { "Table/MissionDelivery.txt", Row(401, 0, -1) },
-            { "Table/MissionKillMonster.txt", Row(402, "FALSE", 2, 0, -1) },
-            // Reached on completing mission 401 (type 17, mission id as param 0); pays 100 bound
-            // money (bonus type 1).
-            { "Table/AchievementBase.txt", Row(401, 0, "-1|-1", "100|0", "1|-1", 1, "401|0", "0|-1", 17) + "\n" + Row(402, 0, "-1|-1", "100|0", "1|-1", 1, "402|0", "0|-1", 17) },
-            { "Table/TitleBase.txt", Row(130004001, "0", 0, "", "") },
-        };
-
         private static Obj_User NewUser(EmbeddedChannel channel)
         {
-            // The other tables are the shipped ones.
-            DataProvider.Instance.Init(name => Tables.TryGetValue(name, out string text) ? text : MainClass.ReadTxtTable(name) ?? "", error => { });
+            // The shipped tables: missions 401 (delivery, done on accept) then 402 (two kills of any
+            // monster), guide mission 403 (guide 401); achievements 401 and 402 reached by
+            // completing those missions, paying 100 bound money; title 130004001.
+            DataProvider.Instance.Init(MainClass.ReadTxtTable, error => { });
             MainScene scene = new MainScene(new SceneConfigInfo());
-            scene.SceneClassId = 1;
+            scene.SceneClassId = 190;
             scene.InitZone();
             // The first tick builds the scene's Lua interface.
             scene.Tick(0);
@@ -47,6 +24,7 @@ namespace SharkTests
             Obj_User user = new Obj_User(player);
             scene.AddUserImmediate(user, false);
             user.Active = true;
+            user.Level = 1;
             return user;
         }
 
@@ -122,6 +100,17 @@ namespace SharkTests
             Assert.True(user.Title_ChangeCurrnet(0));
             Assert.True(user.Title_ChangeCurrnet(130004001));
             Assert.Equal(130004001, user.CurrentTitle);
+        }
+
+        [Fact]
+        public void SkippedGuideMissionCanBeHandedIn()
+        {
+            Obj_User user = NewUser(new EmbeddedChannel());
+            Assert.True(user.Mission_Accept(403));
+            Assert.False(user.Mission_Complete(403));
+            user.MissionSkip(403, 0);
+            Assert.True(user.GetMissionMF((EMissionFlagId)401));
+            Assert.True(user.Mission_Complete(403));
         }
 
         [Fact]
