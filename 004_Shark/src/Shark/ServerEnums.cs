@@ -7277,7 +7277,7 @@ namespace Shark
 
     public enum EMarryOrchideOpt
     {
-        EMarryOrchideOpt_CanNotOrder = 0,
+        EMarryOrchideOpt_CanNotOrder = 2,
     }
 
     public enum ECardChangeSave
