@@ -284,6 +284,23 @@ namespace Shark
             GuildOfflineData.GuildLevel = vGuild.GetGuildLevel();
             RecordPlayerGuildData(MemberData.CharGuid, GuildOfflineData, (int)ELoginType.ELT_Others);
 
+            // 通知玩家已经加入帮派
+            GuildMsg vGuildMsg = new GuildMsg();
+            vGuildMsg.GuildId = vGuild.GetGuildId();
+            vGuildMsg.GuildName = vGuild.GetGuildName();
+            vGuildMsg.GuildDesc = vGuild.GetGuildDesc();
+            vGuildMsg.GuildPosition = (int)EGuildPosition.EGP_Membet;
+            vGuildMsg.GuildSceneInstId = vGuild.GetGuildSceneInstId();
+            vGuildMsg.GuildAlert = new SMDGuildAlert();
+            vGuildMsg.SenderGuid = -1;
+            vGuildMsg.ReceiverGuid = MemberData.CharGuid;
+            vGuildMsg.SendTime = ServerHelper.GetServerTime() * 10000;
+            vGuildMsg.EventType = (int)EGuildMsgEventType.EGME_GuildPass;
+            vGuildMsg.DataType = (int)EGuildMsgDataType.EGMD_AllGuildMsg;
+            vGuildMsg.GuildLevel = vGuild.GetGuildLevel();
+            vGuildMsg.GuildFormationLevel = vGuild.GetGuildFormationLevel();
+            SendGuildMsgToUser(MemberData.CharGuid, vGuildMsg, (int)ESendGuildMsgToUserRecord.Record);
+
             // 发送加入帮派时需要修改的任务数据
             ModifyApplyGuildTask ApplyTask = new ModifyApplyGuildTask();
             ApplyTask.GuildId = vGuild.GetGuildId();

@@ -38,6 +38,8 @@ namespace Shark
             FirstPunchLoginMail();
             SoulPowerLoginPush();
             WarPetLoginPush();
+            RefreshGuildData();
+            RefreshGuildCollectData();
         }
     }
 }

@@ -6492,7 +6492,7 @@ namespace Shark
 
     public enum EGuildMsgDataType
     {
-        EGMD_AllGuildMsg = 0,
+        EGMD_AllGuildMsg = 1,
     }
 
     public enum TriggerActivityType
