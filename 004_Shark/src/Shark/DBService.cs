@@ -298,6 +298,8 @@ namespace Shark
         public override void Init()
         {
             InitService();
+            NewServiceExec();
+            InitServiceExec();
             // One processing map is created per task type, indexed by the enum value, so the count
             // must match DB_TASK_TYPE_NUM.
             for (Int32 i = 0; i < (Int32)DB_TASK_TYPE.DB_TASK_TYPE_NUM; i++)
@@ -585,8 +587,16 @@ namespace Shark
         /// </summary>
         public bool IsCanDirectAssigned(DB_TASK_TYPE eType)
         {
-            // This always returns false, so every task goes through the keyed processing map and
-            // the thread pool, never through SendTaskByIndex.
+            // The billing tasks run on an executor's own connection (Execute(ODBCInterface, ...));
+            // every other task goes through the keyed processing map and the thread pool.
+            switch (eType)
+            {
+                case DB_TASK_TYPE.DB_TASK_TYPE_ORDER_CREATE:
+                case DB_TASK_TYPE.DB_TASK_TYPE_ORDER_UPDATE:
+                case DB_TASK_TYPE.DB_TASK_TYPE_UNFINISH_ORDER_LOAD:
+                case DB_TASK_TYPE.DB_TASK_TYPE_ORDERBYID_LOAD:
+                    return true;
+            }
             return false;
         }
 

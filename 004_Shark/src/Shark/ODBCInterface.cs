@@ -27,8 +27,8 @@ namespace Shark
 
         public bool Init(string host, int port, string user, string passwd, string dbname)
         {
-            // The connection uses utf8 and sends TCP keepalives every 10 seconds so idle
-            // connections are not dropped.
+            // The connection uses utf8. MySql.Data's TCP keepalive setting works only on Windows
+            // (Socket.IOControl), so idle connections are kept by the executor's TickKeepAlive.
             MySqlConnectionStringBuilder connBuilder = new MySqlConnectionStringBuilder()
             {
                 Server = host,
@@ -37,7 +37,6 @@ namespace Shark
                 Database = dbname,
                 UserID = user,
                 CharacterSet = "utf8",
-                Keepalive = 10,
             };
 
             conn = new MySqlConnection(connBuilder.ToString());
