@@ -5037,7 +5037,7 @@ namespace Shark
     public static class WorldServerType
     {
         public const int WorldServerType_None = 0;
-        public const int OtherWorld = 1;
+        public const int OtherWorld = (int)EWorldServerType.WSLocal;
         public const int ShenShiKuangMai = 2;
         public const int WorldServerType_OtherWorld = 3;
     }
