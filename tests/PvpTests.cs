@@ -1,0 +1,139 @@
+namespace SharkTests
+{
+    using System;
+    using System.Collections.Concurrent;
+    using System.Net;
+    using System.Net.Http;
+    using System.Net.Sockets;
+    using System.Reflection;
+    using System.Text;
+    using CoreLib;
+    using LadderServer;
+    using Shark;
+    using SharkServer;
+    using SharkServer.DB.DBTask;
+    using Xunit;
+
+    /// <summary>
+    /// The GM queries and the ladder server's messages on the web listener (HttpPort), and the
+    /// ladder type names that reach the 1v1 ladder. The GM queries use the shared database
+    /// shark (004_Shark/sql/setup-db.sh).
+    /// </summary>
+    public class PvpTests
+    {
+        private static ushort StartWebListener()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            ServerConfig.Instance.HttpPort = (ushort)((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            ServerConfig.Instance.LadderStandIn = 0;
+            MainClass.StartWebListener();
+            return ServerConfig.Instance.HttpPort;
+        }
+
+        [Fact]
+        public void GmQueriesAnswerFromTheDatabaseAndBanAndLiftTheBan()
+        {
+            var db = new MysqlDbWrapper();
+            db.Init("127.0.0.1", 3306, "shark", "shark", "shark");
+            typeof(DBService).GetField("DbWrapper", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, db);
+            DBConfig.WorldId = 1;
+            string account = "g" + System.Guid.NewGuid().ToString("N").Substring(0, 16);
+            var create = new DBCreateCharTask { Account = account, CharName = account, Menpai = 2, Sex = 1 };
+            Assert.True(create.Load());
+            long guid = create.Charguid;
+            Assert.True(new DBUserExtraDataTask { Charguid = guid, Data = new DBFullUserData().GetSMD().binarydata }.SaveToDB());
+
+            string url = "http://127.0.0.1:" + StartWebListener() + "/";
+            try
+            {
+                using (HttpClient client = new HttpClient())
+                {
+                    string list = client.GetStringAsync(url + "OnQueryCharList?type=1&userId=" + account).Result;
+                    Assert.Contains("\"roleId\":\"" + guid + "\"", list);
+                    Assert.Contains("\"roleName\":\"" + account + "\"", list);
+                    Assert.Contains("no player", client.GetStringAsync(url + "OnQueryCharInfo?roleId=0").Result);
+
+                    // A ban (type 0) in effect is what DBFullUserDataTask.Load refuses at select;
+                    // lifting it (type 1) stores BanStatus -1.
+                    Assert.Contains("\"code\":\"1\"", client.GetStringAsync(url + "OnBanChar?type=0&bannedType=0&bannedTime=1&roleId=" + guid).Result);
+                    var extra = new DBUserExtraDataTask { Charguid = guid, Data = new DBFullUserData().GetSMD().binarydata };
+                    Assert.True(extra.Load());
+                    Assert.Equal(0, extra.Data.BanStatus);
+                    Assert.True(extra.Data.BanEndTime > ServerHelper.GetServerTime());
+                    client.GetStringAsync(url + "OnBanChar?type=1&roleId=" + guid).Wait();
+                    extra = new DBUserExtraDataTask { Charguid = guid, Data = new DBFullUserData().GetSMD().binarydata };
+                    Assert.True(extra.Load());
+                    Assert.Equal(-1, extra.Data.BanStatus);
+                }
+            }
+            finally
+            {
+                EvhttpSystem.Shutdown();
+            }
+        }
+
+        // Stands in for the scene service: takes the tasks the ladder handlers send to users.
+        private class SceneSide : Service
+        {
+            public readonly BlockingCollection<TransportToUserTask> Got = new BlockingCollection<TransportToUserTask>();
+
+            public override ServiceType GetServiceId()
+            {
+                return ServiceType.SERVICE_SCENE_MANAGER;
+            }
+
+            public override void Init()
+            {
+                AddInvoker(new Invoker(this, 10, 10));
+            }
+
+            public override void HandleTask(TransportToUserTask vTask)
+            {
+                Got.Add(vTask);
+            }
+        }
+
+        [Fact]
+        public void LadderServerMessageReachesTheUserAndGarbageIsRefused()
+        {
+            SceneSide scene = new SceneSide();
+            ServiceManager.Instance.RegistService(scene);
+            ServiceManager.Instance.Start();
+            string url = "http://127.0.0.1:" + StartWebListener() + "/ladder";
+            try
+            {
+                using (HttpClient client = new HttpClient())
+                {
+                    var found = new LGC_LadderMatchComplete { MyGuid = 77, TargetGuid = 78, TargetName = "Rival", TargerServerid = "1", TargetServerName = "", TargetPlatformName = "" };
+                    HttpResponseMessage ok = client.PostAsync(url, new ByteArrayContent(Serialize.Encode(found))).Result;
+                    Assert.Equal("OK", ok.Content.ReadAsStringAsync().Result);
+                    Assert.True(scene.Got.TryTake(out TransportToUserTask task, 5000));
+                    Assert.Equal(77, task.m_Guid.m_lGuid);
+                    Assert.Equal("Rival", Assert.IsType<LadderMatchCompleteTask>(task.m_Task).Msg.TargetName);
+
+                    HttpResponseMessage bad = client.PostAsync(url, new ByteArrayContent(Encoding.UTF8.GetBytes("no message"))).Result;
+                    Assert.Equal("EXCEPTION", bad.Content.ReadAsStringAsync().Result);
+                }
+            }
+            finally
+            {
+                EvhttpSystem.Shutdown();
+                ServiceManager.Instance.Shutdown(5000);
+            }
+        }
+
+        [Fact]
+        public void LadderTypeNamesOfTheCallersReachTheOneVersusOneLadder()
+        {
+            Obj_User user = new Obj_User();
+            int score = user.LadderData.Score;
+            // Scene.3 (a fight's end), the GM command and the item use pass these names.
+            user.AddLadderScore(ELadderType.Solo, 10);
+            user.AddLadderScore(ELadderType.LADDER_TYPE_1V1, 20);
+            user.AddLadderScore(ELadderType.ELT_1V1, 30);
+            Assert.Equal(score + 60, user.LadderData.Score);
+        }
+    }
+}
