@@ -4964,10 +4964,10 @@ namespace Shark
 
     public enum UserInfoRet
     {
-        nLvlLowThanMin = 0,
-        SignUpSucess = 1,
+        nLvlLowThanMin = 96,
+        SignUpSucess = 0,
         nLvlHighThanMax = 2,
-        nPvpNumIsMax = 3,
+        nPvpNumIsMax = 44,
     }
 
     public enum EFuLingOptType
@@ -6407,7 +6407,7 @@ namespace Shark
 
     public enum EnterRet
     {
-        nMemberNumberNoSame = 4,
+        nMemberNumberNoSame = 51,
     }
 
     public enum EAchievement
