@@ -9,6 +9,8 @@ namespace Shark
         /// </summary>
         public void OnLogin()
         {
+            // OnLogout counts the online time from here.
+            UserLoginTime = ServerHelper.GetServerTime();
             LoginRecord();
             BillingOnLogin();
             SyncFunctionOpenByLogin();

@@ -4653,8 +4653,8 @@ namespace Shark
     {
         ERT_USE_COIN = 0,
         ERT_NEAREST = 1,
-        ERT_USE_SYCEE = 2,
-        ERT_ARENA_ON_USE_COIN = 3,
+        ERT_USE_SYCEE = 3,
+        ERT_ARENA_ON_USE_COIN = 2,
         ERT_ARENA_OFF_USE_COIN = 4,
         MARRYFORM = 5,
     }
