@@ -40,6 +40,8 @@ namespace Shark
             FirstPunchLoginMail();
             SoulPowerLoginPush();
             WarPetLoginPush();
+            RefreshGuildData();
+            RefreshGuildCollectData();
         }
     }
 }
