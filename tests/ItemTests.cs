@@ -84,5 +84,36 @@ namespace SharkTests
             Assert.Equal(850, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
             Assert.Equal(3, user.GetItemBag().GetItemCountById(100003001));
         }
+        [Fact]
+        public void DecomposeRequestTurnsANoteIntoItsDropFromLevel20()
+        {
+            Obj_User user = NewUser();
+            user.GetPlayer().OnReconnectTCP(new DotNetty.Transport.Channels.Embedded.EmbeddedChannel());
+            IOManager.Instance.InitMessageHandler();
+            ItemOperator.CreateItemToBag(user, 100003001, 2, false, EItemSource.GM, true);
+            CG_DecomposeItem_Ask ask = new CG_DecomposeItem_Ask();
+            ask.ItemGuid.Add(user.GetItemBag().GetItemGuidByDataId(100003001));
+            ask.ItemCount.Add(1);
+
+            user.Level = 19;
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), ask);
+            Assert.Equal(2, user.GetItemBag().GetItemCountById(100003001));
+
+            // Drop box 300 gives one stone.
+            user.Level = 20;
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), ask);
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003001));
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003004));
+        }
+
+        [Fact]
+        public void SingleSaleOfACommonItemSellsOneForItsPrice()
+        {
+            Obj_User user = NewUser();
+            ItemOperator.CreateItemToBag(user, 100003001, 3, false, EItemSource.GM, true);
+            user.CommonSale(1, new System.Collections.Generic.List<long> { user.GetItemBag().GetItemGuidByDataId(100003001) });
+            Assert.Equal(2, user.GetItemBag().GetItemCountById(100003001));
+            Assert.Equal(5, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
+        }
     }
 }

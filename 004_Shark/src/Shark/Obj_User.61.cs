@@ -714,7 +714,8 @@ namespace Shark
                             Tab_CommonItem pData = DataInstance<Tab_CommonItem>.Instance.GetDataById(nItemId);
                             if(pData != null)
                             {
-                                 int nStarCount =GetItemBag().GetEquipItem( vItemGuids[i]).StarCount;
+                                 // A common item has no star count; its log line shows -1 as the other item logs do.
+                                 int nStarCount = GetItemBag().GetEquipItem(vItemGuids[i])?.StarCount ?? -1;
                                 strItemStars += nStarCount.ToString() + ",";
                                 strItemIds += nItemId.ToString() + ",";
                                 if(ItemOperator.DeleteItemByGuid(this, vItemGuids[i], EItemDel.ITEM_SELL, 1))
