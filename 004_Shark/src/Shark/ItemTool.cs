@@ -16,9 +16,9 @@ namespace Shark
         /// </summary>
         public static EItemClass GetItemClass(int nItemId)
         {
-            // The item class is the id's leading part above the low seven digits: 30012345 /
-            // 10000000 = 3. Integer division truncates toward zero, so a negative id gives a zero
-            // or negative class.
+            // The item class is the id's leading part above the low seven digits: 110010043 /
+            // 10000000 = 11 (EIC_EQUIP). Integer division truncates toward zero, so a negative id
+            // gives a zero or negative class.
             return (EItemClass)(nItemId / Mod_ItenClass);
         }
 
