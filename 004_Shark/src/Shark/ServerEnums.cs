@@ -6492,7 +6492,7 @@ namespace Shark
 
     public enum EGuildMsgDataType
     {
-        EGMD_AllGuildMsg = 0,
+        EGMD_AllGuildMsg = 1,
     }
 
     public enum TriggerActivityType
@@ -7277,7 +7277,7 @@ namespace Shark
 
     public enum EMarryOrchideOpt
     {
-        EMarryOrchideOpt_CanNotOrder = 0,
+        EMarryOrchideOpt_CanNotOrder = 2,
     }
 
     public enum ECardChangeSave
