@@ -5709,8 +5709,8 @@ namespace Shark
 
     public enum EMoneyType
     {
-        EMT_Exp = 0,
-        EMT_NormalItem = 1,
+        EMT_Exp = 100,
+        EMT_NormalItem = 101,
     }
 
     public enum EOptionHunLiRet
@@ -6422,7 +6422,7 @@ namespace Shark
 
     public enum EMailAttachmentType
     {
-        Item = 0,
+        Item = (int)EMoneyType.EMT_NormalItem,
     }
 
     public enum EStarBeastSubProgress
