@@ -40,7 +40,7 @@ namespace Shark
         {
             GC_LOGIN_RET msg = new GC_LOGIN_RET();
             msg.result = (int)eResult;
-            msg.session = Session;
+            msg.session = m_Player.Session;
             m_Player.SendMessage(msg);
         }
 
@@ -90,7 +90,7 @@ namespace Shark
             {
                 GC_LOGIN_RET msg = new GC_LOGIN_RET();
                 msg.result = (int)GC_LOGIN_RET.LOGINRESULT.QUEUEING;
-                msg.session = Session;
+                msg.session = m_Player.Session;
                 msg.QueuePos = m_nQueueIdx;
                 msg.WaitSec = (m_nQueueIdx + 1) * nAverageWaitSec;
                 m_Player.SendMessage(msg);
@@ -222,18 +222,20 @@ namespace Shark
             SelectedCharguid = lCharGuid;
             DBFullUserDataTask task = new DBFullUserDataTask();
             task.Charguid = lCharGuid;
+            bool bLoaded = false;
             try
             {
-                task.Load();
+                // False also while a ban is in effect (BanStatus 0).
+                bLoaded = task.Load();
             }
             catch (Exception e)
             {
-                LogSystem.Login.Error("RequestSelectChar {0} {1}: {2}", Account, lCharGuid, e.Message);
+                LogSystem.Login.Error("RequestSelectChar {0} {1}: {2}", Account, lCharGuid, e);
                 task.Result = DBFullUserDataTask.ExecResult.FAIL_BASE_DATA;
             }
 
             DBFullUserData vData = null;
-            if (task.Result == DBFullUserDataTask.ExecResult.SUCCESS && task.FullUserData != null
+            if (bLoaded && task.Result == DBFullUserDataTask.ExecResult.SUCCESS && task.FullUserData != null
                 && task.FullUserData.basedata != null && task.FullUserData.basedata.Account == Account)
             {
                 vData = new DBFullUserData();
@@ -255,7 +257,7 @@ namespace Shark
                 return;
             }
 
-            m_Player.GetObjUser().SerializeFromDB(vData);
+            m_Player.GetObjUser().LoadChar(vData.GetSMD().basedata.CharGuid, vData.GetSMD());
             m_Player.PlayerStatus = EPlayerStatus.Login_Ready_Enter_World;
         }
 
