@@ -577,6 +577,30 @@ namespace Shark
             }
         }
 
+        /// <summary>
+        /// Delivers a recharge (SendRMBItemTask): the Tab_RMB row's yuanbao times the count, or
+        /// its gift when the row gives no yuanbao.
+        /// </summary>
+        public void ReceiveRMBItem(SendRMBItemTask vTask)
+        {
+            Tab_RMB vRMB = DataInstance<Tab_RMB>.Instance.GetDataById(vTask.rmbId);
+            if (vRMB == null)
+            {
+                LogSystem.RMB.Warn("charid: {0}, no RMB row {1}, order {2}", vTask.charGuid, vTask.rmbId, vTask.orderId);
+                return;
+            }
+            if (vRMB.YuanBao > 0)
+            {
+                AddMoney(MONEYTYPE.MONEY_YUANBAO, vRMB.YuanBao * vTask.nCount, EMoneySource.YuanBao_Buy, true, true);
+            }
+            else
+            {
+                bool bSendSuccessful;
+                BuyRMBGift(vRMB, out bSendSuccessful);
+            }
+            LogSystem.RMB.Info("charid: {0}, delivered RMB row {1} x{2}, order {3}", vTask.charGuid, vTask.rmbId, vTask.nCount, vTask.orderId);
+        }
+
         public bool IsBlackCardTicketOpen()
         {
             return DateTime.Now < ServerConfig.Instance.BlackCardTicketEndTime;

@@ -33,6 +33,24 @@ namespace Shark
            
         }
         
+        public override void HandleTask(SendRMBItemTask vTask)
+        {
+            Player player = GetPlayerByGuid(vTask.charGuid);
+            if (player == null)
+                return;
+
+            player.GetObjUser().ReceiveRMBItem(vTask);
+        }
+
+        public override void HandleTask(GiftCardRetTask vTask)
+        {
+            Player player = GetPlayerByGuid(vTask.UserGuid);
+            if (player == null)
+                return;
+
+            player.GetObjUser().SendServerTips(vTask.Result);
+        }
+
         public override void HandleTask(RequestSceneCreateTreasureBox vTask)
         {
             CreateTreasureBox(vTask.TreasureBoxId, vTask.Count);
