@@ -7292,7 +7292,7 @@ namespace Shark
 
     public enum ETeamFunctionUnOpenType
     {
-        TEAMFUNCTION_JIBANKA = 0,
+        TEAMFUNCTION_JIBANKA = 15,
     }
 
     public enum EChgGoodCount
