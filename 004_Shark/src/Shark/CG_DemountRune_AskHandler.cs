@@ -1,13 +1,22 @@
 namespace Shark
 {
-    /// <summary>
-    /// The message carries no field naming the rune slot to empty, so Obj_User.DemountRune(int
-    /// nPos) cannot be called from it.
-    /// </summary>
     public class CG_DemountRune_AskHandler
     {
         public static void Execute(object msg, Player vPlayer)
         {
+            CG_DemountRune_Ask vMsg = msg as CG_DemountRune_Ask;
+            if (vMsg == null)
+            {
+                return;
+            }
+
+            Obj_User vUser = vPlayer.GetObjUser();
+            if (vUser == null)
+            {
+                return;
+            }
+
+            vUser.DemountRune(vMsg.Pos);
         }
     }
 }

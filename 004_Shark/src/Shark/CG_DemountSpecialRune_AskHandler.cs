@@ -1,13 +1,22 @@
 namespace Shark
 {
-    /// <summary>
-    /// The message carries no field naming the special rune type, so
-    /// Obj_User.DemountSpecialRune(int nType) cannot be called from it.
-    /// </summary>
     public class CG_DemountSpecialRune_AskHandler
     {
         public static void Execute(object msg, Player vPlayer)
         {
+            CG_DemountSpecialRune_Ask vMsg = msg as CG_DemountSpecialRune_Ask;
+            if (vMsg == null)
+            {
+                return;
+            }
+
+            Obj_User vUser = vPlayer.GetObjUser();
+            if (vUser == null)
+            {
+                return;
+            }
+
+            vUser.DemountSpecialRune(vMsg.Type);
         }
     }
 }

@@ -1,13 +1,22 @@
 namespace Shark
 {
-    /// <summary>
-    /// The message carries no field naming the beast to activate, so Obj_User.ActiveShenShou(int
-    /// nId) cannot be called from it.
-    /// </summary>
     public class CG_SelectShenShou_AskHandler
     {
         public static void Execute(object msg, Player vPlayer)
         {
+            CG_SelectShenShou_Ask vMsg = msg as CG_SelectShenShou_Ask;
+            if (vMsg == null)
+            {
+                return;
+            }
+
+            Obj_User vUser = vPlayer.GetObjUser();
+            if (vUser == null)
+            {
+                return;
+            }
+
+            vUser.ActiveShenShou(vMsg.Id);
         }
     }
 }

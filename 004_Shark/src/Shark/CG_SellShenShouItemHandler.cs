@@ -1,13 +1,22 @@
 namespace Shark
 {
-    /// <summary>
-    /// The message carries no field naming the item to sell, so Obj_User.SellShenShouItem(long
-    /// lGuid) cannot be called from it.
-    /// </summary>
     public class CG_SellShenShouItemHandler
     {
         public static void Execute(object msg, Player vPlayer)
         {
+            CG_SellShenShouItem vMsg = msg as CG_SellShenShouItem;
+            if (vMsg == null)
+            {
+                return;
+            }
+
+            Obj_User vUser = vPlayer.GetObjUser();
+            if (vUser == null)
+            {
+                return;
+            }
+
+            vUser.SellShenShouItem(vMsg.ItemGuid);
         }
     }
 }
