@@ -6912,7 +6912,7 @@ namespace Shark
 
     public enum EWarPetGeneration
     {
-        WAR_PET_SECOND_GEN = 0,
+        WAR_PET_SECOND_GEN = 2,
     }
 
     public enum ESelectSkillTargetType
@@ -6922,7 +6922,7 @@ namespace Shark
 
     public enum EWarPetRealStar
     {
-        STAR_LV1 = 0,
+        STAR_LV1 = 1,
     }
 
     public enum GuildMsgDatType
