@@ -303,7 +303,7 @@ namespace Shark
             // is already gone and -1 is returned.
             DelMoney((MONEYTYPE) skilllevel.GoldType, skilllevel.PayGold, EMoneySource.SkillLevelUp);
 
-            if (ItemOperator.DeleteItemById(this, skilllevel.ItemID, EItemDel.SkillLevelUp, skilllevel.PayItem) == false)
+            if (skilllevel.PayItem > 0 && ItemOperator.DeleteItemById(this, skilllevel.ItemID, EItemDel.SkillLevelUp, skilllevel.PayItem) == false)
             {
                 return -1;
             }
