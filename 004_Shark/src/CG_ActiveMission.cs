@@ -843,6 +843,15 @@ public class CG_StarArrayMovStatus_Handler
 {
     public static void Execute(object msg, Player vPlayer)
     {
+        CG_StarArrayMovStatus rCg = msg as CG_StarArrayMovStatus;
+        if (null == rCg)
+            return;
+
+        Obj_User objUser = vPlayer.GetObjUser();
+        if (null != objUser)
+        {
+            objUser.StarArrayMovStatus();
+        }
     }
 }
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Shark
 {
     /// <summary>
-    /// The ChangeJobLogic of each change-job type. No type has logic of its own yet, so
-    /// TryGetLogic returns null and the callers skip it.
+    /// The ChangeJobLogic of each change-job type (EChangeJobType); a type without one returns
+    /// null and the callers skip it.
     /// </summary>
     public class ChangeJobLogicManager
     {
@@ -19,6 +19,9 @@ namespace Shark
         public void InitLogic()
         {
             m_dictLogics.Clear();
+            m_dictLogics.Add((int)EChangeJobType.Type_ReplaceSkill, new ChangeJobLogicReplaceSkill());
+            m_dictLogics.Add((int)EChangeJobType.Type_AddSkill, new ChangeJobLogicAddSkill());
+            m_dictLogics.Add((int)EChangeJobType.Type_AddAttribute, new ChangeJobLogicAddAttribute());
         }
 
         public ChangeJobLogic TryGetLogic(int type)

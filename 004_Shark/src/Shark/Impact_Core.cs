@@ -343,6 +343,7 @@ namespace Shark
                     nValue += impactSender.GetDestinyBloodAddSkillValue(SkillAddValueTable);
                     nValue += impactSender.GetSevenStartAddSkillValue(SkillAddValueTable);
                     nValue += impactSender.GetWarPetAddSkillValue(SkillAddValueTable);
+                    nValue += impactSender.GetSpecialRuneAddValue(SkillAddValueTable);
                     // 元神炼化
                     nValue += impactSender.GetShenShiAddSkillValue(SkillAddValueTable);
                     // 神识乾坤

@@ -512,6 +512,7 @@ namespace Shark
             Tab_AdvancedBase curAdvancedBase = Realm_GetCurrentAdvancedBase();
             //功法判断
             Tab_StrengthenSubClass strenSubClass = DataInstance<Tab_StrengthenSubClass>.Instance.GetDataById(GetMissionMD(EMissionDataId.EMDT_CURREN_SECTION_ID));
+            if (null == strenSubClass) return false;
             int nStrengthenSubClassState = GetMissionMD((EMissionDataId)strenSubClass.FlagID);
             //修炼值判断
             if (curAdvancedBase.ItemID != -1)

@@ -999,18 +999,24 @@ namespace Shark
 
         /// <summary>
         /// A function was just opened: it counts for the achievements, and the systems that keep
-        /// data set theirs up (ShenZhiJing 285, XingYun 558).
+        /// data set theirs up at their first level (the ids their own checks use: pets 18,
+        /// HunJiang XunBao 237, ShenZhiJing 285, XingYun 558).
         /// </summary>
         public void OnFunctionOpened(int nFuncId, int nParam)
         {
             Achievement_FunctionOpen(nFuncId);
-            if (nFuncId == 285)
+            switch (nFuncId)
             {
-                OnShenZhiJingOpen();
-            }
-            else if (nFuncId == 558)
-            {
-                OnXingYunFunctionOpen();
+                case 18: OpenPetSystem(); break;
+                case (int)EFunctionOpenKey.EFOK_HunJiangSearchTreasure: OnHunJiangXunBaoFuncOpen(); break;
+                case 285: OnShenZhiJingOpen(); break;
+                case 558: OnXingYunFunctionOpen(); break;
+                case (int)EFunctionOpenKey.EFOK_LingBaoUnLock: OnLingBaoSystemOpen(); break;
+                case (int)FunctionType.FUNC_YUANSHEN_SYSTEM: OnYuanShenSystemOpen(); break;
+                case (int)EFunctionOpenID.EFOID_TianQuan: OnFuLingFuncOpen(); break;
+                case (int)EFunctionOpenID.EFOID_Blood: OpenBloodSystem(); break;
+                case (int)EFunctionOpenID.EFOID_TianFu: OpenTianFuSystem(); break;
+                case (int)EFunctionOpenID.EFOID_LingGang: OnLingGangSystemOnOpen(); break;
             }
         }
 

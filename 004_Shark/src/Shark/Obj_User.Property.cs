@@ -31,6 +31,8 @@ namespace Shark
             PropertyCalc.CalculatePropertyByGodEquipStrengthe(this, m_UserData, vProperty);
             PropertyCalc.CalculatePropertyByShenZhuangLevelUp(this, GetShenZhuangLevelList(), vProperty);
             CalculatePropertyByInlayedDiamonds(this);
+            CalculatePropertyByEquipGongZhenAllLevel();
+            CalculatePropertyByCuiLianDiamonds();
 
             // Growth systems.
             CalculatePropertyByWingLevelUp();
@@ -88,6 +90,7 @@ namespace Shark
             PropertyCalc.CalculatePropertyPrivilege(this, vProperty);
             PropertyCalc.CalculatePropertyByCollection(this, vProperty);
             PropertyCalc.CalculatePropertyFitting(this, vProperty);
+            CalculateGoldenBadgeAttr();
 
             TriggerPassiveSkill(EPassiveSkillTriggerType.AddAttr, ObjId, -1, GetObjType());
             TriggerPassiveSkill(EPassiveSkillTriggerType.PermanentAddAttr, ObjId, -1, GetObjType());

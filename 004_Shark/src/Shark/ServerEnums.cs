@@ -1356,7 +1356,7 @@ namespace Shark
 
     public enum eWingSmallLevel
     {
-        eWingSmallLevelMax = 0,
+        eWingSmallLevelMax = WING_SMALL_LEVEL_MAX,
         eWing_1_1_1 = 1,
         WING_SMALL_LEVEL_MAX = 2,
     }
@@ -4048,7 +4048,7 @@ namespace Shark
         EFOID_DestinyOnLevel70 = 0,
         EFOID_PlayerLevelUp = 1,
         EFOID_Profession = 2,
-        EFOID_TianQuan = 3,
+        EFOID_TianQuan = 903,
         FUNC_PETMOUNT = 4,
         FUNC_DREAMER = 5,
         FUNC_SHENWANGZHANJIA = 6,
@@ -4073,6 +4073,9 @@ namespace Shark
         EFOI_StrengthenAttr = 25,
         EFOI_GodEngineryLvl = 26,
         FOI_ACHIEVEMENT_ALREADY_ACHIEVED = 27,
+        EFOID_Blood = 904,
+        EFOID_TianFu = 905,
+        EFOID_LingGang = 906,
     }
 
     public enum EWorldBossClass
@@ -4363,8 +4366,8 @@ namespace Shark
         EFOK_HunJiang = 5,
         EFOK_HunJiangDecompositionFusion = 6,
         EFOK_HunJiangShangZhen = 7,
-        EFOK_HunJiangSearchTreasure = 8,
-        EFOK_LingBaoUnLock = 9,
+        EFOK_HunJiangSearchTreasure = 237,
+        EFOK_LingBaoUnLock = 901,
     }
 
     public enum EMission_Param_Idx
@@ -4453,8 +4456,8 @@ namespace Shark
         EFOT_TowerLevel = 3,
         EFOT_MissionState = 4,
         EFOT_ChangeJobState = 5,
-        EFOT_CharLevel = 6,
-        EFOT_RealmLvl = 7,
+        EFOT_CharLevel = 0,
+        EFOT_RealmLvl = 1,
         EFOT_InstanceID = 8,
         EFOT_TakeQuestID = 9,
         EFOT_AfterMissionState = 10,
@@ -5800,7 +5803,7 @@ namespace Shark
     public enum FunctionType
     {
         FUNC_XINGYUN_ACTIVITY = 0,
-        FUNC_YUANSHEN_SYSTEM = 1,
+        FUNC_YUANSHEN_SYSTEM = 902,
     }
 
     public enum CopySceneParamIdx
