@@ -15,7 +15,7 @@ namespace Shark
         public int ProcessingLevel
         {
             get { return _ProcessingLevel; }
-            set { _ProcessingLevel = value; }
+            set { _ProcessingLevel = value; _ProcessingLevelSpecified = true; }
         }
         private bool _ProcessingLevelSpecified;
         public bool ProcessingLevelSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int ProcessingStage
         {
             get { return _ProcessingStage; }
-            set { _ProcessingStage = value; }
+            set { _ProcessingStage = value; _ProcessingStageSpecified = true; }
         }
         private bool _ProcessingStageSpecified;
         public bool ProcessingStageSpecified

@@ -40,7 +40,7 @@ namespace Shark
         public int HuLingGongLevel
         {
             get { return _HuLingGongLevel; }
-            set { _HuLingGongLevel = value; }
+            set { _HuLingGongLevel = value; _HuLingGongLevelSpecified = true; }
         }
         private bool _HuLingGongLevelSpecified;
         public bool HuLingGongLevelSpecified
@@ -55,7 +55,7 @@ namespace Shark
         public int HuLingYuLevel
         {
             get { return _HuLingYuLevel; }
-            set { _HuLingYuLevel = value; }
+            set { _HuLingYuLevel = value; _HuLingYuLevelSpecified = true; }
         }
         private bool _HuLingYuLevelSpecified;
         public bool HuLingYuLevelSpecified

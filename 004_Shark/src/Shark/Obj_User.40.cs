@@ -999,14 +999,15 @@ namespace Shark
 
         /// <summary>
         /// A function was just opened: it counts for the achievements, and the systems that keep
-        /// data set theirs up at their first level (the ids their own checks use: pets 18,
-        /// HunJiang XunBao 237, ShenZhiJing 285, XingYun 558).
+        /// data set theirs up at their first level (the ids their own checks use: star soul 1 with
+        /// the unit that opened it, pets 18, HunJiang XunBao 237, ShenZhiJing 285, XingYun 558).
         /// </summary>
         public void OnFunctionOpened(int nFuncId, int nParam)
         {
             Achievement_FunctionOpen(nFuncId);
             switch (nFuncId)
             {
+                case 1: OpenStarSoulSystem(nParam); break;
                 case 18: OpenPetSystem(); break;
                 case (int)EFunctionOpenKey.EFOK_HunJiangSearchTreasure: OnHunJiangXunBaoFuncOpen(); break;
                 case 285: OnShenZhiJingOpen(); break;
