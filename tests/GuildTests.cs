@@ -42,8 +42,32 @@ namespace SharkTests
             Assert.Equal((int)EResultCode.RC_Success, (int)gm.ApplyPlayerGuild(guild.Guid, b, proposer, ref joined));
             Assert.Null(joined);
 
-            Assert.Equal((int)EResultCode.RC_Success, (int)gm.AddPlayerGuild(guild.Guid, 1001, "A", 1002, ref joined));
-            Assert.Contains(joined.Members, m => m.CharGuid == 1002);
+            // B is online (its login refreshed its guild data): accepting B tells B's user the
+            // whole guild record (data type 1 sets the guild id, name and position).
+            UserSide side = new UserSide();
+            ServiceManager.Instance.RegistService(side);
+            ServiceManager.Instance.Start();
+            try
+            {
+                GuildOfflineRecord record = null;
+                int question = 0;
+                string asker = null;
+                long time = 0;
+                gm.RefreshGuildData(1002, ref record, ref joined, ref question, ref asker, ref time);
+                Assert.Equal((int)EResultCode.RC_Success, (int)gm.AddPlayerGuild(guild.Guid, 1001, "A", 1002, ref joined));
+                Assert.Contains(joined.Members, m => m.CharGuid == 1002);
+                SendGuildMsgToUserTask told = null;
+                while (told == null && side.Got.TryTake(out object task, 5000))
+                {
+                    told = task as SendGuildMsgToUserTask;
+                }
+                Assert.Equal(1, told.GuildMsg.DataType);
+                Assert.Equal(guild.Guid, told.GuildMsg.GuildId);
+            }
+            finally
+            {
+                ServiceManager.Instance.Shutdown(5000);
+            }
             Assert.Equal((int)EResultCode.RC_PlayerInGuild, (int)gm.ApplyPlayerGuild(guild.Guid, b, proposer, ref joined));
 
             string inheritor = null;
