@@ -4656,8 +4656,8 @@ namespace Shark
     {
         ERT_USE_COIN = 0,
         ERT_NEAREST = 1,
-        ERT_USE_SYCEE = 2,
-        ERT_ARENA_ON_USE_COIN = 3,
+        ERT_USE_SYCEE = 3,
+        ERT_ARENA_ON_USE_COIN = 2,
         ERT_ARENA_OFF_USE_COIN = 4,
         MARRYFORM = 5,
     }
@@ -5712,8 +5712,8 @@ namespace Shark
 
     public enum EMoneyType
     {
-        EMT_Exp = 0,
-        EMT_NormalItem = 1,
+        EMT_Exp = 100,
+        EMT_NormalItem = 101,
     }
 
     public enum EOptionHunLiRet
@@ -5760,8 +5760,8 @@ namespace Shark
 
     public enum ECopySceneSpecialType
     {
-        Pvp = 0,
-        CrossServerPvp = 1,
+        Pvp = 50,
+        CrossServerPvp = 51,
     }
 
     public enum EAnswerRewradType
@@ -6425,7 +6425,7 @@ namespace Shark
 
     public enum EMailAttachmentType
     {
-        Item = 0,
+        Item = (int)EMoneyType.EMT_NormalItem,
     }
 
     public enum EStarBeastSubProgress
@@ -6495,7 +6495,7 @@ namespace Shark
 
     public enum EGuildMsgDataType
     {
-        EGMD_AllGuildMsg = 0,
+        EGMD_AllGuildMsg = 1,
     }
 
     public enum TriggerActivityType
@@ -7280,7 +7280,7 @@ namespace Shark
 
     public enum EMarryOrchideOpt
     {
-        EMarryOrchideOpt_CanNotOrder = 0,
+        EMarryOrchideOpt_CanNotOrder = 2,
     }
 
     public enum ECardChangeSave
