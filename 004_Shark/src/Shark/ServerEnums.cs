@@ -4360,7 +4360,7 @@ namespace Shark
     {
         EFOK_HunJiangEquip = 0,
         EFOK_HunJiangTalentCultivation = 1,
-        EFOK_HunJiangSkill = 2,
+        EFOK_HunJiangSkill = 907,
         EFOK_HunJiangConvene = 3,
         EFOK_HunJiangActiveSkill = 4,
         EFOK_HunJiang = 5,
