@@ -5856,8 +5856,8 @@ namespace Shark
 
     public enum EFunctionId
     {
-        DestinyBlood = 0,
-        DestinyQuality = 1,
+        DestinyBlood = 1000,
+        DestinyQuality = 1001,
     }
 
     public enum GuildBossState
