@@ -5838,8 +5838,8 @@ namespace Shark
 
     public enum EScenePlayType
     {
-        PlayType_HoliDay3v3 = 0,
-        PlayType_ShenYu2v2v2 = 1,
+        PlayType_HoliDay3v3 = 7,
+        PlayType_ShenYu2v2v2 = 9,
     }
 
     public enum EFriendMsgSubtype
