@@ -647,7 +647,7 @@ namespace Shark
         {
              //1etime开始时候 可以领取开服第二天500级的  开区第三天1000级的
            
-            if (!BitOperator.GetBitFlag(GetFunctionOpen(), (int)IDRESOERCE.LEVEL_REWARD))
+            if (!BitOperator.GetBitFlag(GetFunctionOpen(), (int)EFunctionOpenID.EFOID_PlayerLevelUp))
             {
                 return null;
             }

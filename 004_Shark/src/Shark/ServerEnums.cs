@@ -7415,11 +7415,6 @@ namespace Shark
         DIRECT_JIANBAO = 0,
     }
 
-    public enum IDRESOERCE
-    {
-        LEVEL_REWARD = 0,
-    }
-
     public enum ELogType
     {
         CRITICAL = 0,

@@ -169,10 +169,10 @@ namespace Shark
             return IsTriggerMyTime(eType, lTime, DateTime.Now);
         }
 
-        /// <summary>True when the minute of dt is the trigger moment; an unset (0) trigger never fires.</summary>
+        /// <summary>True when the minute of dt is the trigger moment.</summary>
         public static bool IsTriggerMyTime(ETriggerType eType, long lTime, DateTime dt)
         {
-            if (lTime <= 0)
+            if (lTime < 0)
             {
                 return false;
             }
