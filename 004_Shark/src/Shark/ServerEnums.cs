@@ -4132,27 +4132,27 @@ namespace Shark
 
     public enum ACActivityType
     {
-        ACTIVITY_RECHARGE = 0,
-        ACTIVITY_FIRE_WORKS = 1,
-        ACTIVITY_ALL_PEOPLE = 2,
-        TIMELIMIT_RANK = 3,
-        FESTIVAL_SIGNIN = 4,
-        FESTIVAL_MONSTER = 5,
-        FESTIVAL_DROP = 6,
-        FESTIVAL_EXCHANGE = 7,
-        DAILY_RECHARE = 8,
-        FES_RANDOM_SHOP = 9,
-        FES_CARNIVAL = 10,
-        LUCKYROLL_MISSION = 11,
+        ACTIVITY_RECHARGE = 1,
+        ACTIVITY_FIRE_WORKS = 2,
+        ACTIVITY_ALL_PEOPLE = 3,
+        TIMELIMIT_RANK = 4,
+        FESTIVAL_SIGNIN = 5,
+        FESTIVAL_MONSTER = 6,
+        FESTIVAL_DROP = 7,
+        FESTIVAL_EXCHANGE = 8,
+        DAILY_RECHARE = 10,
+        FES_RANDOM_SHOP = 15,
+        FES_CARNIVAL = 16,
+        LUCKYROLL_MISSION = 26,
         LUCKYROLL_SHOP = 12,
-        FESTIVAL_SIGNIN2 = 13,
-        FESTIVAL_EXCHANGE2 = 14,
-        FESTIVAL_EXCHANGE3 = 15,
-        FESTIVAL_DROP2 = 16,
-        FESTIVAL_DROP3 = 17,
-        TIMELIMIT_NO1 = 18,
-        TIMELIMIT_NO2 = 19,
-        TIMELIMIT_NO3 = 20,
+        FESTIVAL_SIGNIN2 = 40,
+        FESTIVAL_EXCHANGE2 = 41,
+        FESTIVAL_EXCHANGE3 = 44,
+        FESTIVAL_DROP2 = 42,
+        FESTIVAL_DROP3 = 45,
+        TIMELIMIT_NO1 = 61,
+        TIMELIMIT_NO2 = 62,
+        TIMELIMIT_NO3 = 63,
     }
 
     public enum ECopySceneId
@@ -4264,13 +4264,13 @@ namespace Shark
 
     public enum ENTriggerActivityType
     {
-        ENTriggerType_FireWorks = 0,
-        ENTriggerType_Blessings = 1,
-        ENTriggerType_LingQi = 2,
-        ENTriggerType_DragonBoatFestivalLogin = 3,
+        ENTriggerType_FireWorks = (int)ACActivityType.ACTIVITY_FIRE_WORKS,
+        ENTriggerType_Blessings = (int)ACActivityType.ACTIVITY_ALL_PEOPLE,
+        ENTriggerType_LingQi = (int)ACActivityType.TIMELIMIT_RANK,
+        ENTriggerType_DragonBoatFestivalLogin = (int)ACActivityType.FESTIVAL_SIGNIN,
         ENTriggerType_NewYear = 4,
-        ENTriggerType_LuckyRoll = 5,
-        ENTriggerType_LuckyRollShop = 6,
+        ENTriggerType_LuckyRoll = (int)ACActivityType.LUCKYROLL_MISSION,
+        ENTriggerType_LuckyRollShop = (int)ACActivityType.LUCKYROLL_SHOP,
         ENTriggerType_YYBHongBao = 7,
         ENTriggerType_YYBSWZ = 8,
         ENTriggerType_QQDating_ExchangeShop = 9,
@@ -7625,21 +7625,21 @@ namespace Shark
 
     public static class ActivityConfigs
     {
-        public const int ACTIVITY_ONE = 0;
-        public const int ACTIVITY_THREE = 1;
+        public const int ACTIVITY_ONE = 1;
+        public const int ACTIVITY_THREE = 3;
         public const int ACTIVITY_TWO = 2;
-        public const int ACTIVITY_FOUR = 3;
-        public const int ACTIVITY_FIVE = 4;
-        public const int ACTIVITY_SIX = 5;
-        public const int ACTIVITY_EIGHT = 6;
-        public const int ACTIVITY_FOURTYONE = 7;
-        public const int ACTIVITY_FOURTYFOUR = 8;
-        public const int ACTIVITY_FIFTEEN = 9;
-        public const int ACTIVITY_SIXTEEN = 10;
-        public const int ACTIVITY_FORTYZERO = 11;
-        public const int ACTIVITY_SIXTYONE = 12;
-        public const int ACTIVITY_SIXTYTWO = 13;
-        public const int ACTIVITY_SIXTYTHREE = 14;
+        public const int ACTIVITY_FOUR = 4;
+        public const int ACTIVITY_FIVE = 5;
+        public const int ACTIVITY_SIX = 6;
+        public const int ACTIVITY_EIGHT = 8;
+        public const int ACTIVITY_FOURTYONE = 41;
+        public const int ACTIVITY_FOURTYFOUR = 44;
+        public const int ACTIVITY_FIFTEEN = 15;
+        public const int ACTIVITY_SIXTEEN = 16;
+        public const int ACTIVITY_FORTYZERO = 40;
+        public const int ACTIVITY_SIXTYONE = 61;
+        public const int ACTIVITY_SIXTYTWO = 62;
+        public const int ACTIVITY_SIXTYTHREE = 63;
     }
 
     public enum GlobalLuckyPacketOp
