@@ -9,6 +9,8 @@ namespace Shark
         /// </summary>
         public void OnLogin()
         {
+            // OnLogout counts the online time from here.
+            UserLoginTime = ServerHelper.GetServerTime();
             LoginRecord();
             BillingOnLogin();
             SyncFunctionOpenByLogin();
@@ -38,6 +40,8 @@ namespace Shark
             FirstPunchLoginMail();
             SoulPowerLoginPush();
             WarPetLoginPush();
+            RefreshGuildData();
+            RefreshGuildCollectData();
         }
     }
 }
