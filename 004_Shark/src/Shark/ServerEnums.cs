@@ -4173,7 +4173,7 @@ namespace Shark
         Esc_LadderMataCopyScene = 10,
         Esc_LadderMataCopySceneOld = 11,
         Esc_ArenaPkCopyScene = 12,
-        Esc_Tower = 13,
+        Esc_Tower = 100,
         Esc_ExpCopyScene = 14,
         Esc_DiscoveryWonderfulCopyScene = 15,
     }
