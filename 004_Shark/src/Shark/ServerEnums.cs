@@ -4360,7 +4360,7 @@ namespace Shark
     {
         EFOK_HunJiangEquip = 0,
         EFOK_HunJiangTalentCultivation = 1,
-        EFOK_HunJiangSkill = 2,
+        EFOK_HunJiangSkill = 907,
         EFOK_HunJiangConvene = 3,
         EFOK_HunJiangActiveSkill = 4,
         EFOK_HunJiang = 5,
@@ -5856,8 +5856,8 @@ namespace Shark
 
     public enum EFunctionId
     {
-        DestinyBlood = 0,
-        DestinyQuality = 1,
+        DestinyBlood = 1000,
+        DestinyQuality = 1001,
     }
 
     public enum GuildBossState
@@ -6915,7 +6915,7 @@ namespace Shark
 
     public enum EWarPetGeneration
     {
-        WAR_PET_SECOND_GEN = 0,
+        WAR_PET_SECOND_GEN = 2,
     }
 
     public enum ESelectSkillTargetType
@@ -6925,7 +6925,7 @@ namespace Shark
 
     public enum EWarPetRealStar
     {
-        STAR_LV1 = 0,
+        STAR_LV1 = 1,
     }
 
     public enum GuildMsgDatType
@@ -7295,7 +7295,7 @@ namespace Shark
 
     public enum ETeamFunctionUnOpenType
     {
-        TEAMFUNCTION_JIBANKA = 0,
+        TEAMFUNCTION_JIBANKA = 15,
     }
 
     public enum EChgGoodCount
