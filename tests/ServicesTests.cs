@@ -1,0 +1,210 @@
+namespace SharkTests
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Net;
+    using System.Net.Sockets;
+    using CoreLib;
+    using DotNetty.Buffers;
+    using DotNetty.Transport.Channels.Embedded;
+    using Shark;
+    using SharkServer;
+    using Xunit;
+
+    /// <summary>
+    /// Sign-in, orders, recharges, VIP and rewards, time-limited activities and mop-up, with the
+    /// shipped tables and settings (and, for orders, the MariaDB that setup-db.sh prepares).
+    /// </summary>
+    public class ServicesTests
+    {
+        static ServicesTests()
+        {
+            // The item logics are registered once a run, by ItemTests' class constructor.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ItemTests).TypeHandle);
+            Impact_Core.Init();
+        }
+
+        public ServicesTests()
+        {
+            DataProvider.Instance.Init(name => File.Exists("data/" + name) ? File.ReadAllText("data/" + name) : "", error => { });
+            ServerConfig.Instance.LoadSettings(ServerConfig.SETTINGS_FILE_PATH);
+        }
+
+        private class LoginSide : Service
+        {
+            public RetVerifyAccountTsk Got;
+
+            public override ServiceType GetServiceId()
+            {
+                return ServiceType.ServiceMain;
+            }
+
+            public override void HandleTask(RetVerifyAccountTsk vTask)
+            {
+                Got = vTask;
+            }
+        }
+
+        private static Player NewPlayer(EmbeddedChannel channel)
+        {
+            Player player = new Player();
+            player.OnReconnectTCP(channel);
+            player.GetObjUser().Level = 1;
+            return player;
+        }
+
+        private static List<object> Received(EmbeddedChannel channel)
+        {
+            List<object> msgs = new List<object>();
+            IByteBuffer frame;
+            while ((frame = channel.ReadOutbound<IByteBuffer>()) != null)
+            {
+                while ((frame.ReadByte() & 0x80) != 0)
+                {
+                }
+                byte[] body = new byte[frame.ReadableBytes];
+                frame.ReadBytes(body);
+                msgs.Add(Serialize.Decode(body, 0));
+            }
+            return msgs;
+        }
+
+        private static EVerifyResult SignIn(LoginSide side, string token)
+        {
+            side.Got = null;
+            Msg_CS_Ask_Login login = new Msg_CS_Ask_Login { strAccount = "v", sessionId = token, strSign = "x", channelData = "", channelId = 1, sdkUserId = "default" };
+            new VerifyAccountTask { MsgLogin = login, IdPlayer = 1 }.Execute().Wait();
+            side.HandleAllTask();
+            return side.Got.Result;
+        }
+
+        [Fact]
+        public void SignInOfAChannelAsksTheVerifyServiceForItsToken()
+        {
+            Assert.True(ServerConfig.Instance.IsLoginVerify);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string host = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            HttpListener stand = Shark.Stubs.VerifyServices.Start(host + "/");
+            string oldHost = ServerConfig.VerifyServiceHost;
+            ServerConfig.VerifyServiceHost = host;
+            LoginSide side = new LoginSide();
+            ServiceManager.Instance.RegistService(side);
+            try
+            {
+                Assert.Equal(EVerifyResult.OK, SignIn(side, "token"));
+                Assert.Equal(EVerifyResult.Fail, SignIn(side, ""));
+            }
+            finally
+            {
+                ServerConfig.VerifyServiceHost = oldHost;
+                stand.Stop();
+            }
+        }
+
+        [Fact]
+        public void OrderGetsASerialAndABillingRowOnAnExecutorConnection()
+        {
+            Assert.True(new DBService().IsCanDirectAssigned(DB_TASK_TYPE.DB_TASK_TYPE_ORDER_CREATE));
+            DBConfig.WorldId = 1;
+            ODBCInterface odbc = new ODBCInterface();
+            odbc.Init("127.0.0.1", 3306, "shark", "shark", "shark");
+            DBCreateOrderTask task = new DBCreateOrderTask { ChannelType = 1, ProductId = 6, CharGuid = 7, GameId = "shark" };
+            task.Execute(odbc, new LibMemInterface());
+            Assert.Equal(DBCreateOrderTask.CreateOrderResult.SUCCESSED, task.Result);
+
+            odbc.SetCmdText("SELECT `status` FROM `billing` WHERE `orderid` = @orderid;");
+            odbc.AddParameterWithValue("@orderid", task.OrderId);
+            using (var reader = odbc.ExecuteReader())
+            {
+                Assert.True(reader.Read());
+                Assert.Equal((int)EOrderStatus.Create, Convert.ToInt32(reader[0]));
+            }
+            odbc.Close();
+        }
+
+        [Fact]
+        public void RechargeDeliversItsRmbRowTimesTheCount()
+        {
+            Obj_User user = NewPlayer(new EmbeddedChannel()).GetObjUser();
+            user.ReceiveRMBItem(new SendRMBItemTask { rmbId = 800, nCount = 2 });
+            Assert.Equal(120, user.GetMoneyByType(MONEYTYPE.MONEY_YUANBAO));
+            user.ReceiveRMBItem(new SendRMBItemTask { rmbId = 799 });
+            Assert.Equal(120, user.GetMoneyByType(MONEYTYPE.MONEY_YUANBAO));
+        }
+
+        [Fact]
+        public void VipDailyGiftIsGivenOnceAndAgainAtAHigherVipLevel()
+        {
+            Player player = NewPlayer(new EmbeddedChannel());
+            Obj_User user = player.GetObjUser();
+            CG_GetVipDailyGift_Handler.Execute(new CG_GetVipDailyGift(), player);
+            CG_GetVipDailyGift_Handler.Execute(new CG_GetVipDailyGift(), player);
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100008001));
+
+            // The VIP card is paid in yuanbao; a card level the shop has not is refused.
+            user.AddMoney(MONEYTYPE.MONEY_YUANBAO, 300, EMoneySource.GM);
+            CG_BuyVipCard_Handler.Execute(new CG_BuyVipCard { VipCardLvl = 3 }, player);
+            Assert.Equal(300, user.GetMoneyByType(MONEYTYPE.MONEY_YUANBAO));
+            CG_BuyVipCard_Handler.Execute(new CG_BuyVipCard { VipCardLvl = 1 }, player);
+            Assert.Equal(12, user.GetMoneyByType(MONEYTYPE.MONEY_YUANBAO));
+            Assert.Equal(1, user.GetVipLvl());
+            CG_GetVipDailyGift_Handler.Execute(new CG_GetVipDailyGift(), player);
+            Assert.Equal(3, user.GetItemBag().GetItemCountById(100008001));
+        }
+
+        [Fact]
+        public void LevelRewardIsGivenOnce()
+        {
+            Obj_User user = NewPlayer(new EmbeddedChannel()).GetObjUser();
+            user.SetMissionMD(EMissionDataId.TA_USERLVWHENRECEIVED, 12000);
+            user.GetLevelReward();
+            user.GetLevelReward();
+            Assert.Equal(3, user.GetItemBag().GetItemCountById(100008001));
+        }
+
+        [Fact]
+        public void TimeLimitedRankAnswersOnlyWhileItsWindowIsOpen()
+        {
+            new GlobalDataService().Init();
+            EmbeddedChannel channel = new EmbeddedChannel();
+            Player player = NewPlayer(channel);
+            CG_TimeLimitActivity_Ask ask = new CG_TimeLimitActivity_Ask { TimeLimitActivityId = ActivityConfigs.ACTIVITY_FOUR };
+            CG_TimeLimitActivity_AskHandler.Execute(ask, player);
+            Assert.Empty(Received(channel).OfType<GC_TimeLimitActivity_Ret>());
+
+            // What the script's XianYuShengHuiOpen sets for a rank activity (type 4).
+            DateTime oldEnd = ServerConfig.Instance.ActivityRankEndTime;
+            ServerConfig.Instance.SetActivityRankStartTime(DateTime.Now.AddMinutes(-1));
+            ServerConfig.Instance.SetActivityRankEndTime(DateTime.Now.AddMinutes(60));
+            try
+            {
+                CG_TimeLimitActivity_AskHandler.Execute(ask, player);
+                Assert.Single(Received(channel).OfType<GC_TimeLimitActivity_Ret>());
+            }
+            finally
+            {
+                ServerConfig.Instance.SetActivityRankEndTime(oldEnd);
+            }
+        }
+
+        [Fact]
+        public void MopUpIsRefusedUntilTheCopySceneIsPassed()
+        {
+            EmbeddedChannel channel = new EmbeddedChannel();
+            Obj_User user = NewPlayer(channel).GetObjUser();
+            ItemOperator.CreateItemToBag(user, 100008001, 2, false, EItemSource.GM, true);
+            user.MopUpCopyScene(951);
+            Assert.Equal(2, user.GetItemBag().GetItemCountById(100008001));
+
+            // Passing the trial opens its pass index (CopyScene.BindMoneyCSEnd).
+            user.SetFunctionOpenByIndex(800, true);
+            user.MopUpCopyScene(951);
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100008001));
+            Assert.Single(Received(channel).OfType<GC_MopUpCopyScene_Ret>());
+        }
+    }
+}
