@@ -27,7 +27,6 @@ namespace SharkTests
             probe.Start();
             ServerConfig.Instance.HttpPort = (ushort)((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            ServerConfig.Instance.LadderStandIn = 0;
             MainClass.StartWebListener();
             return ServerConfig.Instance.HttpPort;
         }

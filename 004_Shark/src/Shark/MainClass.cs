@@ -23,7 +23,8 @@ namespace Shark
         /// services and the client listeners (IOManager on the row's PortForClient, the Netty one
         /// on the port after it), runs until Ctrl+C or SIGTERM, then shuts the services down.
         /// With --verify-stand-in it also starts the sign-in and payment verify stand-in
-        /// (stubs/VerifyServices.cs) at ServerConfig.VerifyServiceHost.
+        /// (stubs/VerifyServices.cs) at ServerConfig.VerifyServiceHost, with --ladder-stand-in the
+        /// ladder server's stand-in (stubs/LadderStandIn.cs) at ServerConfig.LadderAddr.
         /// </summary>
         public static int Main(string[] args)
         {
@@ -47,6 +48,11 @@ namespace Shark
                     IOManager.Instance.Init(DBConfig.PortForClient);
                     DotServerNetty.Instance.Init(DBConfig.PortForClient + 1);
                     StartWebListener();
+                    if (Array.IndexOf(args, "--ladder-stand-in") >= 0)
+                    {
+                        Shark.Stubs.LadderStandIn.Start(ServerConfig.Instance.LadderAddr, "http://127.0.0.1:" + ServerConfig.Instance.HttpPort + "/ladder",
+                            data => Serialize.Decode(data, 0), Serialize.Encode);
+                    }
                     LogSystem.Default.Info("server listens on ports {0} and {1}", DBConfig.PortForClient, DBConfig.PortForClient + 1);
                 }
                 catch (Exception e)
@@ -70,8 +76,7 @@ namespace Shark
         /// <summary>
         /// The web listener on the HttpPort setting: LadderSystem takes the ladder server's messages
         /// (path "ladder"), each GMQuery method that takes an HttpHandler answers on the path of its
-        /// name (e.g. /OnQueryCharList?type=1&amp;userId=ACCOUNT). With the LadderStandIn setting the
-        /// ladder server's stand-in listens on LadderAddr.
+        /// name (e.g. /OnQueryCharList?type=1&amp;userId=ACCOUNT).
         /// </summary>
         public static void StartWebListener()
         {
@@ -89,11 +94,6 @@ namespace Shark
                     method.Invoke(GMQuery.Instance, new object[] { new HttpHandler(query, text => answer = text) });
                     return answer;
                 });
-            }
-            if (ServerConfig.Instance.LadderStandIn == 1)
-            {
-                Shark.Stubs.LadderStandIn.Start(ServerConfig.Instance.LadderAddr, "http://127.0.0.1:" + ServerConfig.Instance.HttpPort + "/ladder",
-                    data => Serialize.Decode(data, 0), Serialize.Encode);
             }
         }
 

@@ -381,8 +381,6 @@ namespace Shark
         public int KINGMOBAI_TRIGGER_TIME_3 { get; set; }
         public int KINGMOBAI_TRIGGER_TIME_4 { get; set; }
         public string LadderAddr { get; set; }
-        // 1: the server starts the ladder server's stand-in (stubs/LadderServer.cs) on LadderAddr.
-        public int LadderStandIn { get; set; }
         public int LevelPlayerCheck { get; set; }
         public int LevelRewardDuration { get; set; }
         public DateTime LevelRewardEndTime { get; set; }
