@@ -6,6 +6,7 @@
 // with LG_ApplySoloMatch_Ret 98. GLG_SoloMatchReady and GLG_SoloMatchEnd go back as they came; an
 // end frees the pair. Other messages are taken and left unanswered. The messages are read and
 // built by name (this project has no reference to the protocol), coded by the server's functions.
+// The server starts it beside itself with --ladder-stand-in (MainClass).
 namespace Shark.Stubs
 {
     using System;
