@@ -31,7 +31,7 @@ namespace Shark
         public long EndTime
         {
             get { return _EndTime; }
-            set { _EndTime = value; }
+            set { _EndTime = value; _EndTimeSpecified = true; }
         }
         private bool _EndTimeSpecified;
         public bool EndTimeSpecified

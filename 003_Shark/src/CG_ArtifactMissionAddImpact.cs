@@ -15,7 +15,7 @@ namespace Shark
         public int missionId
         {
             get { return _missionId; }
-            set { _missionId = value; }
+            set { _missionId = value; _missionIdSpecified = true; }
         }
         private bool _missionIdSpecified;
         public bool missionIdSpecified

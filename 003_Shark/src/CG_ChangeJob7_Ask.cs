@@ -27,7 +27,7 @@ namespace Shark
         public int Id
         {
             get { return _Id; }
-            set { _Id = value; }
+            set { _Id = value; _IdSpecified = true; }
         }
         private bool _IdSpecified;
         public bool IdSpecified

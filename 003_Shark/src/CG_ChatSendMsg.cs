@@ -28,7 +28,7 @@ namespace Shark
         public int EmotionId
         {
             get { return _EmotionId; }
-            set { _EmotionId = value; }
+            set { _EmotionId = value; _EmotionIdSpecified = true; }
         }
         private bool _EmotionIdSpecified;
         public bool EmotionIdSpecified

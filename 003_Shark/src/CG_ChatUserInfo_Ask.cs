@@ -27,7 +27,7 @@ namespace Shark
         public bool MemberRequest
         {
             get { return _MemberRequest; }
-            set { _MemberRequest = value; }
+            set { _MemberRequest = value; _MemberRequestSpecified = true; }
         }
         private bool _MemberRequestSpecified;
         public bool MemberRequestSpecified

@@ -23,7 +23,7 @@ namespace Shark
         public int delcount
         {
             get { return _delcount; }
-            set { _delcount = value; }
+            set { _delcount = value; _delcountSpecified = true; }
         }
         private bool _delcountSpecified;
         public bool delcountSpecified

@@ -23,7 +23,7 @@ namespace Shark
         public long GuidSwap
         {
             get { return _GuidSwap; }
-            set { _GuidSwap = value; }
+            set { _GuidSwap = value; _GuidSwapSpecified = true; }
         }
         private bool _GuidSwapSpecified;
         public bool GuidSwapSpecified

@@ -30,7 +30,7 @@ namespace Shark
         public int Param
         {
             get { return _Param; }
-            set { _Param = value; }
+            set { _Param = value; _ParamSpecified = true; }
         }
         private bool _ParamSpecified;
         public bool ParamSpecified

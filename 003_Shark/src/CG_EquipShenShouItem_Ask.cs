@@ -31,7 +31,7 @@ namespace Shark
         public bool IsUnEquip
         {
             get { return _IsUnEquip; }
-            set { _IsUnEquip = value; }
+            set { _IsUnEquip = value; _IsUnEquipSpecified = true; }
         }
         private bool _IsUnEquipSpecified;
         public bool IsUnEquipSpecified

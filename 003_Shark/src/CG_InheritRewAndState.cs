@@ -15,7 +15,7 @@ namespace Shark
         public int Type
         {
             get { return _Type; }
-            set { _Type = value; }
+            set { _Type = value; _TypeSpecified = true; }
         }
         private bool _TypeSpecified;
         public bool TypeSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int SectionId
         {
             get { return _SectionId; }
-            set { _SectionId = value; }
+            set { _SectionId = value; _SectionIdSpecified = true; }
         }
         private bool _SectionIdSpecified;
         public bool SectionIdSpecified

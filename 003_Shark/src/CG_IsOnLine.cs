@@ -15,7 +15,7 @@ namespace Shark
         public long Guid
         {
             get { return _Guid; }
-            set { _Guid = value; }
+            set { _Guid = value; _GuidSpecified = true; }
         }
         private bool _GuidSpecified;
         public bool GuidSpecified

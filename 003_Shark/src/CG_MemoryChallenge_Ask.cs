@@ -23,7 +23,7 @@ namespace Shark
         public int FingerCount
         {
             get { return _FingerCount; }
-            set { _FingerCount = value; }
+            set { _FingerCount = value; _FingerCountSpecified = true; }
         }
         private bool _FingerCountSpecified;
         public bool FingerCountSpecified
@@ -38,7 +38,7 @@ namespace Shark
         public int RewardType
         {
             get { return _RewardType; }
-            set { _RewardType = value; }
+            set { _RewardType = value; _RewardTypeSpecified = true; }
         }
         private bool _RewardTypeSpecified;
         public bool RewardTypeSpecified
@@ -53,7 +53,7 @@ namespace Shark
         public bool IsWin
         {
             get { return _IsWin; }
-            set { _IsWin = value; }
+            set { _IsWin = value; _IsWinSpecified = true; }
         }
         private bool _IsWinSpecified;
         public bool IsWinSpecified

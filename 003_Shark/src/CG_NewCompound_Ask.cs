@@ -24,7 +24,7 @@ namespace Shark
         public bool IsAllCompound
         {
             get { return _IsAllCompound; }
-            set { _IsAllCompound = value; }
+            set { _IsAllCompound = value; _IsAllCompoundSpecified = true; }
         }
         private bool _IsAllCompoundSpecified;
         public bool IsAllCompoundSpecified
@@ -55,7 +55,7 @@ namespace Shark
         public bool IsPeiShiCompound
         {
             get { return _IsPeiShiCompound; }
-            set { _IsPeiShiCompound = value; }
+            set { _IsPeiShiCompound = value; _IsPeiShiCompoundSpecified = true; }
         }
         private bool _IsPeiShiCompoundSpecified;
         public bool IsPeiShiCompoundSpecified

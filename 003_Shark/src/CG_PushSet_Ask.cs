@@ -24,7 +24,7 @@ namespace Shark
         public int StartTime
         {
             get { return _StartTime; }
-            set { _StartTime = value; }
+            set { _StartTime = value; _StartTimeSpecified = true; }
         }
         private bool _StartTimeSpecified;
         public bool StartTimeSpecified
@@ -39,7 +39,7 @@ namespace Shark
         public int EndTime
         {
             get { return _EndTime; }
-            set { _EndTime = value; }
+            set { _EndTime = value; _EndTimeSpecified = true; }
         }
         private bool _EndTimeSpecified;
         public bool EndTimeSpecified

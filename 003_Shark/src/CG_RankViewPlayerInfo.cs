@@ -15,7 +15,7 @@ namespace Shark
         public long guid
         {
             get { return _guid; }
-            set { _guid = value; }
+            set { _guid = value; _guidSpecified = true; }
         }
         private bool _guidSpecified;
         public bool guidSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int rankId
         {
             get { return _rankId; }
-            set { _rankId = value; }
+            set { _rankId = value; _rankIdSpecified = true; }
         }
         private bool _rankIdSpecified;
         public bool rankIdSpecified

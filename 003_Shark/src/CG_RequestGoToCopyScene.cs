@@ -23,7 +23,7 @@ namespace Shark
         public bool Accept
         {
             get { return _Accept; }
-            set { _Accept = value; }
+            set { _Accept = value; _AcceptSpecified = true; }
         }
         private bool _AcceptSpecified;
         public bool AcceptSpecified
@@ -38,7 +38,7 @@ namespace Shark
         public int Multiple
         {
             get { return _Multiple; }
-            set { _Multiple = value; }
+            set { _Multiple = value; _MultipleSpecified = true; }
         }
         private bool _MultipleSpecified;
         public bool MultipleSpecified

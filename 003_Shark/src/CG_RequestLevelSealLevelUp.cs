@@ -23,7 +23,7 @@ namespace Shark
         public int CostType
         {
             get { return _CostType; }
-            set { _CostType = value; }
+            set { _CostType = value; _CostTypeSpecified = true; }
         }
         private bool _CostTypeSpecified;
         public bool CostTypeSpecified

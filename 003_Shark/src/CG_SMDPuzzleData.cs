@@ -15,7 +15,7 @@ namespace Shark
         public int type
         {
             get { return _type; }
-            set { _type = value; }
+            set { _type = value; _typeSpecified = true; }
         }
         private bool _typeSpecified;
         public bool typeSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int succeed
         {
             get { return _succeed; }
-            set { _succeed = value; }
+            set { _succeed = value; _succeedSpecified = true; }
         }
         private bool _succeedSpecified;
         public bool succeedSpecified
@@ -45,7 +45,7 @@ namespace Shark
         public int index
         {
             get { return _index; }
-            set { _index = value; }
+            set { _index = value; _indexSpecified = true; }
         }
         private bool _indexSpecified;
         public bool indexSpecified
@@ -60,7 +60,7 @@ namespace Shark
         public int ActType
         {
             get { return _ActType; }
-            set { _ActType = value; }
+            set { _ActType = value; _ActTypeSpecified = true; }
         }
         private bool _ActTypeSpecified;
         public bool ActTypeSpecified
@@ -75,7 +75,7 @@ namespace Shark
         public int KnifeNum
         {
             get { return _KnifeNum; }
-            set { _KnifeNum = value; }
+            set { _KnifeNum = value; _KnifeNumSpecified = true; }
         }
         private bool _KnifeNumSpecified;
         public bool KnifeNumSpecified

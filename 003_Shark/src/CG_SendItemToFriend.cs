@@ -48,7 +48,7 @@ namespace Shark
         public string Message
         {
             get { return _Message; }
-            set { _Message = value; }
+            set { _Message = value; _MessageSpecified = true; }
         }
         private bool _MessageSpecified;
         public bool MessageSpecified

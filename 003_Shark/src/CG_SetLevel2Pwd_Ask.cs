@@ -23,7 +23,7 @@ namespace Shark
         public string PwdStr
         {
             get { return _PwdStr; }
-            set { _PwdStr = value; }
+            set { _PwdStr = value; _PwdStrSpecified = true; }
         }
         private bool _PwdStrSpecified;
         public bool PwdStrSpecified
@@ -38,7 +38,7 @@ namespace Shark
         public int QuestionId
         {
             get { return _QuestionId; }
-            set { _QuestionId = value; }
+            set { _QuestionId = value; _QuestionIdSpecified = true; }
         }
         private bool _QuestionIdSpecified;
         public bool QuestionIdSpecified
@@ -53,7 +53,7 @@ namespace Shark
         public string AnswerStr
         {
             get { return _AnswerStr; }
-            set { _AnswerStr = value; }
+            set { _AnswerStr = value; _AnswerStrSpecified = true; }
         }
         private bool _AnswerStrSpecified;
         public bool AnswerStrSpecified
@@ -68,7 +68,7 @@ namespace Shark
         public string Pwd
         {
             get { return _Pwd; }
-            set { _Pwd = value; }
+            set { _Pwd = value; _PwdSpecified = true; }
         }
         private bool _PwdSpecified;
         public bool PwdSpecified
@@ -83,7 +83,7 @@ namespace Shark
         public string OldPwd
         {
             get { return _OldPwd; }
-            set { _OldPwd = value; }
+            set { _OldPwd = value; _OldPwdSpecified = true; }
         }
         private bool _OldPwdSpecified;
         public bool OldPwdSpecified
@@ -98,7 +98,7 @@ namespace Shark
         public string NewPwd_1
         {
             get { return _NewPwd_1; }
-            set { _NewPwd_1 = value; }
+            set { _NewPwd_1 = value; _NewPwd_1Specified = true; }
         }
         private bool _NewPwd_1Specified;
         public bool NewPwd_1Specified
@@ -113,7 +113,7 @@ namespace Shark
         public string NewPwd_2
         {
             get { return _NewPwd_2; }
-            set { _NewPwd_2 = value; }
+            set { _NewPwd_2 = value; _NewPwd_2Specified = true; }
         }
         private bool _NewPwd_2Specified;
         public bool NewPwd_2Specified
@@ -128,7 +128,7 @@ namespace Shark
         public string PwdAnswer
         {
             get { return _PwdAnswer; }
-            set { _PwdAnswer = value; }
+            set { _PwdAnswer = value; _PwdAnswerSpecified = true; }
         }
         private bool _PwdAnswerSpecified;
         public bool PwdAnswerSpecified
@@ -143,7 +143,7 @@ namespace Shark
         public string strParam_1
         {
             get { return _strParam_1; }
-            set { _strParam_1 = value; }
+            set { _strParam_1 = value; _strParam_1Specified = true; }
         }
         private bool _strParam_1Specified;
         public bool strParam_1Specified
@@ -158,7 +158,7 @@ namespace Shark
         public string strParam_2
         {
             get { return _strParam_2; }
-            set { _strParam_2 = value; }
+            set { _strParam_2 = value; _strParam_2Specified = true; }
         }
         private bool _strParam_2Specified;
         public bool strParam_2Specified
@@ -173,7 +173,7 @@ namespace Shark
         public string strParam_3
         {
             get { return _strParam_3; }
-            set { _strParam_3 = value; }
+            set { _strParam_3 = value; _strParam_3Specified = true; }
         }
         private bool _strParam_3Specified;
         public bool strParam_3Specified
@@ -188,7 +188,7 @@ namespace Shark
         public int intParam_1
         {
             get { return _intParam_1; }
-            set { _intParam_1 = value; }
+            set { _intParam_1 = value; _intParam_1Specified = true; }
         }
         private bool _intParam_1Specified;
         public bool intParam_1Specified

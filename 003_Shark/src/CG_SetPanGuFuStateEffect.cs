@@ -15,7 +15,7 @@ namespace Shark
         public int state
         {
             get { return _state; }
-            set { _state = value; }
+            set { _state = value; _stateSpecified = true; }
         }
         private bool _stateSpecified;
         public bool stateSpecified

@@ -47,7 +47,7 @@ namespace Shark
         public string Password
         {
             get { return _Password; }
-            set { _Password = value; }
+            set { _Password = value; _PasswordSpecified = true; }
         }
         private bool _PasswordSpecified;
         public bool PasswordSpecified

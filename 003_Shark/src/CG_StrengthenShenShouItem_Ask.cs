@@ -32,7 +32,7 @@ namespace Shark
         public bool IsDouble
         {
             get { return _IsDouble; }
-            set { _IsDouble = value; }
+            set { _IsDouble = value; _IsDoubleSpecified = true; }
         }
         private bool _IsDoubleSpecified;
         public bool IsDoubleSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public int TagId
         {
             get { return _TagId; }
-            set { _TagId = value; }
+            set { _TagId = value; _TagIdSpecified = true; }
         }
         private bool _TagIdSpecified;
         public bool TagIdSpecified

@@ -23,7 +23,7 @@ namespace Shark
         public int BindId
         {
             get { return _BindId; }
-            set { _BindId = value; }
+            set { _BindId = value; _BindIdSpecified = true; }
         }
         private bool _BindIdSpecified;
         public bool BindIdSpecified

@@ -24,7 +24,7 @@ namespace Shark
         public int Value
         {
             get { return _Value; }
-            set { _Value = value; }
+            set { _Value = value; _ValueSpecified = true; }
         }
         private bool _ValueSpecified;
         public bool ValueSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public int ActiveTime
         {
             get { return _ActiveTime; }
-            set { _ActiveTime = value; }
+            set { _ActiveTime = value; _ActiveTimeSpecified = true; }
         }
         private bool _ActiveTimeSpecified;
         public bool ActiveTimeSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int Level
         {
             get { return _Level; }
-            set { _Level = value; }
+            set { _Level = value; _LevelSpecified = true; }
         }
         private bool _LevelSpecified;
         public bool LevelSpecified

@@ -23,7 +23,7 @@ namespace Shark
         public string GuildName
         {
             get { return _GuildName; }
-            set { _GuildName = value; }
+            set { _GuildName = value; _GuildNameSpecified = true; }
         }
         private bool _GuildNameSpecified;
         public bool GuildNameSpecified

@@ -56,7 +56,7 @@ namespace Shark
         public int UserRank
         {
             get { return _UserRank; }
-            set { _UserRank = value; }
+            set { _UserRank = value; _UserRankSpecified = true; }
         }
         private bool _UserRankSpecified;
         public bool UserRankSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public int skillId
         {
             get { return _skillId; }
-            set { _skillId = value; }
+            set { _skillId = value; _skillIdSpecified = true; }
         }
         private bool _skillIdSpecified;
         public bool skillIdSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int skillCalculateId
         {
             get { return _skillCalculateId; }
-            set { _skillCalculateId = value; }
+            set { _skillCalculateId = value; _skillCalculateIdSpecified = true; }
         }
         private bool _skillCalculateIdSpecified;
         public bool skillCalculateIdSpecified
@@ -45,7 +45,7 @@ namespace Shark
         public int attrValue
         {
             get { return _attrValue; }
-            set { _attrValue = value; }
+            set { _attrValue = value; _attrValueSpecified = true; }
         }
         private bool _attrValueSpecified;
         public bool attrValueSpecified
@@ -60,7 +60,7 @@ namespace Shark
         public int objId
         {
             get { return _objId; }
-            set { _objId = value; }
+            set { _objId = value; _objIdSpecified = true; }
         }
         private bool _objIdSpecified;
         public bool objIdSpecified

@@ -23,7 +23,7 @@ namespace Shark
         public long LeaveTime
         {
             get { return _LeaveTime; }
-            set { _LeaveTime = value; }
+            set { _LeaveTime = value; _LeaveTimeSpecified = true; }
         }
         private bool _LeaveTimeSpecified;
         public bool LeaveTimeSpecified

@@ -164,7 +164,7 @@ namespace Shark
         public byte[] SoundData
         {
             get { return _SoundData; }
-            set { _SoundData = value; }
+            set { _SoundData = value; _SoundDataSpecified = true; }
         }
         private bool _SoundDataSpecified;
         public bool SoundDataSpecified

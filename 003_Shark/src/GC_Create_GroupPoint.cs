@@ -80,7 +80,7 @@ namespace Shark
         public long LifeTime
         {
             get { return _LifeTime; }
-            set { _LifeTime = value; }
+            set { _LifeTime = value; _LifeTimeSpecified = true; }
         }
         private bool _LifeTimeSpecified;
         public bool LifeTimeSpecified
@@ -95,7 +95,7 @@ namespace Shark
         public int BattleCamp
         {
             get { return _BattleCamp; }
-            set { _BattleCamp = value; }
+            set { _BattleCamp = value; _BattleCampSpecified = true; }
         }
         private bool _BattleCampSpecified;
         public bool BattleCampSpecified

@@ -31,7 +31,7 @@ namespace Shark
         public long CurRecord
         {
             get { return _CurRecord; }
-            set { _CurRecord = value; }
+            set { _CurRecord = value; _CurRecordSpecified = true; }
         }
         private bool _CurRecordSpecified;
         public bool CurRecordSpecified
@@ -46,7 +46,7 @@ namespace Shark
         public long BestRecord
         {
             get { return _BestRecord; }
-            set { _BestRecord = value; }
+            set { _BestRecord = value; _BestRecordSpecified = true; }
         }
         private bool _BestRecordSpecified;
         public bool BestRecordSpecified
@@ -61,7 +61,7 @@ namespace Shark
         public long YuanShenExp
         {
             get { return _YuanShenExp; }
-            set { _YuanShenExp = value; }
+            set { _YuanShenExp = value; _YuanShenExpSpecified = true; }
         }
         private bool _YuanShenExpSpecified;
         public bool YuanShenExpSpecified

@@ -103,7 +103,7 @@ namespace Shark
         public float horDirX
         {
             get { return _horDirX; }
-            set { _horDirX = value; }
+            set { _horDirX = value; _horDirXSpecified = true; }
         }
         private bool _horDirXSpecified;
         public bool horDirXSpecified
@@ -118,7 +118,7 @@ namespace Shark
         public float horDirY
         {
             get { return _horDirY; }
-            set { _horDirY = value; }
+            set { _horDirY = value; _horDirYSpecified = true; }
         }
         private bool _horDirYSpecified;
         public bool horDirYSpecified
@@ -133,7 +133,7 @@ namespace Shark
         public float horDirZ
         {
             get { return _horDirZ; }
-            set { _horDirZ = value; }
+            set { _horDirZ = value; _horDirZSpecified = true; }
         }
         private bool _horDirZSpecified;
         public bool horDirZSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public int Type
         {
             get { return _Type; }
-            set { _Type = value; }
+            set { _Type = value; _TypeSpecified = true; }
         }
         private bool _TypeSpecified;
         public bool TypeSpecified

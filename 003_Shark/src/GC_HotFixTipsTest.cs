@@ -15,7 +15,7 @@ namespace Shark
         public int TipsID
         {
             get { return _TipsID; }
-            set { _TipsID = value; }
+            set { _TipsID = value; _TipsIDSpecified = true; }
         }
         private bool _TipsIDSpecified;
         public bool TipsIDSpecified

@@ -31,7 +31,7 @@ namespace Shark
         public int ChangeIndex
         {
             get { return _ChangeIndex; }
-            set { _ChangeIndex = value; }
+            set { _ChangeIndex = value; _ChangeIndexSpecified = true; }
         }
         private bool _ChangeIndexSpecified;
         public bool ChangeIndexSpecified
@@ -46,7 +46,7 @@ namespace Shark
         public int ChangeId
         {
             get { return _ChangeId; }
-            set { _ChangeId = value; }
+            set { _ChangeId = value; _ChangeIdSpecified = true; }
         }
         private bool _ChangeIdSpecified;
         public bool ChangeIdSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public int JiLingAttrPercentLevel
         {
             get { return _JiLingAttrPercentLevel; }
-            set { _JiLingAttrPercentLevel = value; }
+            set { _JiLingAttrPercentLevel = value; _JiLingAttrPercentLevelSpecified = true; }
         }
         private bool _JiLingAttrPercentLevelSpecified;
         public bool JiLingAttrPercentLevelSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public long GetRewardTime
         {
             get { return _GetRewardTime; }
-            set { _GetRewardTime = value; }
+            set { _GetRewardTime = value; _GetRewardTimeSpecified = true; }
         }
         private bool _GetRewardTimeSpecified;
         public bool GetRewardTimeSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public int type
         {
             get { return _type; }
-            set { _type = value; }
+            set { _type = value; _typeSpecified = true; }
         }
         private bool _typeSpecified;
         public bool typeSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int TabId
         {
             get { return _TabId; }
-            set { _TabId = value; }
+            set { _TabId = value; _TabIdSpecified = true; }
         }
         private bool _TabIdSpecified;
         public bool TabIdSpecified
@@ -45,7 +45,7 @@ namespace Shark
         public int Level
         {
             get { return _Level; }
-            set { _Level = value; }
+            set { _Level = value; _LevelSpecified = true; }
         }
         private bool _LevelSpecified;
         public bool LevelSpecified

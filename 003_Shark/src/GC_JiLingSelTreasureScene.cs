@@ -15,7 +15,7 @@ namespace Shark
         public int CcurTreasureSceneId
         {
             get { return _CcurTreasureSceneId; }
-            set { _CcurTreasureSceneId = value; }
+            set { _CcurTreasureSceneId = value; _CcurTreasureSceneIdSpecified = true; }
         }
         private bool _CcurTreasureSceneIdSpecified;
         public bool CcurTreasureSceneIdSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int NextTreasureSceneId
         {
             get { return _NextTreasureSceneId; }
-            set { _NextTreasureSceneId = value; }
+            set { _NextTreasureSceneId = value; _NextTreasureSceneIdSpecified = true; }
         }
         private bool _NextTreasureSceneIdSpecified;
         public bool NextTreasureSceneIdSpecified

@@ -31,7 +31,7 @@ namespace Shark
         public int TargetKingObjId
         {
             get { return _TargetKingObjId; }
-            set { _TargetKingObjId = value; }
+            set { _TargetKingObjId = value; _TargetKingObjIdSpecified = true; }
         }
         private bool _TargetKingObjIdSpecified;
         public bool TargetKingObjIdSpecified

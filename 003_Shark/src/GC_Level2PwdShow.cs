@@ -15,7 +15,7 @@ namespace Shark
         public int type
         {
             get { return _type; }
-            set { _type = value; }
+            set { _type = value; _typeSpecified = true; }
         }
         private bool _typeSpecified;
         public bool typeSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int show
         {
             get { return _show; }
-            set { _show = value; }
+            set { _show = value; _showSpecified = true; }
         }
         private bool _showSpecified;
         public bool showSpecified
@@ -45,7 +45,7 @@ namespace Shark
         public int param
         {
             get { return _param; }
-            set { _param = value; }
+            set { _param = value; _paramSpecified = true; }
         }
         private bool _paramSpecified;
         public bool paramSpecified

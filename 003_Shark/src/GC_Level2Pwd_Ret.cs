@@ -15,7 +15,7 @@ namespace Shark
         public long ForceCancelTime
         {
             get { return _ForceCancelTime; }
-            set { _ForceCancelTime = value; }
+            set { _ForceCancelTime = value; _ForceCancelTimeSpecified = true; }
         }
         private bool _ForceCancelTimeSpecified;
         public bool ForceCancelTimeSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public bool ShowPanel
         {
             get { return _ShowPanel; }
-            set { _ShowPanel = value; }
+            set { _ShowPanel = value; _ShowPanelSpecified = true; }
         }
         private bool _ShowPanelSpecified;
         public bool ShowPanelSpecified

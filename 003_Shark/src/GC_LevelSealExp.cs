@@ -15,7 +15,7 @@ namespace Shark
         public long Exp
         {
             get { return _Exp; }
-            set { _Exp = value; }
+            set { _Exp = value; _ExpSpecified = true; }
         }
         private bool _ExpSpecified;
         public bool ExpSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int Level
         {
             get { return _Level; }
-            set { _Level = value; }
+            set { _Level = value; _LevelSpecified = true; }
         }
         private bool _LevelSpecified;
         public bool LevelSpecified
@@ -45,7 +45,7 @@ namespace Shark
         public long StoreExp
         {
             get { return _StoreExp; }
-            set { _StoreExp = value; }
+            set { _StoreExp = value; _StoreExpSpecified = true; }
         }
         private bool _StoreExpSpecified;
         public bool StoreExpSpecified

@@ -39,7 +39,7 @@ namespace Shark
         public int LingWuCount
         {
             get { return _LingWuCount; }
-            set { _LingWuCount = value; }
+            set { _LingWuCount = value; _LingWuCountSpecified = true; }
         }
         private bool _LingWuCountSpecified;
         public bool LingWuCountSpecified

@@ -23,7 +23,7 @@ namespace Shark
         public int GetExpGlobeType
         {
             get { return _GetExpGlobeType; }
-            set { _GetExpGlobeType = value; }
+            set { _GetExpGlobeType = value; _GetExpGlobeTypeSpecified = true; }
         }
         private bool _GetExpGlobeTypeSpecified;
         public bool GetExpGlobeTypeSpecified
@@ -38,7 +38,7 @@ namespace Shark
         public long GetExp
         {
             get { return _GetExp; }
-            set { _GetExp = value; }
+            set { _GetExp = value; _GetExpSpecified = true; }
         }
         private bool _GetExpSpecified;
         public bool GetExpSpecified

@@ -23,7 +23,7 @@ namespace Shark
         public long Money
         {
             get { return _Money; }
-            set { _Money = value; }
+            set { _Money = value; _MoneySpecified = true; }
         }
         private bool _MoneySpecified;
         public bool MoneySpecified
@@ -38,7 +38,7 @@ namespace Shark
         public long Exp
         {
             get { return _Exp; }
-            set { _Exp = value; }
+            set { _Exp = value; _ExpSpecified = true; }
         }
         private bool _ExpSpecified;
         public bool ExpSpecified

@@ -39,7 +39,7 @@ namespace Shark
         public bool IsPeiShiCompound
         {
             get { return _IsPeiShiCompound; }
-            set { _IsPeiShiCompound = value; }
+            set { _IsPeiShiCompound = value; _IsPeiShiCompoundSpecified = true; }
         }
         private bool _IsPeiShiCompoundSpecified;
         public bool IsPeiShiCompoundSpecified

@@ -23,7 +23,7 @@ namespace Shark
         public int type
         {
             get { return _type; }
-            set { _type = value; }
+            set { _type = value; _typeSpecified = true; }
         }
         private bool _typeSpecified;
         public bool typeSpecified
@@ -38,7 +38,7 @@ namespace Shark
         public int succeed
         {
             get { return _succeed; }
-            set { _succeed = value; }
+            set { _succeed = value; _succeedSpecified = true; }
         }
         private bool _succeedSpecified;
         public bool succeedSpecified
@@ -61,7 +61,7 @@ namespace Shark
         public int ActType
         {
             get { return _ActType; }
-            set { _ActType = value; }
+            set { _ActType = value; _ActTypeSpecified = true; }
         }
         private bool _ActTypeSpecified;
         public bool ActTypeSpecified

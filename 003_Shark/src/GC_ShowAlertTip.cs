@@ -23,7 +23,7 @@ namespace Shark
         public int attackerObjId
         {
             get { return _attackerObjId; }
-            set { _attackerObjId = value; }
+            set { _attackerObjId = value; _attackerObjIdSpecified = true; }
         }
         private bool _attackerObjIdSpecified;
         public bool attackerObjIdSpecified

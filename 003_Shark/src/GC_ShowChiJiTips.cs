@@ -23,7 +23,7 @@ namespace Shark
         public int intParam
         {
             get { return _intParam; }
-            set { _intParam = value; }
+            set { _intParam = value; _intParamSpecified = true; }
         }
         private bool _intParamSpecified;
         public bool intParamSpecified
@@ -38,7 +38,7 @@ namespace Shark
         public string StrParam
         {
             get { return _StrParam; }
-            set { _StrParam = value; }
+            set { _StrParam = value; _StrParamSpecified = true; }
         }
         private bool _StrParamSpecified;
         public bool StrParamSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public int ItemId
         {
             get { return _ItemId; }
-            set { _ItemId = value; }
+            set { _ItemId = value; _ItemIdSpecified = true; }
         }
         private bool _ItemIdSpecified;
         public bool ItemIdSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public int ItemCount
         {
             get { return _ItemCount; }
-            set { _ItemCount = value; }
+            set { _ItemCount = value; _ItemCountSpecified = true; }
         }
         private bool _ItemCountSpecified;
         public bool ItemCountSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public int type
         {
             get { return _type; }
-            set { _type = value; }
+            set { _type = value; _typeSpecified = true; }
         }
         private bool _typeSpecified;
         public bool typeSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public string UserName
         {
             get { return _UserName; }
-            set { _UserName = value; }
+            set { _UserName = value; _UserNameSpecified = true; }
         }
         private bool _UserNameSpecified;
         public bool UserNameSpecified
@@ -45,7 +45,7 @@ namespace Shark
         public int num
         {
             get { return _num; }
-            set { _num = value; }
+            set { _num = value; _numSpecified = true; }
         }
         private bool _numSpecified;
         public bool numSpecified

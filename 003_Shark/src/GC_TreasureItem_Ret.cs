@@ -64,7 +64,7 @@ namespace Shark
         public int TreasureValue
         {
             get { return _TreasureValue; }
-            set { _TreasureValue = value; }
+            set { _TreasureValue = value; _TreasureValueSpecified = true; }
         }
         private bool _TreasureValueSpecified;
         public bool TreasureValueSpecified

@@ -40,7 +40,7 @@ namespace Shark
         public int Rank
         {
             get { return _Rank; }
-            set { _Rank = value; }
+            set { _Rank = value; _RankSpecified = true; }
         }
         private bool _RankSpecified;
         public bool RankSpecified

@@ -111,7 +111,7 @@ namespace Shark
         public int GuildLevel
         {
             get { return _GuildLevel; }
-            set { _GuildLevel = value; }
+            set { _GuildLevel = value; _GuildLevelSpecified = true; }
         }
         private bool _GuildLevelSpecified;
         public bool GuildLevelSpecified
@@ -126,7 +126,7 @@ namespace Shark
         public int GuildFormationLevel
         {
             get { return _GuildFormationLevel; }
-            set { _GuildFormationLevel = value; }
+            set { _GuildFormationLevel = value; _GuildFormationLevelSpecified = true; }
         }
         private bool _GuildFormationLevelSpecified;
         public bool GuildFormationLevelSpecified
@@ -141,7 +141,7 @@ namespace Shark
         public string GuildDesc
         {
             get { return _GuildDesc; }
-            set { _GuildDesc = value; }
+            set { _GuildDesc = value; _GuildDescSpecified = true; }
         }
         private bool _GuildDescSpecified;
         public bool GuildDescSpecified
@@ -156,7 +156,7 @@ namespace Shark
         public int GuildCapital
         {
             get { return _GuildCapital; }
-            set { _GuildCapital = value; }
+            set { _GuildCapital = value; _GuildCapitalSpecified = true; }
         }
         private bool _GuildCapitalSpecified;
         public bool GuildCapitalSpecified

@@ -15,7 +15,7 @@ namespace Shark
         public long UserGuid
         {
             get { return _UserGuid; }
-            set { _UserGuid = value; }
+            set { _UserGuid = value; _UserGuidSpecified = true; }
         }
         private bool _UserGuidSpecified;
         public bool UserGuidSpecified
@@ -30,7 +30,7 @@ namespace Shark
         public string UserName
         {
             get { return _UserName; }
-            set { _UserName = value; }
+            set { _UserName = value; _UserNameSpecified = true; }
         }
         private bool _UserNameSpecified;
         public bool UserNameSpecified
@@ -45,7 +45,7 @@ namespace Shark
         public int Value
         {
             get { return _Value; }
-            set { _Value = value; }
+            set { _Value = value; _ValueSpecified = true; }
         }
         private bool _ValueSpecified;
         public bool ValueSpecified
@@ -60,7 +60,7 @@ namespace Shark
         public int MenPai
         {
             get { return _MenPai; }
-            set { _MenPai = value; }
+            set { _MenPai = value; _MenPaiSpecified = true; }
         }
         private bool _MenPaiSpecified;
         public bool MenPaiSpecified
@@ -75,7 +75,7 @@ namespace Shark
         public int ReplyTrueCount
         {
             get { return _ReplyTrueCount; }
-            set { _ReplyTrueCount = value; }
+            set { _ReplyTrueCount = value; _ReplyTrueCountSpecified = true; }
         }
         private bool _ReplyTrueCountSpecified;
         public bool ReplyTrueCountSpecified
@@ -90,7 +90,7 @@ namespace Shark
         public int VipLv
         {
             get { return _VipLv; }
-            set { _VipLv = value; }
+            set { _VipLv = value; _VipLvSpecified = true; }
         }
         private bool _VipLvSpecified;
         public bool VipLvSpecified
@@ -105,7 +105,7 @@ namespace Shark
         public int Realm
         {
             get { return _Realm; }
-            set { _Realm = value; }
+            set { _Realm = value; _RealmSpecified = true; }
         }
         private bool _RealmSpecified;
         public bool RealmSpecified
@@ -120,7 +120,7 @@ namespace Shark
         public long endTime
         {
             get { return _endTime; }
-            set { _endTime = value; }
+            set { _endTime = value; _endTimeSpecified = true; }
         }
         private bool _endTimeSpecified;
         public bool endTimeSpecified

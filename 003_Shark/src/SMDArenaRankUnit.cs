@@ -80,7 +80,7 @@ namespace Shark
         public int WingId
         {
             get { return _WingId; }
-            set { _WingId = value; }
+            set { _WingId = value; _WingIdSpecified = true; }
         }
         private bool _WingIdSpecified;
         public bool WingIdSpecified
@@ -103,7 +103,7 @@ namespace Shark
         public int ClothModelID
         {
             get { return _ClothModelID; }
-            set { _ClothModelID = value; }
+            set { _ClothModelID = value; _ClothModelIDSpecified = true; }
         }
         private bool _ClothModelIDSpecified;
         public bool ClothModelIDSpecified
@@ -118,7 +118,7 @@ namespace Shark
         public int WeaponModelID
         {
             get { return _WeaponModelID; }
-            set { _WeaponModelID = value; }
+            set { _WeaponModelID = value; _WeaponModelIDSpecified = true; }
         }
         private bool _WeaponModelIDSpecified;
         public bool WeaponModelIDSpecified
@@ -133,7 +133,7 @@ namespace Shark
         public int HairModelID
         {
             get { return _HairModelID; }
-            set { _HairModelID = value; }
+            set { _HairModelID = value; _HairModelIDSpecified = true; }
         }
         private bool _HairModelIDSpecified;
         public bool HairModelIDSpecified
@@ -148,7 +148,7 @@ namespace Shark
         public int realmBigLevel
         {
             get { return _realmBigLevel; }
-            set { _realmBigLevel = value; }
+            set { _realmBigLevel = value; _realmBigLevelSpecified = true; }
         }
         private bool _realmBigLevelSpecified;
         public bool realmBigLevelSpecified
@@ -163,7 +163,7 @@ namespace Shark
         public int realmSmallLevel
         {
             get { return _realmSmallLevel; }
-            set { _realmSmallLevel = value; }
+            set { _realmSmallLevel = value; _realmSmallLevelSpecified = true; }
         }
         private bool _realmSmallLevelSpecified;
         public bool realmSmallLevelSpecified

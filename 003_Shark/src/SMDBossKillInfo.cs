@@ -31,7 +31,7 @@ namespace Shark
         public string KillerWorld
         {
             get { return _KillerWorld; }
-            set { _KillerWorld = value; }
+            set { _KillerWorld = value; _KillerWorldSpecified = true; }
         }
         private bool _KillerWorldSpecified;
         public bool KillerWorldSpecified
@@ -46,7 +46,7 @@ namespace Shark
         public int Camp
         {
             get { return _Camp; }
-            set { _Camp = value; }
+            set { _Camp = value; _CampSpecified = true; }
         }
         private bool _CampSpecified;
         public bool CampSpecified

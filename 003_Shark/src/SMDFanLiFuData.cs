@@ -24,7 +24,7 @@ namespace Shark
         public int BloodLongHunId
         {
             get { return _BloodLongHunId; }
-            set { _BloodLongHunId = value; }
+            set { _BloodLongHunId = value; _BloodLongHunIdSpecified = true; }
         }
         private bool _BloodLongHunIdSpecified;
         public bool BloodLongHunIdSpecified

@@ -40,7 +40,7 @@ namespace Shark
         public bool WelfareAlert
         {
             get { return _WelfareAlert; }
-            set { _WelfareAlert = value; }
+            set { _WelfareAlert = value; _WelfareAlertSpecified = true; }
         }
         private bool _WelfareAlertSpecified;
         public bool WelfareAlertSpecified

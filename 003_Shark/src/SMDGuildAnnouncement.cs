@@ -55,7 +55,7 @@ namespace Shark
         public string Content
         {
             get { return _Content; }
-            set { _Content = value; }
+            set { _Content = value; _ContentSpecified = true; }
         }
         private bool _ContentSpecified;
         public bool ContentSpecified

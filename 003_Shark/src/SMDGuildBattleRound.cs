@@ -39,7 +39,7 @@ namespace Shark
         public int Level
         {
             get { return _Level; }
-            set { _Level = value; }
+            set { _Level = value; _LevelSpecified = true; }
         }
         private bool _LevelSpecified;
         public bool LevelSpecified
@@ -54,7 +54,7 @@ namespace Shark
         public bool IsRedExit
         {
             get { return _IsRedExit; }
-            set { _IsRedExit = value; }
+            set { _IsRedExit = value; _IsRedExitSpecified = true; }
         }
         private bool _IsRedExitSpecified;
         public bool IsRedExitSpecified
@@ -69,7 +69,7 @@ namespace Shark
         public bool IsBlueExit
         {
             get { return _IsBlueExit; }
-            set { _IsBlueExit = value; }
+            set { _IsBlueExit = value; _IsBlueExitSpecified = true; }
         }
         private bool _IsBlueExitSpecified;
         public bool IsBlueExitSpecified

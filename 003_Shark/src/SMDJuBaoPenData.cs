@@ -48,7 +48,7 @@ namespace Shark
         public int Group
         {
             get { return _Group; }
-            set { _Group = value; }
+            set { _Group = value; _GroupSpecified = true; }
         }
         private bool _GroupSpecified;
         public bool GroupSpecified

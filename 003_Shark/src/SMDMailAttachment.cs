@@ -79,7 +79,7 @@ namespace Shark
         public int GuildMoney
         {
             get { return _GuildMoney; }
-            set { _GuildMoney = value; }
+            set { _GuildMoney = value; _GuildMoneySpecified = true; }
         }
         private bool _GuildMoneySpecified;
         public bool GuildMoneySpecified

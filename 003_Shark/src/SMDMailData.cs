@@ -104,7 +104,7 @@ namespace Shark
         public long ValidateTime
         {
             get { return _ValidateTime; }
-            set { _ValidateTime = value; }
+            set { _ValidateTime = value; _ValidateTimeSpecified = true; }
         }
         private bool _ValidateTimeSpecified;
         public bool ValidateTimeSpecified
@@ -119,7 +119,7 @@ namespace Shark
         public int LevelStart
         {
             get { return _LevelStart; }
-            set { _LevelStart = value; }
+            set { _LevelStart = value; _LevelStartSpecified = true; }
         }
         private bool _LevelStartSpecified;
         public bool LevelStartSpecified
@@ -134,7 +134,7 @@ namespace Shark
         public int LevelEnd
         {
             get { return _LevelEnd; }
-            set { _LevelEnd = value; }
+            set { _LevelEnd = value; _LevelEndSpecified = true; }
         }
         private bool _LevelEndSpecified;
         public bool LevelEndSpecified
@@ -149,7 +149,7 @@ namespace Shark
         public int StarCarftScoreLimit
         {
             get { return _StarCarftScoreLimit; }
-            set { _StarCarftScoreLimit = value; }
+            set { _StarCarftScoreLimit = value; _StarCarftScoreLimitSpecified = true; }
         }
         private bool _StarCarftScoreLimitSpecified;
         public bool StarCarftScoreLimitSpecified

@@ -64,7 +64,7 @@ namespace Shark
         public int UpdateTime
         {
             get { return _UpdateTime; }
-            set { _UpdateTime = value; }
+            set { _UpdateTime = value; _UpdateTimeSpecified = true; }
         }
         private bool _UpdateTimeSpecified;
         public bool UpdateTimeSpecified

@@ -72,7 +72,7 @@ namespace Shark
         public int SmallLevel
         {
             get { return _SmallLevel; }
-            set { _SmallLevel = value; }
+            set { _SmallLevel = value; _SmallLevelSpecified = true; }
         }
         private bool _SmallLevelSpecified;
         public bool SmallLevelSpecified
@@ -87,7 +87,7 @@ namespace Shark
         public int SmallTotalLevel
         {
             get { return _SmallTotalLevel; }
-            set { _SmallTotalLevel = value; }
+            set { _SmallTotalLevel = value; _SmallTotalLevelSpecified = true; }
         }
         private bool _SmallTotalLevelSpecified;
         public bool SmallTotalLevelSpecified

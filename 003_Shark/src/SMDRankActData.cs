@@ -24,7 +24,7 @@ namespace Shark
         public int CurActivityIdRank
         {
             get { return _CurActivityIdRank; }
-            set { _CurActivityIdRank = value; }
+            set { _CurActivityIdRank = value; _CurActivityIdRankSpecified = true; }
         }
         private bool _CurActivityIdRankSpecified;
         public bool CurActivityIdRankSpecified
@@ -39,7 +39,7 @@ namespace Shark
         public int CurActivityRankWorldLvl
         {
             get { return _CurActivityRankWorldLvl; }
-            set { _CurActivityRankWorldLvl = value; }
+            set { _CurActivityRankWorldLvl = value; _CurActivityRankWorldLvlSpecified = true; }
         }
         private bool _CurActivityRankWorldLvlSpecified;
         public bool CurActivityRankWorldLvlSpecified
@@ -54,7 +54,7 @@ namespace Shark
         public int CurActivityIdBossWorldLvl
         {
             get { return _CurActivityIdBossWorldLvl; }
-            set { _CurActivityIdBossWorldLvl = value; }
+            set { _CurActivityIdBossWorldLvl = value; _CurActivityIdBossWorldLvlSpecified = true; }
         }
         private bool _CurActivityIdBossWorldLvlSpecified;
         public bool CurActivityIdBossWorldLvlSpecified
@@ -69,7 +69,7 @@ namespace Shark
         public int CurActivityIdBoss
         {
             get { return _CurActivityIdBoss; }
-            set { _CurActivityIdBoss = value; }
+            set { _CurActivityIdBoss = value; _CurActivityIdBossSpecified = true; }
         }
         private bool _CurActivityIdBossSpecified;
         public bool CurActivityIdBossSpecified

@@ -31,7 +31,7 @@ namespace Shark
         public int LevelUpId
         {
             get { return _LevelUpId; }
-            set { _LevelUpId = value; }
+            set { _LevelUpId = value; _LevelUpIdSpecified = true; }
         }
         private bool _LevelUpIdSpecified;
         public bool LevelUpIdSpecified
@@ -46,7 +46,7 @@ namespace Shark
         public int SmallLevel
         {
             get { return _SmallLevel; }
-            set { _SmallLevel = value; }
+            set { _SmallLevel = value; _SmallLevelSpecified = true; }
         }
         private bool _SmallLevelSpecified;
         public bool SmallLevelSpecified
@@ -61,7 +61,7 @@ namespace Shark
         public int SmallTotalLevel
         {
             get { return _SmallTotalLevel; }
-            set { _SmallTotalLevel = value; }
+            set { _SmallTotalLevel = value; _SmallTotalLevelSpecified = true; }
         }
         private bool _SmallTotalLevelSpecified;
         public bool SmallTotalLevelSpecified

@@ -40,7 +40,7 @@ namespace Shark
         public int ItemId
         {
             get { return _ItemId; }
-            set { _ItemId = value; }
+            set { _ItemId = value; _ItemIdSpecified = true; }
         }
         private bool _ItemIdSpecified;
         public bool ItemIdSpecified
@@ -55,7 +55,7 @@ namespace Shark
         public int DrawTimes
         {
             get { return _DrawTimes; }
-            set { _DrawTimes = value; }
+            set { _DrawTimes = value; _DrawTimesSpecified = true; }
         }
         private bool _DrawTimesSpecified;
         public bool DrawTimesSpecified
