@@ -6037,7 +6037,7 @@ namespace Shark
     public enum EUIFunctionID
     {
         Lg_XuLing = 0,
-        ShenZhiJing = 1,
+        ShenZhiJing = 285,
     }
 
     public enum ERechargeActivityAction
@@ -6246,7 +6246,7 @@ namespace Shark
 
     public enum ECharacterDamageType
     {
-        Shield = 0,
+        Shield = 9,
         Heal = 1,
     }
 
@@ -7295,7 +7295,7 @@ namespace Shark
 
     public enum ETeamFunctionUnOpenType
     {
-        TEAMFUNCTION_JIBANKA = 0,
+        TEAMFUNCTION_JIBANKA = 15,
     }
 
     public enum EChgGoodCount
@@ -7605,11 +7605,11 @@ namespace Shark
 
     public enum OpenMenu
     {
-        YuanShenType = 0,
+        YuanShenType = 243,
         JieYuanType = 1,
         ShenWangZhanJiaType = 2,
         StarSoulType = 3,
-        ShenYuType = 4,
+        ShenYuType = 250,
     }
 
     public enum eItemClassType
