@@ -2822,12 +2822,12 @@ namespace Shark
 
     public enum EJieYuanComponent
     {
-        Component2 = 0,
-        Component4 = 2,
-        Component5 = 3,
-        Component10 = 8,
-        SWORD = 9,
-        MAX = 10,
+        Component2 = 2,
+        Component4 = 4,
+        Component5 = 5,
+        Component10 = 10,
+        SWORD = 1,
+        MAX = 11,
     }
 
     public enum EShenYuGetPointType
@@ -4195,7 +4195,7 @@ namespace Shark
         SetSceneId = 12,
         EWanMoDai_Copy = 13,
         EWanMoDai_Battlefield = 14,
-        EWanMoDao_Main = 15,
+        EWanMoDao_Main = 13,
     }
 
     public enum EBagType
@@ -5239,7 +5239,7 @@ namespace Shark
 
     public enum eCopySceneParamIdx
     {
-        E_CopyScenePara_Winner = 0,
+        E_CopyScenePara_Winner = 6,
         E_CopyScenePara_ScriptTickCount = 1,
         E_CopyScenePara_OpenTimeStampEx = 2,
     }
@@ -5340,8 +5340,8 @@ namespace Shark
 
     public enum Chicken_Fight_Type
     {
-        Egle = 0,
-        Chicken = 1,
+        Egle = 102,
+        Chicken = 100,
         ChickenLittle = 2,
     }
 
@@ -5425,9 +5425,9 @@ namespace Shark
 
     public enum CSData_Idx
     {
-        CSData_TimeCost = 0,
-        CSData_Param3 = 1,
-        CSData_Param8 = 6,
+        CSData_TimeCost = 9,
+        CSData_Param3 = 3,
+        CSData_Param8 = 8,
     }
 
     public enum EFunctionOperation
@@ -5467,9 +5467,9 @@ namespace Shark
 
     public enum EJiYiRound
     {
-        _JiYiRound1 = 0,
-        _JiYiRound2 = 1,
-        _JiYiRound3 = 2,
+        _JiYiRound1 = 1,
+        _JiYiRound2 = 2,
+        _JiYiRound3 = 3,
     }
 
     public enum EWanGuStatus
@@ -5958,8 +5958,8 @@ namespace Shark
 
     public enum ECreateObjectResultToClient
     {
-        CreateFailEnergy = 0,
-        CreateFailBagSize = 1,
+        CreateFailEnergy = 88,
+        CreateFailBagSize = 39,
     }
 
     public enum EGuildCapitalRecordType
@@ -6144,8 +6144,8 @@ namespace Shark
 
     public enum ERune
     {
-        Level1 = 0,
-        Level2 = 1,
+        Level1 = 1,
+        Level2 = 2,
     }
 
     public enum EZaDanEggQuality
@@ -6300,8 +6300,8 @@ namespace Shark
 
     public enum EGameError
     {
-        ErrorCode_ItemNoEnoughMoney = 0,
-        ErrorCode_ItemPackageNoEnoughGrids = 1,
+        ErrorCode_ItemNoEnoughMoney = 88,
+        ErrorCode_ItemPackageNoEnoughGrids = 39,
     }
 
     public enum EMSGNotifyType
@@ -6460,7 +6460,7 @@ namespace Shark
 
     public enum CopyConfigIDEnum
     {
-        ConfigID_ActivityChicken = 0,
+        ConfigID_ActivityChicken = 1350,
     }
 
     public enum EShenBingDiaoLog
@@ -6810,7 +6810,7 @@ namespace Shark
 
     public enum ERetId
     {
-        ERetId_Guild = 0,
+        ERetId_Guild = 100,
     }
 
     public enum FightAttrValueChangeType
@@ -6925,7 +6925,7 @@ namespace Shark
 
     public enum EWarPetRealStar
     {
-        STAR_LV1 = 0,
+        STAR_LV1 = 1,
     }
 
     public enum GuildMsgDatType
@@ -7230,7 +7230,7 @@ namespace Shark
 
     public enum EQmlhActivityDataId
     {
-        CompleteMissionValue22 = 0,
+        CompleteMissionValue22 = 22,
     }
 
     public enum EPackageType
@@ -7330,7 +7330,7 @@ namespace Shark
 
     public enum ECopySceneParamIdx
     {
-        ECopyScene_ScoreTimeCost = 0,
+        ECopyScene_ScoreTimeCost = 9,
     }
 
     public enum EPrivilegeType
@@ -7350,7 +7350,7 @@ namespace Shark
 
     public enum ECSCommon
     {
-        E_TIME_USED = 0,
+        E_TIME_USED = 9,
     }
 
     public enum ESceneNpcMask
@@ -7405,7 +7405,7 @@ namespace Shark
 
     public enum ESuitInheritAttr
     {
-        ESIATTR_Level4 = 0,
+        ESIATTR_Level4 = 4,
     }
 
     public enum EGetLuckyPacketRet
