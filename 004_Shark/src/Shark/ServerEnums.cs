@@ -1735,7 +1735,7 @@ namespace Shark
         ESMT_COPYSCENE = 9,
         ESMT_LivelyTip = 10,
         Def = 11,
-        KillMonster = 12,
+        KillMonster = 71,
         Operation = 13,
         ESYSTEMMESSAGETYPE_YUNGOUNOTIFY = 14,
         ANNOUNCEMENT = 15,
@@ -1794,7 +1794,7 @@ namespace Shark
         Rank = 68,
         SMTP_TIPS = 69,
         ESystemMessageType_Flower = 70,
-        ESMT_SystemBroadcast = 71,
+        ESMT_SystemBroadcast = 12,
         ESMT_BroadCast = 72,
         PUBLIC_ANNOUNCE = 73,
         SMT_CARD = 74,
@@ -5724,8 +5724,8 @@ namespace Shark
 
     public enum EBossTips
     {
-        EBT_BeenAttackCommonBossStart = 0,
-        EBT_BeenAttackCommonBossEnd = 1,
+        EBT_BeenAttackCommonBossStart = 11190,
+        EBT_BeenAttackCommonBossEnd = 11197,
     }
 
     public enum EBloodLevelCondition
@@ -5754,7 +5754,7 @@ namespace Shark
 
     public enum ELadderMatchOptType
     {
-        ELMOT_Request_Reset = 0,
+        ELMOT_Request_Reset = (int)ELadderMatchOpt.ResetMatchState,
         LMO_LADDER_END = 1,
     }
 
@@ -6174,8 +6174,8 @@ namespace Shark
 
     public enum EMenPaiType
     {
-        EMT_KUANZHAN = 0,
-        EMT_YUJIAN = 1,
+        EMT_KUANZHAN = 10,
+        EMT_YUJIAN = 40,
     }
 
     public enum EZaDanHitState
@@ -6455,7 +6455,7 @@ namespace Shark
 
     public enum ELadderMatchOpt
     {
-        ResetMatchState = 0,
+        ResetMatchState = 10,
     }
 
     public enum CopyConfigIDEnum
@@ -6640,7 +6640,7 @@ namespace Shark
 
     public enum SendResult
     {
-        ESR_FAIL_CHANGE_SAFEFLAG = 0,
+        ESR_FAIL_CHANGE_SAFEFLAG = 1,
     }
 
     public enum EFlowerSendResult
@@ -6665,7 +6665,7 @@ namespace Shark
 
     public enum EPKModeMaskConfig
     {
-        EPM_InGuildBattle = 0,
+        EPM_InGuildBattle = 8,
     }
 
     public static class E_ExpGlobeType
@@ -6695,7 +6695,7 @@ namespace Shark
 
     public enum EventActionType
     {
-        EA_ChangeMap = 0,
+        EA_ChangeMap = 3,
     }
 
     public enum EPlayerExProfession
@@ -6765,7 +6765,7 @@ namespace Shark
 
     public enum EBossTipsChannelType
     {
-        EBTCT_Boss = 0,
+        EBTCT_Boss = 10,
     }
 
     public enum EItemColorCommon
@@ -7040,7 +7040,7 @@ namespace Shark
 
     public enum EPlayPKType
     {
-        btFreeSwim = 0,
+        btFreeSwim = 4,
     }
 
     public enum EArenaType
@@ -7370,7 +7370,7 @@ namespace Shark
 
     public enum BroadCastEnum
     {
-        ESBC_HunLi = 0,
+        ESBC_HunLi = (int)ESystemMessageType.ESMT_SystemBroadcast,
     }
 
     public enum EItemClassify
