@@ -4088,23 +4088,23 @@ namespace Shark
         MOXIANGYA = 5,
         MOTIANDONGHUNTA = 6,
         PiaoMiaoShengDian = 7,
-        SHIJIMULIN = 8,
+        SHIJIMULIN = 18,
         YILUOZHIJING = 9,
         ENDLESS = 10,
         SHENMOJIANGYU = 11,
         SHENKUANGTANXIAN = 12,
-        ACTIVITY = 13,
+        ACTIVITY = 110,
         TIDUI = 14,
         TIANTIFUBEN = 15,
         GONGTI = 16,
         XINSHOUYINDAO = 17,
-        WANMODAO = 18,
+        WANMODAO = 8,
         TEAMCOPY = 19,
         OTHERWORLD_BOSS = 20,
         TUTORIAL_BOSS = 21,
         NCAMP_WARFARE = 22,
         SOULRING = 23,
-        WanMoDaoBoss = 24,
+        WanMoDaoBoss = WANMODAO,
     }
 
     public enum EPaintingMissType
@@ -4166,13 +4166,13 @@ namespace Shark
         CSI_CHAOS = 3,
         CSI_ARTIFACT = 4,
         CSI_BIGDEVIL = 5,
-        CSI_LADDERMATCH = 6,
-        CSI_TERRACEMATCH = 7,
-        CSI_ARENA_PK = 8,
+        CSI_LADDERMATCH = 55,
+        CSI_TERRACEMATCH = 56,
+        CSI_ARENA_PK = 57,
         CSI_CHANLLENGRANK_BOSS = 9,
-        Esc_LadderMataCopyScene = 10,
-        Esc_LadderMataCopySceneOld = 11,
-        Esc_ArenaPkCopyScene = 12,
+        Esc_LadderMataCopyScene = CSI_LADDERMATCH,
+        Esc_LadderMataCopySceneOld = CSI_TERRACEMATCH,
+        Esc_ArenaPkCopyScene = CSI_ARENA_PK,
         Esc_Tower = 13,
         Esc_ExpCopyScene = 14,
         Esc_DiscoveryWonderfulCopyScene = 15,
@@ -4694,12 +4694,12 @@ namespace Shark
 
     public enum EBossType
     {
-        eBoss_ShenYu = 0,
+        eBoss_ShenYu = 13,
         eBoss_WuZhuangKuangBiao = 1,
         eBoss_Collect = 2,
         eBanHuoBoss = 3,
         eBossType_ZhanChang = 4,
-        eBossType_ShenMoJiangYu = 5,
+        eBossType_ShenMoJiangYu = (int)EWorldBossClass.SHENMOJIANGYU,
     }
 
     public enum EFriendSearchType
@@ -6420,7 +6420,7 @@ namespace Shark
 
     public enum EOpenEnum
     {
-        ItemActive = 0,
+        ItemActive = 2,
     }
 
     public enum EMailAttachmentType
@@ -7010,7 +7010,7 @@ namespace Shark
 
     public enum EStarSoulUnLockType
     {
-        ITEM = 0,
+        ITEM = 2,
     }
 
     public enum EDailyTaskType
