@@ -6108,8 +6108,8 @@ namespace Shark
 
     public enum BATTLE_CAMP
     {
-        BC_RED = 0,
-        BC_BLUE = 1,
+        BC_RED = (int)EBattleCamp.RED,
+        BC_BLUE = (int)EBattleCamp.Blue,
     }
 
     public enum EGuildLuckyPacketState
