@@ -323,13 +323,13 @@ namespace Shark
         MDID_ActivityGift_3 = 3,
         MDID_ActivityGift_4 = 4,
         MDID_ActivityGift_5 = 5,
-        eMDBI_DRAGON_CopyScene_ID_9 = 9,
-        MD_MERGE_RANK_10 = 10,
+        eMDBI_DRAGON_CopyScene_ID_9 = eMDBI_DRAGON_CopyScene_ID_0 + 9,
+        MD_MERGE_RANK_10 = MD_MERGE_RANK_1 + 9,
         MDI_WorldBossAddCount_11 = 11,
         EMDID_XianShiQiangGouMission1 = 12,
         EMDID_XianShiQiangGouMission4 = 15,
         EMDID_TianXingBaoGeMission1 = 16,
-        TA_MONDAYLUCKDRAW_MD_18 = 18,
+        TA_MONDAYLUCKDRAW_MD_18 = TA_MONDAYLUCKDRAW_MD_01 + 17,
         EMDID_QiYuanBaoGeMission1 = 19,
         EMDID_QiYuanBaoGeMission2 = 20,
         EMDID_JianBaoGeMission1 = 21,
@@ -487,7 +487,7 @@ namespace Shark
         eMDBI_RTIME_GeneralTimesID_29 = 588,
         eMDBI_WXB_Round = 589,
         eMDBI_WXB_Flag = 590,
-        eMDBI_DRAGON_CopyScene_ID_0 = 591,
+        eMDBI_DRAGON_CopyScene_ID_0 = 2890,
         EMDBI_GHOST_BODY_GONG_SCENE_ID = 592,
         EMDBI_GHOST_BODY_YU_SCENE_ID = 593,
         eMDBI_MONDAY_LUCK_DRAW_ALL = 594,
@@ -547,7 +547,7 @@ namespace Shark
         EMDI_GuDiZhiCheng = 855,
         EMDI_LearnSTSkill = 856,
         EMDI_EXCHANGEMONEY_DIAMON = 857,
-        eMDType_Part1674 = 858,
+        eMDType_Part1674 = 1674,
         eMDType_KILLFRIENDWORLDBOSS = 890,
         eMDType_WORLDBOSSEXTRA = 891,
         eMDType_KILLARCHERWORLDBOSS = 892,
@@ -691,7 +691,7 @@ namespace Shark
         TA_APTITUDE_SWITCH_3 = 1459,
         TA_OPENFUNCLEVELCOMPENSATETIME = 1460,
         TA_USERLVWHENRECEIVED = 1461,
-        TA_MONDAYLUCKDRAW_MD_01 = 1462,
+        TA_MONDAYLUCKDRAW_MD_01 = 2870,
         EMDI_Guild_Title_Flag1 = 1463,
         EMDI_GuildTempTemporartIncantation = 1464,
         EMDI_EnterToGuildBattleTime = 1465,
@@ -865,7 +865,7 @@ namespace Shark
         EMissionDataIdTodayCostYuanbao = 2336,
         EMissionDataIdServerConsumption = 2368,
         EMissionDataIdServerOneConsumption = 2369,
-        EMissionDataId2299 = 2370,
+        EMissionDataId2299 = 2299,
         ECopySceneScore = 2371,
         SeckillEndTime = 2372,
         MDID_MOXIANGYA = 2373,
@@ -874,15 +874,15 @@ namespace Shark
         MDID_HUSONGBOSS = 2376,
         MDI_GuaJiGameSet = 2377,
         EMDID_Level2Pwd_QuestionId = 2378,
-        EMDID_File_2712_BaiWanJijie2 = 2379,
-        EMDID_File_2713_BaiWanJijie2 = 2380,
-        EMDID_File_2717_BaiWanJijie2 = 2412,
-        EMDID_File_2803_ChongJiGift = 2413,
-        EMDID_File_3300_ContinueBuyTimelyDay = 2445,
-        EMDID_File_3400_ContinueBuyTimelyDay = 2446,
-        EMDID_File_3277_RongYaoLotteryCount = 2447,
-        EMDID_File_3279_RongYaoLotteryRecord = 2448,
-        EMDID_File_3401_LevelUpTreasure = 2449,
+        EMDID_File_2712_BaiWanJijie2 = 2712,
+        EMDID_File_2713_BaiWanJijie2 = 2713,
+        EMDID_File_2717_BaiWanJijie2 = 2717,
+        EMDID_File_2803_ChongJiGift = 2803,
+        EMDID_File_3300_ContinueBuyTimelyDay = 3300,
+        EMDID_File_3400_ContinueBuyTimelyDay = 3400,
+        EMDID_File_3277_RongYaoLotteryCount = 3277,
+        EMDID_File_3279_RongYaoLotteryRecord = 3279,
+        EMDID_File_3401_LevelUpTreasure = 3401,
         MDI_StarCraft = 2450,
         MDI_ExcAttrLevel = 2451,
         MDI_AffixPointLevel = 2452,
@@ -1410,9 +1410,9 @@ namespace Shark
         EMDF_BeAttackedPkZeroTip = 69,
         EMDF_Vip = 70,
         EMDF_NewbieAutoPickup = 71,
-        EMDF_LuckVIP1 = 72,
-        EMDF_LuckVIP2 = 73,
-        EMDF_LuckVIP3 = 74,
+        EMDF_LuckVIP1 = FreeVipLvl1,
+        EMDF_LuckVIP2 = FreeVipLvl2,
+        EMDF_LuckVIP3 = FreeVipLvl3,
         EMFI_RechargeGif = 75,
         EMFI_FirstPunch2Bool = 76,
         NoviceNewPlayer = 77,
@@ -1423,9 +1423,9 @@ namespace Shark
         MF_BACK_IS_SHOW_REDDOT = 82,
         MF_VIP_VIP_EXP_OVERTIME_RECEIVED = 83,
         MF_VIP_TE_QUAN_TO_DEFAULT = 84,
-        FreeVipLvl1 = 85,
-        FreeVipLvl2 = 86,
-        FreeVipLvl3 = 87,
+        FreeVipLvl1 = 390,
+        FreeVipLvl2 = 391,
+        FreeVipLvl3 = 392,
         EMFID_ENTERWANMODAO_BOSS = 88,
         EMFID_BOSSKILL_MENAXIADAO = 89,
         BuySelkill = 90,
@@ -1735,7 +1735,7 @@ namespace Shark
         ESMT_COPYSCENE = 9,
         ESMT_LivelyTip = 10,
         Def = 11,
-        KillMonster = 12,
+        KillMonster = 71,
         Operation = 13,
         ESYSTEMMESSAGETYPE_YUNGOUNOTIFY = 14,
         ANNOUNCEMENT = 15,
@@ -1794,7 +1794,7 @@ namespace Shark
         Rank = 68,
         SMTP_TIPS = 69,
         ESystemMessageType_Flower = 70,
-        ESMT_SystemBroadcast = 71,
+        ESMT_SystemBroadcast = 12,
         ESMT_BroadCast = 72,
         PUBLIC_ANNOUNCE = 73,
         SMT_CARD = 74,
@@ -2537,156 +2537,156 @@ namespace Shark
         EX_PROP_PVP_DAMAGE_DEC_PERCENT3 = 238,
         EX_PROP_PVP_DAMAGE_DEC_PERCENT4 = 239,
         PROP_YUANSHEN_INC_PERCENT = 240,
-        EP_XingHuoAttack = 241,
-        EP_XingHuoDefense = 242,
-        EP_XingHuiAttack = 243,
-        EP_XingHuiDefense = 244,
-        EP_XingHunAttack = 245,
-        EP_XingHunDefense = 246,
-        EP_XingHuoIncPercent = 247,
-        EP_XingHuiIncPercent = 248,
-        EP_XingHunIncPercent = 249,
-        EP_JiLingHP = 250,
-        EP_JiLingAttack = 251,
-        EP_JiLingPMDefence = 252,
-        EP_JiLingElemAttack = 253,
-        EP_JiLingElemDefence = 254,
-        EP_JiLingHPIcPercent = 255,
-        EP_JiLingAttackPercent = 256,
-        EP_JiLingPMDefencePercent = 257,
-        EP_JiLingElemAttackPercent = 258,
-        EP_JiLingElemDefencePercent = 259,
-        EP_JiLingAttrPercent = 260,
-        EP_GoldAttackElectric = 261,
-        EP_GoldDefenceElectric = 262,
-        EP_GoldAttackForst = 263,
-        EP_GoldDefenceForst = 264,
-        EP_GoldAttackSnow = 265,
-        EP_GoldDefenceSnow = 266,
-        EP_GoldAttackIce = 267,
-        EP_GoldDefenceIce = 268,
-        EP_GoldAttackFire = 269,
-        EP_GoldDefenceFire = 270,
-        EP_GoldAttackThunder = 271,
-        EP_GoldDefenceThunder = 272,
-        EP_ShenYuHitPercent = 273,
-        EP_ShenYuMissPercent = 274,
-        EP_ShenYuPercent = 275,
-        EP_ShenYuIncPercent = 276,
-        EP_ShenJiPercent = 277,
-        EP_ShenJiDelPercent = 278,
-        EP_ShenJiDamIncPercent = 279,
-        EP_ShenJiDamDelPercent = 280,
-        EP_GodAttackAddPercent = 281,
-        EP_GodDefenceAddPercent = 282,
-        EP_GodAttackDamIncPercnet1 = 283,
-        EP_GodAttackDamIncPercnet2 = 284,
-        EP_GodAttackDamIncPercnet3 = 285,
-        EP_GodAttackDamIncPercnet4 = 286,
-        EP_GodDefenceDamDelPercent1 = 287,
-        EP_GodDefenceDamDelPercent2 = 288,
-        EP_GodDefenceDamDelPercent3 = 289,
-        EP_GodDefenceDamDelPercent4 = 290,
-        EP_PVPDamIncPercent1 = 291,
-        EP_PVPDamIncPercent2 = 292,
-        EP_PVPDamIncPercent3 = 293,
-        EP_PVPDamIncPercent4 = 294,
-        EP_PVPDamDelPercent1 = 295,
-        EP_PVPDamDelPercent2 = 296,
-        EP_PVPDamDelPercent3 = 297,
-        EP_PVPDamDelPercent4 = 298,
-        EP_YuanShenAddExpRate = 299,
-        ePropPower = 300,
-        ePropPMAttack = 301,
-        ePropPMAttackPercent = 302,
-        ePropHpMaxPercent = 303,
-        ePropPMDefence = 304,
-        ePropPMDefencePercent = 305,
-        ePropHit = 306,
-        ePropHitIncPercent = 307,
-        ePropAbsoluteHitPercent = 308,
-        ePropMiss = 309,
-        ePropMissIncPercent = 310,
-        ePropAbsoluteMissPercent = 311,
-        ePropCritical = 312,
-        ePropDeCritical = 313,
-        ePropCritDamInc = 314,
-        ePropCritDamDec = 315,
-        ePropHuiXinHitRate = 316,
-        ePropHuiXinHitDecRate = 317,
-        ePropHXDamageIncPercent = 318,
-        ePropHuiXinDamageDecPrecent = 319,
-        ePropPenetrationPercent = 320,
-        ePropBlockPercent = 321,
-        ePropBlockIncPercent = 322,
-        ePropBlockDecPercent = 323,
-        ePropSkillDamageIncPercent = 324,
-        ePropSkillDamageDelPercent = 325,
-        ePropSkillIncPercent = 326,
-        ePropSkillDecPercent = 327,
-        ePropDefenceDecPercent = 328,
-        ePropDefenceDecAntiPercent = 329,
-        ePropDamageInc = 330,
-        ePropDamageDec = 331,
-        ePropHpDecMaxPercent = 332,
-        ePropHpDecAntiMaxPercent = 333,
-        ePropDamageIncPercent = 334,
-        ePropDamageDecPercent = 335,
-        ePropDamageIncBuffPercent = 336,
-        ePropDamageDecBuffPercent = 337,
-        ePropPVPDamageIncPercent = 338,
-        ePropPVPDamageDecPercent = 339,
-        ePropPVPDamageIncBuffPercent = 340,
-        ePropPVPDamageDecBuffPercent = 341,
-        ePropIgnoreDefPercent = 342,
-        ePropIgnoreDefAntiPercent = 343,
-        ATTR_TYPE_EX_FP = 344,
-        ATTR_TYPE_EX_HP_MAX_PERCENT = 345,
-        ATTR_TYPE_EX_PM_ATTACK = 346,
-        ATTR_TYPE_EX_PM_ATTACK_PERCENT = 347,
-        ATTR_TYPE_EX_PM_DEFENCE = 348,
-        ATTR_TYPE_EX_PM_DEFENCE_PERCENT = 349,
-        ATTR_TYPE_EX_HIT = 350,
-        ATTR_TYPE_EX_HIT_PERCENT = 351,
-        ATTR_TYPE_EX_ABSOLUTE_HIT_PERCENT = 352,
-        ATTR_TYPE_EX_MISS = 353,
-        ATTR_TYPE_EX_MISS_PERCENT = 354,
-        ATTR_TYPE_EX_ABSOLUTE_MISS_PERCENT = 355,
-        ATTR_TYPE_EX_CRITICAL = 356,
-        ATTR_TYPE_EX_DE_CRITICAL = 357,
-        ATTR_TYPE_EX_CRITICAL_DAM_INC = 358,
-        ATTR_TYPE_EX_CRITICAL_DAM_DEC = 359,
-        ATTR_TYPE_EX_HUI_XIN_HIT_RATE = 360,
-        ATTR_TYPE_EX_HUI_XIN_HIT_DEC_RATE = 361,
-        ATTR_TYPE_EX_HUI_XIN_DAMAGE_INC_PERCENT = 362,
-        ATTR_TYPE_EX_HUI_XIN_DAMAGE_DEC_PERCENT = 363,
-        ATTR_TYPE_EX_PENETRATION_PERCENT = 364,
-        ATTR_TYPE_EX_BLOCK_PERCENT = 365,
-        ATTR_TYPE_EX_BLOCK_INC_PERCENT = 366,
-        ATTR_TYPE_EX_BLOCK_DEC_PERCENT = 367,
-        ATTR_TYPE_EX_SKILL_DAMAGE_INC_PERCENT = 368,
-        ATTR_TYPE_EX_SKILL_DAMAGE_DEL_PERCENT = 369,
-        ATTR_TYPE_EX_SKILL_INC_PERCENT = 370,
-        ATTR_TYPE_EX_SKILL_DEC_PERCENT = 371,
-        ATTR_TYPE_EX_DEFENCE_DEC_PERCENT = 372,
-        ATTR_TYPE_EX_DEFENCE_DEC_ANTI_PERCENT = 373,
-        ATTR_TYPE_EX_DAMAGE_INC = 374,
-        ATTR_TYPE_EX_DAMAGE_DEC = 375,
-        ATTR_TYPE_EX_HP_DEC_MAX_PERCENT = 376,
-        ATTR_TYPE_EX_HP_DEC_ANTI_MAX_PERCENT = 377,
-        ATTR_TYPE_EX_DAMAGE_INC_PERCENT = 378,
-        ATTR_TYPE_EX_DAMAGE_DEC_PERCENT = 379,
-        ATTR_TYPE_EX_DAMAGE_INC_BUFF_PERCENT = 380,
-        ATTR_TYPE_EX_DAMAGE_DEC_BUFF_PERCENT = 381,
-        ATTR_TYPE_EX_PVP_DAMAGE_INC_PERCENT = 382,
-        ATTR_TYPE_EX_PVP_DAMAGE_DEC_PERCENT = 383,
-        ATTR_TYPE_EX_PVP_DAMAGE_INC_BUFF_PERCENT = 384,
-        ATTR_TYPE_EX_PVP_DAMAGE_DEC_BUFF_PERCENT = 385,
-        ATTR_TYPE_EX_IGNORE_DEF_PERCENT = 386,
-        ATTR_TYPE_EX_IGNORE_DEF_ANTI_PERCENT = 387,
+        EP_XingHuoAttack = EX_PROP_XINGHUO_ATTACK,
+        EP_XingHuoDefense = EX_PROP_XINGHUO_DEFENSE,
+        EP_XingHuiAttack = EX_PROP_XINGHUI_ATTACK,
+        EP_XingHuiDefense = EX_PROP_XINGHUI_DEFENSE,
+        EP_XingHunAttack = EX_PROP_XINGHUN_ATTACK,
+        EP_XingHunDefense = EX_PROP_XINGHUN_DEFENSE,
+        EP_XingHuoIncPercent = EX_PROP_XINGHUO_INCPERCENT,
+        EP_XingHuiIncPercent = EX_PROP_XINGHUI_INCPERCENT,
+        EP_XingHunIncPercent = EX_PROP_XINGHUN_INCPERCENT,
+        EP_JiLingHP = PROP_JILING_HP,
+        EP_JiLingAttack = PROP_JILING_ATTACK,
+        EP_JiLingPMDefence = PROP_JILING_PMDEFENCE,
+        EP_JiLingElemAttack = PROP_JILING_ELEM_ATTACK,
+        EP_JiLingElemDefence = PROP_JILING_ELEM_DEFENCE,
+        EP_JiLingHPIcPercent = PROP_JILING_HP_INC_PERCENT,
+        EP_JiLingAttackPercent = PROP_JILING_ATTACK_PERCENT,
+        EP_JiLingPMDefencePercent = PROP_JILING_PMDEFENCE_PERCENT,
+        EP_JiLingElemAttackPercent = PROP_JILING_ELEM_ATTACK_PERCENT,
+        EP_JiLingElemDefencePercent = PROP_JILING_ELEM_DEFENCE_PERCENT,
+        EP_JiLingAttrPercent = PROP_JILING_ATTRPERCENT,
+        EP_GoldAttackElectric = PROP_GOLD_INC_ELECTRIC,
+        EP_GoldDefenceElectric = PROP_GOLD_INC_DEFENCE_ELECTRIC,
+        EP_GoldAttackForst = PROP_GOLD_INC_FORST,
+        EP_GoldDefenceForst = PROP_GOLD_INC_DEFENCE_FORST,
+        EP_GoldAttackSnow = PROP_GOLD_INC_SNOW,
+        EP_GoldDefenceSnow = PROP_GOLD_INC_DEFENCE_SNOW,
+        EP_GoldAttackIce = PROP_GOLD_INC_ICE,
+        EP_GoldDefenceIce = PROP_GOLD_INC_ICE_DEFEND,
+        EP_GoldAttackFire = PROP_GOLD_INC_FIRE,
+        EP_GoldDefenceFire = PROP_GOLD_INC_FIRE_DEFEND,
+        EP_GoldAttackThunder = PROP_GOLD_INC_THUNDER,
+        EP_GoldDefenceThunder = PROP_GOLD_INC_THUNDER_DEFEND,
+        EP_ShenYuHitPercent = PROP_SHENYU_HIT_PERCENT,
+        EP_ShenYuMissPercent = PROP_SHENYU_MISS_PERCENT,
+        EP_ShenYuPercent = PROP_SHENYU_PERCENT,
+        EP_ShenYuIncPercent = PROP_SHENYU_INC_PERCENT,
+        EP_ShenJiPercent = PROP_SHENJI_PERCENT,
+        EP_ShenJiDelPercent = PROP_SHENJI_DEL_PERCENT,
+        EP_ShenJiDamIncPercent = PROP_SHENJI_DAMAGE_INC_PERCENT,
+        EP_ShenJiDamDelPercent = PROP_SHENJI_DAMAGE_DEL_PERCENT,
+        EP_GodAttackAddPercent = PROP_GOD_ATTACK_ADD_PERCENT,
+        EP_GodDefenceAddPercent = PROP_GOD_DEFENCE_ADD_PERCENT,
+        EP_GodAttackDamIncPercnet1 = PROP_GOD_DAMAGE_INC_PERCENT1,
+        EP_GodAttackDamIncPercnet2 = PROP_GOD_DAMAGE_INC_PERCENT2,
+        EP_GodAttackDamIncPercnet3 = PROP_GOD_DAMAGE_INC_PERCENT3,
+        EP_GodAttackDamIncPercnet4 = PROP_GOD_DAMAGE_INC_PERCENT4,
+        EP_GodDefenceDamDelPercent1 = PROP_GOD_DAMAGE_DEL_PERCENT1,
+        EP_GodDefenceDamDelPercent2 = PROP_GOD_DAMAGE_DEL_PERCENT2,
+        EP_GodDefenceDamDelPercent3 = PROP_GOD_DAMAGE_DEL_PERCENT3,
+        EP_GodDefenceDamDelPercent4 = PROP_GOD_DAMAGE_DEL_PERCENT4,
+        EP_PVPDamIncPercent1 = EX_PROP_PVP_DAMAGE_INC_PERCENT1,
+        EP_PVPDamIncPercent2 = EX_PROP_PVP_DAMAGE_INC_PERCENT2,
+        EP_PVPDamIncPercent3 = EX_PROP_PVP_DAMAGE_INC_PERCENT3,
+        EP_PVPDamIncPercent4 = EX_PROP_PVP_DAMAGE_INC_PERCENT4,
+        EP_PVPDamDelPercent1 = EX_PROP_PVP_DAMAGE_DEC_PERCENT1,
+        EP_PVPDamDelPercent2 = EX_PROP_PVP_DAMAGE_DEC_PERCENT2,
+        EP_PVPDamDelPercent3 = EX_PROP_PVP_DAMAGE_DEC_PERCENT3,
+        EP_PVPDamDelPercent4 = EX_PROP_PVP_DAMAGE_DEC_PERCENT4,
+        EP_YuanShenAddExpRate = PROP_YUANSHEN_INC_PERCENT,
+        ePropPower = ATTR_TYPE_EX_FP,
+        ePropPMAttack = ATTR_TYPE_EX_PM_ATTACK,
+        ePropPMAttackPercent = ATTR_TYPE_EX_PM_ATTACK_PERCENT,
+        ePropHpMaxPercent = ATTR_TYPE_EX_HP_MAX_PERCENT,
+        ePropPMDefence = ATTR_TYPE_EX_PM_DEFENCE,
+        ePropPMDefencePercent = ATTR_TYPE_EX_PM_DEFENCE_PERCENT,
+        ePropHit = ATTR_TYPE_EX_HIT,
+        ePropHitIncPercent = ATTR_TYPE_EX_HIT_PERCENT,
+        ePropAbsoluteHitPercent = ATTR_TYPE_EX_ABSOLUTE_HIT_PERCENT,
+        ePropMiss = ATTR_TYPE_EX_MISS,
+        ePropMissIncPercent = ATTR_TYPE_EX_MISS_PERCENT,
+        ePropAbsoluteMissPercent = ATTR_TYPE_EX_ABSOLUTE_MISS_PERCENT,
+        ePropCritical = ATTR_TYPE_EX_CRITICAL,
+        ePropDeCritical = ATTR_TYPE_EX_DE_CRITICAL,
+        ePropCritDamInc = ATTR_TYPE_EX_CRITICAL_DAM_INC,
+        ePropCritDamDec = ATTR_TYPE_EX_CRITICAL_DAM_DEC,
+        ePropHuiXinHitRate = ATTR_TYPE_EX_HUI_XIN_HIT_RATE,
+        ePropHuiXinHitDecRate = ATTR_TYPE_EX_HUI_XIN_HIT_DEC_RATE,
+        ePropHXDamageIncPercent = ATTR_TYPE_EX_HUI_XIN_DAMAGE_INC_PERCENT,
+        ePropHuiXinDamageDecPrecent = ATTR_TYPE_EX_HUI_XIN_DAMAGE_DEC_PERCENT,
+        ePropPenetrationPercent = ATTR_TYPE_EX_PENETRATION_PERCENT,
+        ePropBlockPercent = ATTR_TYPE_EX_BLOCK_PERCENT,
+        ePropBlockIncPercent = ATTR_TYPE_EX_BLOCK_INC_PERCENT,
+        ePropBlockDecPercent = ATTR_TYPE_EX_BLOCK_DEC_PERCENT,
+        ePropSkillDamageIncPercent = ATTR_TYPE_EX_SKILL_DAMAGE_INC_PERCENT,
+        ePropSkillDamageDelPercent = ATTR_TYPE_EX_SKILL_DAMAGE_DEL_PERCENT,
+        ePropSkillIncPercent = ATTR_TYPE_EX_SKILL_INC_PERCENT,
+        ePropSkillDecPercent = ATTR_TYPE_EX_SKILL_DEC_PERCENT,
+        ePropDefenceDecPercent = ATTR_TYPE_EX_DEFENCE_DEC_PERCENT,
+        ePropDefenceDecAntiPercent = ATTR_TYPE_EX_DEFENCE_DEC_ANTI_PERCENT,
+        ePropDamageInc = ATTR_TYPE_EX_DAMAGE_INC,
+        ePropDamageDec = ATTR_TYPE_EX_DAMAGE_DEC,
+        ePropHpDecMaxPercent = ATTR_TYPE_EX_HP_DEC_MAX_PERCENT,
+        ePropHpDecAntiMaxPercent = ATTR_TYPE_EX_HP_DEC_ANTI_MAX_PERCENT,
+        ePropDamageIncPercent = ATTR_TYPE_EX_DAMAGE_INC_PERCENT,
+        ePropDamageDecPercent = ATTR_TYPE_EX_DAMAGE_DEC_PERCENT,
+        ePropDamageIncBuffPercent = ATTR_TYPE_EX_DAMAGE_INC_BUFF_PERCENT,
+        ePropDamageDecBuffPercent = ATTR_TYPE_EX_DAMAGE_DEC_BUFF_PERCENT,
+        ePropPVPDamageIncPercent = ATTR_TYPE_EX_PVP_DAMAGE_INC_PERCENT,
+        ePropPVPDamageDecPercent = ATTR_TYPE_EX_PVP_DAMAGE_DEC_PERCENT,
+        ePropPVPDamageIncBuffPercent = ATTR_TYPE_EX_PVP_DAMAGE_INC_BUFF_PERCENT,
+        ePropPVPDamageDecBuffPercent = ATTR_TYPE_EX_PVP_DAMAGE_DEC_BUFF_PERCENT,
+        ePropIgnoreDefPercent = ATTR_TYPE_EX_IGNORE_DEF_PERCENT,
+        ePropIgnoreDefAntiPercent = ATTR_TYPE_EX_IGNORE_DEF_ANTI_PERCENT,
+        ATTR_TYPE_EX_FP = 500,
+        ATTR_TYPE_EX_HP_MAX_PERCENT = 502,
+        ATTR_TYPE_EX_PM_ATTACK = 503,
+        ATTR_TYPE_EX_PM_ATTACK_PERCENT = 504,
+        ATTR_TYPE_EX_PM_DEFENCE = 505,
+        ATTR_TYPE_EX_PM_DEFENCE_PERCENT = 506,
+        ATTR_TYPE_EX_HIT = 507,
+        ATTR_TYPE_EX_HIT_PERCENT = 508,
+        ATTR_TYPE_EX_ABSOLUTE_HIT_PERCENT = 509,
+        ATTR_TYPE_EX_MISS = 510,
+        ATTR_TYPE_EX_MISS_PERCENT = 511,
+        ATTR_TYPE_EX_ABSOLUTE_MISS_PERCENT = 512,
+        ATTR_TYPE_EX_CRITICAL = 513,
+        ATTR_TYPE_EX_DE_CRITICAL = 514,
+        ATTR_TYPE_EX_CRITICAL_DAM_INC = 515,
+        ATTR_TYPE_EX_CRITICAL_DAM_DEC = 516,
+        ATTR_TYPE_EX_HUI_XIN_HIT_RATE = 517,
+        ATTR_TYPE_EX_HUI_XIN_HIT_DEC_RATE = 518,
+        ATTR_TYPE_EX_HUI_XIN_DAMAGE_INC_PERCENT = 519,
+        ATTR_TYPE_EX_HUI_XIN_DAMAGE_DEC_PERCENT = 520,
+        ATTR_TYPE_EX_PENETRATION_PERCENT = 521,
+        ATTR_TYPE_EX_BLOCK_PERCENT = 522,
+        ATTR_TYPE_EX_BLOCK_INC_PERCENT = 523,
+        ATTR_TYPE_EX_BLOCK_DEC_PERCENT = 524,
+        ATTR_TYPE_EX_SKILL_DAMAGE_INC_PERCENT = 525,
+        ATTR_TYPE_EX_SKILL_DAMAGE_DEL_PERCENT = 526,
+        ATTR_TYPE_EX_SKILL_INC_PERCENT = 527,
+        ATTR_TYPE_EX_SKILL_DEC_PERCENT = 528,
+        ATTR_TYPE_EX_DEFENCE_DEC_PERCENT = 529,
+        ATTR_TYPE_EX_DEFENCE_DEC_ANTI_PERCENT = 530,
+        ATTR_TYPE_EX_DAMAGE_INC = 531,
+        ATTR_TYPE_EX_DAMAGE_DEC = 532,
+        ATTR_TYPE_EX_HP_DEC_MAX_PERCENT = 533,
+        ATTR_TYPE_EX_HP_DEC_ANTI_MAX_PERCENT = 534,
+        ATTR_TYPE_EX_DAMAGE_INC_PERCENT = 535,
+        ATTR_TYPE_EX_DAMAGE_DEC_PERCENT = 536,
+        ATTR_TYPE_EX_DAMAGE_INC_BUFF_PERCENT = 537,
+        ATTR_TYPE_EX_DAMAGE_DEC_BUFF_PERCENT = 538,
+        ATTR_TYPE_EX_PVP_DAMAGE_INC_PERCENT = 539,
+        ATTR_TYPE_EX_PVP_DAMAGE_DEC_PERCENT = 540,
+        ATTR_TYPE_EX_PVP_DAMAGE_INC_BUFF_PERCENT = 541,
+        ATTR_TYPE_EX_PVP_DAMAGE_DEC_BUFF_PERCENT = 542,
+        ATTR_TYPE_EX_IGNORE_DEF_PERCENT = 543,
+        ATTR_TYPE_EX_IGNORE_DEF_ANTI_PERCENT = 544,
         ATT_SPEED = 388,
-        ePropHpMax = 389,
-        ATTR_TYPE_EX_HP_MAX = 390,
+        ePropHpMax = ATTR_TYPE_EX_HP_MAX,
+        ATTR_TYPE_EX_HP_MAX = 501,
     }
 
     public enum NPCType
@@ -2822,12 +2822,12 @@ namespace Shark
 
     public enum EJieYuanComponent
     {
-        Component2 = 0,
-        Component4 = 2,
-        Component5 = 3,
-        Component10 = 8,
-        SWORD = 9,
-        MAX = 10,
+        Component2 = 2,
+        Component4 = 4,
+        Component5 = 5,
+        Component10 = 10,
+        SWORD = 1,
+        MAX = 11,
     }
 
     public enum EShenYuGetPointType
@@ -3648,9 +3648,9 @@ namespace Shark
 
     public enum EPushID
     {
-        EPI_HangUpStart = 0,
-        EPI_HangUpEnd = 1,
-        EM_FRIGNID_MSG = 2,
+        EPI_HangUpStart = (int)ERemoteNotification.Guaji,
+        EPI_HangUpEnd = (int)ERemoteNotification.GuaJiEndPush,
+        EM_FRIGNID_MSG = 3,
     }
 
     public enum EJuHunPos
@@ -3859,12 +3859,12 @@ namespace Shark
         FriendGift = 2,
         EnergyFull = 3,
         ScheduleMessage = 4,
-        Clear = 5,
-        Friend_Msg = 6,
-        Gift_Msg = 7,
-        Energy_Notice_Msg = 8,
-        OfflineChat = 9,
-        OfflineFriendGive = 10,
+        Clear = ScheduleMessage,
+        Friend_Msg = FriendMsg,
+        Gift_Msg = FriendGift,
+        Energy_Notice_Msg = EnergyFull,
+        OfflineChat = FriendMsg,
+        OfflineFriendGive = FriendGift,
     }
 
     public enum ETaiGuRelicType
@@ -4088,23 +4088,23 @@ namespace Shark
         MOXIANGYA = 5,
         MOTIANDONGHUNTA = 6,
         PiaoMiaoShengDian = 7,
-        SHIJIMULIN = 8,
+        SHIJIMULIN = 18,
         YILUOZHIJING = 9,
         ENDLESS = 10,
         SHENMOJIANGYU = 11,
         SHENKUANGTANXIAN = 12,
-        ACTIVITY = 13,
+        ACTIVITY = 110,
         TIDUI = 14,
         TIANTIFUBEN = 15,
         GONGTI = 16,
         XINSHOUYINDAO = 17,
-        WANMODAO = 18,
+        WANMODAO = 8,
         TEAMCOPY = 19,
         OTHERWORLD_BOSS = 20,
         TUTORIAL_BOSS = 21,
         NCAMP_WARFARE = 22,
         SOULRING = 23,
-        WanMoDaoBoss = 24,
+        WanMoDaoBoss = WANMODAO,
     }
 
     public enum EPaintingMissType
@@ -4166,13 +4166,13 @@ namespace Shark
         CSI_CHAOS = 3,
         CSI_ARTIFACT = 4,
         CSI_BIGDEVIL = 5,
-        CSI_LADDERMATCH = 6,
-        CSI_TERRACEMATCH = 7,
-        CSI_ARENA_PK = 8,
+        CSI_LADDERMATCH = 55,
+        CSI_TERRACEMATCH = 56,
+        CSI_ARENA_PK = 57,
         CSI_CHANLLENGRANK_BOSS = 9,
-        Esc_LadderMataCopyScene = 10,
-        Esc_LadderMataCopySceneOld = 11,
-        Esc_ArenaPkCopyScene = 12,
+        Esc_LadderMataCopyScene = CSI_LADDERMATCH,
+        Esc_LadderMataCopySceneOld = CSI_TERRACEMATCH,
+        Esc_ArenaPkCopyScene = CSI_ARENA_PK,
         Esc_Tower = 100,
         Esc_ExpCopyScene = 14,
         Esc_DiscoveryWonderfulCopyScene = 15,
@@ -4195,7 +4195,7 @@ namespace Shark
         SetSceneId = 12,
         EWanMoDai_Copy = 13,
         EWanMoDai_Battlefield = 14,
-        EWanMoDao_Main = 15,
+        EWanMoDao_Main = 13,
     }
 
     public enum EBagType
@@ -4694,12 +4694,12 @@ namespace Shark
 
     public enum EBossType
     {
-        eBoss_ShenYu = 0,
+        eBoss_ShenYu = 13,
         eBoss_WuZhuangKuangBiao = 1,
         eBoss_Collect = 2,
         eBanHuoBoss = 3,
         eBossType_ZhanChang = 4,
-        eBossType_ShenMoJiangYu = 5,
+        eBossType_ShenMoJiangYu = (int)EWorldBossClass.SHENMOJIANGYU,
     }
 
     public enum EFriendSearchType
@@ -4917,10 +4917,10 @@ namespace Shark
 
     public enum EImpactTargetMask
     {
-        Self = 0,
-        Boss = 1,
-        WorldBoss = 2,
-        Enemy = 3,
+        Self = 1,
+        Boss = 16,
+        WorldBoss = 32,
+        Enemy = 64,
         Ally = 4,
     }
 
@@ -5239,7 +5239,7 @@ namespace Shark
 
     public enum eCopySceneParamIdx
     {
-        E_CopyScenePara_Winner = 0,
+        E_CopyScenePara_Winner = 6,
         E_CopyScenePara_ScriptTickCount = 1,
         E_CopyScenePara_OpenTimeStampEx = 2,
     }
@@ -5340,8 +5340,8 @@ namespace Shark
 
     public enum Chicken_Fight_Type
     {
-        Egle = 0,
-        Chicken = 1,
+        Egle = 102,
+        Chicken = 100,
         ChickenLittle = 2,
     }
 
@@ -5425,9 +5425,9 @@ namespace Shark
 
     public enum CSData_Idx
     {
-        CSData_TimeCost = 0,
-        CSData_Param3 = 1,
-        CSData_Param8 = 6,
+        CSData_TimeCost = 9,
+        CSData_Param3 = 3,
+        CSData_Param8 = 8,
     }
 
     public enum EFunctionOperation
@@ -5467,9 +5467,9 @@ namespace Shark
 
     public enum EJiYiRound
     {
-        _JiYiRound1 = 0,
-        _JiYiRound2 = 1,
-        _JiYiRound3 = 2,
+        _JiYiRound1 = 1,
+        _JiYiRound2 = 2,
+        _JiYiRound3 = 3,
     }
 
     public enum EWanGuStatus
@@ -5724,8 +5724,8 @@ namespace Shark
 
     public enum EBossTips
     {
-        EBT_BeenAttackCommonBossStart = 0,
-        EBT_BeenAttackCommonBossEnd = 1,
+        EBT_BeenAttackCommonBossStart = 11190,
+        EBT_BeenAttackCommonBossEnd = 11197,
     }
 
     public enum EBloodLevelCondition
@@ -5754,7 +5754,7 @@ namespace Shark
 
     public enum ELadderMatchOptType
     {
-        ELMOT_Request_Reset = 0,
+        ELMOT_Request_Reset = (int)ELadderMatchOpt.ResetMatchState,
         LMO_LADDER_END = 1,
     }
 
@@ -5958,8 +5958,8 @@ namespace Shark
 
     public enum ECreateObjectResultToClient
     {
-        CreateFailEnergy = 0,
-        CreateFailBagSize = 1,
+        CreateFailEnergy = 88,
+        CreateFailBagSize = 39,
     }
 
     public enum EGuildCapitalRecordType
@@ -6037,7 +6037,7 @@ namespace Shark
     public enum EUIFunctionID
     {
         Lg_XuLing = 0,
-        ShenZhiJing = 1,
+        ShenZhiJing = 285,
     }
 
     public enum ERechargeActivityAction
@@ -6108,8 +6108,8 @@ namespace Shark
 
     public enum BATTLE_CAMP
     {
-        BC_RED = 0,
-        BC_BLUE = 1,
+        BC_RED = (int)EBattleCamp.RED,
+        BC_BLUE = (int)EBattleCamp.Blue,
     }
 
     public enum EGuildLuckyPacketState
@@ -6144,8 +6144,8 @@ namespace Shark
 
     public enum ERune
     {
-        Level1 = 0,
-        Level2 = 1,
+        Level1 = 1,
+        Level2 = 2,
     }
 
     public enum EZaDanEggQuality
@@ -6174,8 +6174,8 @@ namespace Shark
 
     public enum EMenPaiType
     {
-        EMT_KUANZHAN = 0,
-        EMT_YUJIAN = 1,
+        EMT_KUANZHAN = 10,
+        EMT_YUJIAN = 40,
     }
 
     public enum EZaDanHitState
@@ -6246,7 +6246,7 @@ namespace Shark
 
     public enum ECharacterDamageType
     {
-        Shield = 0,
+        Shield = 9,
         Heal = 1,
     }
 
@@ -6300,8 +6300,8 @@ namespace Shark
 
     public enum EGameError
     {
-        ErrorCode_ItemNoEnoughMoney = 0,
-        ErrorCode_ItemPackageNoEnoughGrids = 1,
+        ErrorCode_ItemNoEnoughMoney = 88,
+        ErrorCode_ItemPackageNoEnoughGrids = 39,
     }
 
     public enum EMSGNotifyType
@@ -6420,7 +6420,7 @@ namespace Shark
 
     public enum EOpenEnum
     {
-        ItemActive = 0,
+        ItemActive = 2,
     }
 
     public enum EMailAttachmentType
@@ -6455,12 +6455,12 @@ namespace Shark
 
     public enum ELadderMatchOpt
     {
-        ResetMatchState = 0,
+        ResetMatchState = 10,
     }
 
     public enum CopyConfigIDEnum
     {
-        ConfigID_ActivityChicken = 0,
+        ConfigID_ActivityChicken = 1350,
     }
 
     public enum EShenBingDiaoLog
@@ -6640,7 +6640,7 @@ namespace Shark
 
     public enum SendResult
     {
-        ESR_FAIL_CHANGE_SAFEFLAG = 0,
+        ESR_FAIL_CHANGE_SAFEFLAG = 1,
     }
 
     public enum EFlowerSendResult
@@ -6665,7 +6665,7 @@ namespace Shark
 
     public enum EPKModeMaskConfig
     {
-        EPM_InGuildBattle = 0,
+        EPM_InGuildBattle = 8,
     }
 
     public static class E_ExpGlobeType
@@ -6695,7 +6695,7 @@ namespace Shark
 
     public enum EventActionType
     {
-        EA_ChangeMap = 0,
+        EA_ChangeMap = 3,
     }
 
     public enum EPlayerExProfession
@@ -6765,7 +6765,7 @@ namespace Shark
 
     public enum EBossTipsChannelType
     {
-        EBTCT_Boss = 0,
+        EBTCT_Boss = 10,
     }
 
     public enum EItemColorCommon
@@ -6810,7 +6810,7 @@ namespace Shark
 
     public enum ERetId
     {
-        ERetId_Guild = 0,
+        ERetId_Guild = 100,
     }
 
     public enum FightAttrValueChangeType
@@ -7010,7 +7010,7 @@ namespace Shark
 
     public enum EStarSoulUnLockType
     {
-        ITEM = 0,
+        ITEM = 2,
     }
 
     public enum EDailyTaskType
@@ -7040,7 +7040,7 @@ namespace Shark
 
     public enum EPlayPKType
     {
-        btFreeSwim = 0,
+        btFreeSwim = 4,
     }
 
     public enum EArenaType
@@ -7230,7 +7230,7 @@ namespace Shark
 
     public enum EQmlhActivityDataId
     {
-        CompleteMissionValue22 = 0,
+        CompleteMissionValue22 = 22,
     }
 
     public enum EPackageType
@@ -7330,7 +7330,7 @@ namespace Shark
 
     public enum ECopySceneParamIdx
     {
-        ECopyScene_ScoreTimeCost = 0,
+        ECopyScene_ScoreTimeCost = 9,
     }
 
     public enum EPrivilegeType
@@ -7350,7 +7350,7 @@ namespace Shark
 
     public enum ECSCommon
     {
-        E_TIME_USED = 0,
+        E_TIME_USED = 9,
     }
 
     public enum ESceneNpcMask
@@ -7370,7 +7370,7 @@ namespace Shark
 
     public enum BroadCastEnum
     {
-        ESBC_HunLi = 0,
+        ESBC_HunLi = (int)ESystemMessageType.ESMT_SystemBroadcast,
     }
 
     public enum EItemClassify
@@ -7405,7 +7405,7 @@ namespace Shark
 
     public enum ESuitInheritAttr
     {
-        ESIATTR_Level4 = 0,
+        ESIATTR_Level4 = 4,
     }
 
     public enum EGetLuckyPacketRet
@@ -7600,11 +7600,11 @@ namespace Shark
 
     public enum OpenMenu
     {
-        YuanShenType = 0,
+        YuanShenType = 243,
         JieYuanType = 1,
         ShenWangZhanJiaType = 2,
         StarSoulType = 3,
-        ShenYuType = 4,
+        ShenYuType = 250,
     }
 
     public enum eItemClassType
@@ -7685,8 +7685,8 @@ namespace Shark
 
     public enum ETimingPushType
     {
-        WorldBossMsg = 0,
-        GuaJiStart = 1,
+        WorldBossMsg = (int)ERemoteNotification.Boss,
+        GuaJiStart = (int)ERemoteNotification.Guaji,
     }
 
     public enum PushTriigerType
