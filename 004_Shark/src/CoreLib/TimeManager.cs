@@ -3,12 +3,12 @@ using System;
 namespace CoreLib
 {
     /// <summary>
-    /// The server's clock: milliseconds of the local wall clock since 1970-01-01.
+    /// The server's clock: milliseconds of the local wall clock since year 1 (DateTime.Ticks /
+    /// 10000), so new DateTime(ms * TimeSpan.TicksPerMillisecond) gives the local time back.
     /// </summary>
     public class TimeManager
     {
         private static readonly TimeManager s_Instance = new TimeManager();
-        private static readonly DateTime s_Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Unspecified);
 
         public static TimeManager Instance
         {
@@ -17,7 +17,7 @@ namespace CoreLib
 
         public long GetLocalMilliseconds()
         {
-            return (long)(DateTime.Now - s_Epoch).TotalMilliseconds;
+            return DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
         }
     }
 }

@@ -73,8 +73,8 @@ namespace Shark
 
         private static DateTime MissionTimeToDate(long lTime)
         {
-            // Server times are milliseconds since 1970-01-01 of the local clock.
-            return new DateTime(1970, 1, 1).AddMilliseconds(lTime);
+            // Server times are milliseconds since year 1 of the local clock.
+            return new DateTime(lTime * TimeSpan.TicksPerMillisecond);
         }
 
         // 下线超时: a timed mission that was running when the player went offline has run out.
