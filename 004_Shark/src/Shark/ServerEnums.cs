@@ -3090,7 +3090,7 @@ namespace Shark
 
     public enum EAuctionDealSysMsgType
     {
-        Price_Overdue = 0,
+        Price_Overdue = 4,
         OnSell = 1,
         Price_sucess = 2,
     }
