@@ -101,9 +101,9 @@ namespace CoreLib
         E_ONPAUSE = 6,
 
         Idle = E_INVALID,
-        Starting = E_START,
+        Starting = E_READY_EXIT,
         Running = E_RUNNING,
-        Created = E_READY_EXIT,
+        Created = E_START,
         Stopped = E_FORCE_STOP,
     }
 }
