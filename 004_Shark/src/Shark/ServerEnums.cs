@@ -5802,8 +5802,8 @@ namespace Shark
 
     public enum FunctionType
     {
-        FUNC_XINGYUN_ACTIVITY = 0,
-        FUNC_YUANSHEN_SYSTEM = 902,
+        FUNC_XINGYUN_ACTIVITY = 558,
+        FUNC_YUANSHEN_SYSTEM = 243,
     }
 
     public enum CopySceneParamIdx
