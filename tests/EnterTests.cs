@@ -42,26 +42,10 @@ namespace SharkTests
             return player;
         }
 
-        static List<object> Received(EmbeddedChannel channel)
-        {
-            List<object> msgs = new List<object>();
-            IByteBuffer frame;
-            while ((frame = channel.ReadOutbound<IByteBuffer>()) != null)
-            {
-                while ((frame.ReadByte() & 0x80) != 0)
-                {
-                }
-                byte[] body = new byte[frame.ReadableBytes];
-                frame.ReadBytes(body);
-                msgs.Add(Serialize.Decode(body, 0));
-            }
-            return msgs;
-        }
-
         static long Create(Player player, EmbeddedChannel channel, string name)
         {
             IOManager.Instance.m_Dispatch.HandleMessage(player, new CG_CreateChar { CreateId = 1, CharName = name, platformId = "" });
-            GC_RetCreateChar ret = Assert.Single(Received(channel).OfType<GC_RetCreateChar>());
+            GC_RetCreateChar ret = Assert.Single(Frames.Received(channel).OfType<GC_RetCreateChar>());
             Assert.Equal((int)DBCreateCharTask.CreateCharResult.SUCCESS, ret.CreateResult);
             return ret.CharData.CharGuid;
         }
@@ -90,7 +74,7 @@ namespace SharkTests
             Scene scene = (Scene)sceneClass.GetType().GetMethod("GetScene").Invoke(sceneClass, new object[] { 0 });
             scene.HandleAllTask();
 
-            List<object> msgs = Received(channel);
+            List<object> msgs = Frames.Received(channel);
             GC_ENTER_SCENE enter = Assert.Single(msgs.OfType<GC_ENTER_SCENE>());
             Assert.Equal(ServerConfig.Instance.BornSceneId, enter.sceneclass);
             Assert.True(enter.Hp > 0);
@@ -125,7 +109,7 @@ namespace SharkTests
             Player other = NewPlayer(NewAccount(), channel3);
             IOManager.Instance.m_Dispatch.HandleMessage(other, new CG_SelectChar { SelectCharGuid = guid });
             Assert.Equal(EPlayerStatus.Login_Load_Char_Fail, other.PlayerStatus);
-            Assert.Equal("#{11304}", Assert.Single(Received(channel3).OfType<GC_Tips>()).StrContent);
+            Assert.Equal("#{11304}", Assert.Single(Frames.Received(channel3).OfType<GC_Tips>()).StrContent);
             Assert.NotEqual(guid, other.GetObjUser().GetGuid().m_lGuid);
         }
     }

@@ -28,21 +28,6 @@ namespace SharkTests
             return user;
         }
 
-        private static List<object> Sent(EmbeddedChannel channel)
-        {
-            List<object> sent = new List<object>();
-            for (IByteBuffer frame = channel.ReadOutbound<IByteBuffer>(); frame != null; frame = channel.ReadOutbound<IByteBuffer>())
-            {
-                while ((frame.ReadByte() & 0x80) != 0)
-                {
-                }
-                byte[] body = new byte[frame.ReadableBytes];
-                frame.ReadBytes(body);
-                sent.Add(Serialize.Decode(body, 0));
-            }
-            return sent;
-        }
-
         [Fact]
         public void AcceptedMissionProgressesByKillsAndCompletes()
         {
@@ -70,7 +55,7 @@ namespace SharkTests
             Assert.Equal(150, user.GetMoneyByType(MONEYTYPE.MONEY_UNBIND_COIN));
             // A mission done and not repeatable is refused.
             Assert.False(user.Mission_Accept(401));
-            List<object> sent = Sent(channel);
+            List<object> sent = Frames.Received(channel);
             Assert.Contains(sent, m => m is GC_AddMission add && add.missionUnit.MissionId == 402);
             Assert.Contains(sent, m => m is GC_DelMission del && del.missionId == 402);
         }

@@ -55,22 +55,6 @@ namespace SharkTests
             return player;
         }
 
-        private static List<object> Received(EmbeddedChannel channel)
-        {
-            List<object> msgs = new List<object>();
-            IByteBuffer frame;
-            while ((frame = channel.ReadOutbound<IByteBuffer>()) != null)
-            {
-                while ((frame.ReadByte() & 0x80) != 0)
-                {
-                }
-                byte[] body = new byte[frame.ReadableBytes];
-                frame.ReadBytes(body);
-                msgs.Add(Serialize.Decode(body, 0));
-            }
-            return msgs;
-        }
-
         private static EVerifyResult SignIn(LoginSide side, string token)
         {
             side.Got = null;
@@ -174,7 +158,7 @@ namespace SharkTests
             Player player = NewPlayer(channel);
             CG_TimeLimitActivity_Ask ask = new CG_TimeLimitActivity_Ask { TimeLimitActivityId = ActivityConfigs.ACTIVITY_FOUR };
             CG_TimeLimitActivity_AskHandler.Execute(ask, player);
-            Assert.Empty(Received(channel).OfType<GC_TimeLimitActivity_Ret>());
+            Assert.Empty(Frames.Received(channel).OfType<GC_TimeLimitActivity_Ret>());
 
             // What the script's XianYuShengHuiOpen sets for a rank activity (type 4).
             DateTime oldEnd = ServerConfig.Instance.ActivityRankEndTime;
@@ -183,7 +167,7 @@ namespace SharkTests
             try
             {
                 CG_TimeLimitActivity_AskHandler.Execute(ask, player);
-                Assert.Single(Received(channel).OfType<GC_TimeLimitActivity_Ret>());
+                Assert.Single(Frames.Received(channel).OfType<GC_TimeLimitActivity_Ret>());
             }
             finally
             {
@@ -204,7 +188,7 @@ namespace SharkTests
             user.SetFunctionOpenByIndex(800, true);
             user.MopUpCopyScene(951);
             Assert.Equal(1, user.GetItemBag().GetItemCountById(100008001));
-            Assert.Single(Received(channel).OfType<GC_MopUpCopyScene_Ret>());
+            Assert.Single(Frames.Received(channel).OfType<GC_MopUpCopyScene_Ret>());
         }
     }
 }

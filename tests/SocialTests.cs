@@ -28,23 +28,6 @@ namespace SharkTests
             return player;
         }
 
-        // Every message the player was sent: each frame is a varint body length, then the body.
-        private static List<object> Sent(EmbeddedChannel channel)
-        {
-            List<object> msgs = new List<object>();
-            IByteBuffer frame;
-            while ((frame = channel.ReadOutbound<IByteBuffer>()) != null)
-            {
-                while ((frame.ReadByte() & 0x80) != 0)
-                {
-                }
-                byte[] body = new byte[frame.ReadableBytes];
-                frame.ReadBytes(body);
-                msgs.Add(Serialize.Decode(body, 0));
-            }
-            return msgs;
-        }
-
         [Fact]
         public void ChatIsAcceptedAsTheHandlerWantsThenRefusedWithinTheTimeLimit()
         {
@@ -67,17 +50,17 @@ namespace SharkTests
 
             // CG_AddFriend's "recent" type goes through AddFriend to the online lookup's answer.
             user.OnGetOnlineUser(EFriendOptType.EFriendOptType_Add, new List<OnlineUser_Friend> { online }, new object[] { EFriendType.EFriendType_recent, bob });
-            GC_AddFriend added = Assert.Single(Sent(channel).FindAll(m => m is GC_AddFriend)) as GC_AddFriend;
+            GC_AddFriend added = Assert.Single(Frames.Received(channel).FindAll(m => m is GC_AddFriend)) as GC_AddFriend;
             Assert.Equal(bob, added.FriendUnit.Member.Guid);
             Assert.NotNull(user.GetFirendUnit(EFriendType.EFT_Friend, bob, out int slot));
             Assert.InRange(slot, 0, 79);
 
             // Adding again changes nothing.
             user.OnGetOnlineUser(EFriendOptType.EFriendOptType_Add, new List<OnlineUser_Friend> { online }, new object[] { EFriendType.EFriendType_recent, bob });
-            Assert.DoesNotContain(Sent(channel), m => m is GC_AddFriend);
+            Assert.DoesNotContain(Frames.Received(channel), m => m is GC_AddFriend);
 
             user.DelFriend(EFriendType.EFriendType_Firend, bob);
-            Assert.Contains(Sent(channel), m => m is GC_DelFriend);
+            Assert.Contains(Frames.Received(channel), m => m is GC_DelFriend);
             Assert.Null(user.GetFirendUnit(EFriendType.EFT_Friend, bob, out slot));
         }
 
@@ -90,7 +73,7 @@ namespace SharkTests
             OnlineUser_Friend online = new OnlineUser_Friend(eve, 120, "Eve", 11, -1, 2, 6, 1, new List<long>(), 0, 0, "");
 
             user.OnGetOnlineUser(EFriendOptType.EFriendOptType_Add, new List<OnlineUser_Friend> { online }, new object[] { EFriendType.EFriendType_BlackList, eve });
-            Assert.Contains(Sent(channel), m => m is GC_AddFriend);
+            Assert.Contains(Frames.Received(channel), m => m is GC_AddFriend);
             Assert.Null(user.GetFirendUnit(EFriendType.EFT_Friend, eve, out int slot));
             Assert.NotNull(user.GetFirendUnit(EFriendType.EFT_BlackName, eve, out slot));
             Assert.InRange(slot, 80, 99);
