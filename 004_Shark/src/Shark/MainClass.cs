@@ -59,6 +59,8 @@ namespace Shark
                 {
                     LogSystem.Default.Fatal("start failed: {0}", e);
                     NLog.LogManager.Shutdown();
+                    // The services' and stand-ins' threads that did start would keep the process up.
+                    Environment.Exit(1);
                     return 1;
                 }
 
