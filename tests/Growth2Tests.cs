@@ -87,5 +87,29 @@ namespace SharkTests
             Assert.Equal(2, user.GetSMDWarPetData(guid).Level);
             Assert.Equal(0, user.GetWarPetCurrIntegral());
         }
+
+        [Fact]
+        public void HunJiangFreeDrawGivesItsItemOnceAndShenShouGearLevelsOnAMaterial()
+        {
+            Obj_User user = NewUser();
+            // XunBao page 1 (row 931): the free draw gives box 931's 100009031; then the key is bought
+            // in shop 300009032 for 10 yuanbao, which a new player lacks.
+            user.OnHunJiangXunBaoFuncOpen();
+            user.HunJiangXunBao(1, 1);
+            user.HunJiangXunBao(1, 1);
+            Assert.Equal(0, user.HunJiangXunBaoFreeCount);
+            Assert.Equal(100009031, Assert.Single(user.GetTreasureWarehouse()).ComItem.ItemId);
+
+            // Beast 1000 wears gear 1-5 (guids 1-5); gear 6 (Exp 10) pays level row 1000's 10.
+            for (int i = 1; i <= 6; i++)
+                ItemOperator.CreateItemToBag(user, 200010000 + (i - 1) % 5 + 1, 1, false, EItemSource.GM, true);
+            for (int i = 1; i <= 5; i++)
+                user.EquipShenShouItem(i, 1000);
+            user.ActiveShenShou(1000);
+            long hp = user.ActualProperty.HpMax;
+            user.StrengthenShenShouItem(1, new List<long> { 6 }, false);
+            Assert.Equal(1, user.GetShenShouUnitById(1000).Equipment[0].Level);
+            Assert.Equal(hp + 10, user.ActualProperty.HpMax);
+        }
     }
 }
