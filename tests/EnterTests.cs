@@ -50,6 +50,17 @@ namespace SharkTests
             return ret.CharData.CharGuid;
         }
 
+        static Scene EnterBornScene(Player player)
+        {
+            SceneService service = new SceneService();
+            service.InitSceneClass();
+            service.HandleTask(new PlayerEnterWorld { m_Player = player });
+            object sceneClass = ((IDictionary)typeof(SceneService).GetField("m_dicSceneClass", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service))[ServerConfig.Instance.BornSceneId];
+            Scene scene = (Scene)sceneClass.GetType().GetMethod("GetScene").Invoke(sceneClass, new object[] { 0 });
+            scene.HandleAllTask();
+            return scene;
+        }
+
         static string NewAccount()
         {
             return "e" + Guid.NewGuid().ToString("N").Substring(0, 16);
@@ -67,12 +78,7 @@ namespace SharkTests
             IOManager.Instance.m_Dispatch.HandleMessage(player, new CG_SelectChar { SelectCharGuid = guid });
             Assert.Equal(EPlayerStatus.Login_Ready_Enter_World, player.PlayerStatus);
 
-            SceneService service = new SceneService();
-            service.InitSceneClass();
-            service.HandleTask(new PlayerEnterWorld { m_Player = player });
-            object sceneClass = ((IDictionary)typeof(SceneService).GetField("m_dicSceneClass", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service))[ServerConfig.Instance.BornSceneId];
-            Scene scene = (Scene)sceneClass.GetType().GetMethod("GetScene").Invoke(sceneClass, new object[] { 0 });
-            scene.HandleAllTask();
+            Scene scene = EnterBornScene(player);
 
             List<object> msgs = Frames.Received(channel);
             GC_ENTER_SCENE enter = Assert.Single(msgs.OfType<GC_ENTER_SCENE>());
@@ -93,6 +99,7 @@ namespace SharkTests
             long guid = Create(player, channel, account);
             Obj_User user = player.GetObjUser();
             user.SetScenePos(33f, 44f);
+            ItemOperator.CreateItemToBag(user, 100002001, 2, false, EItemSource.GM, true);
             // What DBService's worker runs for the save that SaveAll queues.
             new DBFullUserDataTask { Charguid = guid, FullUserData = user.UserData.m_DBFullUserData.CloneSMD() }.SaveToDB();
 
@@ -103,6 +110,10 @@ namespace SharkTests
             Assert.Equal(guid, again.GetObjUser().GetGuid().m_lGuid);
             Assert.Equal(account, again.GetObjUser().GetName());
             Assert.Equal(new Vector3(33f, 0f, 44f), again.GetObjUser().GetScenePos());
+            // Its first enter sends the bag it was saved with.
+            EnterBornScene(again);
+            GC_ItemList list = Assert.Single(Frames.Received(channel2).OfType<GC_ItemList>());
+            Assert.Equal(2, list.m_lstComItemInBag.Single(i => i.ItemId == 100002001).ItemCount);
 
             // Another account may not select it.
             EmbeddedChannel channel3 = new EmbeddedChannel();

@@ -42,6 +42,10 @@ namespace Shark
             WarPetLoginPush();
             RefreshGuildData();
             RefreshGuildCollectData();
+            // The bag, the worn equipment and the warehouse, as OnClientReconnect sends them.
+            GC_ItemList gC_ItemList = new GC_ItemList();
+            FillItemLstMsg(gC_ItemList);
+            GetPlayer().SendMessage(gC_ItemList);
         }
     }
 }
