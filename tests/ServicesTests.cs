@@ -190,5 +190,28 @@ namespace SharkTests
             Assert.Equal(1, user.GetItemBag().GetItemCountById(100008001));
             Assert.Single(Frames.Received(channel).OfType<GC_MopUpCopyScene_Ret>());
         }
+
+        [Fact]
+        public void VipQueryStoresTheVipDataThatLoadsBack()
+        {
+            var db = new MysqlDbWrapper();
+            db.Init("127.0.0.1", 3306, "shark", "shark", "shark");
+            typeof(DBService).GetField("DbWrapper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, db);
+            DBConfig.WorldId = 1;
+            string account = "v" + System.Guid.NewGuid().ToString("N").Substring(0, 16);
+            var create = new DBCreateCharTask { Account = account, CharName = account, Menpai = 2, Sex = 1 };
+            Assert.True(create.Load());
+            // The character's first save writes the char_extra row the query updates.
+            Assert.True(new DBUserExtraDataTask { Charguid = create.Charguid, Data = new DBFullUserData().GetSMD().binarydata }.SaveToDB());
+
+            string answer = null;
+            var query = new System.Collections.Specialized.NameValueCollection { { "guid", create.Charguid.ToString() }, { "vipLvl", "2" }, { "vipExp", "30" } };
+            GMQuery.Instance.SetPlayerVIPLvlAndExp(new HttpHandler(query, text => answer = text));
+            Assert.Contains("\"code\":\"1\"", answer);
+            var extra = new DBUserExtraDataTask { Charguid = create.Charguid, Data = new DBFullUserData().GetSMD().binarydata };
+            Assert.True(extra.Load());
+            Assert.Equal(2, extra.Data.VIPInfo.VIPLvl);
+            Assert.Equal(30, extra.Data.VIPInfo.VIPExp);
+        }
     }
 }

@@ -26,7 +26,7 @@ namespace SharkServer.DB.DBTask
         public override void SetSaveParameters(DbCommand cmd)
         {
             DbHelper.AddParameter(cmd, "@charguid", guid);
-            DbHelper.AddParameter(cmd, "@VIPInfo", VIPInfo);
+            DbHelper.AddParameter(cmd, "@VIPInfo", Shark.ServerHelper.SerializeProbufferMsg(VIPInfo), System.Data.DbType.Binary);
         }
 
     }
