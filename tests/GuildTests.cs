@@ -192,5 +192,29 @@ namespace SharkTests
             rank.TryAddRank(new SMDRankUnit { RankId = (int)ERankId.ERI_Level, Guid = 2, IntParam1 = 30 });
             Assert.Equal(new long[] { 2, 1 }, rank.GetRankList(0).ConvertAll(u => u.Guid).ToArray());
         }
+
+        [Fact]
+        public void IncantationDonationAnswersAnAskAndIsRefusedWithoutOne()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 5001);
+            GC_TemporaryIncantation_Ret asked = new GC_TemporaryIncantation_Ret();
+            gm.TemporaryIncantationAsk(5001, guild.Guid, new System.Collections.Generic.List<int> { 1 }, 0, 20, 0, ref asked, "A", 1);
+            Assert.Equal((int)MPTemporaryIncantationError.Success, asked.Result);
+
+            // B (MenPai 10: GuildPresent row 1) pays with vitality; the scene charges and rewards
+            // only on 1.
+            int result = 0;
+            int item = -1;
+            System.Collections.Generic.List<SMDOpenTemporaryIncantationUI> list = null;
+            gm.DonationTemporaryIncantation(5001, (int)MPTemporaryDonationType.ZMoney, guild.Guid, "A", 10, 0, 10, 5002, false, "B", ref result, ref list, ref item);
+            Assert.Equal(1, result);
+            Assert.DoesNotContain(list, u => u.UIType == (int)TemporaryIncantationUIType.helpAsks);
+            Assert.Contains(list, u => u.IncantationerName == "B");
+            gm.DonationTemporaryIncantation(5003, (int)MPTemporaryDonationType.ZMoney, guild.Guid, "C", 10, 0, 10, 5002, false, "B", ref result, ref list, ref item);
+            Assert.Equal((int)MPTemporaryIncantationAdult.TimeUseUp, result);
+        }
     }
 }

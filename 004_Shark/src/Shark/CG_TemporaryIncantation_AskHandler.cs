@@ -6,6 +6,45 @@ namespace Shark
     {
         public static void Execute(object msg, Player vPlayer)
         {
+            CG_TemporaryIncantation_Ask message = msg as CG_TemporaryIncantation_Ask;
+            Obj_User user = vPlayer.GetObjUser();
+            if (message == null || user == null)
+                return;
+
+            // The member's request state comes from the guild (the list task's nState); the day's
+            // count is the last two digits of EMDI_GuildTempTemporartIncantation.
+            user.CheckGuildTempTemporartIncantation();
+            TemporaryIncantationListTask list = new TemporaryIncantationListTask
+            {
+                lGuildId = user.GetGuildId(),
+                vMsg = new GC_OpenTemporaryIncantationUI_Ret(),
+                sPlayerName = user.GetName(),
+                m_lGuid = user.GetGuid().m_lGuid
+            };
+            list.Commit(list.m_lGuid, () =>
+            {
+                int nNext = list.nState;
+                foreach (int nType in message.ItemId)
+                    nNext = BitOperator.SetBitFlag(nNext, nType - 1, true);
+                TemporaryIncantationAskTask task = new TemporaryIncantationAskTask
+                {
+                    lPlayId = list.m_lGuid,
+                    GuildId = list.lGuildId,
+                    Item_Type = message.ItemId,
+                    nPlayerIsRequest = list.nState,
+                    vMsg = new GC_TemporaryIncantation_Ret(),
+                    nTimes = user.GetMissionMD(EMissionDataId.EMDI_GuildTempTemporartIncantation) % 100,
+                    nTemporaryState = list.nState,
+                    PlayerName = list.sPlayerName,
+                    nTemporaryStateNext = nNext
+                };
+                task.Commit(task.lPlayId, () =>
+                {
+                    if (task.vMsg.Result == (int)MPTemporaryIncantationError.Success)
+                        user.SetMissionMD(EMissionDataId.EMDI_GuildTempTemporartIncantation, user.GetMissionMD(EMissionDataId.EMDI_GuildTempTemporartIncantation) - new System.Collections.Generic.HashSet<int>(message.ItemId).Count);
+                    vPlayer.SendMessage(task.vMsg);
+                });
+            });
         }
     }
 }

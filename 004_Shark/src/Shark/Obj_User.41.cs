@@ -426,7 +426,7 @@ namespace Shark
         /// <summary>
         /// 检查公会buff是否需要刷新
         /// </summary>
-        private void CheckGuildTempTemporartIncantation()
+        public void CheckGuildTempTemporartIncantation()
         {
             // The stored value packs a day stamp multiplied by 100 plus a two-digit counter; for
             // example, day 7 holding 20 is stored as 720.

@@ -6223,7 +6223,7 @@ namespace Shark
     public enum MPTemporaryDonationType
     {
         ZMoney = 0,
-        ZItem = 1,
+        ZItem = 2,
     }
 
     public enum EJuBaoFuDaiAction
