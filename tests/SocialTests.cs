@@ -125,5 +125,20 @@ namespace SharkTests
             manager.DeleteMail(bob, new List<long> { mailGuid }, ref mails);
             Assert.Empty(mails);
         }
+
+        [Fact]
+        public void DeletedFriendIsSentByName()
+        {
+            EmbeddedChannel channel = new EmbeddedChannel();
+            Obj_User user = NewPlayer(channel).GetObjUser();
+            const long bob = 7004;
+            OnlineUser_Friend online = new OnlineUser_Friend(bob, 120, "Bob", 11, -1, 1, 5, 1, new List<long>(), 0, 0, "");
+            user.OnGetOnlineUser(EFriendOptType.EFriendOptType_Add, new List<OnlineUser_Friend> { online }, new object[] { EFriendType.EFriendType_recent, bob });
+            Frames.Received(channel);
+
+            user.DelFriend(EFriendType.EFriendType_Firend, bob);
+            GC_DelFriend deleted = Assert.Single(Frames.Received(channel).FindAll(m => m is GC_DelFriend)) as GC_DelFriend;
+            Assert.Equal("Bob", deleted.Name);
+        }
     }
 }

@@ -308,7 +308,6 @@ namespace Shark
                 if ((EFriendGroup)FriendUnit.Group != EFriendGroup.EFriendGroup_All)
                     FriendData.DecFriendGroupCount((EFriendGroup)FriendUnit.Group);
 
-                FriendData.DelFriend(nDel);
                 // Decrements for blacklist removals too, even though blacklist additions never
                 // increment this count.
                 m_CurFirendCount--;//重置好友数量
@@ -318,6 +317,7 @@ namespace Shark
                 veg_DelFriend.Name = FriendUnit.Member.Name;
                 GetPlayer().SendMessage(veg_DelFriend);
                 LogSystem.SocialIntercourse.Info("[friendDelete]: Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, FriendID: {4}, FriendLevel: {5}, FriendReaml: {6}, FriendCombatValue: {7}", GetPlayer().GetObjLogin().Account, GetGuid().m_lGuid, Level, GetVipLvl(), FriendUnit.Member.Guid, FriendUnit.Member.Level, FriendUnit.Member.ReamlLevel, FriendUnit.Member.CombatValue);
+                FriendData.DelFriend(nDel);
             }
         }
 
