@@ -192,5 +192,21 @@ namespace SharkTests
             rank.TryAddRank(new SMDRankUnit { RankId = (int)ERankId.ERI_Level, Guid = 2, IntParam1 = 30 });
             Assert.Equal(new long[] { 2, 1 }, rank.GetRankList(0).ConvertAll(u => u.Guid).ToArray());
         }
+
+        [Fact]
+        public void TheCreatorStaysChiefThroughTheZongZhuCheckAndALogin()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 5001);
+            // The chief logs out, GuildService's 60-second check runs, the chief logs in again.
+            gm.RefreshGuildOnline(guild.Guid, false, 5001, ServerHelper.GetServerTime() * 10000, 0, 0);
+            gm.CheckZongZhuChange();
+            gm.RefreshGuildOnline(guild.Guid, true, 5001, 0, 0, 0);
+            Assert.Equal((int)EGuildPosition.EGP_Chief, guild.Members[0].GuildPosition);
+            bool autoAccept = true;
+            Assert.Equal(OperateResult.RE_Success, gm.SetGuildAutoAccept(guild.Guid, 5001, ref autoAccept));
+        }
     }
 }

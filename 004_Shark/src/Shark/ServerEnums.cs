@@ -6204,8 +6204,8 @@ namespace Shark
 
     public enum EGuildDutyEnum
     {
-        Player1 = 0,
-        Player2 = 1,
+        Player1 = 1,
+        Player2 = 2,
     }
 
     public static class EFunctionIndex
@@ -7210,7 +7210,7 @@ namespace Shark
 
     public enum EGuildPositionType
     {
-        VicePresident = 0,
+        VicePresident = 2,
     }
 
     public enum EServerRetCode
@@ -7539,12 +7539,12 @@ namespace Shark
 
     public enum GuildPosition
     {
-        eGuildPositionGroupLeader = 0,
-        eGuildPositionNone = 1,
-        eGuildPositionNormal = 2,
-        eGuildPositionChief = 3,
-        eGuildPositionViceGroupLeader = 4,
-        chairman = 5,
+        eGuildPositionGroupLeader = 4,
+        eGuildPositionNone = 6,
+        eGuildPositionNormal = 5,
+        eGuildPositionChief = 1,
+        eGuildPositionViceGroupLeader = 2,
+        chairman = 1,
     }
 
     public enum MPTemporaryIncantationAdult
@@ -7593,9 +7593,9 @@ namespace Shark
 
     public enum MPGuildPosition
     {
-        Mchairman = 0,
-        Manager = 1,
-        FmanagersCore = 2,
+        Mchairman = 1,
+        Manager = 2,
+        FmanagersCore = 3,
     }
 
     public enum OpenMenu
