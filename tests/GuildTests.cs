@@ -216,5 +216,21 @@ namespace SharkTests
             gm.DonationTemporaryIncantation(5003, (int)MPTemporaryDonationType.ZMoney, guild.Guid, "C", 10, 0, 10, 5002, false, "B", ref result, ref list, ref item);
             Assert.Equal((int)MPTemporaryIncantationAdult.TimeUseUp, result);
         }
+
+        [Fact]
+        public void TheCreatorStaysChiefThroughTheZongZhuCheckAndALogin()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 5001);
+            // The chief logs out, GuildService's 60-second check runs, the chief logs in again.
+            gm.RefreshGuildOnline(guild.Guid, false, 5001, ServerHelper.GetServerTime() * 10000, 0, 0);
+            gm.CheckZongZhuChange();
+            gm.RefreshGuildOnline(guild.Guid, true, 5001, 0, 0, 0);
+            Assert.Equal((int)EGuildPosition.EGP_Chief, guild.Members[0].GuildPosition);
+            bool autoAccept = true;
+            Assert.Equal(OperateResult.RE_Success, gm.SetGuildAutoAccept(guild.Guid, 5001, ref autoAccept));
+        }
     }
 }
