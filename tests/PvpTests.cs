@@ -134,5 +134,53 @@ namespace SharkTests
             user.AddLadderScore(ELadderType.ELT_1V1, 30);
             Assert.Equal(score + 60, user.LadderData.Score);
         }
+
+        // Also takes the copy scenes the PvP service asks for.
+        private class CopySceneSide : SceneSide
+        {
+            public readonly System.Collections.Generic.List<RequestCopyScene> Scenes = new System.Collections.Generic.List<RequestCopyScene>();
+
+            public override void HandleTask(RequestCopyScene vTask)
+            {
+                Scenes.Add(vTask);
+            }
+        }
+
+        [Fact]
+        public void TwoEnrolledPlayersOfAServiceStartedInTheWindowMeetInThePvpCopyScene()
+        {
+            // Row 8 open from 2000 to 2099, so the service starts inside its window.
+            DataProvider.Instance.Init(name => name == "Table/ActivityBase.txt" ? "8\t0\t0\t-1\t-1\t50\t20991231\t-1\t60\t0\t-1\t-1\t-1\t-1\t20000101\t2\t0\t0\t10\t0"
+                : System.IO.File.Exists("data/" + name) ? System.IO.File.ReadAllText("data/" + name) : "", error => { });
+            CopySceneSide scene = new CopySceneSide();
+            ServiceManager.Instance.RegistService(scene);
+            PvpService pvp = new PvpService();
+            var users = new System.Collections.Generic.List<SMDFullUserData>();
+            foreach (long guid in new long[] { 91, 92 })
+            {
+                pvp.ReceiveTask(new PvpEnrollTask { PlayerId = guid, PlayerName = "P" + guid, PvpType = 1 });
+                users.Add(new SMDFullUserData { basedata = new SMDBaseData { CharGuid = guid, Level = 200 } });
+            }
+            typeof(PvpService).GetMethod("RecordAllUserData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pvp, new object[] { users });
+            pvp.Tick(1);
+            pvp.Tick(1001);
+            foreach (long guid in new long[] { 91, 92 })
+            {
+                var data = new SMDPvpMatchData { PlayerId = guid, LeaderGuid = guid };
+                data.PlayerGuidList.Add(guid);
+                data.PlayerLevelList.Add(200);
+                pvp.ReceiveTask(new ApplyPvpMatchTask { MatchData = data });
+            }
+            pvp.HandleAllTask();
+            scene.HandleAllTask();
+
+            // Each enters copy scene 50 (scene 53) against the other's saved character.
+            Assert.Equal(2, scene.Scenes.Count);
+            Assert.All(scene.Scenes, s => Assert.Equal(53, s.m_nSceneClassId));
+            Assert.Equal(new long[] { 91 }, scene.Scenes[0].m_lstMemGuidTeam1);
+            Assert.Equal(92, scene.Scenes[0].m_PvpFullUserData.basedata.CharGuid);
+            Assert.Equal(new long[] { 92 }, scene.Scenes[1].m_lstMemGuidTeam1);
+            Assert.Equal(91, scene.Scenes[1].m_PvpFullUserData.basedata.CharGuid);
+        }
     }
 }

@@ -108,7 +108,8 @@ namespace Shark
             {
                 for (var i = 0; i < activityBase.OpenTimeList.Count; i++)
                 {
-                    if (TimeCheck.IsTrigger((ETriggerType)activityBase.OpenTimeType, activityBase.OpenTimeList[i]))
+                    // A service started inside the window (enrolment is open there) opens it at once too.
+                    if (TimeCheck.IsTrigger((ETriggerType)activityBase.OpenTimeType, activityBase.OpenTimeList[i]) || (m_PvpType == 0 && PvpOperator.GetPvpType() == 1))
                     {
                         m_PvpType = 1;
                         DBService.getAllUserData(RecordAllUserData, ServiceType.PVP);
