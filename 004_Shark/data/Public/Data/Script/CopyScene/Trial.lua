@@ -10,3 +10,49 @@ function x000802_OnObjDie(scene, objId, dataId, killerId)
 		ShowBindMoneyCsEnd(scene, true)
 	end
 end
+
+-- The other events of the copy scene (CopyScene): nothing to do.
+function x000802_OnCopySceneInit(scene)
+end
+
+function x000802_OnCopySceneTick(scene, tickCount)
+end
+
+function x000802_OnObjEnter(scene, objId)
+end
+
+function x000802_OnObjLeave(scene, objId)
+end
+
+function x000802_OnObjLeaveByCopySceneTimeOut(scene, objId)
+end
+
+function x000802_OnStoryEventEnd(scene, storyId, animationId)
+end
+
+function x000802_OnCopySceneQuit(scene)
+end
+
+function x000802_OnObjPatrolEnd(scene, objId)
+end
+
+function x000802_OnObjresurrectionEnd(scene, objId)
+end
+
+function x000802_OnPickGroupPiont(scene, groupId)
+end
+
+function x000802_OnTransmit(scene, objId, groupId)
+end
+
+function x000802_OnMissionComplete(scene, objId, missionId)
+end
+
+function x000802_OnCopySceneTimeOut(scene)
+end
+
+function x000802_OnPrepareLeaveCopyScene(scene)
+end
+
+function x000802_OnCopySceneBloodAwaken(scene, objId)
+end
