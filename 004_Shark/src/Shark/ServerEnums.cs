@@ -7325,7 +7325,7 @@ namespace Shark
 
     public enum SceneType
     {
-        Witch = 0,
+        Witch = 39,   // a scene type of its own: 0 is ESceneType.COMMON, the type of every field scene
     }
 
     public enum ECopySceneParamIdx
