@@ -80,5 +80,20 @@ namespace SharkTests
             Assert.Equal(5000000000L, back.ItemGuid);
             Assert.Equal(3, back.Count);
         }
+
+        [Fact]
+        public void AttributeModelMessageKeepsTheFieldsItsDataWritesPrecompiled()
+        {
+            SMDNewBloodData blood = new SMDNewBloodData { Id = 1000, Level = 1, BreachLv = 2 };
+            blood.PartLv.Add(3);
+            ProtobufSerializer serializer = new ProtobufSerializer();
+            byte[] bytes = Bytes(serializer, new GC_UnlockNewBlood { NewBloodData = blood });
+
+            SMDNewBloodData back = Read<GC_UnlockNewBlood>(serializer, bytes).NewBloodData;
+            Assert.Equal(1000, back.Id);
+            Assert.Equal(2, back.BreachLv);
+            Assert.Equal(3, Assert.Single(back.PartLv));
+            Assert.Equal(Bytes(serializer, blood), bytes[2..]);
+        }
     }
 }

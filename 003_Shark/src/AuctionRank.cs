@@ -30,6 +30,7 @@ namespace Shark
 	    }
 		
 	    private readonly List<SMDAuctionDealRecord> _DealRecord = new List<SMDAuctionDealRecord>();
+	    [global::ProtoBuf.ProtoMember(2, Name=@"DealRecord", DataFormat = global::ProtoBuf.DataFormat.Default)]
 	    public List<SMDAuctionDealRecord> DealRecord
 	    {
 		    get { return _DealRecord; }
@@ -75,6 +76,7 @@ namespace Shark
 		}
 		
 		private long _BeginTime;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"BeginTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public long BeginTime
 		{
 			get { return _BeginTime; }
@@ -90,6 +92,7 @@ namespace Shark
 		}
 		
 		private int _State;
+		[global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"State", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int State
 		{
 			get { return _State; }
@@ -97,6 +100,7 @@ namespace Shark
 		}
 		
 		private int _Count;
+		[global::ProtoBuf.ProtoMember(6, IsRequired = true, Name=@"Count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int Count
 		{
 			get { return _Count; }
@@ -104,6 +108,7 @@ namespace Shark
 		}
 		
 		private int _DealSysMsgType;
+		[global::ProtoBuf.ProtoMember(7, IsRequired = true, Name=@"DealSysMsgType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int DealSysMsgType
 		{
 			get { return _DealSysMsgType; }
@@ -111,6 +116,7 @@ namespace Shark
 		}
 		
 		private long _BuyerGuid;
+		[global::ProtoBuf.ProtoMember(8, IsRequired = true, Name=@"BuyerGuid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public long BuyerGuid
 		{
 			get { return _BuyerGuid; }
@@ -118,6 +124,7 @@ namespace Shark
 		}
 		
 		private int _StartCount;
+		[global::ProtoBuf.ProtoMember(9, IsRequired = true, Name=@"StartCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int StartCount
 		{
 			get { return _StartCount; }
@@ -149,6 +156,7 @@ namespace Shark
 		private global::ProtoBuf.IExtension extensionObject;
 		private readonly List<SMDTimeIntervalRecord> _TimeIntervalRecord = new List<SMDTimeIntervalRecord>();
 
+		[global::ProtoBuf.ProtoMember(4, Name=@"TimeIntervalRecord", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<SMDTimeIntervalRecord> TimeIntervalRecord
 		{
 			get { return _TimeIntervalRecord; }
@@ -168,6 +176,7 @@ namespace Shark
 		public SMDTimeIntervalRecord() {}
 			
 		private long _Price;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"Price", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public long Price
 		{
 			get { return _Price; }
@@ -183,6 +192,7 @@ namespace Shark
 		}
 		
 		private int _Time;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"Time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int Time
 		{
 			get { return _Time; }

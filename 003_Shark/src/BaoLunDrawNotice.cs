@@ -46,6 +46,7 @@ namespace Shark
             set { _MoneyNum = value; }
         }
 
+        [ProtoMember(4, IsRequired = true, Name = @"MulNum", DataFormat = DataFormat.TwosComplement)]
         public int MulNum
         {
             get { return _MulNum; }
@@ -55,6 +56,7 @@ namespace Shark
         /// <summary>
         /// Returns 0 when unset. Check NoticeTimeSpecified before treating 0 as a real time.
         /// </summary>
+        [ProtoMember(5, IsRequired = false, Name = @"NoticeTime", DataFormat = DataFormat.TwosComplement)]
         public long NoticeTime
         {
             get { return _NoticeTime ?? default(long); }

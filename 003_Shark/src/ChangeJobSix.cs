@@ -15,6 +15,7 @@ namespace Shark
         /// Never null. It is filled in place, so clear it rather than assign a new list.
         /// </summary>
         private readonly List<SMDChangeJobSixItemData> _ChangeJobItemList = new List<SMDChangeJobSixItemData>();
+        [ProtoMember(1, Name = @"ChangeJobItemList", DataFormat = DataFormat.Default)]
         public List<SMDChangeJobSixItemData> ChangeJobItemList
         {
             get { return _ChangeJobItemList; }
@@ -43,6 +44,7 @@ namespace Shark
             set { _ItemId = value; }
         }
 
+        [ProtoMember(2, IsRequired = true, Name = @"IsUnlock", DataFormat = DataFormat.Default)]
         public bool IsUnlock
         {
             get { return _IsUnlock; }

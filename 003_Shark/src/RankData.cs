@@ -23,6 +23,7 @@ namespace Shark
 		}
 		
 		private int _RankId;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"RankId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int RankId
 		{
 			get { return _RankId; }
@@ -30,6 +31,7 @@ namespace Shark
 		}
 		
 		private int _Group;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"Group", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int Group
 		{
 			get { return _Group; }
@@ -37,6 +39,7 @@ namespace Shark
 		}
 		
 		private string _StrParam1;
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"StrParam1", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string StrParam1
 		{
 			// Reads never return null, because an unset value comes back as "". Use
@@ -67,6 +70,7 @@ namespace Shark
 		private void ResetStrParam1() { StrParam1Specified = false; }
 		
 		private string _StrParam2;
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"StrParam2", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string StrParam2
 		{
 			// Same null-to-"" rule as StrParam1. Assigning null through the property makes the
@@ -85,6 +89,7 @@ namespace Shark
 		private void ResetStrParam2() { StrParam2Specified = false; }
 		
 		private string _StrParam3;
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"StrParam3", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string StrParam3
 		{
 			get { return _StrParam3 ?? ""; }
@@ -101,6 +106,7 @@ namespace Shark
 		private void ResetStrParam3() { StrParam3Specified = false; }
 		
 		private int? _IntParam1;
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"IntParam1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int IntParam1
 		{
 			// An unset value reads as 0, so a stored 0 and an absent value look identical here.
@@ -121,6 +127,7 @@ namespace Shark
 		private void ResetIntParam1() { IntParam1Specified = false; }
 		
 		private int? _IntParam2;
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"IntParam2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int IntParam2
 		{
 			get { return _IntParam2 ?? default(int); }
@@ -137,6 +144,7 @@ namespace Shark
 		private void ResetIntParam2() { IntParam2Specified = false; }
 		
 		private int? _IntParam3;
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"IntParam3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int IntParam3
 		{
 			get { return _IntParam3 ?? default(int); }
@@ -153,6 +161,7 @@ namespace Shark
 		private void ResetIntParam3() { IntParam3Specified = false; }
 		
 		private int? _IntParam4;
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"IntParam4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int IntParam4
 		{
 			get { return _IntParam4 ?? default(int); }
@@ -169,6 +178,7 @@ namespace Shark
 		private void ResetIntParam4() { IntParam4Specified = false; }
 		
 		private long? _LongParam1;
+		[global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"LongParam1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public long LongParam1
 		{
 			// Same pattern with long: an unset value reads as 0, and LongParam1Specified tells
@@ -187,6 +197,7 @@ namespace Shark
 		private void ResetLongParam1() { LongParam1Specified = false; }
 		
 		private int? _RealmLvl;
+		[global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"RealmLvl", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int RealmLvl
 		{
 			get { return _RealmLvl ?? default(int); }
@@ -203,6 +214,7 @@ namespace Shark
 		private void ResetRealmLvl() { RealmLvlSpecified = false; }
 		
 		private int? _VipLvl;
+		[global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"VipLvl", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int VipLvl
 		{
 			get { return _VipLvl ?? default(int); }
@@ -219,6 +231,7 @@ namespace Shark
 		private void ResetVipLvl() { VipLvlSpecified = false; }
 		
 		private int? _Level;
+		[global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"Level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int Level
 		{
 			get { return _Level ?? default(int); }
@@ -235,6 +248,7 @@ namespace Shark
 		private void ResetLevel() { LevelSpecified = false; }
 		
 		private int? _Sex;
+		[global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"Sex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int Sex
 		{
 			get { return _Sex ?? default(int); }
@@ -251,6 +265,7 @@ namespace Shark
 		private void ResetSex() { SexSpecified = false; }
 		
 		private int? _HeadPeiShiId;
+		[global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"HeadPeiShiId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int HeadPeiShiId
 		{
 			get { return _HeadPeiShiId ?? default(int); }
@@ -267,6 +282,7 @@ namespace Shark
 		private void ResetHeadPeiShiId() { HeadPeiShiIdSpecified = false; }
 		
 		private string _GuildName;
+		[global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"GuildName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string GuildName
 		{
 			// An unset guild name reads as "", never null. Check GuildNameSpecified before
@@ -311,6 +327,7 @@ namespace Shark
 		/// </summary>
 		private readonly List<SMDRankConatiner> _RankContainer = new List<SMDRankConatiner>();
 
+		[global::ProtoBuf.ProtoMember(1, Name=@"RankContainer", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<SMDRankConatiner> RankContainer
 		{
 			get { return _RankContainer; }
@@ -341,6 +358,7 @@ namespace Shark
 		}
 		private readonly List<SMDRankGroup> _RankGroup = new List<SMDRankGroup>();
 
+		[global::ProtoBuf.ProtoMember(2, Name=@"RankGroup", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<SMDRankGroup> RankGroup
 		{
 			get { return _RankGroup; }

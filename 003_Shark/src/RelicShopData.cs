@@ -96,6 +96,7 @@ namespace Shark
 			BuyCountSpecified = false;
 		}
 
+		[ProtoMember(3, IsRequired = false, Name = @"PushCount", DataFormat = DataFormat.TwosComplement)]
 		public int PushCount
 		{
 			get
@@ -133,6 +134,7 @@ namespace Shark
 			PushCountSpecified = false;
 		}
 
+		[ProtoMember(4, IsRequired = false, Name = @"ItemValidTime", DataFormat = DataFormat.TwosComplement)]
 		public long ItemValidTime
 		{
 			get
@@ -170,6 +172,7 @@ namespace Shark
 			ItemValidTimeSpecified = false;
 		}
 
+		[ProtoMember(5, IsRequired = false, Name = @"CoolingTime", DataFormat = DataFormat.TwosComplement)]
 		public long CoolingTime
 		{
 			get

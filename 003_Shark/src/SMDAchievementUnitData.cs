@@ -29,6 +29,8 @@ namespace Shark
 
         private long _Progress;
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"Progress",
+            DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long Progress
         {
             get { return _Progress; }
@@ -37,6 +39,8 @@ namespace Shark
 
         private int _Status;
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = @"Status",
+            DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int Status
         {
             get { return _Status; }
@@ -45,6 +49,8 @@ namespace Shark
 
         private long _AchieveTime;
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name = @"AchieveTime",
+            DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long AchieveTime
         {
             get { return _AchieveTime; }

@@ -16,12 +16,14 @@ namespace Shark
 		private global::ProtoBuf.IExtension extensionObject;
 		private readonly List<SMDAuctionItem> _Items = new List<SMDAuctionItem>();
 
+		[global::ProtoBuf.ProtoMember(1, Name=@"Items", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<SMDAuctionItem> Items
 		{
 			get { return _Items; }
 		}
 		private readonly List<SMDAuctionItemRecord> _Records = new List<SMDAuctionItemRecord>();
 
+		[global::ProtoBuf.ProtoMember(2, Name=@"Records", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<SMDAuctionItemRecord> Records
 		{
 			get { return _Records; }

@@ -17,6 +17,7 @@ namespace Shark
     {
         private int? _RoleBaseId;
 
+        [ProtoMember(1, IsRequired = false, Name = @"RoleBaseId", DataFormat = DataFormat.TwosComplement)]
         public int RoleBaseId
         {
             get { return _RoleBaseId ?? default(int); }
@@ -41,6 +42,7 @@ namespace Shark
         /// </summary>
         private int? _Status;
 
+        [ProtoMember(2, IsRequired = false, Name = @"Status", DataFormat = DataFormat.TwosComplement)]
         public int Status
         {
             get { return _Status ?? default(int); }
@@ -67,6 +69,7 @@ namespace Shark
 
         private int? _ObjId;
 
+        [ProtoMember(3, IsRequired = false, Name = @"ObjId", DataFormat = DataFormat.TwosComplement)]
         public int ObjId
         {
             get { return _ObjId ?? default(int); }

@@ -16,6 +16,7 @@ namespace Shark
     {
         private int? _CollectNum;
 
+        [ProtoMember(1, IsRequired = false, Name = @"CollectNum", DataFormat = DataFormat.TwosComplement)]
         public int CollectNum
         {
             get { return _CollectNum ?? default(int); }
@@ -49,6 +50,7 @@ namespace Shark
 
         private int? _SeniorCollectNum;
 
+        [ProtoMember(2, IsRequired = false, Name = @"SeniorCollectNum", DataFormat = DataFormat.TwosComplement)]
         public int SeniorCollectNum
         {
             get { return _SeniorCollectNum ?? default(int); }
@@ -77,6 +79,7 @@ namespace Shark
         /// </summary>
         private int? _SubmitType;
 
+        [ProtoMember(3, IsRequired = false, Name = @"SubmitType", DataFormat = DataFormat.TwosComplement)]
         public int SubmitType
         {
             get { return _SubmitType ?? default(int); }
@@ -102,6 +105,7 @@ namespace Shark
 
         private int? _KillBossNum;
 
+        [ProtoMember(4, IsRequired = false, Name = @"KillBossNum", DataFormat = DataFormat.TwosComplement)]
         public int KillBossNum
         {
             get { return _KillBossNum ?? default(int); }

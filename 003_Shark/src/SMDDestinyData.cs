@@ -22,6 +22,7 @@ namespace Shark
 		public SMDDestinyData()
 		{ }
 
+		[ProtoMember(1, Name = @"DestinyLevelUpData", DataFormat = DataFormat.Default)]
 		public List<SMDDestinyLevelUpData> DestinyLevelUpData
 		{
 			get
@@ -30,6 +31,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(2, Name = @"NewBloodData", DataFormat = DataFormat.Default)]
 		public List<SMDNewBloodData> NewBloodData
 		{
 			get
@@ -38,6 +40,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(3, IsRequired = false, Name = @"DestinyMovStatus", DataFormat = DataFormat.TwosComplement)]
 		public int DestinyMovStatus
 		{
 			get
@@ -75,6 +78,7 @@ namespace Shark
 			DestinyMovStatusSpecified = false;
 		}
 
+		[ProtoMember(4, IsRequired = false, Name = @"StarArrayMovStatus", DataFormat = DataFormat.TwosComplement)]
 		public int StarArrayMovStatus
 		{
 			get
@@ -112,6 +116,7 @@ namespace Shark
 			StarArrayMovStatusSpecified = false;
 		}
 
+		[ProtoMember(5, IsRequired = false, Name = @"YuanShenMovStatus", DataFormat = DataFormat.TwosComplement)]
 		public int YuanShenMovStatus
 		{
 			get

@@ -22,6 +22,7 @@ namespace Shark
 		public SMDDestinyLevelUpData()
 		{ }
 
+		[ProtoMember(1, IsRequired = false, Name = @"Id", DataFormat = DataFormat.TwosComplement)]
 		public int Id
 		{
 			get
@@ -97,6 +98,7 @@ namespace Shark
 			LevelSpecified = false;
 		}
 
+		[ProtoMember(3, Name = @"DestinyTemperList", DataFormat = DataFormat.TwosComplement)]
 		public List<int> DestinyTemperList
 		{
 			get
@@ -105,6 +107,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(4, Name = @"DestinyCultureList", DataFormat = DataFormat.TwosComplement)]
 		public List<int> DestinyCultureList
 		{
 			get
@@ -113,6 +116,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(5, IsRequired = false, Name = @"TotalCount", DataFormat = DataFormat.TwosComplement)]
 		public int TotalCount
 		{
 			get

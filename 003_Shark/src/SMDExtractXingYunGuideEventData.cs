@@ -14,12 +14,14 @@ namespace Shark
         private int _ExtraEventId;
         private int _ExtraFortuneValue;
 
+        [ProtoMember(1, IsRequired = true, Name = @"ExtraEventId", DataFormat = DataFormat.TwosComplement)]
         public int ExtraEventId
         {
             get { return _ExtraEventId; }
             set { _ExtraEventId = value; }
         }
 
+        [ProtoMember(2, IsRequired = true, Name = @"ExtraFortuneValue", DataFormat = DataFormat.TwosComplement)]
         public int ExtraFortuneValue
         {
             get { return _ExtraFortuneValue; }

@@ -19,6 +19,7 @@ namespace Shark
 		private int? _RechargeCount;
 		private global::ProtoBuf.IExtension extensionObject;
 		
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"RMBID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int RMBID
 		{
 			get { return _RMBID.GetValueOrDefault(0); }
@@ -38,6 +39,7 @@ namespace Shark
 		private void ResetRMBID() { RMBIDSpecified = false; }
 		private bool ShouldSerializeRMBID() { return RMBIDSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"RechargeCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int RechargeCount
 		{
 			get { return _RechargeCount.GetValueOrDefault(0); }

@@ -16,6 +16,7 @@ namespace Shark
 
         private int _ChapterId;
 
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"ChapterId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int ChapterId
         {
             get { return _ChapterId; }
@@ -24,6 +25,7 @@ namespace Shark
 
         private int _ProcessNum;
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"ProcessNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int ProcessNum
         {
             get { return _ProcessNum; }
@@ -32,6 +34,7 @@ namespace Shark
 
         private int _GetStatus;
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = @"GetStatus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int GetStatus
         {
             get { return _GetStatus; }

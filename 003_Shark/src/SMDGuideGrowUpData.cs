@@ -21,6 +21,7 @@ namespace Shark
         /// </summary>
         private readonly List<SMDGuideGrowUpUnitData> _GuideGrowUpUnits = new List<SMDGuideGrowUpUnitData>();
 
+        [global::ProtoBuf.ProtoMember(1, Name = @"GuideGrowUpUnits", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDGuideGrowUpUnitData> GuideGrowUpUnits
         {
             get { return _GuideGrowUpUnits; }
@@ -28,6 +29,7 @@ namespace Shark
 
         private readonly List<SMDGuideGrowUpChapterUnitData> _GuideGrowUpChapterUnits = new List<SMDGuideGrowUpChapterUnitData>();
 
+        [global::ProtoBuf.ProtoMember(2, Name = @"GuideGrowUpChapterUnits", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDGuideGrowUpChapterUnitData> GuideGrowUpChapterUnits
         {
             get { return _GuideGrowUpChapterUnits; }

@@ -29,6 +29,8 @@ namespace Shark
 
         private int _Process;
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"Process",
+            DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int Process
         {
             get { return _Process; }
@@ -37,6 +39,8 @@ namespace Shark
 
         private int _Status;
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = @"Status",
+            DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int Status
         {
             get { return _Status; }

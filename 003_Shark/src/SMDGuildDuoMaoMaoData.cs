@@ -25,6 +25,7 @@ namespace Shark
             set { _HighGroupPointNum = value; }
         }
         private int _LowGroupPointNum;
+        [ProtoMember(2, IsRequired = true, Name = @"LowGroupPointNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int LowGroupPointNum
         {
             get { return _LowGroupPointNum; }
@@ -48,16 +49,19 @@ namespace Shark
             set { _Point = value; }
         }
         private long _LowFreshenTime;
+        [ProtoMember(4, IsRequired = true, Name = @"LowFreshenTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long LowFreshenTime
         {
             get { return _LowFreshenTime; }
             set { _LowFreshenTime = value; }
         }
+        [ProtoMember(5, Name = @"GroupPointList", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDDuoMaoMaoInfo> GroupPointList
         {
             get { return _GroupPointList; }
         }
         private long _HighFreshenTime;
+        [ProtoMember(6, IsRequired = true, Name = @"HighFreshenTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long HighFreshenTime
         {
             get { return _HighFreshenTime; }
@@ -95,12 +99,14 @@ namespace Shark
             set { _GroupPointId = value; }
         }
         private int _GroupPointObjId;
+        [ProtoMember(2, IsRequired = true, Name = @"GroupPointObjId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int GroupPointObjId
         {
             get { return _GroupPointObjId; }
             set { _GroupPointObjId = value; }
         }
         private int _IndexId;
+        [ProtoMember(3, IsRequired = true, Name = @"IndexId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int IndexId
         {
             get { return _IndexId; }
@@ -146,6 +152,7 @@ namespace Shark
             set { _EndTime = value; }
         }
         private int _State;
+        [ProtoMember(3, IsRequired = true, Name = @"State", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int State
         {
             get { return _State; }
@@ -187,6 +194,7 @@ namespace Shark
             set { _Exp = value; }
         }
         private long _StoreExp;
+        [ProtoMember(3, IsRequired = true, Name = @"StoreExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long StoreExp
         {
             get { return _StoreExp; }
@@ -243,6 +251,7 @@ namespace Shark
         }
 
         private int _SelectId;
+        [ProtoMember(4, IsRequired = true, Name = @"SelectId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int SelectId
         {
             get { return _SelectId; }
@@ -266,12 +275,14 @@ namespace Shark
     public class SMDZhuanJingData : global::ProtoBuf.IExtensible
     {
         private readonly List<SMDZhuanJingUnitData> _UnitList = new List<SMDZhuanJingUnitData>();
+        [ProtoMember(1, Name = @"UnitList", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDZhuanJingUnitData> UnitList
         {
             get { return _UnitList; }
         }
 
         private int _ZhuanJingPoint;
+        [ProtoMember(2, IsRequired = true, Name = @"ZhuanJingPoint", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int ZhuanJingPoint
         {
             get { return _ZhuanJingPoint; }
@@ -329,24 +340,28 @@ namespace Shark
     public class SMDTeZhiData : global::ProtoBuf.IExtensible
     {
         private readonly List<SMDTeZhiItem> _TeZhiBagList = new List<SMDTeZhiItem>();
+        [ProtoMember(1, Name = @"TeZhiBagList", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDTeZhiItem> TeZhiBagList
         {
             get { return _TeZhiBagList; }
         }
 
         private readonly List<SMDTeZhiItem> _TeZhiEquipList = new List<SMDTeZhiItem>();
+        [ProtoMember(2, Name = @"TeZhiEquipList", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDTeZhiItem> TeZhiEquipList
         {
             get { return _TeZhiEquipList; }
         }
 
         private readonly List<SMDTeZhiStrengthenData> _StrengthenData = new List<SMDTeZhiStrengthenData>();
+        [ProtoMember(3, Name = @"StrengthenData", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDTeZhiStrengthenData> StrengthenData
         {
             get { return _StrengthenData; }
         }
 
         private int _TeZhiPoint;
+        [ProtoMember(4, IsRequired = true, Name = @"TeZhiPoint", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int TeZhiPoint
         {
             get { return _TeZhiPoint; }
@@ -421,6 +436,7 @@ namespace Shark
             set { _Guid = value; }
         }
         private bool _IsBind;
+        [ProtoMember(3, IsRequired = true, Name = @"IsBind", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public bool IsBind
         {
             get { return _IsBind; }
@@ -481,30 +497,35 @@ namespace Shark
     public class SMDLotteryGrnt : global::ProtoBuf.IExtensible
     {
         private int _MutexId;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"MutexId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int MutexId
         {
             get { return _MutexId; }
             set { _MutexId = value; }
         }
         private int _TriggerItemId;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"TriggerItemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int TriggerItemId
         {
             get { return _TriggerItemId; }
             set { _TriggerItemId = value; }
         }
         private int _RecordDate;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"RecordDate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int RecordDate
         {
             get { return _RecordDate; }
             set { _RecordDate = value; }
         }
         private int _CurCount;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"CurCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int CurCount
         {
             get { return _CurCount; }
             set { _CurCount = value; }
         }
         private int _DropBoxId;
+        [global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"DropBoxId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int DropBoxId
         {
             get { return _DropBoxId; }
@@ -528,18 +549,21 @@ namespace Shark
     public class SMDDropBoxRefix : global::ProtoBuf.IExtensible
     {
         private int _IdDropBox;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"IdDropBox", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int IdDropBox
         {
             get { return _IdDropBox; }
             set { _IdDropBox = value; }
         }
         private int _CurCount;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"CurCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int CurCount
         {
             get { return _CurCount; }
             set { _CurCount = value; }
         }
         private int _RecordDate;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"RecordDate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int RecordDate
         {
             get { return _RecordDate; }
@@ -563,6 +587,7 @@ namespace Shark
     public class SMDEmotionData : global::ProtoBuf.IExtensible
     {
         private readonly List<int> _EmotionList = new List<int>();
+        [ProtoMember(1, Name = @"EmotionList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<int> EmotionList
         {
             get { return _EmotionList; }
@@ -593,18 +618,21 @@ namespace Shark
         /// place rather than assigning new lists.
         /// </summary>
         private readonly List<SMDKneadFaceMeshVector> _MeshVertices = new List<SMDKneadFaceMeshVector>();
+        [ProtoMember(1, Name = @"MeshVertices", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDKneadFaceMeshVector> MeshVertices
         {
             get { return _MeshVertices; }
         }
 
         private readonly List<SMDKneadFaceMeshVector> _MeshNormals = new List<SMDKneadFaceMeshVector>();
+        [ProtoMember(2, Name = @"MeshNormals", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDKneadFaceMeshVector> MeshNormals
         {
             get { return _MeshNormals; }
         }
 
         private readonly List<SMDKneadFaceMeshBoneWeight> _MeshBoneWeights = new List<SMDKneadFaceMeshBoneWeight>();
+        [ProtoMember(3, Name = @"MeshBoneWeights", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDKneadFaceMeshBoneWeight> MeshBoneWeights
         {
             get { return _MeshBoneWeights; }
@@ -616,6 +644,7 @@ namespace Shark
         /// </summary>
         private int? _EyeBrowId;
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"EyeBrowId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int EyeBrowId
         {
             get { return _EyeBrowId ?? default(int); }
@@ -669,6 +698,7 @@ namespace Shark
         /// </summary>
         private int? _TattoId;
 
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"TattoId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int TattoId
         {
             get { return _TattoId ?? default(int); }
@@ -705,6 +735,7 @@ namespace Shark
         /// </summary>
         private int? _PupilColor;
 
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"PupilColor", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int PupilColor
         {
             get { return _PupilColor ?? default(int); }
@@ -739,6 +770,7 @@ namespace Shark
         /// </summary>
         private int? _LipId;
 
+        [ProtoMember(7, IsRequired = false, Name = @"LipId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int LipId
         {
             get { return _LipId ?? default(int); }
@@ -773,6 +805,7 @@ namespace Shark
         /// </summary>
         private int? _HairId;
 
+        [ProtoMember(8, IsRequired = false, Name = @"HairId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int HairId
         {
             get { return _HairId ?? default(int); }
@@ -807,6 +840,7 @@ namespace Shark
         /// </summary>
         private int? _EyeId;
 
+        [ProtoMember(9, IsRequired = false, Name = @"EyeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int EyeId
         {
             get { return _EyeId ?? default(int); }
@@ -841,6 +875,7 @@ namespace Shark
         /// </summary>
         private int? _FacePrefabId;
 
+        [ProtoMember(10, IsRequired = false, Name = @"FacePrefabId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int FacePrefabId
         {
             get { return _FacePrefabId ?? default(int); }
@@ -871,6 +906,7 @@ namespace Shark
 
 
         private readonly List<int> _FaceParam = new List<int>();
+        [ProtoMember(11, Name = @"FaceParam", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<int> FaceParam
         {
             get { return _FaceParam; }
@@ -893,18 +929,21 @@ namespace Shark
     public class SMDKneadFaceMeshVector : global::ProtoBuf.IExtensible
     {
         private float _x;
+        [ProtoMember(1, IsRequired = true, Name = @"x", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         public float x
         {
             get { return _x; }
             set { _x = value; }
         }
         private float _y;
+        [ProtoMember(2, IsRequired = true, Name = @"y", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         public float y
         {
             get { return _y; }
             set { _y = value; }
         }
         private float _z;
+        [ProtoMember(3, IsRequired = true, Name = @"z", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         public float z
         {
             get { return _z; }
@@ -928,48 +967,56 @@ namespace Shark
     public class SMDKneadFaceMeshBoneWeight : global::ProtoBuf.IExtensible
     {
         private float _Weight0;
+        [ProtoMember(1, IsRequired = true, Name = @"Weight0", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         public float Weight0
         {
             get { return _Weight0; }
             set { _Weight0 = value; }
         }
         private float _Weight1;
+        [ProtoMember(2, IsRequired = true, Name = @"Weight1", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         public float Weight1
         {
             get { return _Weight1; }
             set { _Weight1 = value; }
         }
         private float _Weight2;
+        [ProtoMember(3, IsRequired = true, Name = @"Weight2", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         public float Weight2
         {
             get { return _Weight2; }
             set { _Weight2 = value; }
         }
         private float _Weight3;
+        [ProtoMember(4, IsRequired = true, Name = @"Weight3", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         public float Weight3
         {
             get { return _Weight3; }
             set { _Weight3 = value; }
         }
         private int _BoneIndex0;
+        [ProtoMember(5, IsRequired = true, Name = @"BoneIndex0", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int BoneIndex0
         {
             get { return _BoneIndex0; }
             set { _BoneIndex0 = value; }
         }
         private int _BoneIndex1;
+        [ProtoMember(6, IsRequired = true, Name = @"BoneIndex1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int BoneIndex1
         {
             get { return _BoneIndex1; }
             set { _BoneIndex1 = value; }
         }
         private int _BoneIndex2;
+        [ProtoMember(7, IsRequired = true, Name = @"BoneIndex2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int BoneIndex2
         {
             get { return _BoneIndex2; }
             set { _BoneIndex2 = value; }
         }
         private int _BoneIndex3;
+        [ProtoMember(8, IsRequired = true, Name = @"BoneIndex3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int BoneIndex3
         {
             get { return _BoneIndex3; }
@@ -1003,6 +1050,7 @@ namespace Shark
             set { _Id = value; }
         }
         private int _BuyCount;
+        [ProtoMember(2, IsRequired = true, Name = @"BuyCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int BuyCount
         {
             get { return _BuyCount; }

@@ -48,6 +48,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(3, IsRequired = true, Name = @"StarCount", DataFormat = DataFormat.TwosComplement)]
 		public int StarCount
 		{
 			get
@@ -60,6 +61,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(4, Name = @"AttrAndValue", DataFormat = DataFormat.TwosComplement)]
 		public List<int> AttrAndValue
 		{
 			get
@@ -68,6 +70,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(5, IsRequired = true, Name = @"Level", DataFormat = DataFormat.TwosComplement)]
 		public int Level
 		{
 			get
@@ -80,6 +83,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(6, IsRequired = true, Name = @"Exp", DataFormat = DataFormat.TwosComplement)]
 		public int Exp
 		{
 			get

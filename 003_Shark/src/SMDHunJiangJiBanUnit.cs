@@ -44,6 +44,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(3, IsRequired = true, Name = @"IsAllIn", DataFormat = DataFormat.Default)]
 		public bool IsAllIn
 		{
 			get

@@ -33,6 +33,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(2, IsRequired = true, Name = @"HunJiangId", DataFormat = DataFormat.TwosComplement)]
 		public int HunJiangId
 		{
 			get
@@ -45,6 +46,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(3, IsRequired = true, Name = @"IsActive", DataFormat = DataFormat.Default)]
 		public bool IsActive
 		{
 			get
@@ -57,6 +59,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(4, Name = @"EquipList", DataFormat = DataFormat.Default)]
 		public List<SMDHunJiangItemUnit> EquipList
 		{
 			get

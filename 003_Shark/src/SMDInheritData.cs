@@ -26,6 +26,7 @@ namespace Shark
 		private bool _FirstMov;
 		private global::ProtoBuf.IExtension extensionObject;
 		
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"SectionId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int SectionId
 		{
 			get { return _SectionId.GetValueOrDefault(0); }
@@ -43,11 +44,13 @@ namespace Shark
 		private void ResetSectionId() { SectionIdSpecified = false; }
 		private bool ShouldSerializeSectionId() { return SectionIdSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(2, Name = @"RewList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<int> RewList
 		{
 			get { return _RewList; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"MovStatu", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int MovStatu
 		{
 			get { return _MovStatu.GetValueOrDefault(0); }
@@ -67,6 +70,7 @@ namespace Shark
 		private void ResetMovStatu() { MovStatuSpecified = false; }
 		private bool ShouldSerializeMovStatu() { return MovStatuSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(4, IsRequired = true, Name = @"FirstMov", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public bool FirstMov
 		{
 			get { return _FirstMov; }

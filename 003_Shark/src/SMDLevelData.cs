@@ -16,6 +16,7 @@ namespace Shark
         public SMDLevelData() { }
 
         private int? _EquipPosition;
+        [ProtoMember(1, IsRequired = false, Name = @"EquipPosition", DataFormat = DataFormat.TwosComplement)]
         public int EquipPosition
         {
             get { return _EquipPosition ?? default(int); }
@@ -37,6 +38,7 @@ namespace Shark
         private void ResetEquipPosition() { EquipPositionSpecified = false; }
 
         private int? _MakeLevel;
+        [ProtoMember(2, IsRequired = false, Name = @"MakeLevel", DataFormat = DataFormat.TwosComplement)]
         public int MakeLevel
         {
             get { return _MakeLevel ?? default(int); }
@@ -66,6 +68,7 @@ namespace Shark
         }
 
         private int? _MakeExp;
+        [ProtoMember(3, IsRequired = false, Name = @"MakeExp", DataFormat = DataFormat.TwosComplement)]
         public int MakeExp
         {
             get { return _MakeExp ?? default(int); }

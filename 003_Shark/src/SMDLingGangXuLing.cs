@@ -16,6 +16,7 @@ namespace Shark
         /// </summary>
         private readonly List<int> _XuLingList = new List<int>();
 
+        [ProtoMember(1, Name = @"XuLingList", DataFormat = DataFormat.TwosComplement)]
         public List<int> XuLingList
         {
             get { return _XuLingList; }
@@ -23,6 +24,7 @@ namespace Shark
 
         private int _LingWuCount;
 
+        [ProtoMember(2, IsRequired = true, Name = @"LingWuCount", DataFormat = DataFormat.TwosComplement)]
         public int LingWuCount
         {
             get { return _LingWuCount; }

@@ -21,6 +21,7 @@ namespace Shark
 		public SMDNewBloodData()
 		{ }
 
+		[ProtoMember(1, IsRequired = false, Name = @"Id", DataFormat = DataFormat.TwosComplement)]
 		public int Id
 		{
 			get
@@ -96,6 +97,7 @@ namespace Shark
 			LevelSpecified = false;
 		}
 
+		[ProtoMember(4, Name = @"PartLv", DataFormat = DataFormat.TwosComplement)]
 		public List<int> PartLv
 		{
 			get
@@ -104,6 +106,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(3, IsRequired = false, Name = @"BreachLv", DataFormat = DataFormat.TwosComplement)]
 		public int BreachLv
 		{
 			get

@@ -27,26 +27,31 @@ namespace Shark
 		private int? _JoinRew;
 		private global::ProtoBuf.IExtension extensionObject;
 		
+		[global::ProtoBuf.ProtoMember(1, Name = @"CompleteFlag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<int> CompleteFlag
 		{
 			get { return _CompleteFlag; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(2, Name = @"OpenTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<long> OpenTime
 		{
 			get { return _OpenTime; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(3, Name = @"EndTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<long> EndTime
 		{
 			get { return _EndTime; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(4, Name = @"KnifeCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<int> KnifeCount
 		{
 			get { return _KnifeCount; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"JoinRew", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int JoinRew
 		{
 			get { return _JoinRew.GetValueOrDefault(0); }

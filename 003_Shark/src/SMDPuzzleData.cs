@@ -25,16 +25,19 @@ namespace Shark
 		
 		private readonly System.Collections.Generic.List<long> _EndTime = new System.Collections.Generic.List<long>();
 		
+		[global::ProtoBuf.ProtoMember(1, Name = @"CompleteFlag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<int> CompleteFlag
 		{
 			get { return _CompleteFlag; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(2, Name = @"OpenTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<long> OpenTime
 		{
 			get { return _OpenTime; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(3, Name = @"EndTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<long> EndTime
 		{
 			get { return _EndTime; }
@@ -44,6 +47,7 @@ namespace Shark
 		private int? _Days;
 		private global::ProtoBuf.IExtension extensionObject;
 		
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"JoinRew", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int JoinRew
 		{
 			get { return _JoinRew.GetValueOrDefault(0); }
@@ -63,6 +67,7 @@ namespace Shark
 		private void ResetJoinRew() { JoinRewSpecified = false; }
 		private bool ShouldSerializeJoinRew() { return JoinRewSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"Days", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int Days
 		{
 			get { return _Days.GetValueOrDefault(0); }

@@ -59,6 +59,7 @@ namespace Shark
 			IntegralSpecified = false;
 		}
 
+		[ProtoMember(2, Name = @"RewList", DataFormat = DataFormat.TwosComplement)]
 		public List<int> RewList
 		{
 			get
@@ -67,6 +68,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(3, Name = @"FunIntegralCount", DataFormat = DataFormat.TwosComplement)]
 		public List<int> FunIntegralCount
 		{
 			get
@@ -75,6 +77,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(4, IsRequired = false, Name = @"RewIndex", DataFormat = DataFormat.TwosComplement)]
 		public int RewIndex
 		{
 			get

@@ -43,6 +43,7 @@ namespace Shark
         private void ResetSeasonId() { SeasonIdSpecified = false; }
 
         private bool? _IsActivation;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"IsActivation", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public bool IsActivation
         {
             get { return _IsActivation ?? default(bool); }
@@ -66,12 +67,15 @@ namespace Shark
         /// instance appends to them.
         /// </summary>
         private readonly List<SMDShenWangEquip> _EquipList = new List<SMDShenWangEquip>();
+        [global::ProtoBuf.ProtoMember(3, Name = @"EquipList", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDShenWangEquip> EquipList { get { return _EquipList; } }
 
         private readonly List<SMDLevelData> _MakeLevelData = new List<SMDLevelData>();
+        [global::ProtoBuf.ProtoMember(4, Name = @"MakeLevelData", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDLevelData> MakeLevelData { get { return _MakeLevelData; } }
 
         private readonly List<SMDLevelData> _PracticeLevelData = new List<SMDLevelData>();
+        [global::ProtoBuf.ProtoMember(5, Name = @"PracticeLevelData", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<SMDLevelData> PracticeLevelData { get { return _PracticeLevelData; } }
 
         private ProtoBuf.IExtension extensionObject;

@@ -18,6 +18,7 @@ namespace Shark
 		public SMDSevenStartData()
 		{ }
 
+		[ProtoMember(1, Name = @"SevenStartLevelData", DataFormat = DataFormat.Default)]
 		public List<SMDSevenStartLevelUpData> SevenStartLevelData
 		{
 			get
@@ -26,6 +27,7 @@ namespace Shark
 			}
 		}
 
+		[ProtoMember(2, Name = @"SevenStartList", DataFormat = DataFormat.TwosComplement)]
 		public List<int> SevenStartList
 		{
 			get

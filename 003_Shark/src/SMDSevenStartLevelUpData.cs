@@ -18,6 +18,7 @@ namespace Shark
 		public SMDSevenStartLevelUpData()
 		{ }
 
+		[ProtoMember(1, IsRequired = false, Name = @"Id", DataFormat = DataFormat.TwosComplement)]
 		public int Id
 		{
 			get

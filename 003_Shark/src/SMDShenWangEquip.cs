@@ -104,6 +104,7 @@ namespace Shark
         private void ResetComponent() { ComponentSpecified = false; }
 
         private int? _Num;
+        [global::ProtoBuf.ProtoMemberAttribute(4, IsRequired = false, Name = @"Num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int Num
         {
             get { return _Num ?? default(int); }

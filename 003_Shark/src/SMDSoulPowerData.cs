@@ -15,6 +15,7 @@ namespace Shark
         /// Never null and filled in place. Units that share an Id are kept as separate entries.
         /// </summary>
         private readonly List<SoulPowerDataUnit> _PowerDataUnit = new List<SoulPowerDataUnit>();
+        [ProtoMember(3, Name = @"PowerDataUnit", DataFormat = DataFormat.Default)]
         public List<SoulPowerDataUnit> PowerDataUnit
         {
             get { return _PowerDataUnit; }
@@ -52,6 +53,7 @@ namespace Shark
 
         private int _Step;
 
+        [ProtoMember(3, IsRequired = true, Name = @"Step", DataFormat = DataFormat.TwosComplement)]
         public int Step
         {
             get { return _Step; }

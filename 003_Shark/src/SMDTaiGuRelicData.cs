@@ -19,6 +19,7 @@ namespace Shark
 		public SMDTaiGuRelicData()
 		{ }
 
+		[ProtoMember(1, IsRequired = false, Name = @"RefStatus", DataFormat = DataFormat.TwosComplement)]
 		public int RefStatus
 		{
 			get
@@ -56,6 +57,7 @@ namespace Shark
 			RefStatusSpecified = false;
 		}
 
+		[ProtoMember(2, Name = @"RelicShopData", DataFormat = DataFormat.Default)]
 		public List<RelicShopData> RelicShopData
 		{
 			get

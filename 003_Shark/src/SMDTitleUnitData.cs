@@ -39,6 +39,8 @@ namespace Shark
 
         private long _GetTime;
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = @"GetTime",
+            DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long GetTime
         {
             get { return _GetTime; }

@@ -122,330 +122,385 @@ namespace Shark
     }
   
     private int _Vitality;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = true, Name=@"Vitality", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int Vitality
     {
       get { return _Vitality; }
       set { _Vitality = value; }
     }
     private string _PetName;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"PetName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string PetName
     {
       get { return _PetName; }
       set { _PetName = value; }
     }
     private int _PetBigLevel;
+    [global::ProtoBuf.ProtoMember(12, IsRequired = true, Name=@"PetBigLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int PetBigLevel
     {
       get { return _PetBigLevel; }
       set { _PetBigLevel = value; }
     }
     private int _PetSmallLevel;
+    [global::ProtoBuf.ProtoMember(13, IsRequired = true, Name=@"PetSmallLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int PetSmallLevel
     {
       get { return _PetSmallLevel; }
       set { _PetSmallLevel = value; }
     }
     private int _PetCurExp;
+    [global::ProtoBuf.ProtoMember(14, IsRequired = true, Name=@"PetCurExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int PetCurExp
     {
       get { return _PetCurExp; }
       set { _PetCurExp = value; }
     }
     private int _SelMountIdx;
+    [global::ProtoBuf.ProtoMember(15, IsRequired = true, Name=@"SelMountIdx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int SelMountIdx
     {
       get { return _SelMountIdx; }
       set { _SelMountIdx = value; }
     }
     private int _SelSkillIdx;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = true, Name=@"SelSkillIdx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int SelSkillIdx
     {
       get { return _SelSkillIdx; }
       set { _SelSkillIdx = value; }
     }
     private SMDPetData _PetData;
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"PetData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public SMDPetData PetData
     {
       get { return _PetData; }
       set { _PetData = value; }
     }
     private readonly global::System.Collections.Generic.List<SMDPetSoulStoneUnit> _PetSoulStone = new global::System.Collections.Generic.List<SMDPetSoulStoneUnit>();
+    [global::ProtoBuf.ProtoMember(18, Name=@"PetSoulStone", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDPetSoulStoneUnit> PetSoulStone
     {
       get { return _PetSoulStone; }
     }
   
     private readonly global::System.Collections.Generic.List<SMDGoodInfo> _RandomGoods = new global::System.Collections.Generic.List<SMDGoodInfo>();
+    [global::ProtoBuf.ProtoMember(19, Name=@"RandomGoods", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDGoodInfo> RandomGoods
     {
       get { return _RandomGoods; }
     }
   
     private readonly global::System.Collections.Generic.List<SMDZhenFa> _ZhenFaData = new global::System.Collections.Generic.List<SMDZhenFa>();
+    [global::ProtoBuf.ProtoMember(20, Name=@"ZhenFaData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDZhenFa> ZhenFaData
     {
       get { return _ZhenFaData; }
     }
   
     private readonly global::System.Collections.Generic.List<NineStarUnit> _NineStarData = new global::System.Collections.Generic.List<NineStarUnit>();
+    [global::ProtoBuf.ProtoMember(21, Name=@"NineStarData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<NineStarUnit> NineStarData
     {
       get { return _NineStarData; }
     }
   
     private readonly global::System.Collections.Generic.List<int> _WuMingLevelList = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(22, Name=@"WuMingLevelList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> WuMingLevelList
     {
       get { return _WuMingLevelList; }
     }
   
     private SMDGuildAlert _GuildAlert;
+    [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name=@"GuildAlert", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public SMDGuildAlert GuildAlert
     {
       get { return _GuildAlert; }
       set { _GuildAlert = value; }
     }
     private int _GuildSceneInstId;
+    [global::ProtoBuf.ProtoMember(24, IsRequired = true, Name=@"GuildSceneInstId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int GuildSceneInstId
     {
       get { return _GuildSceneInstId; }
       set { _GuildSceneInstId = value; }
     }
     private readonly global::System.Collections.Generic.List<int> _TowerData = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(25, Name=@"TowerData", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> TowerData
     {
       get { return _TowerData; }
     }
   
     private readonly global::System.Collections.Generic.List<SMDAchievementUnitData> _Achievements = new global::System.Collections.Generic.List<SMDAchievementUnitData>();
+    [global::ProtoBuf.ProtoMember(26, Name=@"Achievements", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDAchievementUnitData> Achievements
     {
       get { return _Achievements; }
     }
   
     private readonly global::System.Collections.Generic.List<SMDMailData> _MailData = new global::System.Collections.Generic.List<SMDMailData>();
+    [global::ProtoBuf.ProtoMember(27, Name=@"MailData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDMailData> MailData
     {
       get { return _MailData; }
     }
   
     private readonly global::System.Collections.Generic.List<StarSoulIllusionUnit> _StarSoulIllusionData = new global::System.Collections.Generic.List<StarSoulIllusionUnit>();
+    [global::ProtoBuf.ProtoMember(28, Name=@"StarSoulIllusionData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<StarSoulIllusionUnit> StarSoulIllusionData
     {
       get { return _StarSoulIllusionData; }
     }
   
     private readonly global::System.Collections.Generic.List<SMDTitleUnitData> _Titles = new global::System.Collections.Generic.List<SMDTitleUnitData>();
+    [global::ProtoBuf.ProtoMember(29, Name=@"Titles", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDTitleUnitData> Titles
     {
       get { return _Titles; }
     }
   
     private readonly global::System.Collections.Generic.List<SMDTeamShipUnit> _TeamShipData = new global::System.Collections.Generic.List<SMDTeamShipUnit>();
+    [global::ProtoBuf.ProtoMember(30, Name=@"TeamShipData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDTeamShipUnit> TeamShipData
     {
       get { return _TeamShipData; }
     }
   
     private bool _PvpButton;
+    [global::ProtoBuf.ProtoMember(31, IsRequired = true, Name=@"PvpButton", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public bool PvpButton
     {
       get { return _PvpButton; }
       set { _PvpButton = value; }
     }
     private SMDPetTreasureData _PetTreasureData;
+    [global::ProtoBuf.ProtoMember(32, IsRequired = false, Name=@"PetTreasureData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public SMDPetTreasureData PetTreasureData
     {
       get { return _PetTreasureData; }
       set { _PetTreasureData = value; }
     }
     private SMDBloodData _BloodData;
+    [global::ProtoBuf.ProtoMember(33, IsRequired = false, Name=@"BloodData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public SMDBloodData BloodData
     {
       get { return _BloodData; }
       set { _BloodData = value; }
     }
     private long _LastLogoutTime;
+    [global::ProtoBuf.ProtoMember(34, IsRequired = true, Name=@"LastLogoutTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long LastLogoutTime
     {
       get { return _LastLogoutTime; }
       set { _LastLogoutTime = value; }
     }
     private long _CopyScenePass;
+    [global::ProtoBuf.ProtoMember(35, IsRequired = true, Name=@"CopyScenePass", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long CopyScenePass
     {
       get { return _CopyScenePass; }
       set { _CopyScenePass = value; }
     }
     private byte[] _FunctionOpen;
+    [global::ProtoBuf.ProtoMember(36, IsRequired = false, Name=@"FunctionOpen", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public byte[] FunctionOpen
     {
       get { return _FunctionOpen; }
       set { _FunctionOpen = value; }
     }
     private int _SelStarSkyIndex;
+    [global::ProtoBuf.ProtoMember(37, IsRequired = true, Name=@"SelStarSkyIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int SelStarSkyIndex
     {
       get { return _SelStarSkyIndex; }
       set { _SelStarSkyIndex = value; }
     }
     private SMDAvatarData _AvatarData;
+    [global::ProtoBuf.ProtoMember(38, IsRequired = false, Name=@"AvatarData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public SMDAvatarData AvatarData
     {
       get { return _AvatarData; }
       set { _AvatarData = value; }
     }
     private int _HelpMoney;
+    [global::ProtoBuf.ProtoMember(39, IsRequired = true, Name=@"HelpMoney", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int HelpMoney
     {
       get { return _HelpMoney; }
       set { _HelpMoney = value; }
     }
     private int _VipLvl;
+    [global::ProtoBuf.ProtoMember(40, IsRequired = true, Name=@"VipLvl", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int VipLvl
     {
       get { return _VipLvl; }
       set { _VipLvl = value; }
     }
     private readonly global::System.Collections.Generic.List<int> _Formation = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(41, Name=@"Formation", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> Formation
     {
       get { return _Formation; }
     }
   
     private readonly global::System.Collections.Generic.List<SMDImpactData> _ImpactData = new global::System.Collections.Generic.List<SMDImpactData>();
+    [global::ProtoBuf.ProtoMember(42, Name=@"ImpactData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDImpactData> ImpactData
     {
       get { return _ImpactData; }
     }
   
     private SMDGuideGrowUpData _GuideGrowUpData;
+    [global::ProtoBuf.ProtoMember(43, IsRequired = false, Name=@"GuideGrowUpData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public SMDGuideGrowUpData GuideGrowUpData
     {
       get { return _GuideGrowUpData; }
       set { _GuideGrowUpData = value; }
     }
     private int _PetPoint;
+    [global::ProtoBuf.ProtoMember(44, IsRequired = true, Name=@"PetPoint", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int PetPoint
     {
       get { return _PetPoint; }
       set { _PetPoint = value; }
     }
     private readonly global::System.Collections.Generic.List<SMDWingUnit> _WingUnits = new global::System.Collections.Generic.List<SMDWingUnit>();
+    [global::ProtoBuf.ProtoMember(45, Name=@"WingUnits", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<SMDWingUnit> WingUnits
     {
       get { return _WingUnits; }
     }
   
     private long _LastDeathTime;
+    [global::ProtoBuf.ProtoMember(46, IsRequired = true, Name=@"LastDeathTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long LastDeathTime
     {
       get { return _LastDeathTime; }
       set { _LastDeathTime = value; }
     }
     private SMDWarehouseData _WardhouseData;
+    [global::ProtoBuf.ProtoMember(47, IsRequired = false, Name=@"WardhouseData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public SMDWarehouseData WardhouseData
     {
       get { return _WardhouseData; }
       set { _WardhouseData = value; }
     }
     private long _PvpPunishTime;
+    [global::ProtoBuf.ProtoMember(48, IsRequired = true, Name=@"PvpPunishTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long PvpPunishTime
     {
       get { return _PvpPunishTime; }
       set { _PvpPunishTime = value; }
     }
     private long _BanStartTime;
+    [global::ProtoBuf.ProtoMember(49, IsRequired = true, Name=@"BanStartTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long BanStartTime
     {
       get { return _BanStartTime; }
       set { _BanStartTime = value; }
     }
     private long _BanEndTime;
+    [global::ProtoBuf.ProtoMember(50, IsRequired = true, Name=@"BanEndTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long BanEndTime
     {
       get { return _BanEndTime; }
       set { _BanEndTime = value; }
     }
     private int _TeamId;
+    [global::ProtoBuf.ProtoMember(51, IsRequired = true, Name=@"TeamId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int TeamId
     {
       get { return _TeamId; }
       set { _TeamId = value; }
     }
     private readonly global::System.Collections.Generic.List<int> _EquipStrengthenLvl = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(52, Name=@"EquipStrengthenLvl", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> EquipStrengthenLvl
     {
       get { return _EquipStrengthenLvl; }
     }
   
     private long _BanOptTime;
+    [global::ProtoBuf.ProtoMember(53, IsRequired = true, Name=@"BanOptTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long BanOptTime
     {
       get { return _BanOptTime; }
       set { _BanOptTime = value; }
     }
     private int _BanStatus;
+    [global::ProtoBuf.ProtoMember(54, IsRequired = true, Name=@"BanStatus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int BanStatus
     {
       get { return _BanStatus; }
       set { _BanStatus = value; }
     }
     private string _BanReason;
+    [global::ProtoBuf.ProtoMember(55, IsRequired = false, Name=@"BanReason", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string BanReason
     {
       get { return _BanReason; }
       set { _BanReason = value; }
     }
     private string _PartnerName;
+    [global::ProtoBuf.ProtoMember(56, IsRequired = false, Name=@"PartnerName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string PartnerName
     {
       get { return _PartnerName; }
       set { _PartnerName = value; }
     }
     private long _PartnerGuid;
+    [global::ProtoBuf.ProtoMember(57, IsRequired = true, Name=@"PartnerGuid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long PartnerGuid
     {
       get { return _PartnerGuid; }
       set { _PartnerGuid = value; }
     }
     private long _MarriageDate;
+    [global::ProtoBuf.ProtoMember(58, IsRequired = true, Name=@"MarriageDate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long MarriageDate
     {
       get { return _MarriageDate; }
       set { _MarriageDate = value; }
     }
     private readonly global::System.Collections.Generic.List<int> _EquipStrengthenExp = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(59, Name=@"EquipStrengthenExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> EquipStrengthenExp
     {
       get { return _EquipStrengthenExp; }
     }
   
     private long _NextFreeWishTime;
+    [global::ProtoBuf.ProtoMember(60, IsRequired = true, Name=@"NextFreeWishTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long NextFreeWishTime
     {
       get { return _NextFreeWishTime; }
       set { _NextFreeWishTime = value; }
     }
     private readonly global::System.Collections.Generic.List<long> _XiLianAttrAndValue = new global::System.Collections.Generic.List<long>();
+    [global::ProtoBuf.ProtoMember(61, Name=@"XiLianAttrAndValue", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<long> XiLianAttrAndValue
     {
       get { return _XiLianAttrAndValue; }
     }
   
     private int _StarSoulLevel;
+    [global::ProtoBuf.ProtoMember(62, IsRequired = true, Name=@"StarSoulLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int StarSoulLevel
     {
       get { return _StarSoulLevel; }
       set { _StarSoulLevel = value; }
     }
     private long _StarSoulCurExp;
+    [global::ProtoBuf.ProtoMember(63, IsRequired = true, Name=@"StarSoulCurExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long StarSoulCurExp
     {
       get { return _StarSoulCurExp; }
       set { _StarSoulCurExp = value; }
     }
     private readonly global::System.Collections.Generic.List<int> _GodEngineryLvl = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(64, Name=@"GodEngineryLvl", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> GodEngineryLvl
     {
       get { return _GodEngineryLvl; }
@@ -2327,6 +2382,7 @@ namespace Shark
       set { _ChengZhangLibaoData = value; }
     }
     private SMDWuShuangZhanLingData _WuShuangZhanLingData = null;
+    [global::ProtoBuf.ProtoMember(244, IsRequired = false, Name=@"WuShuangZhanLingData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public SMDWuShuangZhanLingData WuShuangZhanLingData
     {
@@ -2334,6 +2390,7 @@ namespace Shark
       set { _WuShuangZhanLingData = value; }
     }
     private SMDShenYuUserData _ShenYuData = null;
+    [global::ProtoBuf.ProtoMember(245, IsRequired = false, Name=@"ShenYuData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public SMDShenYuUserData ShenYuData
     {
@@ -2452,6 +2509,7 @@ namespace Shark
     private void ResetTianYuMoney() { TianYuMoneySpecified = false; }
   
     private SMDPrayData _PrayData = null;
+    [global::ProtoBuf.ProtoMember(256, IsRequired = false, Name=@"PrayData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public SMDPrayData PrayData
     {

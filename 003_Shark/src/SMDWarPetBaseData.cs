@@ -91,6 +91,7 @@ namespace Shark
             this.CurrIntegralSpecified = false;
         }
 
+        [ProtoMember(2, IsRequired=false, Name="CurrGuid", DataFormat=DataFormat.TwosComplement)]
         public long CurrGuid
         {
             get
@@ -130,6 +131,7 @@ namespace Shark
             this.CurrGuidSpecified = false;
         }
 
+        [ProtoMember(3, Name="WarPetData", DataFormat=DataFormat.Default)]
         public List<SMDWarPetData> WarPetData
         {
             get
@@ -263,6 +265,7 @@ namespace Shark
             this.SkillCdEndTimeSpecified = false;
         }
 
+        [ProtoMember(7, IsRequired=false, Name="EquipGuid", DataFormat=DataFormat.TwosComplement)]
         public long EquipGuid
         {
             get

@@ -31,6 +31,7 @@ namespace Shark
 		private long? _SumExp;
 		private global::ProtoBuf.IExtension extensionObject;
 		
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"ReplyTrueCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int ReplyTrueCount
 		{
 			get { return _ReplyTrueCount.GetValueOrDefault(0); }
@@ -58,6 +59,7 @@ namespace Shark
 		private void ResetReplyTrueCount() { ReplyTrueCountSpecified = false; }
 		private bool ShouldSerializeReplyTrueCount() { return ReplyTrueCountSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"ReplyFalseCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int ReplyFalseCount
 		{
 			get { return _ReplyFalseCount.GetValueOrDefault(0); }
@@ -75,6 +77,7 @@ namespace Shark
 		private void ResetReplyFalseCount() { ReplyFalseCountSpecified = false; }
 		private bool ShouldSerializeReplyFalseCount() { return ReplyFalseCountSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"OpenTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public long OpenTime
 		{
 			// Reads 0 when unset, so without OpenTimeSpecified a caller cannot tell a missing open
@@ -94,6 +97,7 @@ namespace Shark
 		private void ResetOpenTime() { OpenTimeSpecified = false; }
 		private bool ShouldSerializeOpenTime() { return OpenTimeSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"ContinuousCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int ContinuousCount
 		{
 			get { return _ContinuousCount.GetValueOrDefault(0); }
@@ -113,6 +117,7 @@ namespace Shark
 		private void ResetContinuousCount() { ContinuousCountSpecified = false; }
 		private bool ShouldSerializeContinuousCount() { return ContinuousCountSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"Days", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int Days
 		{
 			get { return _Days.GetValueOrDefault(0); }
@@ -130,6 +135,7 @@ namespace Shark
 		private void ResetDays() { DaysSpecified = false; }
 		private bool ShouldSerializeDays() { return DaysSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(6, Name = @"replyList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public System.Collections.Generic.List<int> replyList
 		{
 			get { return _replyList; }
@@ -139,6 +145,7 @@ namespace Shark
 		/// The lowercase name stays as is. Its Specified, Reset and ShouldSerialize members must
 		/// match it exactly, including case.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"witTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public long witTime
 		{
 			get { return _witTime.GetValueOrDefault(0L); }
@@ -156,6 +163,7 @@ namespace Shark
 		private void ResetwitTime() { witTimeSpecified = false; }
 		private bool ShouldSerializewitTime() { return witTimeSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"Value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int Value
 		{
 			get { return _Value.GetValueOrDefault(0); }
@@ -173,6 +181,7 @@ namespace Shark
 		private void ResetValue() { ValueSpecified = false; }
 		private bool ShouldSerializeValue() { return ValueSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"EndTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public long EndTime
 		{
 			get { return _EndTime.GetValueOrDefault(0L); }
@@ -190,6 +199,7 @@ namespace Shark
 		private void ResetEndTime() { EndTimeSpecified = false; }
 		private bool ShouldSerializeEndTime() { return EndTimeSpecified; }
 		
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"SumExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public long SumExp
 		{
 			// A long, so values beyond int range fit. Reads 0L when unset.

@@ -52,6 +52,7 @@ namespace Shark
 
         private int? _UnlockLevel;
 
+        [ProtoMember(2, IsRequired = false, Name = @"UnlockLevel", DataFormat = DataFormat.TwosComplement)]
         public int UnlockLevel
         {
             get { return _UnlockLevel ?? default(int); }
@@ -77,6 +78,7 @@ namespace Shark
 
         private int? _PerceptionLevel;
 
+        [ProtoMember(3, IsRequired = false, Name = @"PerceptionLevel", DataFormat = DataFormat.TwosComplement)]
         public int PerceptionLevel
         {
             get { return _PerceptionLevel ?? default(int); }
@@ -102,6 +104,7 @@ namespace Shark
 
         private int? _AttrAddition;
 
+        [ProtoMember(4, IsRequired = false, Name = @"AttrAddition", DataFormat = DataFormat.TwosComplement)]
         public int AttrAddition
         {
             get { return _AttrAddition ?? default(int); }

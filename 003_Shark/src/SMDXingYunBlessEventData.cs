@@ -16,18 +16,21 @@ namespace Shark
         /// </summary>
         private long _XingYunBuffAddTicks;
 
+        [ProtoMember(1, IsRequired = true, Name = @"XingYunBlessEventId", DataFormat = DataFormat.TwosComplement)]
         public int XingYunBlessEventId
         {
             get { return _XingYunBlessEventId; }
             set { _XingYunBlessEventId = value; }
         }
 
+        [ProtoMember(2, IsRequired = true, Name = @"XingYunBlessEventState", DataFormat = DataFormat.Default)]
         public bool XingYunBlessEventState
         {
             get { return _XingYunBlessEventState; }
             set { _XingYunBlessEventState = value; }
         }
 
+        [ProtoMember(3, IsRequired = true, Name = @"XingYunBuffAddTicks", DataFormat = DataFormat.TwosComplement)]
         public long XingYunBuffAddTicks
         {
             get { return _XingYunBuffAddTicks; }

@@ -13,6 +13,7 @@ namespace Shark
         private int _XingYunGuideEventId;
         private bool _XingYunGuideEventState;
 
+        [ProtoMember(1, IsRequired = true, Name = @"XingYunGuideEventId", DataFormat = DataFormat.TwosComplement)]
         public int XingYunGuideEventId
         {
             get { return _XingYunGuideEventId; }

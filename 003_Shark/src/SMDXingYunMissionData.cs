@@ -17,18 +17,21 @@ namespace Shark
         private int _IsFinishState;
         private int _CurProgress;
 
+        [ProtoMember(1, IsRequired = true, Name = @"XingYunMissionId", DataFormat = DataFormat.TwosComplement)]
         public int XingYunMissionId
         {
             get { return _XingYunMissionId; }
             set { _XingYunMissionId = value; }
         }
 
+        [ProtoMember(2, IsRequired = true, Name = @"IsFinishState", DataFormat = DataFormat.TwosComplement)]
         public int IsFinishState
         {
             get { return _IsFinishState; }
             set { _IsFinishState = value; }
         }
 
+        [ProtoMember(3, IsRequired = true, Name = @"CurProgress", DataFormat = DataFormat.TwosComplement)]
         public int CurProgress
         {
             get { return _CurProgress; }

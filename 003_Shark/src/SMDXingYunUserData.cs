@@ -36,47 +36,55 @@ namespace Shark
         private readonly List<SMDExtractXingYunGuideEventData> _ExtraGuideEventData =
             new List<SMDExtractXingYunGuideEventData>();
 
+        [ProtoMember(2, Name = @"ExtraGuideEventData", DataFormat = DataFormat.Default)]
         public List<SMDExtractXingYunGuideEventData> ExtraGuideEventData
         {
             get { return _ExtraGuideEventData; }
         }
 
+        [ProtoMember(3, IsRequired = false, Name = @"XingYunGuideEventData", DataFormat = DataFormat.Default)]
         public SMDXingYunGuideEventData XingYunGuideEventData
         {
             get { return _XingYunGuideEventData; }
             set { _XingYunGuideEventData = value; }
         }
 
+        [ProtoMember(4, IsRequired = false, Name = @"XingYunBlessEventData", DataFormat = DataFormat.Default)]
         public SMDXingYunBlessEventData XingYunBlessEventData
         {
             get { return _XingYunBlessEventData; }
             set { _XingYunBlessEventData = value; }
         }
 
+        [ProtoMember(5, IsRequired = true, Name = @"XingYunCurLuckyValue", DataFormat = DataFormat.TwosComplement)]
         public int XingYunCurLuckyValue
         {
             get { return _XingYunCurLuckyValue; }
             set { _XingYunCurLuckyValue = value; }
         }
 
+        [ProtoMember(6, IsRequired = true, Name = @"XingYunDailyFortune", DataFormat = DataFormat.TwosComplement)]
         public int XingYunDailyFortune
         {
             get { return _XingYunDailyFortune; }
             set { _XingYunDailyFortune = value; }
         }
 
+        [ProtoMember(7, IsRequired = true, Name = @"XingYunTotalFortune", DataFormat = DataFormat.TwosComplement)]
         public int XingYunTotalFortune
         {
             get { return _XingYunTotalFortune; }
             set { _XingYunTotalFortune = value; }
         }
 
+        [ProtoMember(8, IsRequired = true, Name = @"XingYunExtraCount", DataFormat = DataFormat.TwosComplement)]
         public int XingYunExtraCount
         {
             get { return _XingYunExtraCount; }
             set { _XingYunExtraCount = value; }
         }
 
+        [ProtoMember(9, IsRequired = true, Name = @"IsGuideEventAccept", DataFormat = DataFormat.Default)]
         public bool IsGuideEventAccept
         {
             get { return _IsGuideEventAccept; }

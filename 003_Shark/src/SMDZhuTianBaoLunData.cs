@@ -16,6 +16,7 @@ namespace Shark
         private int _nLuckyNum;
         private int _TotalDrawNum;
 
+        [ProtoMember(1, IsRequired = true, Name = @"DrawUseNum", DataFormat = DataFormat.TwosComplement)]
         public int DrawUseNum
         {
             get { return _DrawUseNum; }
@@ -32,6 +33,7 @@ namespace Shark
             set { _MoneyNum = value; }
         }
 
+        [ProtoMember(3, IsRequired = true, Name = @"nLuckyNum", DataFormat = DataFormat.TwosComplement)]
         public int nLuckyNum
         {
             get { return _nLuckyNum; }
@@ -43,11 +45,13 @@ namespace Shark
         /// </summary>
         private readonly List<BaoLunDrawNotice> _PersonNoticeList = new List<BaoLunDrawNotice>();
 
+        [ProtoMember(4, Name = @"PersonNoticeList", DataFormat = DataFormat.Default)]
         public List<BaoLunDrawNotice> PersonNoticeList
         {
             get { return _PersonNoticeList; }
         }
 
+        [ProtoMember(5, IsRequired = true, Name = @"TotalDrawNum", DataFormat = DataFormat.TwosComplement)]
         public int TotalDrawNum
         {
             get { return _TotalDrawNum; }

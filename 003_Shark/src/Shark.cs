@@ -30,6 +30,7 @@ namespace Shark
     /// <summary>
     /// Rune]
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, Name = @"EquipedRuneList", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<Shark.SMDRuneDataUnit> EquipedRuneList
     {
       get { return _EquipedRuneList; }
@@ -41,6 +42,7 @@ namespace Shark
     /// <summary>
     /// Rune]
     /// </summary>
+    [global::ProtoBuf.ProtoMember(2, Name = @"RuneBagList", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<Shark.SMDRuneDataUnit> RuneBagList
     {
       get { return _RuneBagList; }
@@ -52,6 +54,10 @@ namespace Shark
     /// <summary>
     /// exp
     /// </summary>
+    [global::ProtoBuf.ProtoMember(3,
+      IsRequired = true,
+      Name = @"RuneExp",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int RuneExp
     {
       get { return _RuneExp; }
@@ -63,6 +69,10 @@ namespace Shark
     /// <summary>
     /// spar
     /// </summary>
+    [global::ProtoBuf.ProtoMember(4,
+      IsRequired = true,
+      Name = @"RuneSpar",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int RuneSpar
     {
       get { return _RuneSpar; }
@@ -298,6 +308,7 @@ namespace Shark
     /// <summary>
     /// list
     /// </summary>
+    [global::ProtoBuf.ProtoMember(3, Name = @"JuHunBagList", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<Shark.SMDJuHunDataUnit> JuHunBagList
     {
       get { return _JuHunBagList; }
@@ -308,6 +319,10 @@ namespace Shark
     /// <summary>
     /// exp
     /// </summary>
+    [global::ProtoBuf.ProtoMember(4,
+      IsRequired = true,
+      Name = @"JuHunExp",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int JuHunExp
     {
       get { return _JuHunExp; }
@@ -319,6 +334,10 @@ namespace Shark
     /// <summary>
     /// stone
     /// </summary>
+    [global::ProtoBuf.ProtoMember(5,
+      IsRequired = true,
+      Name = @"JuHunStone",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int JuHunStone
     {
       get { return _JuHunStone; }
@@ -330,6 +349,10 @@ namespace Shark
     /// <summary>
     /// spar
     /// </summary>
+    [global::ProtoBuf.ProtoMember(6,
+      IsRequired = true,
+      Name = @"JuHunSpar",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int JuHunSpar
     {
       get { return _JuHunSpar; }
@@ -341,6 +364,10 @@ namespace Shark
     /// <summary>
     /// guid
     /// </summary>
+    [global::ProtoBuf.ProtoMember(7,
+      IsRequired = true,
+      Name = @"JuHunGuid",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long JuHunGuid
     {
       get { return _JuHunGuid; }
@@ -430,6 +457,7 @@ namespace Shark
     /// <summary>
     /// list
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, Name = @"ArtifactList", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<Shark.SMDArtifactUnit> ArtifactList
     {
       get { return _ArtifactList; }
@@ -441,6 +469,7 @@ namespace Shark
     /// <summary>
     /// on_table_id
     /// </summary>
+    [global::ProtoBuf.ProtoMember(2, Name = @"SelectList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> SelectList
     {
       get { return _SelectList; }
@@ -590,6 +619,10 @@ namespace Shark
     /// </summary>
     private long? _Exp;
 
+    [global::ProtoBuf.ProtoMember(5,
+      IsRequired = false,
+      Name = @"Exp",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long Exp
     {
       get { return _Exp ?? default(long); }
@@ -641,6 +674,7 @@ namespace Shark
     private readonly global::System.Collections.Generic.List<Shark.SMDSuitStone> _SuitStoneList =
       new global::System.Collections.Generic.List<Shark.SMDSuitStone>();
 
+    [global::ProtoBuf.ProtoMember(1, Name = @"SuitStoneList", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<Shark.SMDSuitStone> SuitStoneList
     {
       get { return _SuitStoneList; }
@@ -707,6 +741,10 @@ namespace Shark
 
     private int _VIPLvl;
 
+    [global::ProtoBuf.ProtoMember(1,
+      IsRequired = true,
+      Name = @"VIPLvl",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int VIPLvl
     {
       get { return _VIPLvl; }
@@ -715,6 +753,10 @@ namespace Shark
 
     private int _VIPExp;
 
+    [global::ProtoBuf.ProtoMember(2,
+      IsRequired = true,
+      Name = @"VIPExp",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int VIPExp
     {
       get { return _VIPExp; }
@@ -723,6 +765,10 @@ namespace Shark
 
     private long _VIPTime;
 
+    [global::ProtoBuf.ProtoMember(3,
+      IsRequired = true,
+      Name = @"VIPTime",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long VIPTime
     {
       get { return _VIPTime; }
@@ -731,6 +777,10 @@ namespace Shark
 
     private int _VIPInvestStartTime;
 
+    [global::ProtoBuf.ProtoMember(4,
+      IsRequired = true,
+      Name = @"VIPInvestStartTime",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int VIPInvestStartTime
     {
       get { return _VIPInvestStartTime; }
@@ -743,6 +793,10 @@ namespace Shark
     /// </summary>
     private int? _VIPInvestType;
 
+    [global::ProtoBuf.ProtoMember(5,
+      IsRequired = false,
+      Name = @"VIPInvestType",
+      DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int VIPInvestType
     {
       get { return _VIPInvestType ?? default(int); }
@@ -779,6 +833,7 @@ namespace Shark
 
     private int _InvestTags;
 
+    [ProtoMember(6, IsRequired = true, Name = @"InvestTags", DataFormat = DataFormat.TwosComplement)]
     public int InvestTags
     {
       get { return _InvestTags; }
@@ -787,6 +842,7 @@ namespace Shark
 
     private int _ResidueInvestDays;
 
+    [ProtoMember(7, IsRequired = true, Name = @"ResidueInvestDays", DataFormat = DataFormat.TwosComplement)]
     public int ResidueInvestDays
     {
       get { return _ResidueInvestDays; }
@@ -795,6 +851,7 @@ namespace Shark
 
     private int _RefreshType;
 
+    [ProtoMember(8, IsRequired = true, Name = @"RefreshType", DataFormat = DataFormat.TwosComplement)]
     public int RefreshType
     {
       get { return _RefreshType; }
@@ -823,6 +880,7 @@ namespace Shark
     /// </summary>
     private readonly List<SMDKingAvatarData> _KingAvatars = new List<SMDKingAvatarData>();
 
+    [ProtoMember(1, Name = @"KingAvatars", DataFormat = DataFormat.Default)]
     public List<SMDKingAvatarData> KingAvatars
     {
       get { return _KingAvatars; }
@@ -830,6 +888,7 @@ namespace Shark
 
     private readonly List<SMDKingMsgData> _Msgs = new List<SMDKingMsgData>();
 
+    [ProtoMember(2, Name = @"Msgs", DataFormat = DataFormat.Default)]
     public List<SMDKingMsgData> Msgs
     {
       get { return _Msgs; }
@@ -886,6 +945,7 @@ namespace Shark
 
     private string _GuildName;
 
+    [ProtoMember(4, IsRequired = false, Name = @"GuildName", DataFormat = DataFormat.Default)]
     public string GuildName
     {
       get { return _GuildName; }
@@ -894,6 +954,7 @@ namespace Shark
 
     private string _GuildDesc;
 
+    [ProtoMember(5, IsRequired = false, Name = @"GuildDesc", DataFormat = DataFormat.Default)]
     public string GuildDesc
     {
       get { return _GuildDesc; }
@@ -902,6 +963,7 @@ namespace Shark
 
     private int _WingId;
 
+    [ProtoMember(6, IsRequired = true, Name = @"WingId", DataFormat = DataFormat.TwosComplement)]
     public int WingId
     {
       get { return _WingId; }
@@ -910,6 +972,7 @@ namespace Shark
 
     private SMDAvatarUnit _ClothAvatarUnit;
 
+    [ProtoMember(7, IsRequired = false, Name = @"ClothAvatarUnit", DataFormat = DataFormat.Default)]
     public SMDAvatarUnit ClothAvatarUnit
     {
       get { return _ClothAvatarUnit; }
@@ -918,6 +981,7 @@ namespace Shark
 
     private SMDAvatarUnit _WeaponAvatarUnit;
 
+    [ProtoMember(8, IsRequired = false, Name = @"WeaponAvatarUnit", DataFormat = DataFormat.Default)]
     public SMDAvatarUnit WeaponAvatarUnit
     {
       get { return _WeaponAvatarUnit; }
@@ -926,6 +990,7 @@ namespace Shark
 
     private int _MenPai;
 
+    [ProtoMember(9, IsRequired = true, Name = @"MenPai", DataFormat = DataFormat.TwosComplement)]
     public int MenPai
     {
       get { return _MenPai; }
@@ -934,6 +999,7 @@ namespace Shark
 
     private int _RealmLvl;
 
+    [ProtoMember(10, IsRequired = true, Name = @"RealmLvl", DataFormat = DataFormat.TwosComplement)]
     public int RealmLvl
     {
       get { return _RealmLvl; }
@@ -942,6 +1008,7 @@ namespace Shark
 
     private int _StartNum;
 
+    [ProtoMember(11, IsRequired = true, Name = @"StartNum", DataFormat = DataFormat.TwosComplement)]
     public int StartNum
     {
       get { return _StartNum; }
@@ -950,6 +1017,7 @@ namespace Shark
 
     private SMDKneadFaceFinalData _KneadFaceFinalData;
 
+    [ProtoMember(12, IsRequired = false, Name = @"KneadFaceFinalData", DataFormat = DataFormat.Default)]
     public SMDKneadFaceFinalData KneadFaceFinalData
     {
       get { return _KneadFaceFinalData; }
@@ -958,6 +1026,7 @@ namespace Shark
 
     private int _HairId;
 
+    [ProtoMember(13, IsRequired = true, Name = @"HairId", DataFormat = DataFormat.TwosComplement)]
     public int HairId
     {
       get { return _HairId; }
@@ -966,6 +1035,7 @@ namespace Shark
 
     private int _Sex;
 
+    [ProtoMember(14, IsRequired = true, Name = @"Sex", DataFormat = DataFormat.TwosComplement)]
     public int Sex
     {
       get { return _Sex; }
@@ -974,6 +1044,7 @@ namespace Shark
 
     private SMDAvatarUnit _HairAvatarUnit;
 
+    [ProtoMember(15, IsRequired = false, Name = @"HairAvatarUnit", DataFormat = DataFormat.Default)]
     public SMDAvatarUnit HairAvatarUnit
     {
       get { return _HairAvatarUnit; }
@@ -1006,6 +1077,7 @@ namespace Shark
 
     private string _Msgs;
 
+    [ProtoMember(2, IsRequired = false, Name = @"Msgs", DataFormat = DataFormat.Default)]
     public string Msgs
     {
       get { return _Msgs; }
@@ -1017,6 +1089,7 @@ namespace Shark
     /// </summary>
     private readonly List<SMDKingMsgUnit> _KingMsgs = new List<SMDKingMsgUnit>();
 
+    [ProtoMember(3, Name = @"KingMsgs", DataFormat = DataFormat.Default)]
     public List<SMDKingMsgUnit> KingMsgs
     {
       get { return _KingMsgs; }
@@ -1037,6 +1110,7 @@ namespace Shark
 
     private int _VIPLvl;
 
+    [ProtoMember(1, IsRequired = true, Name = @"VIPLvl", DataFormat = DataFormat.TwosComplement)]
     public int VIPLvl
     {
       get { return _VIPLvl; }
@@ -1057,6 +1131,7 @@ namespace Shark
 
     private string _Message;
 
+    [ProtoMember(3, IsRequired = false, Name = @"Message", DataFormat = DataFormat.Default)]
     public string Message
     {
       get { return _Message; }
@@ -1102,6 +1177,7 @@ namespace Shark
 
     private int _BombCount;
 
+    [ProtoMember(3, IsRequired = true, Name = @"BombCount", DataFormat = DataFormat.TwosComplement)]
     public int BombCount
     {
       get { return _BombCount; }
@@ -1123,6 +1199,7 @@ namespace Shark
 
     private long _KingGuid;
 
+    [ProtoMember(1, IsRequired = true, Name = @"KingGuid", DataFormat = DataFormat.TwosComplement)]
     public long KingGuid
     {
       get { return _KingGuid; }
@@ -1131,6 +1208,7 @@ namespace Shark
 
     private int _GradePoint;
 
+    [ProtoMember(2, IsRequired = true, Name = @"GradePoint", DataFormat = DataFormat.TwosComplement)]
     public int GradePoint
     {
       get { return _GradePoint; }
@@ -1143,6 +1221,7 @@ namespace Shark
     /// </summary>
     private readonly List<long> _MoBaiGuidList = new List<long>();
 
+    [ProtoMember(3, Name = @"MoBaiGuidList", DataFormat = DataFormat.TwosComplement)]
     public List<long> MoBaiGuidList
     {
       get { return _MoBaiGuidList; }
@@ -1150,6 +1229,7 @@ namespace Shark
 
     private string _KingName;
 
+    [ProtoMember(4, IsRequired = false, Name = @"KingName", DataFormat = DataFormat.Default)]
     public string KingName
     {
       get { return _KingName; }
@@ -1170,6 +1250,7 @@ namespace Shark
 
     private int _TotlePoint;
 
+    [ProtoMember(1, IsRequired = true, Name = @"TotlePoint", DataFormat = DataFormat.TwosComplement)]
     public int TotlePoint
     {
       get { return _TotlePoint; }
@@ -1178,6 +1259,7 @@ namespace Shark
 
     private int _UnUsePoint;
 
+    [ProtoMember(2, IsRequired = true, Name = @"UnUsePoint", DataFormat = DataFormat.TwosComplement)]
     public int UnUsePoint
     {
       get { return _UnUsePoint; }
@@ -1189,6 +1271,7 @@ namespace Shark
     /// </summary>
     private readonly List<SMDTianFuUnit> _TianFuUnitList = new List<SMDTianFuUnit>();
 
+    [ProtoMember(3, Name = @"TianFuUnitList", DataFormat = DataFormat.Default)]
     public List<SMDTianFuUnit> TianFuUnitList
     {
       get { return _TianFuUnitList; }
@@ -1308,6 +1391,7 @@ namespace Shark
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _ActiveSkill = new global::System.Collections.Generic.List<int>();
 
+    [ProtoMember(2, Name = @"ActiveSkill", DataFormat = DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> ActiveSkill
     {
       get { return _ActiveSkill; }

@@ -25,6 +25,7 @@ namespace Shark
         }
 
           private string _RoleName;
+        [ProtoMember(2, IsRequired = false, Name = @"RoleName", DataFormat = DataFormat.Default)]
         public string RoleName
         {
             get { return _RoleName; }
@@ -86,6 +87,7 @@ namespace Shark
         private void ResetOccupation() { OccupationSpecified = false; }
 
           private int? _Horse;
+        [ProtoMember(5, IsRequired = false, Name = @"Horse", DataFormat = DataFormat.TwosComplement)]
         public int Horse
         {
             get { return _Horse ?? default(int); }
@@ -114,6 +116,7 @@ namespace Shark
         }
 
           private long? _Fighting;
+        [ProtoMember(7, IsRequired = false, Name = @"Fighting", DataFormat = DataFormat.TwosComplement)]
         public long Fighting
         {
             get { return _Fighting ?? default(long); }
@@ -130,6 +133,7 @@ namespace Shark
         private void ResetFighting() { FightingSpecified = false; }
 
           private int? _StarSoul;
+        [ProtoMember(8, IsRequired = false, Name=@"StarSoul", DataFormat = DataFormat.TwosComplement)]
         public int StarSoul
         {
             get { return _StarSoul ?? default(int); }
@@ -146,6 +150,7 @@ namespace Shark
         private void ResetStarSoul() { StarSoulSpecified = false; }
 
           private int? _OnlineState;
+        [ProtoMember(9, IsRequired = false, Name=@"OnlineState", DataFormat = DataFormat.TwosComplement)]
         public int OnlineState
         {
             get { return _OnlineState ?? default(int); }
@@ -259,6 +264,7 @@ namespace Shark
 	
 
           private int? _WarPetTableId;
+        [ProtoMember(16, IsRequired = false, Name = @"WarPetTableId", DataFormat = DataFormat.TwosComplement)]
         public int WarPetTableId
         {
             get { return _WarPetTableId ?? default(int); }
