@@ -182,5 +182,26 @@ namespace SharkTests
             Assert.Equal(new long[] { 92 }, scene.Scenes[1].m_lstMemGuidTeam1);
             Assert.Equal(91, scene.Scenes[1].m_PvpFullUserData.basedata.CharGuid);
         }
+
+        [Fact]
+        public void TheSavedCharacterAPvpOpponentIsMadeFromStaysWholeAfterItsPlayerLoadsAndLeaves()
+        {
+            // PvpService picks opponents from the DB service's records (getAllUserData).
+            SMDFullUserData saved = new DBFullUserData().GetSMD();
+            saved.basedata.CharGuid = 93;
+            saved.basedata.Name = "P93";
+            saved.basedata.MenPai = 10;
+            DBService.UpdateAllChar(93, saved);
+            DBFullUserDataTask load = new DBFullUserDataTask { Charguid = 93 };
+            Assert.True(load.Load());
+            Obj_User user = new Obj_User();
+            // How Obj_User.LoadChar takes it.
+            user.UserData.m_DBFullUserData.InitFromSMD(load.FullUserData);
+            // A user object is cleaned up to be reused for the next login.
+            user.CleanUp();
+
+            Assert.Equal(10, saved.basedata.MenPai);
+            Assert.Equal("P93", saved.basedata.Name);
+        }
     }
 }

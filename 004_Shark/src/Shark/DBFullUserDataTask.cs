@@ -56,6 +56,10 @@ namespace Shark
 		{
 			Result = ExecResult.SUCCESS;
 			FullUserData = DBService.GetSMDFullUserDataByAllUserData(Charguid);
+			// A copy: the user takes its data by reference and clears the base data in place when the user
+			// object is reused, which would empty the record the DB service still hands out (PvP opponents).
+			if (FullUserData != null)
+				FullUserData = Obj_User.CloneSMD(FullUserData);
 			SMDFullUserData cacheFullUserData = null;
 			if (FullUserData == null)
 			{

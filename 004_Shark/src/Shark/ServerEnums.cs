@@ -5677,9 +5677,10 @@ namespace Shark
 
     public enum PvpType
     {
-        SingleRankPvp = 0,
-        MultipleRankPvp = 1,
-        BloodRankPvp = 2,
+        // the ActivityBase rows of the three ranked PvP types (Obj_User.ApplyPvpMatch's list 8, 10, 12)
+        SingleRankPvp = 8,
+        MultipleRankPvp = 10,
+        BloodRankPvp = 12,
     }
 
     public enum ECG_WitCompete
