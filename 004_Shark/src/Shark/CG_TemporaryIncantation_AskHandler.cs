@@ -1,4 +1,5 @@
 using Shark;
+using System.Collections.Generic;
 
 namespace Shark
 {
@@ -41,7 +42,7 @@ namespace Shark
                 task.Commit(task.lPlayId, () =>
                 {
                     if (task.vMsg.Result == (int)MPTemporaryIncantationError.Success)
-                        user.SetMissionMD(EMissionDataId.EMDI_GuildTempTemporartIncantation, user.GetMissionMD(EMissionDataId.EMDI_GuildTempTemporartIncantation) - new System.Collections.Generic.HashSet<int>(message.ItemId).Count);
+                        user.SetMissionMD(EMissionDataId.EMDI_GuildTempTemporartIncantation, user.GetMissionMD(EMissionDataId.EMDI_GuildTempTemporartIncantation) - new HashSet<int>(message.ItemId).Count);
                     vPlayer.SendMessage(task.vMsg);
                 });
             });
