@@ -4,14 +4,19 @@
 // solo match (GL_ApplySoloMatch): each gets LGC_LadderMatchComplete naming the other, the first
 // one's server gets LG_SoloMatchStart, and an applicant already waiting or in a match is refused
 // with LG_ApplySoloMatch_Ret 98. GLG_SoloMatchReady and GLG_SoloMatchEnd go back as they came; an
-// end frees the pair. Other messages are taken and left unanswered. The messages are read and
-// built by name (this project has no reference to the protocol), coded by the server's functions.
+// end frees the pair. It keeps each player's last score and data from GL_ApplySoloMatch and
+// GL_UpdatePlayerLadder1v1Score, answers CGL_RequstLadderRank with LGC_RetLadderRank (every kept
+// player, highest score first) and CGL_RequstCharDetail with LGC_RetCharDetail (the target's kept
+// data; an unknown target gets no answer). Other messages are taken and left unanswered. The
+// messages are read and built by name (this project has no reference to the protocol), coded by
+// the server's functions.
 // The server starts it beside itself with --ladder-stand-in (MainClass).
 namespace Shark.Stubs
 {
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using System.Net;
     using System.Net.Http;
     using System.Threading.Tasks;
@@ -22,6 +27,8 @@ namespace Shark.Stubs
         private static readonly object s_Lock = new object();
         private static readonly HashSet<long> s_Busy = new HashSet<long>();
         private static dynamic s_Waiting;
+        private static readonly Dictionary<long, (int Score, long Power, string Server, string Platform, dynamic Data)> s_Players =
+            new Dictionary<long, (int Score, long Power, string Server, string Platform, dynamic Data)>();
 
         // address: where it listens (LadderAddr, e.g. http://127.0.0.1:8832/ladder); gameUrl: the
         // game server's ladder path. Stop the listener that is returned when done.
@@ -65,6 +72,7 @@ namespace Shark.Stubs
                 switch ((string)msg.GetType().Name)
                 {
                     case "GL_ApplySoloMatch":
+                        s_Players[(long)msg.Charguid] = (msg.Score, msg.CombatPower, msg.ServerName, msg.PlatformName, msg.Fulldata);
                         if (s_Busy.Contains((long)msg.Charguid))
                         {
                             dynamic ret = Make(msg, "LG_ApplySoloMatch_Ret");
@@ -94,6 +102,39 @@ namespace Shark.Stubs
                         break;
                     case "GLG_SoloMatchReady":
                         answers.Add(msg);
+                        break;
+                    case "GL_UpdatePlayerLadder1v1Score":
+                        s_Players[(long)msg.Guid] = (msg.Score, msg.CombatPower, msg.ServerName, msg.PlatformName, msg.FullUserData);
+                        break;
+                    case "CGL_RequstLadderRank":
+                        dynamic rank = Make(msg, "LGC_RetLadderRank");
+                        rank.SeasonId = msg.SeasonId;
+                        rank.MyCharGuid = msg.MyCharGuid;
+                        foreach (var player in s_Players.OrderByDescending(p => p.Value.Score))
+                        {
+                            dynamic unit = Make(msg, "LadderPlayerUnit");
+                            unit.Rank = rank.Rank.Count + 1;
+                            unit.CharName = player.Value.Data.basedata.Name ?? "";
+                            unit.MenpaiExtra = player.Value.Data.basedata.MenPai;
+                            unit.FightScore = player.Value.Power;
+                            unit.PlatformName = player.Value.Platform ?? "";
+                            unit.ServerName = player.Value.Server ?? "";
+                            unit.LadderScore = player.Value.Score;
+                            unit.CharGuid = player.Key;
+                            unit.JingJie = player.Value.Data.basedata.m_RealmBigLevel;
+                            unit.Sex = player.Value.Data.basedata.sex;
+                            rank.Rank.Add(unit);
+                        }
+                        answers.Add(rank);
+                        break;
+                    case "CGL_RequstCharDetail":
+                        if (s_Players.TryGetValue((long)msg.TargetCharGuid, out var target))
+                        {
+                            dynamic detail = Make(msg, "LGC_RetCharDetail");
+                            detail.CharData = target.Data;
+                            detail.MyCharGuid = msg.MyCharGuid;
+                            answers.Add(detail);
+                        }
                         break;
                 }
             }

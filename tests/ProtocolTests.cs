@@ -95,5 +95,19 @@ namespace SharkTests
             Assert.Equal(3, Assert.Single(back.PartLv));
             Assert.Equal(Bytes(serializer, blood), bytes[2..]);
         }
+
+        [Fact]
+        public void LadderCharDetailKeepsTheCharacterDataTheAttributesDontHold()
+        {
+            // SMDUserBinaryData.ActivityAvatarData has no attribute; LoadFakeChar reads it.
+            SMDFullUserData data = new DBFullUserData().GetSMD();
+            data.binarydata.ActivityAvatarData = new SMDActivityAvatarData { Level = 3 };
+            ProtobufSerializer serializer = new ProtobufSerializer();
+            byte[] bytes = Bytes(serializer, new LGC_RetCharDetail { CharData = data, MyCharGuid = 81 });
+
+            LGC_RetCharDetail back = Read<LGC_RetCharDetail>(serializer, bytes);
+            Assert.Equal(81, back.MyCharGuid);
+            Assert.Equal(3, back.CharData.binarydata.ActivityAvatarData.Level);
+        }
     }
 }

@@ -124,6 +124,82 @@ namespace SharkTests
         }
 
         [Fact]
+        public void BothPlayersOfOneServerAreSentIntoTheReadySoloMatchScene()
+        {
+            SceneSide scene = new SceneSide();
+            ServiceManager.Instance.RegistService(scene);
+            ServiceManager.Instance.Start();
+            string url = "http://127.0.0.1:" + StartWebListener() + "/ladder";
+            try
+            {
+                var ready = new GLG_SoloMatchReady { CopySceneId = 55, SceneClassId = 770, HostInternalIp = ServerConfig.InternalServerIp, HostGuid = 81, GuestInternalIp = ServerConfig.InternalServerIp, GuestGuid = 82 };
+                using (HttpClient client = new HttpClient())
+                {
+                    client.PostAsync(url, new ByteArrayContent(Serialize.Encode(ready))).Wait();
+                }
+                foreach (long guid in new long[] { 81, 82 })
+                {
+                    Assert.True(scene.Got.TryTake(out TransportToUserTask task, 5000));
+                    Assert.Equal(guid, task.m_Guid.m_lGuid);
+                    Assert.Equal(770, Assert.IsType<RetRequestCopyScene>(task.m_Task).m_nSceneClassId);
+                }
+            }
+            finally
+            {
+                EvhttpSystem.Shutdown();
+                ServiceManager.Instance.Shutdown(5000);
+            }
+        }
+
+        [Fact]
+        public void SoloMatchEndScoresTheWinnerAndTheLoserOfOneServer()
+        {
+            // The shipped Ladder row 1 pays JiFenReward 100.
+            DataProvider.Instance.Init(name => System.IO.File.Exists("data/" + name) ? System.IO.File.ReadAllText("data/" + name) : "", error => { });
+            MainScene field = new MainScene(new SceneConfigInfo());
+            var inField = (ScenePlayerManager)typeof(Scene).GetField("m_ScenePlayerManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(field);
+            var users = new System.Collections.Generic.List<Obj_User>();
+            foreach (long guid in new long[] { 81, 82 })
+            {
+                Player player = new Player();
+                typeof(Obj_User).GetField("m_guid", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(player.GetObjUser(), new Guid64 { m_lGuid = guid });
+                inField.Add(player, PlayerManager.EReasonForAddPlayer.Add_For_ChangeScene);
+                users.Add(player.GetObjUser());
+            }
+            int winnerScore = users[0].LadderData.Score, loserScore = users[1].LadderData.Score;
+
+            SceneSide scene = new SceneSide();
+            ServiceManager.Instance.RegistService(scene);
+            ServiceManager.Instance.Start();
+            string url = "http://127.0.0.1:" + StartWebListener() + "/ladder";
+            try
+            {
+                // The host (81) won; both players are of this server.
+                var end = new GLG_SoloMatchEnd { HostInternalIp = ServerConfig.InternalServerIp, HostGuid = 81, GuestInternalIp = ServerConfig.InternalServerIp, GuestGuid = 82, Result = 1 };
+                using (HttpClient client = new HttpClient())
+                {
+                    client.PostAsync(url, new ByteArrayContent(Serialize.Encode(end))).Wait();
+                }
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.True(scene.Got.TryTake(out TransportToUserTask task, 5000));
+                    field.HandleTask(Assert.IsType<SoloMatchEndTask>(task.m_Task));
+                }
+            }
+            finally
+            {
+                EvhttpSystem.Shutdown();
+                ServiceManager.Instance.Shutdown(5000);
+            }
+
+            // The winner gets the row's 100 and a win, the loser 60 % of it.
+            Assert.Equal(winnerScore + 100, users[0].LadderData.Score);
+            Assert.Equal(1, users[0].LadderData.WinCount);
+            Assert.Equal(loserScore + 60, users[1].LadderData.Score);
+            Assert.Equal(0, users[1].LadderData.WinCount);
+        }
+
+        [Fact]
         public void LadderTypeNamesOfTheCallersReachTheOneVersusOneLadder()
         {
             Obj_User user = new Obj_User();

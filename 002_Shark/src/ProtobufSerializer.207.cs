@@ -1469,6 +1469,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			case 1784: Write((Shark.LGC_LadderMatchComplete)value, dest); break;
 			case 1785: Write((Shark.LGC_LadderMatchTimeOut)value, dest); break;
 			case 1786: Write((Shark.LGC_LookZhanJiaRank_Ret)value, dest); break;
+			case 1787: Write((Shark.LGC_RetCharDetail)value, dest); break;
 			case 1794: Write((Shark.Msg_CS_Ask_Login)value, dest); break;
 			case 1795: Write((Shark.Msg_Lua)value, dest); break;
 			case 1796: Write((Shark.Msg_Ping)value, dest); break;
@@ -3359,6 +3360,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			case 1783: return Read((Shark.LG_SoloMatchStart)value, source);
 			case 1784: return Read((Shark.LGC_LadderMatchComplete)value, source);
 			case 1785: return Read((Shark.LGC_LadderMatchTimeOut)value, source);
+			case 1787: return Read((Shark.LGC_RetCharDetail)value, source);
 			case 1794: return Read((Shark.Msg_CS_Ask_Login)value, source);
 			case 1795: return Read((Shark.Msg_Lua)value, source);
 			case 1796: return Read((Shark.Msg_Ping)value, source);
@@ -3825,6 +3827,63 @@ public sealed partial class ProtobufSerializer : TypeModel
 
 	private sealed class FieldBuffer : Extensible
 	{
+	}
+
+	/// <summary>
+	/// A character's details from the ladder server: CharData (1) in SMDFullUserData's own layout,
+	/// which its attributes don't fully hold, and MyCharGuid (2) when it is set.
+	/// </summary>
+	private static void Write(Shark.LGC_RetCharDetail message, ProtoWriter writer)
+	{
+		if (message.GetType() != typeof(Shark.LGC_RetCharDetail))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(Shark.LGC_RetCharDetail), message.GetType());
+		}
+		Shark.SMDFullUserData charData = message.CharData;
+		if (charData != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			SubItemToken token = ProtoWriter.StartSubItem(charData, writer);
+			Write(charData, writer);
+			ProtoWriter.EndSubItem(token, writer);
+		}
+		if (message.MyCharGuidSpecified)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt64(message.MyCharGuid, writer);
+		}
+		ProtoWriter.AppendExtensionData(message, writer);
+	}
+
+	private static Shark.LGC_RetCharDetail Read(Shark.LGC_RetCharDetail message, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (message == null)
+			{
+				ProtoReader.NoteObject(message = new Shark.LGC_RetCharDetail(), reader);
+			}
+			if (num == 1)
+			{
+				SubItemToken token = ProtoReader.StartSubItem(reader);
+				Shark.SMDFullUserData charData = Read(message.CharData, reader);
+				ProtoReader.EndSubItem(token, reader);
+				if (charData != null)
+				{
+					message.CharData = charData;
+				}
+			}
+			else if (num == 2)
+			{
+				message.MyCharGuid = reader.ReadInt64();
+			}
+			else
+			{
+				reader.AppendExtensionData(message);
+			}
+		}
+		return message;
 	}
 
 	private static void Write(Shark.GC_ChatGetMsg value, ProtoWriter writer)

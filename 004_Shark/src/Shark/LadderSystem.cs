@@ -191,7 +191,9 @@ namespace Shark
                 task.HostPort = soloMatchStart.HostPort;
                 task.GuestPort = soloMatchStart.guestPort;
                 task.GuestSession = soloMatchStart.GuestSession;
-                task.GuestPlayer = guestPlayer;
+                // A guest of this server is no ladder player: it enters the scene as the host does
+                // (SoloMatchEnterSceneHandler).
+                task.GuestPlayer = guestPlayer != null && guestPlayer.GetObjUser().IsLadderGuestUser ? guestPlayer : null;
 
                 ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task);
             }
@@ -205,17 +207,11 @@ namespace Shark
 
             if (ServerConfig.InternalServerIp == result.HostInternalIp)
             {
-                RetRequestCopyScene request = new RetRequestCopyScene();
-                request.m_nCopySceneId = result.CopySceneId;
-                request.m_nSceneClassId = result.SceneClassId;
-                request.m_nSceneInstId = result.SceneInstId;
-                request.m_nTeamLeaderGuid = result.HostGuid;
-                request.m_lstMem.Add(result.HostGuid);
-
-                TransportToUserTask task = new TransportToUserTask();
-                task.m_Guid.m_lGuid = result.HostGuid;
-                task.m_Task = request;
-                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task);
+                SoloMatchEnterScene(result, result.HostGuid);
+                if (ServerConfig.InternalServerIp == result.GuestInternalIp && result.GuestGuid > 0)
+                {
+                    SoloMatchEnterScene(result, result.GuestGuid);
+                }
             }
             else if (result.GuestGuid > 0)
             {
@@ -231,6 +227,21 @@ namespace Shark
                 ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task);
             }
         }
+        private void SoloMatchEnterScene(GLG_SoloMatchReady result, long guid)
+        {
+            RetRequestCopyScene request = new RetRequestCopyScene();
+            request.m_nCopySceneId = result.CopySceneId;
+            request.m_nSceneClassId = result.SceneClassId;
+            request.m_nSceneInstId = result.SceneInstId;
+            request.m_nTeamLeaderGuid = guid;
+            request.m_lstMem.Add(guid);
+
+            TransportToUserTask task = new TransportToUserTask();
+            task.m_Guid.m_lGuid = guid;
+            task.m_Task = request;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task);
+        }
+
         private void LadderMatchCompleteHandler(object msg)
         {
             LGC_LadderMatchComplete result = msg as LGC_LadderMatchComplete;
@@ -346,19 +357,19 @@ namespace Shark
         private void OnSoloMatchEnd(object msg)
         {
             GLG_SoloMatchEnd match = msg as GLG_SoloMatchEnd;
-            long guid = (long)-1;
-            int result = 0;
+            // Host and guest of one server both get their result.
             if (ServerConfig.InternalServerIp == match.HostInternalIp)
             {
-                guid = match.HostGuid;
-                result = match.Result;
+                OnSoloMatchEnd(match, match.HostGuid, match.Result);
             }
-            else
+            if (ServerConfig.InternalServerIp != match.HostInternalIp || ServerConfig.InternalServerIp == match.GuestInternalIp)
             {
-                guid = match.GuestGuid;
-                result = match.Result > 0 ? (match.Result == 1 ? 2 : 1) : 0;
+                OnSoloMatchEnd(match, match.GuestGuid, match.Result > 0 ? (match.Result == 1 ? 2 : 1) : 0);
             }
+        }
 
+        private void OnSoloMatchEnd(GLG_SoloMatchEnd match, long guid, int result)
+        {
             SoloMatchEndTask task = new SoloMatchEndTask();
             task.Guid = guid;
             task.Result = result;

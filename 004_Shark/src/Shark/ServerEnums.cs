@@ -1028,7 +1028,7 @@ namespace Shark
         ELadderType_Honor3v3 = 1,
         ELadderType_Mission = 2,
         ELadderType_Honor1v1 = 3,
-        ELadderType_Honor5v5 = 4,
+        ELadderType_Honor5v5 = ELadderType_Mission,
         ELT_SOLO = ELadderType_1v1,
         LADDER_TYPE_1V1 = ELadderType_1v1,
         ELD_1V1 = ELadderType_1v1,
