@@ -1,5 +1,7 @@
 using System;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using Shark;
 using SharkServer;
 using SharkServer.DB.DBTask;
@@ -83,6 +85,40 @@ namespace SharkTests
             var count = new DBBanListCount();
             Assert.True(count.Load());
             Assert.Equal(info.vBanInfoList.Count, count.nCount);
+        }
+
+        [Fact]
+        public void BagsOfSeveralCharactersSavedAtOnceAreEachKept()
+        {
+            // DBService's executors save several characters' bags at the same moment; new
+            // characters have no rows yet, so their deletes scan the same gap.
+            for (int round = 0; round < 5; round++)
+            {
+                var tasks = new DBItemBagTask[4];
+                for (int i = 0; i < tasks.Length; i++)
+                {
+                    long guid = CreateChar(NewAccount()).Charguid;
+                    var bag = new SMDComItemBag();
+                    bag.m_lstComItemInBag.Add(new SMDComItem { ItemGuid = 1, ItemId = 100002001, ItemCount = i + 1, WarehouseIndex = -1 });
+                    bag.m_lstEquipItemInBag.Add(new SMDEquipItem { ItemGuid = 2, ItemId = 100009031, IsEquiped = -1, WarehouseIndex = -1 });
+                    tasks[i] = new DBItemBagTask { Charguid = guid, ItemBagData = bag };
+                }
+                var start = new Barrier(tasks.Length);
+                Parallel.ForEach(tasks, new ParallelOptions { MaxDegreeOfParallelism = tasks.Length }, t =>
+                {
+                    start.SignalAndWait();
+                    t.SaveToDB();
+                });
+
+                for (int i = 0; i < tasks.Length; i++)
+                {
+                    Assert.Equal(DBItemBagTask.EExecResult.SUCCESS, tasks[i].Result);
+                    var load = new DBItemBagTask { Charguid = tasks[i].Charguid, ItemBagData = new SMDComItemBag() };
+                    Assert.True(load.Load());
+                    Assert.Equal(i + 1, Assert.Single(load.ItemBagData.m_lstComItemInBag).ItemCount);
+                    Assert.Single(load.ItemBagData.m_lstEquipItemInBag);
+                }
+            }
         }
     }
 }

@@ -61,6 +61,22 @@ namespace SharkTests
         }
 
         [Fact]
+        public void MissionScriptsHoldEveryFunctionTheMissionFlowCalls()
+        {
+            Obj_User user = NewUser(new EmbeddedChannel());
+            Scene scene = user.GetScene();
+            LuaInterface lua = scene.GetLuaInterface();
+            foreach (int id in new[] { 401, 402, 404 })
+            {
+                // A missing function answers null; one that returns nothing, an empty array.
+                Assert.Equal(1, System.Convert.ToInt32(Assert.Single(lua.ExeScript(id, ScriptDef.DEF_MISSION_CHECK_COMPLETED, scene, user.ObjId, id))));
+                Assert.NotNull(lua.ExeScript(id, ScriptDef.DEF_MISSIONBIND_ON_COMPLETED, scene, user.ObjId, id, 0L));
+                Assert.NotNull(lua.ExeScript(id, ScriptDef.DEF_MISSION_AFTER_BONUS, scene, user.ObjId, id));
+                Assert.NotNull(lua.ExeScript(id, ScriptDef.DEF_MISSION_ON_ABANDON, scene, user.ObjId, id));
+            }
+        }
+
+        [Fact]
         public void ReachedAchievementPaysOnceAndAnUnreachedOneNothing()
         {
             Obj_User user = NewUser(new EmbeddedChannel());

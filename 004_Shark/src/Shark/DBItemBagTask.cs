@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Text;
@@ -265,14 +266,15 @@ namespace Shark
             using (DbConnection connection = GetDbWrapper().GetConnection())
             {
                 connection.Open();
-                using (DbTransaction transaction = connection.BeginTransaction())
+                using (DbTransaction transaction = connection.BeginTransaction(IsolationLevel.ReadCommitted))
                 {
                     using (DbCommand deleteCmd = connection.CreateCommand())
                     using (DbCommand insertCmd = connection.CreateCommand())
                     {
                         deleteCmd.Transaction = transaction;
                         // Delete and insert run in one transaction, so a failed insert rolls back
-                        // the delete and the old rows stay.
+                        // the delete and the old rows stay. At READ COMMITTED the delete locks only
+                        // this character's rows, not the gap that other characters' saves insert into.
                         deleteCmd.CommandText = "delete from commonitem where charguid = @charguid;";
                         DbHelper.AddParameter(deleteCmd, "@charguid", Charguid);
                         insertCmd.Transaction = transaction;
@@ -384,7 +386,7 @@ namespace Shark
             using (DbConnection connection = GetDbWrapper().GetConnection())
             {
                 connection.Open();
-                using (DbTransaction dDbTransaction = connection.BeginTransaction())
+                using (DbTransaction dDbTransaction = connection.BeginTransaction(IsolationLevel.ReadCommitted))
                 {
                     try
                     {

@@ -249,7 +249,7 @@ namespace Shark
             using (var conn = GetDbWrapper().GetConnection())
             {
                 conn.Open();
-                using (var trans = conn.BeginTransaction())
+                using (var trans = conn.BeginTransaction(IsolationLevel.ReadCommitted))
                 {
                     using (var deleteCommand = conn.CreateCommand())
                     using (var insertCommand = conn.CreateCommand())
@@ -312,7 +312,7 @@ namespace Shark
             using (var conn = GetDbWrapper().GetConnection())
             {
                 conn.Open();
-                using (var trans = conn.BeginTransaction())
+                using (var trans = conn.BeginTransaction(IsolationLevel.ReadCommitted))
                 {
                     using (var deleteCommand = conn.CreateCommand())
                     using (var insertCommand = conn.CreateCommand())
