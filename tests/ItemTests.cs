@@ -1,6 +1,8 @@
 namespace SharkTests
 {
     using System.IO;
+    using System.Linq;
+    using DotNetty.Transport.Channels.Embedded;
     using Shark;
     using Xunit;
 
@@ -83,6 +85,8 @@ namespace SharkTests
             Assert.True(ShopOperator.BuyItemFromShop(user, 300000001, out result, 3, false));
             Assert.Equal(850, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
             Assert.Equal(3, user.GetItemBag().GetItemCountById(100003001));
+            // Shop 300 does not bind, and the note's BindType 0 is not the bind-when-traded mode.
+            Assert.False(user.GetItemBag().GetItemInBagByGuid(user.GetItemBag().GetItemGuidByDataId(100003001)).ItemBind);
         }
         [Fact]
         public void DecomposeRequestTurnsANoteIntoItsDropFromLevel20()
@@ -114,6 +118,25 @@ namespace SharkTests
             user.CommonSale(1, new System.Collections.Generic.List<long> { user.GetItemBag().GetItemGuidByDataId(100003001) });
             Assert.Equal(2, user.GetItemBag().GetItemCountById(100003001));
             Assert.Equal(5, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
+        }
+
+        // The trial card lifts a player below the platinum level to it, once; without a card nothing.
+        [Fact]
+        public void VipTrialCardRaisesAPlayerBelowPlatinumOnce()
+        {
+            EmbeddedChannel channel = new EmbeddedChannel();
+            Obj_User user = NewUser();
+            user.GetPlayer().OnReconnectTCP(channel);
+            // A new VIP level sends its VIPPower row's impact.
+            Impact_Core.Init();
+            IOManager.Instance.InitMessageHandler();
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_VipProbation());
+            ItemOperator.CreateItemToBag(user, 103100001, 1, false, EItemSource.GM, true);
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_VipProbation());
+            Assert.Equal((int)EVipType.ePlatinum, user.GetRealVipLvl());
+            Assert.Equal(0, user.GetItemBag().GetItemCountById(103100001));
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_VipProbation());
+            Assert.Equal(new[] { 1, 0 }, Frames.Received(channel).OfType<GC_VipProbation>().Select(m => m.RetType));
         }
     }
 }

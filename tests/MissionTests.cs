@@ -8,7 +8,7 @@ namespace SharkTests
 
     public class MissionTests
     {
-        private static Obj_User NewUser(EmbeddedChannel channel)
+        internal static Obj_User NewUser(EmbeddedChannel channel)
         {
             // The shipped tables: missions 401 (delivery, done on accept) then 402 (two kills of any
             // monster), guide mission 403 (guide 401); achievements 401 and 402 reached by
@@ -112,6 +112,26 @@ namespace SharkTests
             user.MissionSkip(403, 0);
             Assert.True(user.GetMissionMF((EMissionFlagId)401));
             Assert.True(user.Mission_Complete(403));
+        }
+
+        [Fact]
+        public void LastRoundOfCommitGroupIsHandedInOnlyByRoundReward()
+        {
+            EmbeddedChannel channel = new EmbeddedChannel();
+            Obj_User user = NewUser(channel);
+            MissionRoundManager.Instance.InitLogic();
+            // Round 11 gives 404, done on accept; MissionRoundCommit 11 makes its first round the last.
+            Assert.True(user.Mission_Accpet_Round(11));
+            Assert.False(user.Mission_Complete(404));
+            Assert.True(user.IsHaveMission(404));
+            user.GetRoundMissionReward(404);
+            user.GetRoundMissionReward(404);
+            Assert.False(user.IsHaveMission(404));
+            // Script 404 pays 50 exp and 20 coins, once.
+            Assert.Equal(20, user.GetMoneyByType(MONEYTYPE.MONEY_UNBIND_COIN));
+            List<object> sent = Frames.Received(channel);
+            Assert.Single(sent, m => m is GC_GainExp exp && exp.ExpGain == 50);
+            Assert.Contains(sent, m => m is GC_DelMission del && del.missionId == 404);
         }
 
         [Fact]

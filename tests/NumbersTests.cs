@@ -1,5 +1,6 @@
 namespace SharkTests
 {
+    using DotNetty.Transport.Channels.Embedded;
     using Shark;
     using Xunit;
 
@@ -43,6 +44,44 @@ namespace SharkTests
             Assert.Equal(EScanReturn.ScanReturn_Nothing, ScanOperator_AESkill.CanAddObj(user, user, (int)EImpactTargetMask.Self));
             Assert.Equal(EScanReturn.ScanReturn_Continue, ScanOperator_AESkill.CanAddObj(user, user,
                 (int)(EImpactTargetMask.Ally | EImpactTargetMask.Boss | EImpactTargetMask.WorldBoss | EImpactTargetMask.Enemy)));
+        }
+
+        // Leaving a field scene (Type 0) keeps a held activity mission; leaving a copy scene drops it.
+        [Fact]
+        public void OnlyACopySceneDropsHeldActivityMissionsOnLeave()
+        {
+            Obj_User user = MissionTests.NewUser(new EmbeddedChannel());
+            // Completing 401 recomputes the properties, which read the global exp rates.
+            new GlobalDataService().Init();
+            user.CurSceneClassId = 190;
+            Assert.True(user.Mission_Accept(401));
+            Assert.True(user.Mission_Complete(401));
+            user.MissionOnLeavaScene();
+            Assert.True(user.IsHaveMission(402));
+
+            user.CurSceneClassId = 53;
+            user.MissionOnLeavaScene();
+            Assert.False(user.IsHaveMission(402));
+        }
+
+        // A player's details read both suit stones of each equipment part.
+        [Fact]
+        public void EquipSuitDataReadsBothStonesOfAPart()
+        {
+            MainScene scene = new MainScene(new SceneConfigInfo());
+            Assert.Empty(scene.GetNeedEquipSuitData(new SHMUserBinaryData().Data, 0));
+        }
+
+        // Outside the main city a stuck player is put at the scene's entry.
+        [Fact]
+        public void FleeInAFieldSceneGoesToTheEntry()
+        {
+            Obj_User user = MissionTests.NewUser(new EmbeddedChannel());
+            user.CurSceneClassId = 190;
+            user.SetScenePos(5f, 5f);
+            user.FledBugPostition();
+            Assert.Equal(20f, user.GetScenePos().x);
+            Assert.Equal(20f, user.GetScenePos().z);
         }
     }
 }

@@ -6611,7 +6611,7 @@ namespace Shark
 
     public enum EMapType
     {
-        EMT_CHANGHONG_CITY = 0,
+        EMT_CHANGHONG_CITY = 1,   // the main city, ESceneType.MAIN: 0 is the type of every field scene
     }
 
     public enum MarryMsgOptType
@@ -6871,7 +6871,7 @@ namespace Shark
 
     public enum EVipType
     {
-        ePlatinum = 0,
+        ePlatinum = 3,   // a VIPPower level: 0 is a player with no VIP
     }
 
     public enum EPetUnLockType
@@ -6986,7 +6986,7 @@ namespace Shark
 
     public enum EBindMode
     {
-        EBM_BIND_TRADED = 0,
+        EBM_BIND_TRADED = 2,   // a bind type of its own: 0 never binds, 1 binds on creation (EItemBindType)
     }
 
     public enum EItemBindType
@@ -7391,7 +7391,7 @@ namespace Shark
 
     public enum ESuitStonePart
     {
-        EQUIPSUITPART_MAX = 0,
+        EQUIPSUITPART_MAX = 2,   // the two suit stones of each equipment part
     }
 
     public enum EShengLingId
@@ -7461,7 +7461,7 @@ namespace Shark
 
     public enum SCENE_TYPE
     {
-        ST_COPY_SCENE = 0,
+        ST_COPY_SCENE = 2,   // ESceneType.COPY: 0 is the type of every field scene
     }
 
     public enum FunctionOpenId
