@@ -72,6 +72,6 @@ public class CG_PushSet_Ask_Handler
     {
         string szMinute = nTime % 100 > 9 ? (nTime % 100).ToString() : "0" + (nTime % 100);
         string szHour = nTime / 100 > 9 ? (nTime / 100).ToString() : "0" + (nTime / 100);
-        return szMinute + ":" + szHour;
+        return szHour + ":" + szMinute;
     }
 }
