@@ -1048,7 +1048,7 @@ namespace Shark
             for (int i = 0; i < listCount; ++i)
             {
                 shopItemTab = DataInstance<Tab_TaiGuRelicShopItem>.Instance.GetDataById(taiGuRelicData.RelicShopData[i].TabId);
-                if (shopItemTab != null && shopItemTab.CcurPrice != 0)
+                if (shopItemTab == null || shopItemTab.CcurPrice != 0)
                     continue;
                 // Priced entries never block a refresh. A free entry that is still valid and still
                 // has purchases left stops the refresh.
