@@ -144,9 +144,17 @@ namespace LadderServer
                 }
                 catch (System.Exception ex)
                 {
-                    // Exceptions are only written to the console and not rethrown, so the pool
-                    // thread keeps running.
+                    // Exceptions are written to the console and answered with a 500, not rethrown,
+                    // so the pool thread keeps running.
                     System.Console.WriteLine(ex);
+                    try
+                    {
+                        req.Respond(HttpStatusCode.InternalServerError, Header, new byte[0]);
+                    }
+                    catch (System.Exception respondEx)
+                    {
+                        System.Console.WriteLine(respondEx);
+                    }
                 }
                 finally
                 {
