@@ -281,8 +281,8 @@ namespace Shark
 		/// <returns></returns>
 		public virtual OperateResult CanUseItem(AI_Character vAICharacter)
 		{
-			// Items default to OR_NoPermitt rather than OR_OK. AI_Character.CanUseItem compares
-			// its result against this value.
+			// Items default to OR_NoPermitt rather than OR_OK. AI_Character.CanUseItem and UseItem
+			// allow an item only on OR_OK.
 			return OperateResult.OR_NoPermitt;
 		}
 

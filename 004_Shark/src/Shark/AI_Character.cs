@@ -181,9 +181,9 @@ namespace Shark
         /// <returns></returns>
         public bool CanUseItem()
         {
-            // This is true only when the state answers OR_NoPermitt. With the base state, and in
-            // Follow for non-users, that is the value returned.
-            return OperateResult.OR_NoPermitt == m_AIState.CanUseItem(this);
+            // This is true only when the current state answers exactly OR_OK. OR_NoPermitt or any
+            // other code means no.
+            return OperateResult.OR_OK == m_AIState.CanUseItem(this);
         }
 
         /// <summary>
@@ -366,8 +366,8 @@ namespace Shark
 			}
             
             OperateResult ret = Skill_Core.Instance.ProcessSkillRequest(Me, m_SkillParam.m_QueuedSkill, m_SkillParam.m_TargetObjID);
-            // On OR_Unknow a user is told the target selection failed. The request is then kept
-            // queued and will be retried on the next call.
+            // On OR_Unknow a user is told the target selection failed. The request is then
+            // cleared from the queue.
             if (ret == OperateResult.OR_Unknow && Me is Obj_User)
             {
                 GC_RET_USE_SKILL packet = new GC_RET_USE_SKILL();
@@ -377,6 +377,7 @@ namespace Shark
                 // Fail type 0 means the target choice was invalid.
                 packet.skillfailType = 0; // 释放技能请求，目标选择错误
                 (Me as Obj_User).GetPlayer().SendMessage(packet);
+                m_SkillParam.Reset();
             }
             else if (ret != OperateResult.OR_SkillStillActived)
             {
