@@ -382,8 +382,9 @@ namespace Shark
 
                 vItem = m_UserStalls.Get(lItemGuid);
 
-                var vResultDict = m_UserStalls.Remove(lGuid, lItemGuid);
-                if (vResultDict)
+                bool vCanRemove = vState != EAuctionItemState.ON_REVIEW;
+                var vResultDict = vCanRemove && m_UserStalls.Remove(lGuid, lItemGuid);
+                if (vResultDict || !vCanRemove)
                 {
                     switch (vState)
                     {
