@@ -35,6 +35,7 @@ namespace Shark
                 owner.TeleMoveTo(owner.GetScenePos().x, owner.GetScenePos().z, 0, 0, false);
 
                 LogSystem.Default.Warn("CGStopMoveHandler, player {2} in illegal pos: {0}, Telemove to {1}", curMovePos, owner.GetScenePos(), owner.UserName);
+                curMovePos = new Vector3(owner.GetScenePos().x, 0, owner.GetScenePos().z);
             }
 
             for (int idx = 0; idx < owner.BindChildren.Count; ++idx)
