@@ -53,7 +53,7 @@ namespace Shark
                 if (null != vClientServer)
                 {
                     var createGuildTimes = vUser.GetMissionMD(EMissionDataId.EMDID_EVERYDAY_CREATE_GUILD);
-                    if (createGuildTimes < vClientServer.Param)
+                    if (createGuildTimes >= vClientServer.Param)
                     {
                         vUser.SendServerTips(ServerHelper.GetServerTipsStr("#{2020190}", vClientServer.Param.ToString()), ETipsType.ERROR);
                         return;
