@@ -62,6 +62,7 @@ namespace Shark
 				{
 					if (bprivilege)
 					{
+						Impact_Core.Instance.SendImpactToUnit(objUser, expImpactDataId, objUser.ObjId, -1, -1, 0);
 						objUser.SetMissionMD(EMissionDataId.EMD_EXPENCOURAGE, expencourage + 1);
 						ret.Result = (int)OpResultType.Success;
 					}
@@ -98,6 +99,7 @@ namespace Shark
 			{
 				if (bprivilege)
 				{
+					Impact_Core.Instance.SendImpactToUnit(objUser, expImpactDataId, objUser.ObjId, -1, -1, 0);
 					objUser.SetMissionMD(EMissionDataId.EMD_EXPENCOURAGEBUY, expencouragebuy + 1);
 					if(IsCacluArenaExpTime)objUser.SetEternalTreasureMd(29, 1);
 					ret.Result = (int)OpResultType.Success;
