@@ -30,9 +30,8 @@ namespace Shark
             }
             // 广交会防刷
             string sUserGuid = vPlayer.GetObjUser().GetGuid().m_lGuid.ToString();
-            // Players with GUANG_JIAO_AUC mission data above 0 are blocked with a tip, except the
-            // one guid listed here.
-            if (!sUserGuid.Equals("3730950816299746637") && vPlayer.GetObjUser().GetMissionMD(EMissionDataId.EMISSION_GUANG_JIAO_AUC) > 0)
+            // Players with GUANG_JIAO_AUC mission data above 0 are blocked with a tip.
+            if (vPlayer.GetObjUser().GetMissionMD(EMissionDataId.EMISSION_GUANG_JIAO_AUC) > 0)
             {
                 vPlayer.GetObjUser().SendServerTips("#{11349}", ETipsType.TIPS_CENTER);
                 return;
