@@ -291,8 +291,8 @@ namespace Shark
         }
         public bool IsShenYu(Obj_Character Defender, Obj_Character Attacker)
         {
-            // The rate is clamped through Math.Min with 0 before the roll.
-            int addPercent = Math.Min(CalculateRate(Defender.ActualProperty.ShenYuPercent, Attacker.ActualProperty.ShenYuHitPercent), 0);
+            // The rate is clamped through Math.Max with 0 before the roll.
+            int addPercent = Math.Max(CalculateRate(Defender.ActualProperty.ShenYuPercent, Attacker.ActualProperty.ShenYuHitPercent), 0);
             return IsTrigger(addPercent);
         }
 
@@ -436,7 +436,7 @@ namespace Shark
                 // PVP damage modifiers can cut damage to zero but never make it negative.
                 fDamage *= 1.0f + Math.Max(Attacker.ActualProperty.PVPDamageIncPercent / 10000.0f - Defender.ActualProperty.PVPDamageDecPercent / 10000.0f, -1.0f);
                 double dPVPIncAndDec = CalculatePVPDamIncAndDec(Attacker, Defender);
-                fDamage = fDamage * (1.0 + Math.Max(Attacker.ActualProperty.PVPDamageIncPercent / DWAN - Defender.ActualProperty.PVPDamageDecPercent / DWAN, -1.0)) * dPVPIncAndDec;
+                fDamage = fDamage * dPVPIncAndDec;
             }
 
             if (Attacker.GetObjType() == ObjType.Type_User && Defender.GetObjType() == ObjType.Type_Monster)
