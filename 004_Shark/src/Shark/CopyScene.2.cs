@@ -98,9 +98,10 @@ namespace Shark
             GLG_ChiJiEnd msg = new GLG_ChiJiEnd();
             msg.KillCount = vChiJiPlayers[WinGuid].KillNum;
             msg.PlayerGuid = WinGuid;
-            // The indexer throws if the winner never had an address recorded at create or join;
-            // the null-player branch below checks ContainsKey only for its log line.
-            msg.PlayerInternalIp = PlayerIpDic[WinGuid];
+            // An empty address is sent if the winner never had one recorded at create or join.
+            string winIp;
+            PlayerIpDic.TryGetValue(WinGuid, out winIp);
+            msg.PlayerInternalIp = winIp ?? string.Empty;
             msg.Rank = 1;
             // Match length in the same units as GetServerTime, measured from StartTime.
             msg.Time = ServerHelper.GetServerTime() - StartTime;
@@ -119,7 +120,7 @@ namespace Shark
                     {
                         player.GetObjUser().GetGuid().m_lGuid,
                         player.GetObjUser().GetName(),
-                        PlayerIpDic[player.GetObjUser().GetGuid().m_lGuid],
+                        winIp,
                         "Die",
                         player.GetObjUser().GetMissionMD(EMissionDataId.EMDI_ChiJiFirstKill),
                         player.GetObjUser().GetMissionMD(EMissionDataId.EMDI_ChiJiFirstOutGame)
@@ -183,10 +184,14 @@ namespace Shark
                 {
                     if (c.Value.RuMoTime <= ServerHelper.GetServerTime())
                     {
+                        if (GetPlayerByGuid(c.Key) == null)
+                        {
+                            continue;
+                        }
 
                         if (c.Value.SendBuff)
                         {
-                            // GetPlayerByGuid is not checked for null here, unlike
+                            // Players not present in the scene are skipped, as in
                             // AddRuMoPlayerBuff.
                             Impact_Core.Instance.SendImpactToUnit(GetPlayerByGuid(c.Key).GetObjUser(), 5102052, GetMonsterObjIdByRoleBase(50101), -1, -1, 0);
                         }
