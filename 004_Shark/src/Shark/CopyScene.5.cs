@@ -225,10 +225,6 @@ namespace Shark
         //通知LadderMatch这局战斗结束
         public void OnLadder1v1End(int nWin, int nEndState = 0)
         {
-            if (m_lstPlayerGuid.Count < 2)
-            {
-                LogSystem.Scene.Error("Ladder1v1 End Error! User count less 2 !");
-            }
             for (int i = 0; i < GetPlayerCount(); ++i)
             {
                 Obj_User vUser = GetUserByIdx(i);
@@ -238,10 +234,15 @@ namespace Shark
                     vUser.OnLeaveCombat(true);
                 }
             }
+            if (m_lstPlayerGuid.Count < 2)
+            {
+                LogSystem.Scene.Error("Ladder1v1 End Error! User count less 2 !");
+                return;
+            }
             GLG_SoloMatchEnd matchEnd = new GLG_SoloMatchEnd();
             matchEnd.HostInternalIp = m_HostInternalIp;
-            // Reads index 0 and 1 even after the count check above only logs, so fewer than two
-            // guids throws here after combat state has already been cleared.
+            // Reads index 0 and 1; the count check above returns early, after combat state was
+            // cleared, when fewer than two guids are registered.
             matchEnd.HostGuid = m_lstPlayerGuid[0];
             matchEnd.GuestInternalIp = m_GuestInternalIp;
             matchEnd.GuestGuid = m_lstPlayerGuid[1];
@@ -269,10 +270,11 @@ namespace Shark
             if (m_lstPlayerGuid.Count < 1)
             {
                 LogSystem.Scene.Error("Ladder1vBot End Error! User count less 1 !");
+                return;
             }
             GLG_SoloBotMatchEnd matchEnd = new GLG_SoloBotMatchEnd();
             matchEnd.HostInternalIp = m_HostInternalIp;
-            // The check above only logs, so an empty guid list throws here.
+            // The check above returns early when the guid list is empty.
             matchEnd.HostGuid = m_lstPlayerGuid[0];
             matchEnd.Result = nWin;
 
