@@ -580,7 +580,7 @@ namespace Shark
                     // more minute as the deadline. If that deadline has passed, esx is not
                     // positive and the table LogicTime is kept. For example, DurationTime 1200
                     // gives 00:21 today.
-                    DateTime setTimeSpan = new DateTime(DateTime.Now.Year,DateTime.Now.Month,DateTime.Now.Day,0, dataById.DurationTime/60, 0);//需要转换迅速的某个时间段
+                    DateTime setTimeSpan = new DateTime(DateTime.Now.Year,DateTime.Now.Month,DateTime.Now.Day).AddMinutes(dataById.DurationTime/60);//需要转换迅速的某个时间段
                     DateTime newTimeSpan = setTimeSpan.AddMinutes(1);//再延时1分钟
                     TimeSpan end = newTimeSpan - DateTime.Now;//截至时间与现在的时间差
                     double esx = end.TotalMilliseconds;
