@@ -112,16 +112,15 @@ namespace Shark
                             if (tmpdata.IsDie)
                             {
                                 // Chicken score is base + live time * coefficient 2 + damage *
-                                // coefficient 3 + coefficient 1 * rank; the rank term uses the
-                                // leaving player's rank for every chicken in the loop, not the
-                                // rank of kv.Key.
-                                n = nBaseChickenPoint + tmpdata.LiveTime * nChickenCoefficient_2 + (int)m_Damagedic[kv.Key] * nChickenCoefficient_3  + nChickenCoefficient_1 * GetChickenRank(vUser.GetGuid().m_lGuid);
+                                // coefficient 3 + coefficient 1 * rank, where the rank term uses
+                                // the rank of kv.Key.
+                                n = nBaseChickenPoint + tmpdata.LiveTime * nChickenCoefficient_2 + (int)m_Damagedic[kv.Key] * nChickenCoefficient_3  + nChickenCoefficient_1 * GetChickenRank(kv.Key);
                             }
                             else
                             {
                                 // A chicken still alive is scored with its live time up to now, so
                                 // the same player's score grows the later someone leaves.
-                                n = nBaseChickenPoint + (int)(ServerHelper.GetServerTime() - m_ChickenOpenTime) / Scene.SCENE_NON_USER_OBJ_ID_MIN * nChickenCoefficient_2 + (int)m_Damagedic[kv.Key] * nChickenCoefficient_3 + nChickenCoefficient_1 * GetChickenRank(vUser.GetGuid().m_lGuid);
+                                n = nBaseChickenPoint + (int)(ServerHelper.GetServerTime() - m_ChickenOpenTime) / Scene.SCENE_NON_USER_OBJ_ID_MIN * nChickenCoefficient_2 + (int)m_Damagedic[kv.Key] * nChickenCoefficient_3 + nChickenCoefficient_1 * GetChickenRank(kv.Key);
                             }
                             if (vUser.GetGuid().m_lGuid == kv.Key)
                             {
@@ -220,15 +219,15 @@ namespace Shark
             GC_ChickLittleStart msg = new GC_ChickLittleStart();
             foreach (var kv in m_ChickenLittlePlayers)
             {
-                // Identity is added before the online check but the object id only for players
-                // found online, so the two lists lose alignment once anyone is offline.
-                bjIdentityList.Add(kv.Value.Identity);
+                // Identity and object id are both added only for players found online, so the
+                // two lists stay aligned.
                 Player player = GetPlayerByGuid(kv.Key);
                 if (player == null)
                     continue;
                 Obj_User user = player.GetObjUser();
                 if (user != null)
                 {
+                    bjIdentityList.Add(kv.Value.Identity);
                     bjIdList.Add(user.ObjId);
                 }
             }
