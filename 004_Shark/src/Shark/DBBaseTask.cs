@@ -54,6 +54,8 @@ namespace Shark
         /// </summary>
         public void Execute()
         {
+            bool bLoadSent = false;
+            bool bResultSent = false;
             try
             {
                 long nSaveTime = ServerHelper.GetServerTime();
@@ -76,6 +78,7 @@ namespace Shark
                     // The load result is sent whether or not Load succeeded, so receivers must
                     // check the data themselves.
                     this.SendLoadResult();
+                    bLoadSent = true;
                     // No ODBC interface on this path; overrides must cope with a null first
                     // argument.
                     this.PostSendLoadResult(null, DBService.MemInterface);
@@ -85,6 +88,7 @@ namespace Shark
                     bSuccess = SaveToMem(DBService.MemInterface);
                 }
 
+                bResultSent = true;
                 if (bSuccess)
                 {
                     this.ExecuteSuccess();
@@ -123,6 +127,18 @@ namespace Shark
             {
                 LogSystem.Database.Error("task: {0}, key: {1}, opType: {2}, got exception: {3} ",
                     this.GetType().Name, GetKey(), m_eDBOptType, ex.ToString());
+                try
+                {
+                    if (this.IsForLoad() && !bLoadSent)
+                        this.SendLoadResult();
+                    if (!bResultSent)
+                        this.ExecuteFailed();
+                }
+                catch (System.Exception ex2)
+                {
+                    LogSystem.Database.Error("task: {0}, key: {1}, opType: {2}, result report got exception: {3} ",
+                        this.GetType().Name, GetKey(), m_eDBOptType, ex2.ToString());
+                }
             }
         }
 
