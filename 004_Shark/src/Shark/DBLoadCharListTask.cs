@@ -183,12 +183,14 @@ where base.Account = @Account order by base.Level desc limit 4;";
                             if (!reader.IsDBNull(0))
                             {
                                 var tempAvatarData = ServerHelper.DeserializeProbufferMsg<SMDAvatarData>((byte[])reader[0]);
-                                // Unlike the other blobs, the deserialize result is not checked
-                                // for null here.
+                                // Like the other blobs, unreadable data keeps the defaults.
+                                if (tempAvatarData != null)
+                                {
                                 vUnit.AvatarCloth = tempAvatarData.SelectModelId;
                                 vUnit.AvatarWeapon = tempAvatarData.SelectWeaponId;
                                 vUnit.AvatarHair = tempAvatarData.SelectHairId;
                                 vUnit.AvatarColorInfos.AddRange(AvatarTool.GetAvatarColorInfo(vUnit.AvatarCloth, vUnit.AvatarWeapon, vUnit.AvatarHair, tempAvatarData));
+                                }
                             }
                             if (!reader.IsDBNull(1))
                             {
