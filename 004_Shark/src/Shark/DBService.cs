@@ -657,15 +657,16 @@ namespace Shark
                 return;
 
             DBBaseTask task = null;
-            // The list is walked from the end so RemoveAt(i) does not shift the indices still to
-            // be visited.
-            for (int i = m_lstDBTask.Count - 1; i >= 0; i--)
+            // The list is walked from the front so older tasks are dispatched first; the index is
+            // stepped back after RemoveAt(i) so no entry is skipped.
+            for (int i = 0; i < m_lstDBTask.Count; i++)
             {
                 task = m_lstDBTask[i];
                 if (IsCanDirectAssigned(task.GetTaskType()))
                 {
                     SendTaskByIndex(task);
                     m_lstDBTask.RemoveAt(i);
+                    i--;
                 }
                 else if (IsCanAssigned(task))
                 {
@@ -675,6 +676,7 @@ namespace Shark
                     // m_lstDBTask for a later tick.
                     m_lstProcessingTaskDic[(int)task.GetTaskType()].Add(task.GetKey(), task);
                     m_lstDBTask.RemoveAt(i);
+                    i--;
                     // Save New Char Full User Data
                     task.WorkItem = smartThreadPool.QueueWorkItem(task.Execute, WorkItemPriority.Normal);
 
