@@ -271,8 +271,8 @@ namespace Shark
                     int nCount = 0;
                     for (int j = 0; j < vInfo.LuckCount_List[i]; ++j)
                     {
-                        // Both lists read their rate from ItemDropRate_List at the same index i.
-                        if ((RandomHelper.Instance.NextInt() % 1000000) < vInfo.ItemDropRate_List[i])
+                        // Luck entries read their rate from LuckItemDropRate_List at index i.
+                        if ((RandomHelper.Instance.NextInt() % 1000000) < vInfo.LuckItemDropRate_List[i])
                         {
                             nCount++;
                         }
@@ -660,7 +660,7 @@ namespace Shark
             switch (eType)
             {
                 case ERefreshType.EveryMonth:
-                    int month = DateTime.Now.Month * 100 + DateTime.Now.Day;
+                    int month = DateTime.Now.Month;
                     if (month != nLastRefreshTime)
                     {
                         nLastRefreshTime = month;
