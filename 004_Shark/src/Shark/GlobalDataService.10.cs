@@ -76,11 +76,11 @@ namespace Shark
             //排名5-10,显示4个对手
             else if (rank >= 5 && rank <= 10)
             {
-                // Index rank-3 is rank rank-2. For rank 7 this picks ranks 5, 6 and 7, so at rank
-                // 5 to 10 the caller can be offered as their own opponent.
+                // Index rank-4 is rank rank-3. For rank 7 this picks ranks 4, 5 and 6, the three
+                // ranks just above the caller.
+                opponentsList.Add(m_sInstance.m_ArenaData.RankList[rank-4]);
                 opponentsList.Add(m_sInstance.m_ArenaData.RankList[rank-3]);
                 opponentsList.Add(m_sInstance.m_ArenaData.RankList[rank-2]);
-                opponentsList.Add(m_sInstance.m_ArenaData.RankList[rank-1]);
                 // Picks one random unit below the caller. For rank 10 the index lies in 11 to 25,
                 // so the list must hold at least 26 entries.
                 opponentsList.Add(m_sInstance.m_ArenaData.RankList[rank + RandomHelper.Instance.Range(1, 15)]);
@@ -309,6 +309,7 @@ namespace Shark
 
             if (vTask.Win)//挑战者赢了
             {
+                vTask.Challenger.Rank = GetArenaUserRank(vTask.Challenger.Guid);
                 // An unranked challenger who wins takes the defender's slot directly, and the
                 // defender drops out of the list.
                 if (vTask.Challenger.Rank <= 0)
