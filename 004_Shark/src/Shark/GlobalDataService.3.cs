@@ -115,11 +115,10 @@ namespace Shark
                     SMDBossKillInfo vKillInfoClone = new SMDBossKillInfo();
                     vKillInfoClone.KillerName = vKillInfo.KillerName;
                     vKillInfoClone.KillTime = vKillInfo.KillTime;
-                    // Every cloned entry takes KillWorld and Camp from the current task, not from
-                    // the stored entry, so older kills go out with the latest killer's world and
-                    // camp.
-                    vKillInfoClone.KillerWorld = vTask.KillWorld;
-                    vKillInfoClone.Camp = vTask.Camp;
+                    // Every cloned entry takes KillWorld and Camp from the stored entry, so each
+                    // kill goes out with its own world and camp.
+                    vKillInfoClone.KillerWorld = vKillInfo.KillerWorld;
+                    vKillInfoClone.Camp = vKillInfo.Camp;
                     vAllUserTask.List.Add(vKillInfoClone);
                 }
 
@@ -1034,7 +1033,7 @@ namespace Shark
                                 m_GlobalLuckyPackets[i].CopyCount = luckyPacketCount;
                                 List<int> copyMoneyNum = new List<int>();
                                 int myNum = m_GlobalLuckyPackets[i].MoneyNum;
-                                for (int n = 0; n < luckyPacketCount; n++)
+                                for (int n = 0; n < luckyPacketCount - 1; n++)
                                 {
                                     // Each share is a random value from 1 up to about twice the
                                     // even split of what remains, so the average share stays near
@@ -1046,9 +1045,9 @@ namespace Shark
                                     copyMoneyNum.Add(num);
                                     myNum -= num;
                                 }
-                                // The loop takes luckyPacketCount shares and this line adds the
-                                // whatever-is-left remainder as one more entry, so the list holds
-                                // CopyCount + 1 values. The shares add up to the original
+                                // The loop takes luckyPacketCount - 1 shares and this line adds the
+                                // whatever-is-left remainder as the last entry, so the list holds
+                                // CopyCount values. The shares add up to the original
                                 // MoneyNum.
                                 copyMoneyNum.Add(myNum);
                                 m_GlobalLuckyPackets[i].CopyMoneyNum.Clear();
