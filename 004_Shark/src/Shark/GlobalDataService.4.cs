@@ -135,7 +135,7 @@ namespace Shark
                                         m_GlobalLuckyPackets[i].CopyCount = (int)vTask.CopyCount;
                                         List<int> lsCopyMoneyNum = new List<int>();
                                         int leftMoneyNum = m_GlobalLuckyPackets[i].MoneyNum;
-                                        for (int j = 0; j < vTask.CopyCount; j++)
+                                        for (int j = 0; j < (int)vTask.CopyCount - 1; j++)
                                         {
                                             // The split walks the pot left to right: each share is
                                             // drawn between 1 and about twice the fair share of
@@ -147,10 +147,10 @@ namespace Shark
                                             lsCopyMoneyNum.Add((number));
                                             leftMoneyNum -= (number);
                                         }
-                                        // After the loop the list holds CopyCount random shares
-                                        // plus this remainder, so it has one more entry than
-                                        // CopyCount. If the random draws have used up more than
-                                        // the pot, the remainder can be zero or negative.
+                                        // After the loop the list holds CopyCount - 1 random shares
+                                        // plus this remainder, so it has CopyCount entries that
+                                        // add up to the pot, each at least 1 when the pot holds
+                                        // at least CopyCount.
                                         lsCopyMoneyNum.Add((leftMoneyNum));
                                         m_GlobalLuckyPackets[i].CopyMoneyNum.Clear();
                                         m_GlobalLuckyPackets[i].CopyMoneyNum.AddRange(lsCopyMoneyNum);
