@@ -230,6 +230,13 @@ namespace Shark
                 }
 
             }
+            else
+            {
+                if (nRank >= 0)
+                    nRank = nRank + 1;
+                if (nXinRuiRank >= 0)
+                    nXinRuiRank = nXinRuiRank + 1;
+            }
             return tid;
         }
 
