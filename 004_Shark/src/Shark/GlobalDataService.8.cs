@@ -331,7 +331,7 @@ namespace Shark
                 // Duration is in minutes; 60 * 1000 * 10000 turns it into ticks (60,000 ms per
                 // minute, 10,000 ticks per ms). Example: Duration 30 gives 18,000,000,000 ticks,
                 // which is 30 minutes after midnight of the opening day plus SeverOpenDay.
-                DateTime endDt = new DateTime(baseDt.Ticks + data.Duration * 60 * 1000 * 10000);
+                DateTime endDt = new DateTime(baseDt.Ticks + data.Duration * 60L * 1000 * 10000);
                 DateTime curDt = new DateTime(ServerHelper.GetServerTime() * 10000);
                 if (curDt < endDt)
                 {
@@ -397,7 +397,7 @@ namespace Shark
                 DateTime serverDt = new DateTime(DBConfig.ServerOpenTime.Year,
                     DBConfig.ServerOpenTime.Month, DBConfig.ServerOpenTime.Day);
                 DateTime baseDt = serverDt.AddDays(tab.SeverOpenDay);
-                DateTime endDt = new DateTime(baseDt.Ticks + tab.Duration * 60 * 1000 * 10000);
+                DateTime endDt = new DateTime(baseDt.Ticks + tab.Duration * 60L * 1000 * 10000);
                 var curDt = new DateTime(ServerHelper.GetServerTime() * 10000);
                 if (curDt >= endDt)
                 {
