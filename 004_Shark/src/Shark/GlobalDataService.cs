@@ -663,9 +663,8 @@ namespace Shark
             {
                 ClearLuaTask task = new ClearLuaTask();
 
-                // The content must be comma-separated integers; int.Parse throws on spaces, blank
-                // entries or a trailing comma, and that throw happens before the file is deleted,
-                // so it repeats every second. An empty file sends the task with no id list.
+                // The content must be comma-separated integers; entries that do not parse, such as
+                // blank entries or a trailing comma, are skipped. An empty file sends the task with no id list.
                 string strContent = System.IO.File.ReadAllText("reloadlua.cmd");
                 if (strContent != null && strContent.Equals("") == false)
                 {
@@ -675,7 +674,11 @@ namespace Shark
                         List<int> clearLuaIdList = new List<int>();
                         for (int i = 0; i < sArrayContent.Length; i++)
                         {
-                            clearLuaIdList.Add(int.Parse(sArrayContent[i]));
+                            int nLuaId;
+                            if (int.TryParse(sArrayContent[i], out nLuaId))
+                            {
+                                clearLuaIdList.Add(nLuaId);
+                            }
                         }
 
                         task.m_ClearLuaIdList = clearLuaIdList;
