@@ -928,7 +928,7 @@ namespace Shark
 						int nRank = GetRankIndex(lstRank, pObj.GetGuid().m_lGuid);
 						if (nRank >= 0)
 						{
-							Tab_ActivityBonus tabAB = DataInstance<Tab_ActivityBonus>.Instance.GetDataById(i + 1);
+							Tab_ActivityBonus tabAB = DataInstance<Tab_ActivityBonus>.Instance.GetDataById(nRank + 1);
 							if (tabAB != null)
 							{
 								// Guild money paid to each ranked player is ParamList[23] of the
