@@ -332,19 +332,20 @@ namespace Shark
                                     m_Guilds[i].GetGuildLuckyPacketList()[j].CopyCount = CopyCount;
                                     List<int> CopyMoneyNum = new List<int>();
                                     int Money = m_Guilds[i].GetGuildLuckyPacketList()[j].MoneyNum;
-                                    for (int k = 0; k < CopyCount; k++)
+                                    for (int k = 0; k < CopyCount - 1; k++)
                                     {
                                         // Each share is drawn between 1 and twice the average of
                                         // what remains, so shares average out near the even split.
                                         // Example: Money 100, k 0 gives an upper bound of 100 / 10
                                         // * 2 = 20.
                                         int val = RandomHelper.Instance.Range(1, (int)(((float)(Money)) / ((float)(CopyCount - k)) * 2));
+                                        val = Math.Max(0, Math.Min(val, Money - (CopyCount - k - 1)));
                                         CopyMoneyNum.Add(val);
                                         Money = Money - val;
                                     }
-                                    // The leftover after ten draws is appended as an extra share,
-                                    // so CopyMoneyNum ends with CopyCount + 1 entries and its sum
-                                    // equals MoneyNum.
+                                    // The leftover after nine draws is appended as the last share,
+                                    // so CopyMoneyNum ends with CopyCount entries, none negative,
+                                    // and its sum equals MoneyNum.
                                     CopyMoneyNum.Add(Money);
                                     m_Guilds[i].GetGuildLuckyPacketList()[j].CopyMoneyNum.Clear();
                                     m_Guilds[i].GetGuildLuckyPacketList()[j].CopyMoneyNum.AddRange(CopyMoneyNum);
