@@ -641,9 +641,12 @@ namespace Shark
                         guildDinnerNewQuestion.NewQuestionTime = new System.DateTime(ServerHelper.GetServerTime() * 10000L).AddSeconds(30.0);
                         // A wrong answer keeps this entry and resets its deadline 30 seconds
                         // ahead. It also drops the record entry second from the end, so the record
-                        // ends with only the newest open question. This needs at least two
-                        // entries, which the Add above supplies when the guild has a record.
-                        m_GuildDinnerRecord[guildId].RemoveAt(m_GuildDinnerRecord[guildId].Count - 2);
+                        // ends with only the newest open question. This needs a record with at
+                        // least two entries; otherwise nothing is dropped.
+                        if (m_GuildDinnerRecord.ContainsKey(guildId) && m_GuildDinnerRecord[guildId].Count >= 2)
+                        {
+                            m_GuildDinnerRecord[guildId].RemoveAt(m_GuildDinnerRecord[guildId].Count - 2);
+                        }
                     }
                 }
             }
