@@ -333,6 +333,26 @@ namespace Shark
                 ChatOperator.SendChatChannalMsgTask(ServerHelper.GetServerTipsStr("#{3275}", m_Guilds[GuildIndex].GetGuildMembers()[PlayerIndex].CharName), EChannalType.ECT_Guild, -1, -1, urldata, m_Guilds[GuildIndex].GetGuildId(), new SceneID(), 0);
 
                 m_Guilds[GuildIndex].SetGuildPositionByPlayerIndex(SuccessorIndex, (int)EGuildPosition.EGP_Chief);
+
+                // 判断该玩家是否是分组的管理,需要重新设置
+                int GroupIndex = m_Guilds[GuildIndex].GetGroupIdByPlayerIndex(PlayerIndex);
+                if (m_Guilds[GuildIndex].GetGuildGroups()[GroupIndex].ManagerId == PlayerId)
+                {
+                    m_Guilds[GuildIndex].GetGuildGroups()[GroupIndex].ManagerId = -1;
+                    m_Guilds[GuildIndex].GetGuildGroups()[GroupIndex].ManagerName = null;
+                }
+
+                // 把成员从组成员中踢掉
+                for (int i = 0; i < m_Guilds[GuildIndex].GetGuildGroups()[GroupIndex].GroupMembers.Count; ++i)
+                {
+                    if (m_Guilds[GuildIndex].GetGuildGroups()[GroupIndex].GroupMembers[i].CharGuid == PlayerId)
+                    {
+                        m_Guilds[GuildIndex].GetGuildGroups()[GroupIndex].GroupMembers.RemoveAt(i);
+                        m_Guilds[GuildIndex].RefreshGroupMemberCount();
+                        break;
+                    }
+                }
+
                 m_Guilds[GuildIndex].GetGuildMembers().RemoveAt(PlayerIndex);
                 m_Guilds[GuildIndex].RefreshGuildMemberCount();
                 m_Guilds[GuildIndex].RefreshGuildOnlineMemberCount();
