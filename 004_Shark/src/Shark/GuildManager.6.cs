@@ -47,6 +47,8 @@ namespace Shark
               {
                   if (pGuildData.GetTemporaryIncantationUI()[i].UIType == (int)TemporaryIncantationUIType.helpsendResults)
                   {
+                      pGuildData.GetTemporaryIncantationUI()[i].IncantationerIsMe = false;
+                      pGuildData.GetTemporaryIncantationUI()[i].RequestNameIsMe = false;
                       if (pGuildData.GetTemporaryIncantationUI()[i].IncantationerName == sPlayerName)
                       {
                           pGuildData.GetTemporaryIncantationUI()[i].IncantationerIsMe = true;
@@ -164,9 +166,11 @@ namespace Shark
           pTemporaryIncantationUI.IncantationerName = sSendName;
           pTemporaryIncantationUI.RequestTime = ServerHelper.GetServerTime();
 
+            if (Result == (int)MPTemporaryIncantationAdult.Success)
             pGuildData.GetTemporaryIncantationUI().Add(pTemporaryIncantationUI);
             TemporaryIncantationList = pGuildData.GetTemporaryIncantationUI();
           
+          if (Result == (int)MPTemporaryIncantationAdult.Success)
           for (int j = 0; j < pGuildData.GetGuildMemberCount(); j++)
             {
               if (pGuildData.GetGuildMembers()[j].CharGuid == lPlayerId)
