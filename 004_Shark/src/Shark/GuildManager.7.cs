@@ -981,7 +981,7 @@ namespace Shark
                             m_Guilds[iGIndex].GetGuildLuckyPacketList()[index].CopyCount = CopyCount;
                             List<int> CopyMoneyList = new List<int>();
                             int RedMoney = m_Guilds[iGIndex].GetGuildLuckyPacketList()[index].MoneyNum;
-                            for (int CopyIndex = 0; CopyIndex < CopyCount; CopyIndex++)
+                            for (int CopyIndex = 0; CopyIndex < CopyCount - 1; CopyIndex++)
                             {
                                 int retNum = RandomHelper.Instance.Range(1, (int)((float)RedMoney / (float)(CopyCount - CopyIndex) * 2));
                                 CopyMoneyList.Add(retNum);
