@@ -96,14 +96,14 @@ namespace Shark
         }
         /// <summary>
         /// Builds this week's leagues and round-one pairings. It only runs when the state is
-        /// neither EDoNotBegin nor EReadyBegin, so it runs once per cycle until UpdateNormalState
-        /// resets the state.
+        /// not EReadyBegin, and not EDoNotBegin while leagues exist, so it runs once per cycle
+        /// until UpdateNormalState resets the state.
         /// </summary>
         public void UpdateGuildBattleLeague()
         {
             //是否联盟数量不少于3个才可以开展
             //是否新服开启满1天
-            if (m_GuildBattle.GuildBattleState == (int)GuildBattleRoundState.EDoNotBegin)
+            if (m_GuildBattle.GuildBattleState == (int)GuildBattleRoundState.EDoNotBegin && m_GuildBattle.LeagueList.Count > 0)
             {
                 return;
             }
