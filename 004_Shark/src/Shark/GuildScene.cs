@@ -142,7 +142,7 @@ namespace Shark
         float Cross(Vector3 p1, Vector3 p2, Vector3 p)
         {
             // Only x and z are used, so height is ignored when testing the area.
-            return ((p2.x - p1.x) * (p.z - p1.z)) - ((p.x - p1.x) * (p2.z - p.z));
+            return ((p2.x - p1.x) * (p.z - p1.z)) - ((p.x - p1.x) * (p2.z - p1.z));
         }
         #endregion
 
