@@ -241,6 +241,7 @@ namespace Shark
                 m_RealPMDefence = pLogic.RealPMDefence;
                 m_RealHpMax = pLogic.RealHpMax;
             }
+            ResetCharacterAtta(me);
         }
 
         public override void DelOverLayCount(Obj_Character me)
