@@ -47,6 +47,7 @@ namespace Shark
         {
             var scene = me.GetScene();
             if (scene == null) return;
+            m_TakeEffect = true;
             var sender = scene.GetObjById(m_senderId) as Obj_Character;
             if (sender == null) return;
 
