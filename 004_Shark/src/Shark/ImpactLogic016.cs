@@ -66,7 +66,10 @@ namespace Shark
 			{
 				var id = me.MutexImpact(this);
                 if (id >= 0 && ImpactData.Mutexpriority < id)
+                {
                     DestoryImpact(me);
+                    return;
+                }
 			}
 
 			var scene = me.GetScene();
