@@ -119,10 +119,11 @@ namespace Shark
             // 持续时间到期，效果消失
             if (me.NowTime - m_StartTime >= m_Duration)
             {
-                // m_Trap is only assigned in TakeEffect, so this expects the trap to exist before
-                // the duration runs out.
+                // m_Trap is only assigned in TakeEffect, so it may still be missing when the
+                // duration runs out before the delay.
                 FadeOut = true;
-                m_Trap.SetActiveFlag(false);
+                if (m_Trap != null)
+                    m_Trap.SetActiveFlag(false);
             }
             else
             {
@@ -160,7 +161,7 @@ namespace Shark
             if (!m_TakeEffected)
                 return;
 
-            List<Obj_Character> targetList = Impact_Core.Instance.CalcAOETarget(me, (int)AttackMode.AOE, m_Radius, -1, -1, (int)ESelectSkillTargetType.Friendly, 1, m_Trap.GetScenePos(), 0, me);
+            List<Obj_Character> targetList = Impact_Core.Instance.CalcAOETarget(me, (int)AttackMode.AOE, m_Radius, -1, -1, m_TargetType, 1, m_Trap.GetScenePos(), 0, me);
             // 查找目标
             if (targetList.Count < 1)
                 return;
