@@ -69,6 +69,7 @@ namespace Shark
                 if (priority >= 0 && ImpactData.Mutexpriority < priority)
                 {
                     DestoryImpact(me);
+                    return;
                 }
             }
 

@@ -76,6 +76,7 @@ namespace Shark
                 if (priority >= 0 && ImpactData.Mutexpriority < priority)
                 {
                     DestoryImpact(me);
+                    return;
                 }
             }
 
