@@ -45,9 +45,9 @@ namespace Shark
         public override void RefreshBuff(ImpactLogic logic, Obj_Character me)
         {
             base.RefreshBuff(logic, me);
-            // Only a logic-47 source adds to the total; any other type returns after the base
+            // Only a logic-62 source adds to the total; any other type returns after the base
             // refresh.
-            var targetLogic = logic as ImpactLogic047;
+            var targetLogic = logic as ImpactLogic062;
             if (targetLogic == null)
             {
                 return;
