@@ -29,10 +29,10 @@ namespace Shark
 
         public void TakeEffect(Obj_Character me, int maxNum, int baseNum, int randnoNum)
         { 
-            // With max 100, base 0 and rates 0.3 and 0.2, rolls up to 30 or up to 80 both trigger.
+            // With max 100, base 0 and rates 0.3 and 0.2, rolls up to 30 or from 80 up both trigger.
             int beforeRate = (int)(((maxNum - baseNum) * m_BeforeRate) + baseNum);
             int afterRate = (int)(maxNum - ((maxNum - baseNum) * m_AfterRate));
-            if ((m_BeforeRate != -1 && randnoNum <= beforeRate) || (m_AfterRate != -1 && randnoNum <= afterRate))
+            if ((m_BeforeRate != -1 && randnoNum <= beforeRate) || (m_AfterRate != -1 && randnoNum >= afterRate))
             {
                 Impact_Core.Instance.SendImpactToUnit(me, m_ImpactId, me.ObjId, OriginSkillId, SkillOriginTargetId, 0);
             }
