@@ -27,8 +27,8 @@ namespace Shark
                 //检查背包是否满了
                 //需要注意，这时不像直接打开宝箱直接转成道具，这时至少至少需要1个空格
                 int avaiableBagSize = vUser.AvailableBagSize;
-                // Space is checked for one box's worth only, not multiplied by nCount.
-                if (avaiableBagSize < System.Math.Max(1, vItemInfo.UseParamSec))
+                // Space is checked for one box's worth, multiplied by nCount.
+                if (avaiableBagSize < System.Math.Max(1, vItemInfo.UseParamSec) * nCount)
                 {
                     vUser.SendOperateResult(OperateResult.OR_BagFull);
                     return false;
