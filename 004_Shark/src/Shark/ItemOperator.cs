@@ -1362,7 +1362,7 @@ namespace Shark
 
             if (vEquip2 == null)
             {
-                if (vInfoEquip.Component != (int)EEquipPoint.EEP_SHOUZHI && vInfoEquip.Component != (int)EEquipPoint.EEP_SHOUZHI)
+                if (vInfoEquip.Component != (int)EEquipPoint.EEP_SHOUZHI && vInfoEquip.Component != (int)EEquipPoint.EEP_SHOUZHIXINGRENG)
                 {
                     vEquip2 = bag.GetEquipedByNewComponent(vInfoEquip.Component);
                     SourceEquipUnitIndex = vInfoEquip.Component;
@@ -1594,22 +1594,22 @@ namespace Shark
                     return false;
                 }
 
-                //消耗物品
-                if (vLogic.ConsumeItem(vUser, nItemGuid, oneCount, vInfo, bSync) == false)
-                {
-                    vUser.SendOperateResult(OperateResult.OR_ITEM_SCRIPT_NOT_EXIST);
-                    return false;
-                }
-
                 // 使用次数的限定
                 if (vInfo.UseLimitNumTotal > 0)
                 {
-                    // The per-item use limit is checked after the item has already been consumed.
+                    // The per-item use limit is checked before the item is consumed.
                     if (vItem.ItemAttr >= vInfo.UseLimitNumTotal)
                     {
                         vUser.SendServerTips("#{11667}", ETipsType.TIPS_SYSTEM, -1);
                         return false;
                     }
+                }
+
+                //消耗物品
+                if (vLogic.ConsumeItem(vUser, nItemGuid, oneCount, vInfo, bSync) == false)
+                {
+                    vUser.SendOperateResult(OperateResult.OR_ITEM_SCRIPT_NOT_EXIST);
+                    return false;
                 }
 
                 //使用
