@@ -1005,6 +1005,7 @@ namespace Shark
         {
             if (m_dicScenePlayingPlayer.ContainsKey(strAccount))
             {
+                DelOnlinePlayer(m_dicScenePlayingPlayer[strAccount]);
                 m_dicScenePlayingPlayer.Remove(strAccount);
                 m_dicLoginPlayingPlayer.Add(strAccount, nPlayerId);
 
