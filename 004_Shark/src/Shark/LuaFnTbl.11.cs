@@ -1035,11 +1035,11 @@ namespace Shark
                     {
                         //没到1999，可以刷新
                         int nCount = player.GetMissionMD(EMissionDataId.EMDI_10001);
-                        // A stored value of 2000 or more ends the whole broadcast through return.
-                        // Players later in the list then get no tip in this call.
+                        // A stored value of 2000 or more skips this player through continue.
+                        // Players later in the list are still handled in this call.
                         if (nCount >= 2000) //2000 已经满了
                         {
-                            return;
+                            continue;
                         }
 
                         GC_BossTip sMsg = new GC_BossTip();
