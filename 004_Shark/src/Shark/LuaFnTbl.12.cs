@@ -218,7 +218,7 @@ namespace Shark
                 obj_UserList.Sort((Obj_User a, Obj_User b) 
                     => a.GetChickenLittleData().TransformedChickenTime > b.GetChickenLittleData().TransformedChickenTime ? -1 : 1);
                 //把雄鹰分配出去
-                for (int i = 0; i < xActivityChickenBase.EagleNum; i++)
+                for (int i = 0; i < xActivityChickenBase.EagleNum && i < obj_UserList.Count; i++)
                 {
                     obj_UserList[i].CleanUpPassiveSkill();
                     obj_UserList[i].OnBianShen(102, true, false);
@@ -230,7 +230,7 @@ namespace Shark
                     obj_UserList[i].OnCampChange(CampIdEnum.CI_CamIdChickLittleEagle);
                 }
                 //剩下的是小鸡
-                for (int i = xActivityChickenBase.EagleNum; i < xActivityChickenBase.EagleNum + xActivityChickenBase.ChickenNum; i++)
+                for (int i = xActivityChickenBase.EagleNum; i < xActivityChickenBase.EagleNum + xActivityChickenBase.ChickenNum && i < obj_UserList.Count; i++)
                 {
                     obj_UserList[i].CleanUpPassiveSkill();
                     obj_UserList[i].PkModeMask = 8;
@@ -1023,6 +1023,7 @@ namespace Shark
                 {
                     return nObjId;
                 }
+                nObjId = obj_Monster.ObjId;
                 // Only nType 1 marks the boss with IsResistIncrement.
                 if (nType == 1)
                 {

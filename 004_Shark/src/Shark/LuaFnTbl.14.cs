@@ -53,6 +53,7 @@ namespace Shark
                                                           -1, -1, -1, false);
 
                 if (monster == null) return retMonster;
+                retMonster = monster.ObjId;
 
                 // 1:巨兽 免疫增益buff
                 if (nType == 1)
@@ -62,7 +63,7 @@ namespace Shark
                 }
 
                 // The AttrBase row is looked up by the same id as the RoleBaseAttr row. If it is
-                // missing, -1 is returned even though the monster already exists in the scene.
+                // missing, the monster's id is returned without filling its HP.
                 Tab_AttrBase attrBase = DataInstance<Tab_AttrBase>.Instance.GetDataById(nIdRoleBase);
                 if(attrBase == null) return retMonster;
 
