@@ -678,7 +678,7 @@ namespace Shark
                         ServiceManager.Instance.ReceiveTask(ServiceType.ASYNC_DB, msg);
                     }
 
-                    // Only NpcType 3 bosses take 20 scene points from the given user, and only
+                    // Only NpcType 3 bosses give 20 scene points to the given user, and only
                     // while that user is not at the scene point maximum.
                     if (tabRoleBaseAttr.NpcType == 3)
                     {
@@ -687,7 +687,7 @@ namespace Shark
                         {
                             if (!user.IsScenePointMax())
                             {
-                                user.ScenePoint = user.ScenePoint - 20;
+                                user.AddScenePoint(20);
                             }
                         }
                     }
