@@ -332,7 +332,7 @@ namespace Shark
                             // A nonzero stored day that differs from the refreshed day means a new
                             // friendship day has started. The daily total restarts from this grant
                             // instead of adding to yesterday's total. A stored day of 0 takes the
-                            // accumulate branch below and leaves DayTime unchanged.
+                            // accumulate branch below, which records the refreshed day.
                             if (nDayTime != 0 && nDayTime != nNewDayTime)
                             {
                                 // On a new day the grant is the scene's FriendValue, cut down to
@@ -353,6 +353,7 @@ namespace Shark
                             }
                             else
                             {
+                                friend1.DayTime = nNewDayTime;
                                 // Within the same day the grant is capped so the day total never
                                 // passes DailyFriendPoint. With a cap of 100, a total of 90 and
                                 // FriendValue 20, only 10 is granted and the total becomes 100.
@@ -396,6 +397,7 @@ namespace Shark
                             }
                             else
                             {
+                                friend2.DayTime = nNewDayTime;
                                 if (friend2.DayFriendPoint + tabCopySceneLimit.FriendValue <= ServerConfig.Instance.DailyFriendPoint)
                                 {
                                     friend2.DayFriendPoint += tabCopySceneLimit.FriendValue;
