@@ -653,7 +653,7 @@ namespace Shark
                     ServerConfig.Instance.SetActivityIdDrop2(nActivityId);
                     ServerConfig.Instance.SetFesDropActivityBaseId2(activityBaseId);
                 }
-                else if (taSheet.ParamList[0] == (int)EAbsType.EABS_Exp2)
+                else if (taSheet.ParamList[0] == (int)EAbsType.EABS_Exp2 && bIsOpen)
                 {
                     //经验活动2
                     ServerConfig.Instance.SetADDLExpStartTime2(StartTime);
