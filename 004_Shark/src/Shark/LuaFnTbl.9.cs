@@ -97,7 +97,7 @@ namespace Shark
                     ServerConfig.Instance.MergeActivityIdSignIn = nActivityId;
                     ServerConfig.Instance.MergeWorldLvl = DBConfig.ServerLevel;
                 }
-                else if (tabInfo.ParamList[0] == 10102)
+                else if (tabInfo.ParamList[0] == 10102 && bTime)
                 {
                     ServerConfig.Instance.SetMergeADDLExpRateStartTime(bigOpenTime);
                     ServerConfig.Instance.SetMergeADDLExpRateEndTime(bigOpenTime.AddMinutes(tabInfo.ParamList[1]));
