@@ -45,7 +45,7 @@ namespace Shark
                     }
                     else
                     {
-                        id = Convert.ToInt32(realm_login_msg.sdkUserId);
+                        int.TryParse(realm_login_msg.sdkUserId, out id);
                     }
 
                     if (id < 8000 || id >= 9000)
@@ -333,7 +333,7 @@ namespace Shark
                 }
                 else
                 {
-                    id = Convert.ToInt32(realm_login_msg.sdkUserId);
+                    int.TryParse(realm_login_msg.sdkUserId, out id);
                 }
 
                 if (id < 8000 || id >= 9000)
