@@ -140,11 +140,18 @@ namespace Shark
                 {
                     long serverTime = ServerHelper.GetServerTime();
 
-                    byte[] arr = new byte[byteBuffer.ReadableBytes];
-                    Array.Copy(byteBuffer.Array, byteBuffer.ArrayOffset, arr, 0, arr.Length);
+                    byte[] arr;
+                    try
+                    {
+                        arr = new byte[byteBuffer.ReadableBytes];
+                        Array.Copy(byteBuffer.Array, byteBuffer.ArrayOffset, arr, 0, arr.Length);
 
-                    messageTem = Serialize.Decode(arr, byteBuffer.ReadableBytes);
-                    byteBuffer.Release();
+                        messageTem = Serialize.Decode(arr, byteBuffer.ReadableBytes);
+                    }
+                    finally
+                    {
+                        byteBuffer.Release();
+                    }
 
                     if (messageTem != null)
                     {
