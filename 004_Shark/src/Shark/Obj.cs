@@ -280,7 +280,7 @@ namespace Shark
             {
                 m_ZoneID = nNewID;
                 // Inactive objects are not in any zone list, so only the stored id changes. Moving
-                // to zone -1 while active neither unregisters nor calls OnUnregisterFromZone.
+                // to zone -1 while active unregisters from the old zone and calls OnUnregisterFromZone.
                 if (m_bActive)
                 {
                     if (nNewID != -1)
@@ -303,6 +303,16 @@ namespace Shark
 
                             OnRegisterToZone();
                         }
+                    }
+                    else if (nOldID != -1)
+                    {
+                        var bRet = GetScene().ObjZone_Unregister(this, nOldID);
+                        if (!bRet)
+                        {
+                            LogSystem.Scene.Warn("Obj.UpdateZone ObjZone_Unregister return FALSE");
+                        }
+
+                        OnUnregisterFromZone();
                     }
                 }
             }
