@@ -149,6 +149,9 @@ namespace Shark
             m_fHpIncPercentByRide = 0;
             m_fPMAttackIncPercentByRide = 0;
             m_fPMDefenceIncPercentByRide = 0;
+            m_fHpIncPercentByFashion = 0;
+            m_fPMAttackIncPercentByFashion = 0;
+            m_fPMDefenceIncPercentByFashion = 0;
             m_fPetAttackToHpRatio = 0;
             m_fPetAttackToAttackRatio = 0;
             m_fPetAttackToPMDefenceRatio = 0;
