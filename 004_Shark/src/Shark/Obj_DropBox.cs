@@ -276,7 +276,8 @@ namespace Shark
                     if (item.ItemId == -1)
                         continue;
 
-                    bool bRet = AddItemToBag(vUser, item);
+                    bool bRet = AddItemToBag(vUser, ref item);
+                    m_ItemList[i] = item;
 
                     if (bRet)
                     {
@@ -320,14 +321,15 @@ namespace Shark
             if (!CanAddItemToUser(vUser))
                 return;
 
-            if (m_ItemList != null && m_ItemList.Count > nIndex)
+            if (m_ItemList != null && nIndex >= 0 && m_ItemList.Count > nIndex)
             {
                 SimpleItem item = m_ItemList[nIndex];
                 if (item.ItemId == -1)
                     return;
 
 
-                bool bRet = AddItemToBag(vUser, item);
+                bool bRet = AddItemToBag(vUser, ref item);
+                m_ItemList[nIndex] = item;
 
                 if (bRet)
                 {
@@ -360,7 +362,7 @@ namespace Shark
         /// Routes the item by class. The result is whether the handler reported success; bag
         /// notices are sent only for qualifying rarities.
         /// </summary>
-        private bool AddItemToBag(Obj_User vUser, SimpleItem vItem)
+        private bool AddItemToBag(Obj_User vUser, ref SimpleItem vItem)
         {
             bool bRet = false;
 
@@ -387,11 +389,14 @@ namespace Shark
                     DataInstance<Tab_CommonItem>.Instance.GetDataById(vItem.ItemId);
                 Tab_EquipAttr vInfoEquip =
                     DataInstance<Tab_EquipAttr>.Instance.GetDataById(vItem.ItemId);
-                // Each copy is a separate equip. Only the last copy's result is returned, so an
-                // earlier failure is hidden. A Count of 0 returns false.
-                for (int i = 0; i < vItem.Count; i++)
+                // Each copy is a separate equip. Copies stop at the first failure and the given
+                // ones are taken off the slot's count, so the slot is taken only when every copy
+                // was given. A Count of 0 returns false.
+                for (; vItem.Count > 0; vItem.Count--)
                 {
                     bRet = AddEquip(vUser, vInfoComItem, vInfoEquip, vItem.IsBind);
+                    if (!bRet)
+                        break;
                 }
             }
             else if (eItemClass == EItemClass.ShenShou)
