@@ -51,6 +51,9 @@ namespace Shark
         public void Init(Tab_GroupPoint vGroupPoint, int nSceneGroupPointId, float fPosX, float fPosZ, float fFaceDir, int nBattleCamp = -1)
         {
             m_GroupPoint = vGroupPoint;
+            m_lRespawnTime = -1;
+            m_lLiveTime = -1;
+            m_lLifeTime = -1;
             // Points that respawn must stay in the scene while inactive, so deletion on deactivate
             // is turned off.
             if (vGroupPoint.RespawnTime > 0)
