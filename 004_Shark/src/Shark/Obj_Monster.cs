@@ -3156,7 +3156,7 @@ namespace Shark
 
             // The attacker's power is compared with SuggestPower, floored at 1000, and the ratio
             // is clamped to at least 1. Weaker attackers therefore get the full SurvivalTime.
-            double dPower = Math.Max((double)vAttacker.m_nCombatPower / (double)(Math.Max(m_tabAttrBase.SuggestPower, 1000)), 1);
+            double dPower = Math.Max((vAttacker != null ? (double)vAttacker.m_nCombatPower : 0.0) / (double)(Math.Max(m_tabAttrBase.SuggestPower, 1000)), 1);
             // scale = ratio^-0.5. Example: SurvivalTime 60 and an attacker with 4× the suggested
             // power give 60 × 0.5 = 30 seconds.
             double fScale = Math.Pow(dPower, -0.5);
