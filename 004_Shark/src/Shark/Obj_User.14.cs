@@ -571,8 +571,9 @@ namespace Shark
 			DefectKneadFaceData.TattoId = data.TattoId;
 			DefectKneadFaceData.EyeBrowId = data.EyeBrowId;
 			DefectKneadFaceData.PupilColor = data.PupilColor;
-			// FaceParam is appended with AddRange, not replaced, so calling this again adds
-			// entries to the existing list.
+			// FaceParam is cleared before AddRange, so calling this again replaces the
+			// entries in the existing list.
+			DefectKneadFaceData.FaceParam.Clear();
 			DefectKneadFaceData.FaceParam.AddRange(data.FaceParam);
 		}
     }
