@@ -331,8 +331,8 @@ namespace Shark
             bool bRet = false;
 
             Tab_VIPLimit vVip = DataInstance<Tab_VIPLimit>.Instance.GetDataById(17);
-            // Captured before UpdateWishCount moves NextFreeXHWishTime forward. Unlike the common
-            // wish, the restarted cooldown is based on this earlier time, not on now.
+            // Captured before UpdateWishCount moves NextFreeXHWishTime forward. As in the common
+            // wish, the restarted cooldown is based on now, not on this earlier time.
             System.DateTime vTime = new System.DateTime(NextFreeXHWishTime);
             if (vVip == null)
             {
@@ -356,7 +356,7 @@ namespace Shark
                 {
                     long dwTimeInterval = (long)ServerConfig.Instance.FreeXHWishCd * TimeSpan.TicksPerSecond;
                     System.TimeSpan vSpan = new System.TimeSpan(dwTimeInterval);
-                    NextFreeXHWishTime = (vTime + vSpan).Ticks;
+                    NextFreeXHWishTime = (System.DateTime.Now + vSpan).Ticks;
                 }
             }
 
@@ -541,9 +541,9 @@ namespace Shark
             else
             {
                 // Range(1, 101) yields 1..100, so BombSpecialRate is used as a percentage. Note
-                // that the roll at or below the rate selects the common box.
+                // that the roll at or below the rate selects the special box.
                 int rand = RandomHelper.Instance.Range(1, 101);
-                if (rand <= ServerConfig.Instance.BombSpecialRate)
+                if (rand > ServerConfig.Instance.BombSpecialRate)
                 {
                     smlist = DropBoxOperator.GetSimpleItemLstFromDropBox(this, ServerConfig.Instance.BombCommonDropBoxID);
                 }
