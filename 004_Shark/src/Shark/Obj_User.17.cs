@@ -209,7 +209,7 @@ namespace Shark
             int nValue = TimeCheck.CheckRefreshTime(nMD / 1000, ERefreshType.ERT_Day);
             if (ActiveId == 31)
             {
-                if (nMD % 100 == 1) // 大闹天宫增加次数
+                if (nMD % 100 == 1 && nMD / 1000 == nValue) // 大闹天宫增加次数
                 {
                     return;
                 }
