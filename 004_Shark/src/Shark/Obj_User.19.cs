@@ -131,7 +131,7 @@ namespace Shark
                     // The loop stops at the first mission whose limit list has no entry for the
                     // new layer. Any missions that come after it are then skipped, not just that
                     // one.
-                    if (curLayer + 1 > missionTab.CountLimitList.Count)
+                    if (curLayer + 1 >= missionTab.CountLimitList.Count)
                         break;
 
                     int cur_times = GetMissionMD((EMissionDataId)missionTab.MDId);
@@ -287,10 +287,10 @@ namespace Shark
             else
             {
                 int curLayer = GetMissionMD((EMissionDataId)EMissionDataId.TreasurePlaceLayerId);
-                // The box is checked against the player's current layer tag, not the box's own
-                // LayerId. A box from another layer is judged by the current layer's bits.
+                // The box must belong to the player's current layer, and is checked against that
+                // layer's tag.
                 bool bCorrect_ = GetTreasureRecord(vBoxTab.GetIndex + nIndex, (int)GetLayerState(curLayer));
-                if (!bCorrect_)
+                if (!bCorrect_ || vBoxTab.LayerId != curLayer)
                 {
                     bCorrect = false;
                 }
@@ -403,7 +403,7 @@ namespace Shark
                 int curLayer = GetMissionMD(EMissionDataId.TreasurePlaceLayerId);
                 int cur_times = GetMissionMD((EMissionDataId)MissionTab_.MDId);
 
-                if (curLayer > MissionTab_.CountLimitList.Count)
+                if (curLayer >= MissionTab_.CountLimitList.Count)
                     return;
 
                 SetTreasurePlaceMD(MissionTab_.MDId, cur_times + nJoinCount);
