@@ -123,7 +123,7 @@ namespace Shark
             //区间随机
             for (int j = 0; j < 5000; j++ )
             {
-                if (mRetList.Count >= ServerConfig.Instance.RandomShopItemCount)
+                if (mRetList.Count >= ServerConfig.Instance.RandomShopItemCount || WeightValue <= 0)
                 {
                     break;
                 }
@@ -324,10 +324,6 @@ namespace Shark
                 return;
             }
             
-            if (mCount>=AwardItem.CountLimit)
-            {
-                SetMissionMD((EMissionDataId)AwardItem.MDId, -1);
-            }
             if (AvailableBagSize < 1)
             {
                 MailCarnivalData(Index, Count);
@@ -340,6 +336,10 @@ namespace Shark
                 ret.RetType= (int)ETimeLimitActivityType.TLAT_XIANYUSHENGHUI_RENWUJIANGLI;
                 ret.SubType = 2;
                 GetPlayer().SendMessage(ret);
+            }
+            if (mCount>=AwardItem.CountLimit)
+            {
+                SetMissionMD((EMissionDataId)AwardItem.MDId, -1);
             }
         }
 
