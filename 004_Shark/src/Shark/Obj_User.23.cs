@@ -75,6 +75,10 @@ namespace Shark
 
                 nCount = levelCount;
             }
+            else
+            {
+                return;
+            }
 
             if (vType == ELuckyRollType.LuckyRoll)
             {
@@ -986,7 +990,7 @@ namespace Shark
                     }
                 }
             }
-            sealUnit.TreasureRewardState[RewardType % 100] = 1;
+            sealUnit.TreasureRewardState[RewardType % 10] = 1;
             
             GC_RewardAncientSeal response = new GC_RewardAncientSeal();
             response.AncientSealUnit = sealUnit;
