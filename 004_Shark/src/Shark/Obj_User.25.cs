@@ -64,10 +64,10 @@ namespace Shark {
             }
 
             List<SMDRealmPracticeData> vRealmPracticeDataList = this.GetRealmPracticeDataList();
-            // Returning here also skips the RealPercent step at the end, so the advanced-base
-            // percentage bonus is lost when no practice data exists.
-            if (vRealmPracticeDataList == null || vRealmPracticeDataList.Count <= 0) {
-                return;
+            // A missing list is treated as empty, so the RealPercent step at the end still runs
+            // when no practice data exists.
+            if (vRealmPracticeDataList == null) {
+                vRealmPracticeDataList = new List<SMDRealmPracticeData>();
             }
 
             for (int j = 0; j < vRealmPracticeDataList.Count; j++) {
