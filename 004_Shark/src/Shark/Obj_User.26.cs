@@ -51,7 +51,7 @@ namespace Shark
             for (int i = 0; i < list.Count;++i )
             {
                 SMDBenYuanItemUnit tempItem = GetBenYuanItemByGuidInBagList(list[i]);
-                if (tempItem == null)
+                if (tempItem == null || tempItem == mUnit || protectItem.Contains(tempItem))
                 {
                     continue;
                 }
@@ -89,7 +89,7 @@ namespace Shark
                     }
                     else
                     {
-                        return;
+                        break;
                     }
                 }
 
@@ -404,6 +404,7 @@ namespace Shark
             ItemOperator.CalculateBenYuanItemAttrAndValue(mUnit);
             LogSystem.PlayerDevelopment.Info("[BenYuanEquipStepUp]: Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, BenYuanGuid: {4}, BenYuanOldId: {5}, BenYuanNewId : {6}, OldStartCount : {7}, NewStarCount : {8}, BenYuanLevel: {9}", GetPlayer().GetObjLogin().Account, GetGuid().m_lGuid, Level, GetVipLvl(), mUnit.Guid, nOldId, mUnit.Id, oldStarCount, mUnit.StarCount, mUnit.Level);
 
+            ReCalculateProperty(ERefeshAttrType.RA_POSSESS);
             GC_BenYuanCompound_Ret ret = new GC_BenYuanCompound_Ret();
             ret.Item = mUnit;
             GetPlayer().SendMessage(ret);
