@@ -144,11 +144,11 @@ namespace Shark
                 else
                 {
                     // The flag is set before the item is deleted. If the deletion fails, the
-                    // method returns after the database rename, and the partner, in-memory name,
-                    // guild and client are not updated.
+                    // database rename has already happened, so the partner, in-memory name,
+                    // guild and client are still updated.
                     SetMissionMF(EMissionFlagId.EMFI_CHANGE_NAME, true);
                     if (!ItemOperator.DeleteItemById(this, 102500019, (EItemDel)EChgGoodCount.Def_Task_Change_User_Name, 1))
-                        return;
+                        LogSystem.Default.Error("[ChangeName] item not deleted, GuidId: {0}", GetGuid().m_lGuid);
                 }
 
                 // Notifies the partner (marriage) of the new name before it is applied locally.
