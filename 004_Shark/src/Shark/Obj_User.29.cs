@@ -98,7 +98,7 @@ namespace Shark
                     int money = (tabData.UseItemNumber - itemCount) * ShopOperator.GetItemMoneyCost(tabData.ItemLimit, 1);
                     if (CanDelMoneyByPwdStage(MONEYTYPE.Golden, money) == false)
                     {
-                        return eRes;
+                        return EChatSendResult.NoEnoughGolden;
                     }
                     if (CanDelMoneyByPwdStage(MONEYTYPE.Golden, money) == false)
                     {
