@@ -303,7 +303,7 @@ namespace Shark
 
             /// <summary>
             /// Builds the copy-scene sync message: the end time and up to six stage parameters. The
-            /// message is built here but not sent in this method.
+            /// message is then sent to the player.
             /// </summary>
             public void SyncShangJCopyScene(int EndTime, int[] param, int copySceneId, bool IsEnterScene = false)
             {
@@ -335,6 +335,7 @@ namespace Shark
                         MsgCsData.CopySceneParam.Add(param[i]);
                     }
                 }
+                GetPlayer().SendMessage(MsgCsData);
             }
 
             //需要随时间刷新的md检查
