@@ -806,7 +806,12 @@ namespace Shark
             if (IsShenWangZhanJiaBagFull(1))
                 return;
 
-            if (false == CanDelMoneyByPwdStage(MONEYTYPE.MONEY_SHENWANGZHI, 500))
+            if (false == CanDelMoneyByPwdStage(MONEYTYPE.MONEY_SHENWANGZHI, 1280))
+            {
+                return;
+            }
+
+            if (false == CanDelMoney(MONEYTYPE.MONEY_SHENWANGZHI, 1280, false))
             {
                 return;
             }
