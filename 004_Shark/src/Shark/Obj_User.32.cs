@@ -856,6 +856,7 @@ namespace Shark
             List<int> lstChanged = null;
             List<int> lstLvl = null;
             List<int> lstExp = null;
+            MONEYTYPE eMoneyType = MONEYTYPE.MONEYTYPE_INVALID;
             // Each pass strengthens the single eligible slot with the lowest level, so repeated
             // passes level slots evenly; Level_Max * 10 caps the passes even if money and
             // eligibility never run out.
@@ -875,8 +876,7 @@ namespace Shark
                 Tab_CommonItem tabComItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(tabEquip.Id);
                 Tab_EquipSlotStrengthen tabStrengthen = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(index * Level_Max + oldLvl);
                 // Money is checked against the running total plus this step, but only charged once
-                // after the loop; the check uses the table's money type while the charge below
-                // always uses gift gold.
+                // after the loop; both the check and the charge below use the table's money type.
                 if (!CanDelMoney((MONEYTYPE)tabStrengthen.MoneyType, allNeed + tabStrengthen.MoneyNum, false))
                 {
                     break;
@@ -884,6 +884,7 @@ namespace Shark
                 // allNeed sums the undiscounted cost; the privilege discount is applied to the
                 // total only at the end.
                 allNeed += tabStrengthen.MoneyNum;
+                eMoneyType = (MONEYTYPE)tabStrengthen.MoneyType;
                 int critical = GetStrengthenCritical();
                 if (critical > 1)
                 {
@@ -978,7 +979,7 @@ namespace Shark
                     // The cast truncates, e.g. 1005 * 0.9 = 904.5 charges 904.
                     allNeed = (long)(allNeed * factor);
                 }
-                DelMoney(MONEYTYPE.MONEY_GIFT_GOLD, allNeed, EMoneySource.EM_StrengthEquipOneChange);
+                DelMoney(eMoneyType, allNeed, EMoneySource.EM_StrengthEquipOneChange);
                 ReCalculateProperty(ERefeshAttrType.EFFECT_OTH_EQUIP);
                 Mission_OnAttributeChange(EMALogic.EMALogic_EquipSLevelPerCount);
                 Mission_OnAttributeChange(EMALogic.EMALogic_EquipSLevelSum);
@@ -1098,11 +1099,10 @@ namespace Shark
                                     oldLvl += 1;
                                     Tab_EquipSlotStrengthen tabStrengthenNext = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(nEquipCompare * Level_Max + oldLvl);
                                     // With no next row, the level is still raised and saved below,
-                                    // but the result becomes EUPGRADE_CANT, so the follow-up
-                                    // updates and achievements are skipped.
+                                    // and the result stays a success, so the follow-up updates
+                                    // and achievements still run.
                                     if (tabStrengthenNext == null)
                                     {
-                                        value.Result = (int)GC_StrengthenEquipQH_Ret.EUPGRADE_CANT;
                                         break;
                                     }
                                     SetEquipStrengthenLvl(nEquipCompare, oldLvl);
