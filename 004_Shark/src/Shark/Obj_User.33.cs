@@ -846,9 +846,9 @@ namespace Shark
                     continue;
 
                 // 增加金币
-                if (!ItemOperator.DeleteItemByGuid(this, lGuid, EItemDel.EItemDel_EquipFenJie, 1, true))
+                if (!CanAddMoney(MONEYTYPE.MONEY_EQUIP_FAV_FENJIE_CASH, nGain + vTabEquipAttr.FenJieCount))
                     continue;
-                if (!CanAddMoney(MONEYTYPE.MONEY_EQUIP_FAV_FENJIE_CASH, vTabEquipAttr.FenJieCount))
+                if (!ItemOperator.DeleteItemByGuid(this, lGuid, EItemDel.EItemDel_EquipFenJie, 1, true))
                     continue;
 
                 nGain += vTabEquipAttr.FenJieCount;
