@@ -670,13 +670,13 @@ namespace Shark
             int testId = -1;
             int ServerLvId = -1;
 
-            if (DateTime.Now.Day == DBConfig.ServerOpenTime.Day + 1)
+            if (DateTime.Now.Date == DBConfig.ServerOpenTime.Date.AddDays(1))
             {
                 ServerLvId = 1;
                 testId = 5900;
 
             }
-            else if (DateTime.Now.Day == DBConfig.ServerOpenTime.Day + 2)
+            else if (DateTime.Now.Date == DBConfig.ServerOpenTime.Date.AddDays(2))
             {
 
                 ServerLvId = 2;
