@@ -281,15 +281,24 @@ namespace Shark
 					continue;
 				}
 
+				if (result.List.Contains(jieYuanItem.Guid))
+				{
+					continue;
+				}
+
 				resolveMoney += tabJieYuan.Decompose;
 
-				DeleteJieYuanUnitInBagByGuid(jieYuanItem.Guid, isAuto);
 				result.List.Add(jieYuanItem.Guid);
 			}
 
 			if (!CanAddMoney(MONEYTYPE.MONEY_YUANSHEN, resolveMoney))
 			{
 				return;
+			}
+
+			foreach (long guid in result.List)
+			{
+				DeleteJieYuanUnitInBagByGuid(guid, isAuto);
 			}
 
 			AddMoney(MONEYTYPE.MONEY_YUANSHEN, resolveMoney, EMoneySource.MONEY_SOURCE_SMD_LEVELUP, true, false);
