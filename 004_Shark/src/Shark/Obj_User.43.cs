@@ -702,13 +702,17 @@ namespace Shark
           continue;
         }
 
-        iExp += GetJuHunDecomposeExp(unit);
+        int iUnitExp = GetJuHunDecomposeExp(unit);
+        if (!CanAddMoney(MONEYTYPE.MONEY_Ljingjing, iExp + iUnitExp))
+        {
+          break;
+        }
+        iExp += iUnitExp;
 
         RemoveJuHunUnitInBagByGuid(unit.Guid, isAuto);
         msg.List.Add(unit.Guid);
       }
-      // If the combined refund can't be added, units are already removed yet neither money nor
-      // reply is sent.
+      // Units whose refund would not fit are left in the bag, so the combined refund can be added.
       if (CanAddMoney(MONEYTYPE.MONEY_Ljingjing, iExp))
       {
         AddMoney(MONEYTYPE.MONEY_Ljingjing, iExp, EMoneySource.EMoneySource_LevelUpJuHun);
@@ -1013,6 +1017,10 @@ namespace Shark
       var enumList = DataInstance<Tab_JuHunLevelUp>.Instance.GetData().GetEnumerator();
       while (enumList.MoveNext())
       {
+        if (newUnit.Level >= targetAtt.MaxLevel)
+        {
+          break;
+        }
         if ((iLevelType < 0) || (iLevelType >= enumList.Current.Value.QualityList.Count))
         {
           break;
