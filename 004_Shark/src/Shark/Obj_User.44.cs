@@ -139,7 +139,7 @@ namespace Shark
             else if (NewStr1.Equals(NewStr2))
             {
                 // The old password is only compared after both new entries match. A wrong old
-                // password here does not add to the error count.
+                // password here adds to the error count.
                 if (OldStr.Equals(Level2Pwd))
                 {
                     SendServerTips("#{1669374}");
@@ -151,6 +151,7 @@ namespace Shark
                 else
                 {
                     SendServerTips("#{1669375}");
+                    SetLevel2PwdErrorTime();
                 }
             }
             else
@@ -604,8 +605,10 @@ namespace Shark
 
                 int nCount = GetItemBag().GetItemCountByGuid(guid);
                 // The whole stack for each guid is consumed, and the payout is UseParam × stack
-                // count in currency UseParamSec. If CanAddMoney refuses, the items are already
-                // gone.
+                // count in currency UseParamSec. If CanAddMoney refuses, the items are kept.
+                if (!CanAddMoney((MONEYTYPE)pro.UseParamSec, pro.UseParam * nCount))
+                    continue;
+
                 if (!ItemOperator.DeleteItemByGuid(this, guid, EItemDel.ID_DEl_ULockLingBao, nCount))
                     continue;
 
@@ -740,12 +743,14 @@ namespace Shark
 
             GainLingGangExp(itembase.UseParam);
 
-            // The row for the level at entry is never refreshed. Every level gained in one call
-            // costs that same pro.Exp, and the loop can pass beyond the next table row.
-            while (LingGangExp >= pro.Exp)
+            // The rows are refreshed after each level, so every level costs its own pro.Exp, and
+            // the loop stops when no next table row exists.
+            while (null != pro && null != proNext && LingGangExp >= pro.Exp)
             {
                 LingGangExp = LingGangExp - pro.Exp;
                 LingGangLevel++;
+                pro = DataInstance<Tab_LingGangBase>.Instance.GetDataById(LingGangLevel);
+                proNext = DataInstance<Tab_LingGangBase>.Instance.GetDataById(LingGangLevel + 1);
                 ReCalculateProperty();
 
                 GC_LingGangLevelUp_Ret Response = new GC_LingGangLevelUp_Ret();
