@@ -732,7 +732,9 @@ namespace Shark
             // locked suit stays at 0 until UnlockMaiDianSuit.
             if (suit.Level > 0)
             {
+                int lastLv = suit.Level;
                 LevelupMaiDianSuit(suit);
+                RefreshMaiDianSuitSkill(suitId, suit.Level, lastLv);
             }
 
             ReCalculateProperty(ERefeshAttrType.ERAT_LingGangSkillReset);
