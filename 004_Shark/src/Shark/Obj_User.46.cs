@@ -809,7 +809,10 @@ namespace Shark
             }
             Tab_MergeRecharge table = DataInstance<Tab_MergeRecharge>.Instance.GetDataById(rewardId);
             // The player's accumulated YuanBao must reach the row's Glod threshold.
-            if (table == null || data.YuanBao < table.Glod)
+            if (table == null || data.YuanBao < table.Glod ||
+                table.Index != ServerConfig.Instance.MergeRecharge.Group ||
+                table.WorldLvMin > ServerConfig.Instance.MergeRecharge.WorldLv ||
+                table.WorldLvMax < ServerConfig.Instance.MergeRecharge.WorldLv)
             {
                 return;
             }
@@ -853,7 +856,7 @@ namespace Shark
                 {
                     continue;
                 }
-                if (data.Rewards.Contains(table.Id))
+                if (data.Rewards.Contains(table.Id) || data.YuanBao < table.Glod)
                 {
                     continue;
                 }
