@@ -81,10 +81,12 @@ namespace Shark
                 if (pOldGodDiamond.Decompose <= 0)
                     continue;
 
+                if (pRet.GuidList.Contains(element.Guid))
+                    continue;
+
                 // The payout is the sum of Decompose over every gem removed. For example, three
                 // gems worth 20, 20 and 50 give 90 PYXP.
                 nSum += pOldGodDiamond.Decompose;
-                DeleteOldGodDiamondInBagByGuid(element.Guid, isAuto);
                 // The client receives only the guids that were actually removed, not the guids
                 // that were requested.
                 pRet.GuidList.Add(element.Guid);
@@ -94,6 +96,8 @@ namespace Shark
             {
                 return;
             }
+            for (int i = 0; i < pRet.GuidList.Count; ++i)
+                DeleteOldGodDiamondInBagByGuid(pRet.GuidList[i], isAuto);
             AddMoney(MONEYTYPE.PYXP, nSum, EMoneySource.Stage_70);
             GetPlayer().SendMessage(pRet);
         }
@@ -280,7 +284,7 @@ namespace Shark
             // As many crafts as possible are fed from whole batches of unbound gems, and the
             // remaining crafts count as bound. For example, with 3 crafts, 5 unbound gems and 2
             // gems per craft, the split is 2 unbound crafts and 1 bound craft.
-            nUnBindUsedCount = listUnBindMat.Count / nMaterialNum2;
+            nUnBindUsedCount = Math.Min(listUnBindMat.Count / nMaterialNum2, nCanHeCheng);
             nBindUsedCount = nCanHeCheng - nUnBindUsedCount;
 
             bool bNeedBind = false;
