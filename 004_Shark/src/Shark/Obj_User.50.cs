@@ -574,10 +574,9 @@ namespace Shark
                 return nValue;
             }
 
-            int dstFengHaoId = 0;
-            // The target's rank is always treated as 0 here, so the bonus equals the caster's rank
-            // id × FengHaoValue whenever the caster's rank id is positive; rank 3 with value 10
-            // gives 30.
+            int dstFengHaoId = dstUser.ShenYuFengHaoId;
+            // The bonus is the rank difference × FengHaoValue when the caster outranks the target;
+            // rank 3 against rank 1 with value 10 gives 20. A self target counts as rank 0.
             if (dstUser.ObjId == ObjId)
             {
                 dstFengHaoId = 0;
