@@ -709,6 +709,8 @@ namespace Shark
 
         #region  钱坤夺宝
 
+        private bool m_DuoBaoRewPending;
+
         public void DuoBaoOnLogin()
         {
 
@@ -912,6 +914,7 @@ namespace Shark
                     // The cost is deducted before the item check. The slot is marked won only when
                     // both the item id and the count are positive.
                     SetDuoBaoIntegral(GetDuoBaoIntegral() - ButtonData.Integral);
+                    m_DuoBaoRewPending = false;
                     var itemSendId = ButtonData.RewItemListList[nextIndex];
                     var itemSendNum = ButtonData.RewItemNumList[nextIndex];
                     if (itemSendId > 0 && itemSendNum > 0)
@@ -967,6 +970,12 @@ namespace Shark
                 }
                 else
                 {
+                    var pendingIndex = GetDuoBaoRewIndex();
+                    if (m_DuoBaoRewPending && pendingIndex >= 0 && pendingIndex < ButtonData.RewItemListList.Count && !GetDuoBaoRewList().Contains(pendingIndex))
+                    {
+                        SendDuoBaoMsg(type);
+                        return;
+                    }
                     // Only slots not yet won take part in the weighted pick.
                     var mValidIndexs = new List<int>(); //筛选掉已获得的位置
                     for (int i = 0; i < ButtonData.RewItemListList.Count; i++)
@@ -992,6 +1001,7 @@ namespace Shark
                         if (randomValue < weightSum)
                         {
                             SetDuoBaoRewIndex(mValidIndexs[i]); //记录位置
+                            m_DuoBaoRewPending = true;
                             break;
                         }
                     }
