@@ -77,7 +77,8 @@ namespace Shark
                 BroadCastSubmitType(0);
             }
 
-            SendServerTips(ServerHelper.GetServerTipsStr("#{1170081}", dropData.AddBuildNum.ToString()), ETipsType.TIPS_CENTER);
+            if (dropData != null)
+                SendServerTips(ServerHelper.GetServerTipsStr("#{1170081}", dropData.AddBuildNum.ToString()), ETipsType.TIPS_CENTER);
             SendSyncBattlefieldCollect();
             LogSystem.RewardLogger.Info("[SubmitBattlefieldCollect]: Account: {0}, GuidId: {1}, MenPai: {2}, Sex: {3}, Level: {4}, VipLvl: {5}, BattleCamp: {6}, Type: {7}, CollectNum: {8}, SeniorCollectNum: {9}",
                 GetPlayer().GetObjLogin().Account, GetGuid().m_lGuid,
@@ -514,7 +515,7 @@ namespace Shark
                                     break;
                                 }
                                 else if ((nRevivalTime - 2) > mapRevivalPrice.PriceRangeList[i] &&
-                                    (nRevivalTime - 2) < mapRevivalPrice.PriceRangeList[i + 1])
+                                    (i + 1 >= mapRevivalPrice.PriceRangeList.Count || (nRevivalTime - 2) < mapRevivalPrice.PriceRangeList[i + 1]))
                                 {
                                     nPrice = mapRevivalPrice.PriceList[i];
                                     nPriceType = mapRevivalPrice.PriceTypeList[i];
@@ -665,7 +666,7 @@ namespace Shark
             }
             for (int n = 0; n < ItemId.Count; n++)
             {
-                ItemOperator.CreateItemToBag(this, (int)ItemId[n], 1, true, EItemSource.MALL_EXTERA_AWARD, IsNoTips, false, false);
+                ItemOperator.CreateItemToBag(this, (int)ItemId[n], (int)ItemCount[n], true, EItemSource.MALL_EXTERA_AWARD, IsNoTips, false, false);
             }
 
             return true;
