@@ -692,7 +692,8 @@ namespace Shark
                                 if (viUrl != null)
                                 {
                                     viUrlData.Add(viUrl);
-                                    args[number++] = viItemData.Name;
+                                    if (number < 12)
+                                        args[number++] = viItemData.Name;
                                     // A separator is added only between names and only while a
                                     // slot remains, so the final name never gets a trailing "、".
                                     // Reaching 12 slots still depends on the number of configured
