@@ -691,11 +691,12 @@ namespace Shark
             paramDict.Add("data", AESEncrypt_Oppo(jdata.ToJson(), "YOUR_OPPO_APP_SECRET_HERE".Substring(0, 16)));
             paramDict.Add("t", (DateTime.Now.Ticks / 10000).ToString());
 
-            System.Net.HttpWebRequest request = HttpWebUtility.Oppo_CreatePostHttpRequest(strUrl, ContentDict, paramDict, 20000, LogSystem.RewardLogger, true);
-            System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
+            System.Net.HttpWebRequest request = null;
 
             try
             {
+                request = HttpWebUtility.Oppo_CreatePostHttpRequest(strUrl, ContentDict, paramDict, 20000, LogSystem.RewardLogger, true);
+                System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
                 using (Stream readStream = response.GetResponseStream())
                 {
                     using (StreamReader sr = new StreamReader(readStream, Encoding.UTF8))
@@ -721,7 +722,10 @@ namespace Shark
             }
             finally
             {
-                request.Abort();
+                if (request != null)
+                {
+                    request.Abort();
+                }
             }
         }
 
