@@ -159,13 +159,18 @@ namespace Shark
                     highestRuneList.Add(tempUnit);
                 else
                 {
+                    int nLowest = -1;
                     for (int j = 0; j < highestRuneList.Count; ++j)
                     {
                         if (tempUnit.Level <= highestRuneList[j].Level)
                             continue;
-                        highestRuneList.RemoveAt(j);
-                        highestRuneList.Insert(j, tempUnit);
-                        break;
+                        if (nLowest < 0 || highestRuneList[j].Level < highestRuneList[nLowest].Level)
+                            nLowest = j;
+                    }
+                    if (nLowest >= 0)
+                    {
+                        highestRuneList.RemoveAt(nLowest);
+                        highestRuneList.Insert(nLowest, tempUnit);
                     }
                 }
             }
