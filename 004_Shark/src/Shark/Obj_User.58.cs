@@ -519,8 +519,8 @@ namespace Shark
                 int nExp = GetShenShouDecomposeItemExp(vItem);
 
                 // Doubling applies only to level-0 materials and costs gold per item. If the
-                // password-stage check fails, the method returns with no ack or recalculation,
-                // even if gold was already spent on earlier materials in the loop.
+                // password-stage check fails, the loop stops before this material is consumed,
+                // and the ack and recalculation still cover the earlier materials.
                 if (vItem.Level <= 0 && IsDouble)
                 {
                     Tab_ShenShouEquipBase shenShoutabDec = DataInstance<Tab_ShenShouEquipBase>.Instance.GetDataById(vItem.Id);
@@ -529,7 +529,7 @@ namespace Shark
                         int nCost = shenShoutabDec.DoubleCost;
                         if (!CanDelMoneyByPwdStage(MONEYTYPE.MONEY_GOLD, nCost))
                         {
-                            return;
+                            break;
                         }
                         // When the gold cannot be deducted, the material is still consumed, just
                         // without the double experience.
@@ -1099,7 +1099,7 @@ namespace Shark
                 }
 
                 //道具个性化属性
-                Tab_ShenShouEquipLevelUp vItemPoseTabl = DataInstance<Tab_ShenShouEquipLevelUp>.Instance.GetDataById(vItem.Id);
+                Tab_ShenShouEquipLevelUp vItemPoseTabl = DataInstance<Tab_ShenShouEquipLevelUp>.Instance.GetDataById(vItemTab.Component * Level_Max + vItem.Level);
                 if (vItemPoseTabl != null)
                 {
                     for (int i = 0; i < vItemPoseTabl.AttrIdList.Count; ++i)
