@@ -201,8 +201,14 @@ namespace Shark
                 {
                     if (ShenZhiJingDataList[i].Id / 10000 * 10000 == Phase)
                     {
-                        // Only one item per phase may be held; a request for a different id in an
-                        // already used phase is dropped.
+                        // Only one unlocked item per phase may be held; a request for a different id
+                        // in a phase that already has one is dropped. A level-0 unit left there by a
+                        // failed request was never unlocked and gives way to the new one.
+                        if(ShenZhiJingDataList[i].Id != Id && ShenZhiJingDataList[i].Level <= 0)
+                        {
+                            ShenZhiJingDataList.RemoveAt(i--);
+                            continue;
+                        }
                         if(ShenZhiJingDataList[i].Id != Id)
                             return;
                     }
@@ -1086,14 +1092,14 @@ namespace Shark
                     OnDamage(nNum,-1,false,-1,1,1,0,true);
                     break;
                 case ESkillDelGainsType.ESDGT_NowHpPercent:
-                    // Percent costs multiply current value by nNum directly.
-                    OnDamage(Hp * nNum, -1,false,-1,1,1, 0, true);
+                    // Percent costs take nNum percent of the current value.
+                    OnDamage(Hp * nNum / 100, -1,false,-1,1,1, 0, true);
                     break;
                 case ESkillDelGainsType.ESDGT_NowAp:
                     OnApChange(-nNum);
                     break;
                 case ESkillDelGainsType.ESDGT_NowApPercent:
-                    OnApChange(-Ap * nNum);
+                    OnApChange(-Ap * nNum / 100);
                     break;
                 case ESkillDelGainsType.ESDGT_Money://扣钱
                     //Money Check
