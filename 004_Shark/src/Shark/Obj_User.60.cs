@@ -977,13 +977,13 @@ namespace Shark
             Tab_XingYuTicketMission baseMission = DataInstance<Tab_XingYuTicketMission>.Instance.GetDataById(nMissionIdList[0]);
             int nRandomCount = baseMission.Show;
 
-            // Picked ids are removed from the list, so no mission is chosen twice; the loop limit
+            // Picked ids are removed from the list, so no mission is chosen twice; an empty list
             // stops it if Show exceeds the number available.
             int LoopCount = 1000;
             //随机选取任务
             while (LoopCount-- > 0)
             {
-                if (MissionList.Count == nRandomCount)
+                if (MissionList.Count == nRandomCount || nMissionIdList.Count == 0)
                     break;
                 // The trailing modulo keeps the index in range even if Range could return its
                 // upper bound.
