@@ -670,7 +670,7 @@ namespace Shark
                 case 0:         //同类物品出售
                     if (vItemNums == null)
                         return;
-                    for (int i = 0; i < vItemNums.Count; i++)
+                    for (int i = 0; i < vItemNums.Count && i < vItemGuids.Count; i++)
                     {
                         if (vItemNums[i] <= 0)
                             return;
