@@ -122,7 +122,7 @@ namespace Shark
 
                         Tab_CommonItem tabCommon = DataInstance<Tab_CommonItem>.Instance.GetDataById(v.ItemId);
                         Tab_EquipAttr tabEquip = DataInstance<Tab_EquipAttr>.Instance.GetDataById(v.ItemId);
-                        if (tabEquip.Component < 0 || tabEquip.Component > 9)
+                        if (tabEquip == null || tabEquip.Component < 0 || tabEquip.Component > 9)
                             continue;
                         if (tabCommon != null && tabEquip != null)
                         {
