@@ -11,7 +11,7 @@ namespace Shark
         {
             // The last row whose MenPai matches and whose DropLevel is at or below the player's
             // level wins, so the table must list rows in ascending DropLevel per MenPai. With no
-            // matching row, null is returned and the caller's AddRange receives null.
+            // matching row, null is returned and the caller skips that draw.
             Tab_ZhuangBeiXunBao vZhuangBeiXunBao = null;
             List<Tab_ZhuangBeiXunBao> XunBao画 = DataInstance<Tab_ZhuangBeiXunBao>.Instance.ListData;
             for (int i = 0; i < XunBao画.Count; i++) // dic definied the treasure of each level range
@@ -506,7 +506,11 @@ namespace Shark
             List<SimpleItem> retItemLst = new List<SimpleItem>();
             for (int i = 0; i < nCount; ++i)
             {
-                retItemLst.AddRange(GetEquipTreasureItem());
+                List<SimpleItem> drawnItems = GetEquipTreasureItem();
+                if (drawnItems != null)
+                {
+                    retItemLst.AddRange(drawnItems);
+                }
             }
 
             List<int> itemList = new List<int>();
@@ -767,9 +771,9 @@ namespace Shark
                 SetRunesTreasureValue(0);
             }
 
-            if (RuneId == -1)
+            if (RuneId == -1 && GetValidDic.Count > 0)
             {
-                RuneId = GetValidDic[1];
+                RuneId = GetValidDic[Math.Min(1, GetValidDic.Count - 1)];
             }
 
             soulRet.ItemId = RuneId;
