@@ -557,8 +557,11 @@ namespace Shark
                     mailItemCounts.Add(item.Count);
                     mailisBinds.Add(true);
                 }
-                else if (ItemOperator.CreateItemToBag(this, item.ItemId, item.Count, true, EItemSource.EIS_QiYuanBaoGeObtain, true, item.IsBind))
+                else if (!ItemOperator.CreateItemToBag(this, item.ItemId, item.Count, true, EItemSource.EIS_QiYuanBaoGeObtain, true, item.IsBind))
                 {
+                    mailItemIds.Add(item.ItemId);
+                    mailItemCounts.Add(item.Count);
+                    mailisBinds.Add(true);
                 }
             }
             if (mailItemIds.Count > 0)
@@ -682,8 +685,11 @@ namespace Shark
                     mailItemCounts.Add(item.Count);
                     mailisBinds.Add(true);
                 }
-                else if (ItemOperator.CreateItemToBag(this, item.ItemId, item.Count, true, EItemSource.EIS_JianBaoGeGet, true, item.IsBind))
+                else if (!ItemOperator.CreateItemToBag(this, item.ItemId, item.Count, true, EItemSource.EIS_JianBaoGeGet, true, item.IsBind))
                 {
+                    mailItemIds.Add(item.ItemId);
+                    mailItemCounts.Add(item.Count);
+                    mailisBinds.Add(true);
                 }
             }
             if (mailItemIds.Count > 0)
