@@ -365,6 +365,10 @@ namespace Shark
             Tab_BossInvest NewTable = DataInstance<Tab_BossInvest>.Instance.GetDataById(Index);
             if (NewTable == null)
                 return false;
+            if (Index / 100 != Type)
+                return false;
+            if (DataInstance<Tab_BossInvestType>.Instance.GetDataById(Type) == null)
+                return false;
             if (GetMissionMD(EMissionDataId.YuanBaoBossInvestType) != Type)
                 return false;
             if (!GetBOSSInvest(Index % 100))
