@@ -186,7 +186,7 @@ namespace Shark
             for (int i=0;i<TabIdList.Count;i++)
             {
                 SMDWarPetData CurrWarPetData = GetSMDWarPetData(TabIdList[i]);
-                if (null == CurrWarPetData)
+                if (null == CurrWarPetData || CurrWarPetDataList.Contains(CurrWarPetData))
                 {
                     return;
                 }
@@ -352,6 +352,7 @@ namespace Shark
         public void WarPetDevour(long DevourLaunchId, long DevourPassive, int RetainType)
         {
             //吞噬的宠物
+            if (DevourLaunchId == DevourPassive) return;
             SMDWarPetData DevourSMDWarPetData = GetSMDWarPetData(DevourLaunchId);
             if (null == DevourSMDWarPetData) return;
 
@@ -596,6 +597,7 @@ namespace Shark
             if (null == tSMDWarPetData) return;
 
             SMDWarPetArrayData tWarPetArrayData = GetWarPetArrayData();
+            if (null == tWarPetArrayData) return;
 
             //计算阵营的传奇数量
             int TotalBeforeLegendCount = 0;
