@@ -139,11 +139,11 @@ namespace Shark
             int curLevel = null == unit ? 0 : unit.Level;
             if (curLevel >= data.MaxLevel)
                 return;
-            bool unLock = true;
+            bool unLock = data.UnLockType == 2;
             bool showLock = false;
             // If every unlock position is negative, there is no prerequisite. Type 2 needs all
-            // listed prerequisites to be met. With any other type, the last checked entry that is
-            // met sets unLock to true, and an unmet entry alone never blocks.
+            // listed prerequisites to be met. With any other type, at least one listed
+            // prerequisite must be met.
             for (int i = 0; i < data.UnLockIdList.Count; ++i)
             {
                 int posTargetId = data.UnLockIdList[i];
