@@ -371,6 +371,7 @@ namespace Shark
 						// A unit never upgraded starts at LevelID times 100 with small level 1,
 						// e.g. LevelID 3 gives level-up row 300.
 						nLevelUpId = pFittingBase.LevelID * 100;
+						pUnit.LevelUpId = nLevelUpId;
 						pUnit.SmallLevel = 1;
 						pUnit.SmallTotalLevel = 1;
 					}
