@@ -337,7 +337,7 @@ namespace Shark
                             // 2035. It is compared against the first open and end times of
                             // activity 700.
                             if (DateTime.Now.Hour * 100 + DateTime.Now.Minute < activityBase.OpenTimeList[0]
-                                && DateTime.Now.Hour * 100 + DateTime.Now.Minute >= activityBase.EndTimeList[0])
+                                || DateTime.Now.Hour * 100 + DateTime.Now.Minute >= activityBase.EndTimeList[0])
                             {
                                 SendServerTips("#{25619}", ETipsType.TIPS_BOX, -1);
                                 return false;
