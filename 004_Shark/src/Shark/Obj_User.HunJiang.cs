@@ -618,9 +618,9 @@ namespace Shark
             }
             catch
             {
-                // Any exception in creation still reports success, and the items added before it
+                // Any exception in creation reports failure, and the items added before it
                 // stay in the bag.
-                return true;
+                return false;
             }
         }
 
