@@ -76,7 +76,7 @@ namespace Shark
         /// <summary>
         /// Every matching core and equipped unit is added first, whatever nCount is, so the result
         /// can be longer than nCount. Bag units then fill the list up to nCount. After that, a bag
-        /// unit replaces the first entry it outranks by level, which is not necessarily the lowest.
+        /// unit replaces the lowest-level replaceable entry when it outranks that entry by level.
         /// Example: nCount 2, list levels [3,5], no core or equipped match; a bag unit of level 4
         /// replaces index 0.
         /// </summary>
@@ -123,6 +123,7 @@ namespace Shark
                     continue;
                 }
 
+                int nLowest = -1;
                 for (int j = 0; j < vList.Count; j++)
                 {
                     // Index 0 is never replaced once any core or equipped match was added, even
@@ -132,12 +133,16 @@ namespace Shark
                         continue;
                     }
 
-                    if (vUnit.Level > vList[j].Level)
+                    if (nLowest < 0 || vList[j].Level < vList[nLowest].Level)
                     {
-                        vList.RemoveAt(j);
-                        vList.Insert(j, vUnit);
-                        break;
+                        nLowest = j;
                     }
+                }
+
+                if (nLowest >= 0 && vUnit.Level > vList[nLowest].Level)
+                {
+                    vList.RemoveAt(nLowest);
+                    vList.Insert(nLowest, vUnit);
                 }
             }
 
@@ -313,14 +318,14 @@ namespace Shark
         }
 
         /// <summary>
-        /// Decomposes first, so the size check sees the freed space. The check is strict: after
-        /// adding, the bag must stay below 440. Example: 430 in the bag plus 10 incoming is
-        /// refused.
+        /// Decomposes first, so the size check sees the freed space. After adding, the bag may
+        /// hold at most 440, as AddJuHunUnit fills it. Example: 430 in the bag plus 10 incoming
+        /// fits.
         /// </summary>
         public bool CanAddJuHun(int nCount)
         {
             AutoDecompose(nCount);
-            return GetJuHunBagList().Count + nCount < 440;
+            return GetJuHunBagList().Count + nCount <= 440;
         }
     }
 }
