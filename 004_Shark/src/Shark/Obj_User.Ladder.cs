@@ -531,7 +531,7 @@ namespace Shark
                 return;
             }
 
-            Tab_LadderMission vData = DataInstance<Tab_LadderMission>.Instance.GetDataById(nIdx + nTableStartId);
+            Tab_LadderMission vData = DataInstance<Tab_LadderMission>.Instance.GetDataById(vUnit.MissionType + nTableStartId);
             if (vData == null)
             {
                 return;
