@@ -262,7 +262,7 @@ namespace Shark
                         // offset as the day: slot 2713 maps to day digit 1.
                         int awardId = ((kMDId - (int)EMissionDataId.EMDID_File_2713_BaiWanJijie2 + 1) * 10000) + MenPai * 10 + Sex + ServerConfig.Instance.BaiWanGroup2 * 100000;
                         GiveBaiWanJiJieMail2(awardId);
-                        break;
+                        SetMissionMD((EMissionDataId)kMDId, 2);
                     }
                 }
 
@@ -891,7 +891,7 @@ namespace Shark
             Tab_ActivityShowLevel tabData = null;
             if (tabDatas.ContainsKey(level + 1))
             {
-                tabData = tabDatas[level];
+                tabData = tabDatas[level + 1];
             }
             if (tabData == null)
             {
