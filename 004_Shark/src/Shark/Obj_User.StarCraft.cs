@@ -542,7 +542,7 @@ namespace Shark
             RemoveStarCraftPassiveSkill();
 
             SMDStarCraftStarStatus xTempStatus = GetStarCraftStarStatus(nStarID);
-            if (xTempStatus.MaxPingFen < xingYuPingFenTab.PingJi)
+            if (xTempStatus != null && xTempStatus.MaxPingFen < xingYuPingFenTab.PingJi)
             {
                 xTempStatus.MaxPingFen = xingYuPingFenTab.PingJi;
             }
