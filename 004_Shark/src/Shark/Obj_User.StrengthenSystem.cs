@@ -51,7 +51,7 @@ namespace Shark
                         Tab_CommonItem commonItemData = DataInstance<Tab_CommonItem>.Instance.GetDataById(unit.ItemId);
                         Tab_EquipAttr equipItemData = DataInstance<Tab_EquipAttr>.Instance.GetDataById(unit.ItemId);
                         // Only equipment whose Component is from 0 to 9 is counted.
-                        if (equipItemData.Component < 0 || equipItemData.Component > 9)
+                        if (equipItemData == null || equipItemData.Component < 0 || equipItemData.Component > 9)
                         {
                             continue;
                         }
@@ -416,11 +416,15 @@ namespace Shark
                 if (vTargetBase == null)
                     continue;
 
+                long targetValue = updateValue;
+                if (targetValue == 0)
+                    targetValue = GetUpdateValue(logicId, vTargetBase);
+
                 if (type == StrengthenUpdateType.ABSOLUTE)
                 {
                     // An ABSOLUTE target finishes only when the value equals GoalNum exactly; a
                     // larger value does not count.
-                    if (updateValue != vTargetBase.GoalNum)
+                    if (targetValue != vTargetBase.GoalNum)
                         continue;
 
                     // 更新解析目标数据
@@ -435,7 +439,7 @@ namespace Shark
                 else if (type == StrengthenUpdateType.INCREASE)
                 {
                     // 如果数目没有达到则继续
-                    if (updateValue < vTargetBase.GoalNum)
+                    if (targetValue < vTargetBase.GoalNum)
                         continue;
 
                     // 更新解析目标数据
