@@ -208,7 +208,8 @@ namespace Shark
 
             if (vMsg.diamondGuid != -1)
             {
-                bOperateRet = ItemOperator.DeleteItemByGuid(this, vMsg.diamondGuid, EItemDel.Item_Dress_Diamond_Mosaic, 1);
+                if (item != null && item.ItemId == vMsg.diamondId)
+                    bOperateRet = ItemOperator.DeleteItemByGuid(this, vMsg.diamondGuid, EItemDel.Item_Dress_Diamond_Mosaic, 1);
             }
             else
             {
@@ -611,6 +612,11 @@ namespace Shark
 
                 
 
+                if (vComData.CostValue > 0 && (!CanDelMoneyByPwdStage((MONEYTYPE)vComData.CostType, nCostSum + vComData.CostValue) || !CanDelMoney((MONEYTYPE)vComData.CostType, nCostSum + vComData.CostValue, false, false)))
+                {
+                    break;
+                }
+
                 //判断消耗材料1是否满足 1、都是未绑定，则合成结果为未绑定，2、存在绑定则合成绑定。
                 bool nItem1IsBand = CheckUseUnBindMaterial(vComData.RequireIDList[0], vComData.RequireNumList[0]);
                 //判断消耗材料2是否满足 1、都是未绑定，则合成结果为未绑定，2、存在绑定则合成绑定。
@@ -818,19 +824,19 @@ namespace Shark
                     bIsBindItem = true;
                 }
 
-                ItemOperator.DeleteCommonItemByIdAndBindItemFirst(this, vData.RequireIDList[0], EItemDel.Item_PeiShi_HeCheng, nNeedSum);
+                ItemOperator.DeleteCommonItemByIdAndUnBindItemFirst(this, vData.RequireIDList[0], EItemDel.Item_PeiShi_HeCheng, nNeedSum);
             }
             else
             {
                 int nNeedCosSum = nNeedSum - nIHasSum;
 
-                if ((nUnBindHasNum + nUnBindHasNumII) < nNeedSum)
+                if (nBindHasNum > 0 || nUnBindHasNumII < nNeedCosSum)
                 {
                     bIsBindItem = true;
                 }
 
                 ItemOperator.DeleteCommonItemByIdAndBindItemFirst(this, vData.RequireIDList[0], EItemDel.Item_PeiShi_HeCheng, nIHasSum);
-                ItemOperator.DeleteCommonItemByIdAndBindItemFirst(this, vClientConfigData.Param, EItemDel.Item_PeiShi_HeCheng, nNeedCosSum);
+                ItemOperator.DeleteCommonItemByIdAndUnBindItemFirst(this, vClientConfigData.Param, EItemDel.Item_PeiShi_HeCheng, nNeedCosSum);
 
             }
             
@@ -896,6 +902,11 @@ namespace Shark
                 }
 
                 if (GetMoneyByType((MONEYTYPE)vComData.CostType) < (nCostSum + vComData.CostValue))
+                {
+                    break;
+                }
+
+                if (vComData.CostValue > 0 && (!CanDelMoneyByPwdStage((MONEYTYPE)vComData.CostType, nCostSum + vComData.CostValue) || !CanDelMoney((MONEYTYPE)vComData.CostType, nCostSum + vComData.CostValue, false, false)))
                 {
                     break;
                 }
