@@ -485,8 +485,9 @@ namespace Shark
             SMDBonusStatus bonus = FindTreasureHuntTimesData(awardId);
             if (bonus == null)
                 return;
-            // The accumulated times must reach the entry's Target. The entry's Status is not
-            // checked here, so a Finish entry is not refused by this method itself.
+            // The accumulated times must reach the entry's Target, and a Finish entry is refused.
+            if (bonus.Status == (int)ERewardStatus.Finish)
+                return;
             if (data.TreasureTimes < bonus.Target)
                 return;
 
