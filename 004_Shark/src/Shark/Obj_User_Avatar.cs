@@ -186,9 +186,8 @@ namespace Shark
 
 
         /// <summary>
-        /// When the removed avatar is the equipped cloth or weapon, the default one is equipped in
-        /// its place. Any other id goes down the hair branch and re-equips the default hair even if
-        /// that hair was not equipped. The delete packet is always sent.
+        /// When the removed avatar is the equipped cloth, weapon or hair, the default one is
+        /// equipped in its place. The delete packet is always sent.
         /// </summary>
         public void OnAvatarDel(int nAvatarId)
         {
@@ -210,7 +209,7 @@ namespace Shark
                     ChangeUserModel(Obj_User.EInfoType.EInfo_Model);
                 }
             }
-            else //当前装备的发型
+            else if (nAvatarId == GetHairAvatarId()) //当前装备的发型
             {
                 SMDAvatarUnit smdHair = GetDefaultHairAvatar();
                 if (smdHair != null)
@@ -873,12 +872,17 @@ namespace Shark
                 return;
             }
 
-            // Unlocking always uses up one item, and it is deleted before the menpai and sex
-            // checks. A mismatch spends the item but grants nothing.
+            // Unlocking always uses up one item. A menpai or sex mismatch returns before the item
+            // is deleted.
             int nItemId = tabBase.UnLockItemId;
             int nItemNum = 1;
             int nItemCount = GetItemBag().GetItemCountById(nItemId);
             if (nItemCount < nItemNum)
+            {
+                return;
+            }
+
+            if (tabBase.OccupationLimit != MenPai || tabBase.SexLimit != Sex)
             {
                 return;
             }
