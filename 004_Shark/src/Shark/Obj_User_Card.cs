@@ -339,7 +339,8 @@ namespace Shark
 
             //消耗 灰界币
             int rhouJieBi = 0;
-            ConsumeCardsByStarPicture(nStarPictureId, out rhouJieBi);
+            if (!bIsSkipCardConsume)
+                ConsumeCardsByStarPicture(nStarPictureId, out rhouJieBi);
             if (rhouJieBi != 0)
                 AddMoney(MONEYTYPE.MONEYTYPE_CARD, rhouJieBi, EMoneySource.EM_STARMAP_CHALLENGE_SUCCESS);
             OnFunctionLevelUp(EFunctionOpenID.ChapterCardDraw, nStarPictureId);
