@@ -1042,6 +1042,7 @@ namespace Shark
         private void CheckAchievementHuaShenEquip(Tab_AchievementBase vAchi)
         {
             List<SMDEquipItem> equipList = GetEquipedEquipLst();
+            int nCount = 0;
             foreach (var unit in equipList)
             {
                 if (unit.StarCount < vAchi.ParamList[1])
@@ -1052,11 +1053,13 @@ namespace Shark
                     Tab_CommonItem itemTable = DataInstance<Tab_CommonItem>.Instance.GetDataById(unit.ItemId);
                     if (itemTable == null || itemTable.Quality < vAchi.ParamList[0])
                         continue;
-                    // Each qualifying item reports a count of 1 as ABSOLUTE, passing its own
-                    // quality and stars as parameters.
-                    Achievement_WearHuaShenEquip(1, itemTable.Quality, unit.StarCount);
+                    // Qualifying items are counted and the total is reported as ABSOLUTE,
+                    // with the achievement's quality and stars as parameters.
+                    nCount++;
                 }
             }
+            if (nCount > 0)
+                Achievement_WearHuaShenEquip(nCount, (int)vAchi.ParamList[0], (int)vAchi.ParamList[1]);
         }
         #endregion
     }
