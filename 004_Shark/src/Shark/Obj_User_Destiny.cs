@@ -418,7 +418,7 @@ namespace Shark
             // zeros, giving 6.
             if (cultureIndex >= cultureList.Count)
             {
-                for (int i = 0; i < cultureIndex - (cultureList.Count - 1); ++i)
+                for (int i = cultureList.Count; i <= cultureIndex; ++i)
                     cultureList.Add(0);
             }
 
