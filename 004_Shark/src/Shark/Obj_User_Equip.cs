@@ -65,13 +65,13 @@ namespace Shark
                 return false;
 
             int nRougeRedMatId = DataInstance<Tab_ClientConfig>.Instance.GetDataById(40002).Param;
-            // The material copies the bind flag of the source item. The output items are created
-            // without that flag.
+            // The material and the output items copy the bind flag of the source item.
             ItemOperator.CreateItemToBag(this, nRougeRedMatId, nRougeRedMatCount, true, EItemSource.ITEM_SOURCE_EQUIP_SHENZHUANG_DECOMPOSE,
                 false, vSMDEquip.ItemBind);
             for (int i = 0; i < lstTargetEquip.Count; i++)
             {
-                ItemOperator.CreateItemToBag(this, lstTargetEquip[i], 1, true, EItemSource.ITEM_SOURCE_EQUIP_SHENZHUANG_DECOMPOSE);
+                ItemOperator.CreateItemToBag(this, lstTargetEquip[i], 1, true, EItemSource.ITEM_SOURCE_EQUIP_SHENZHUANG_DECOMPOSE,
+                    false, vSMDEquip.ItemBind);
             }
 
             return true;
@@ -1167,6 +1167,8 @@ namespace Shark
 
             // Attribute row id is the base id * 100 + index. For example, base 12 with index 3
             // gives 1203, so the index must stay below 100.
+            if (nIndex < 0 || nIndex >= 100)
+                return;
             Tab_EquipFusionAttr attrCfg = DataInstance<Tab_EquipFusionAttr>.Instance.GetDataById(nFusionBaseId * 100 + nIndex);
             if (attrCfg == null)
                 return;
