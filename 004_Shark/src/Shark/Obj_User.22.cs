@@ -150,7 +150,7 @@ namespace Shark
         {
             Tab_TriggerActivity tabTrigger = DataInstance<Tab_TriggerActivity>.Instance.GetDataById(ServerConfig.Instance.GetActivityIdExchange2());
             if (tabTrigger == null)
-                return null;//tabTrigger cant be null
+                return new List<FestivalShopItemInfo>();//tabTrigger cant be null
 
             List<FestivalShopItemInfo> list = new List<FestivalShopItemInfo>();
             int iCount = -1;//item total count 
@@ -166,7 +166,7 @@ namespace Shark
             }
 
             if (iCount == -1)
-                return null; //error , item totalCount
+                return list; //error , item totalCount
 
            //update item's state , level limit etc.
             for (int i = 1; i <= iCount; i++)
@@ -243,7 +243,7 @@ namespace Shark
         {
             Tab_TriggerActivity tabTrigger = DataInstance<Tab_TriggerActivity>.Instance.GetDataById(ServerConfig.Instance.GetActivityIdExchange3());
             if (tabTrigger == null)
-                return null;//tabTrigger cant be null
+                return new List<FestivalShopItemInfo>();//tabTrigger cant be null
 
             List<FestivalShopItemInfo> list = new List<FestivalShopItemInfo>();
             int iCount = -1;//item total count 
@@ -259,7 +259,7 @@ namespace Shark
             }
 
             if (iCount == -1)
-                return null; //error , item totalCount
+                return list; //error , item totalCount
             //update item's state , level limit etc.
             for (int i = 1; i <= iCount; i++)
             {

@@ -756,12 +756,12 @@ namespace Shark
         //获取商品列表  newyear
         public List<FestivalShopItemInfo> GetShopList(int XianYuShengHuiBaseId)
         {
-            // This overload returns null, not an empty list, when the activity row or any matching
+            // This overload returns an empty list when the activity row or any matching
             // shop is missing, and its caller passes the result to AddRange.
             Tab_TriggerActivity tab = DataInstance<Tab_TriggerActivity>.Instance.GetDataById(ServerConfig.Instance.GetActivityIdExchange());
             if (tab == null)
             {
-                return null;               
+                return new List<FestivalShopItemInfo>();
             } 
             List<FestivalShopItemInfo> Shoplist = new List<FestivalShopItemInfo>();
             int iNum = -1;
@@ -777,7 +777,7 @@ namespace Shark
                 }
             }
             if (iNum == -1)
-                return null;
+                return Shoplist;
 
             for (int i = 1; i <= iNum; i++)
             {
@@ -867,6 +867,16 @@ namespace Shark
             }
             Tab_SYHXianYuShengHuiBase yi = DataInstance<Tab_SYHXianYuShengHuiBase>.Instance.GetDataById((int)ENTriggerActivityType.ENTriggerType_NewYear);
             if (yi == null)
+            {
+                return;
+            }
+            Tab_TriggerActivity act = DataInstance<Tab_TriggerActivity>.Instance.GetDataById(ServerConfig.Instance.GetActivityIdExchange());
+            if (act == null)
+            {
+                return;
+            }
+            Tab_SYHFestivalShopByStage offered = GetItemIdByShopId(tan.ShopId, act.ParamList[2], (int)ENTriggerActivityType.ENTriggerType_NewYear);
+            if (offered == null || offered.ID != tan.ID)
             {
                 return;
             }
