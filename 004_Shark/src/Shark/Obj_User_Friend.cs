@@ -201,6 +201,7 @@ namespace Shark
                 FriendUnit.Member.isOnline = false;
                 nlGuid.Add(FriendUnit.Member.Guid);
                 //m_CurFirendCount 此时已经加载了好友数据，计算当前好友数量
+                if (FriendUnit.Type != (int)EFriendType.EFriendType_Firend) continue;
                 m_CurFirendCount++;
                 m_RuntimeFriendList.Add(FriendUnit.Member.Guid);
             }
@@ -308,9 +309,9 @@ namespace Shark
                 if ((EFriendGroup)FriendUnit.Group != EFriendGroup.EFriendGroup_All)
                     FriendData.DecFriendGroupCount((EFriendGroup)FriendUnit.Group);
 
-                // Decrements for blacklist removals too, even though blacklist additions never
+                // Decrements only for friend removals, since blacklist additions never
                 // increment this count.
-                m_CurFirendCount--;//重置好友数量
+                if (bTellOtherNot) m_CurFirendCount--;//重置好友数量
                 GC_DelFriend veg_DelFriend = new GC_DelFriend();
                 veg_DelFriend.Guid = lGuid;
                 veg_DelFriend.Type = (int)eFriendType;
