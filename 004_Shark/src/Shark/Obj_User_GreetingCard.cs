@@ -889,6 +889,10 @@ namespace Shark
         public void ChengZhangLibaoAdd_Ask(CG_ChengZhangLibaoAdd_Ask msg)
         {
             SMDChengZhangLibaoData data = GetChengZhangLibaoData();
+            if (string.IsNullOrEmpty(data.rewardChengZhangBuyDate) || string.IsNullOrEmpty(data.rewardZhandouBuyDate))
+            {
+                return;
+            }
             // The top-up can be taken once per calendar day.
             if (IsDateToday(data.rewardAddTakeDate))
             {
