@@ -58,7 +58,7 @@ namespace Shark
             for (int nLoop = 0; nLoop < list.Count; ++nLoop)
             {
                 SMDHunJiangItemUnit vConsumeItem = GetHunJiangItemUnitInBagByGuid(list[nLoop]);
-                if (null == vConsumeItem)
+                if (null == vConsumeItem || vConsumeItem == vItem)
                 {
                     continue;
                 }
