@@ -357,6 +357,11 @@ namespace Shark
         {
             if (GetMissionMF(EMissionFlagId.EMFI_YUYUEHUNLI))
             {
+                SMDFriendUnit TarPlayer = GetFriendUnit(GetPartnerGuid());
+                if (TarPlayer == null)
+                {
+                    return;
+                }
                 SetMissionMF(EMissionFlagId.EMFI_YUYUEHUNLI, false);
                 OrderWedding_AskTask askTask = new OrderWedding_AskTask();
                 {
@@ -364,7 +369,6 @@ namespace Shark
                     askTask.nTimeId = nTimeId;
                     askTask.MyName = GetName();
                     askTask.MyMenPai = MenPai;
-                    SMDFriendUnit TarPlayer = GetFriendUnit(GetPartnerGuid());
                     askTask.OtherMenPai = TarPlayer.Member.Menpai;
                     askTask.OtherGuid = GetPartnerGuid();
                     askTask.OtherName = GetPartnerName();
