@@ -74,6 +74,10 @@ namespace Shark
             {
                 LogSystem.Scene.Warn("DrawZaDan award error. user:{0}, zadanTab:{1}, dropbox:{2}, itemList:{3}",
                     GetGuid().m_lGuid, prizeTemplate.id, itemDropId, simpleItemList.Count);
+                if (simpleItemList.Count == 0)
+                {
+                    return;
+                }
             }
 
             //奖励
@@ -278,7 +282,8 @@ namespace Shark
 
             var tabTimesReward = DataInstance<Tab_SYHZaDanPingGuoNumReward>.Instance.GetDataById(rewardId);
             // Requires at least num eggs hit in total, so num 10 needs DrawTimes >= 10.
-            if (tabTimesReward == null || data.DrawTimes < tabTimesReward.num)
+            if (tabTimesReward == null || data.DrawTimes < tabTimesReward.num
+                || FindZaDanRewardTable(activity, tabTimesReward.num) != tabTimesReward)
             {
                 return;
             }
