@@ -322,7 +322,7 @@ namespace Shark
                 tEquipList.Remove(tItemOld);
                 OldGodBagList.Add(tItemOld);//旧神灵装备移除装备列表 添加到背包
 
-                if (tableOld.PassiveSkillId > 0)
+                if (tableOld.PassiveSkillId > 0 && tableOld.PassiveSkillId != tableTask.PassiveSkillId)
                 {
                     RemovePassiveSkill(tableOld.PassiveSkillId, false);
                 }
@@ -476,7 +476,7 @@ namespace Shark
             for (int i = 0; i < lst.Count; i++)
             {
                 SMDOldGodItemUnit tUnit = GetOldGodItemByGuidInBagList(lst[i]);
-                if (tUnit == null)
+                if (tUnit == null || _ret.GuidList.Contains(tUnit.Guid))
                     continue;
 
                 var tableTask = DataInstance<Tab_OldGodItemBase>.Instance.GetDataById(tUnit.Id);
@@ -492,14 +492,15 @@ namespace Shark
 
                 nCount += tableTask.DecomposeCount;
 
-                //删除可消化的装备
-                DeleteOldGodItemInBagByGuid(tUnit.Guid, isAuto);
-
                 _ret.GuidList.Add(tUnit.Guid);
             }
 
             if (!CanAddMoney(MONEYTYPE.MONEY_TYPE_OLD_GOD_MONEY, nCount))
                 return;
+
+            //删除可消化的装备
+            for (int i = 0; i < _ret.GuidList.Count; i++)
+                DeleteOldGodItemInBagByGuid(_ret.GuidList[i], isAuto);
 
             AddMoney(MONEYTYPE.MONEY_TYPE_OLD_GOD_MONEY, nCount, EMoneySource.EMS_OLD_GOD_DEC);
 
