@@ -64,7 +64,7 @@ namespace Shark
             List<SMDMissionUnit> missionList = GetCurMissionList();
             // Only ZhuQue-type missions are abandoned. Mission_Abandon may change the current list
             // while this loop runs.
-            for (int i = 0; i < missionList.Count; i++)
+            for (int i = missionList.Count - 1; i >= 0; i--)
             {
                 Tab_MissionBase pBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(missionList[i].MissionId);
                 if (pBase != null && pBase.LogicType == (int)(EMissionLogicType.ZhuQueMission))
@@ -685,6 +685,12 @@ namespace Shark
         /// <param name="vTask"></param>
         public void OnJoinTeam(RetTeamInfoTsk vTask)
         {
+            // A pending auto match is cancelled before TeamId is set; RequestUserAutoMatch does
+            // nothing once the user is in a team, and CleanUpTeamInfo resets the id.
+            if (m_nUserAutoMatchTargetId >= 0)
+            {
+                RequestUserAutoMatch(-1, true);
+            }
             // The invite guid is kept so that a leader who built the team through InviteJoinTeam
             // can still send the pending invite below.
             CleanUpTeamInfo(false, true);
@@ -709,11 +715,6 @@ namespace Shark
             m_nTeamMaxLimit = vTask.MaxLimit;
             SyncTeamMemberInfo(vTask.OnLogin);
 
-            if (m_nUserAutoMatchTargetId >= 0)
-            {
-                RequestUserAutoMatch(-1, true);
-            }
-
             ReCalculateProperty();
 
             GC_JoinTeam msg = new GC_JoinTeam();
@@ -728,7 +729,10 @@ namespace Shark
             {
                 foreach (var item in vTask.m_lstTeamMem)
                 {
-                    item.KneadFaceFinalData = KneadFaceFinalData;
+                    if (item.UserGuid == GetGuid().m_lGuid)
+                    {
+                        item.KneadFaceFinalData = KneadFaceFinalData;
+                    }
                 }
             }
             msg.TeamMemData.AddRange(vTask.m_lstTeamMem);
