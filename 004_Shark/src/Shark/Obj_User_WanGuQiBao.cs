@@ -262,8 +262,8 @@ namespace Shark
             
             int nItemCostNum = 0;
             int nMoneyCostNum = 0;
-            // The cycle count is worked out but the loop below does not read it, so quick and
-            // normal adds run the same way apart from the IsQuick flag sent to the client.
+            // The cycle count caps how many spends the loop below makes: QuickItemCount for a
+            // quick add and one for a normal add.
             int nCycle = bQuick ? vBase.QuickItemCount : 1;
 
             int nHaveItem = GetItemBag().GetItemCountById(vData.PropLevelCostItemId);
@@ -300,10 +300,10 @@ namespace Shark
             int nCurLevel = WanGuPropLevel;
             int nCurExp = WanGuPropExp;
             int nTotalCtrlPoint = 0;
-            // This simulates up to 1000 spends. It only decides how much to charge and collects
+            // This simulates up to nCycle spends. It only decides how much to charge and collects
             // the critical multipliers; the stored level and exp are not changed until the charges
             // below go through.
-            for (int nPos = 0; nPos < 1000; nPos ++)
+            for (int nPos = 0; nPos < nCycle; nPos ++)
             {
                 if (!CanWanGuPropGetExp(moneyType))
                     break;
