@@ -29,7 +29,7 @@ namespace Shark
             DateTime eventDateTime = now;
             // This guards the DateTime constructor, which throws on out-of-range parts. If any
             // part fails the check, the shifted current time is used instead.
-            if (day <= 31 && hour <= 24 && minute <= 60 && second < 60)
+            if (day >= 1 && day <= DateTime.DaysInMonth(now.Year, now.Month) && hour < 24 && minute < 60 && second < 60)
             {
                 eventDateTime = new DateTime(now.Year, now.Month, nHMS / 1000000, nHMS % 1000000 / 10000, nHMS % 10000 / 100, nHMS % 100);
             }
@@ -273,11 +273,11 @@ namespace Shark
                 if (commItem.UseLogicId != (int)EItemUseLogicType.XY_DEC)
                     continue;
                 int itemCount = GetItemBag().GetItemCountByGuid(itemGuid);
-                // The item is removed before the currency capacity check. If the add is refused,
-                // the item is already gone.
-                if (!ItemOperator.DeleteItemByGuid(this, itemGuid, EItemDel.ItemDel_XYZY_Dec, itemCount))
-                    continue;
+                // The currency capacity is checked before the item is removed. If the add would be
+                // refused, the item is kept.
                 if (!CanAddMoney((MONEYTYPE)commItem.UseParamSec, commItem.UseParam * itemCount))
+                    continue;
+                if (!ItemOperator.DeleteItemByGuid(this, itemGuid, EItemDel.ItemDel_XYZY_Dec, itemCount))
                     continue;
                 AddMoney((MONEYTYPE)commItem.UseParamSec, commItem.UseParam * itemCount, EMoneySource.Money_XianYuZhiYi);
             }
@@ -711,10 +711,9 @@ namespace Shark
                         break;
                     case 3:
                         {
-                            // The item is removed at the point this condition is checked, in list
-                            // order.
-                            bool bOK = ItemOperator.DeleteItemById(this, unLockParam, EItemDel.ItemDel_XH_DELETE, 1, true);
-                            if (!bOK)
+                            // The item is only checked here. It is removed once every condition
+                            // holds.
+                            if (GetItemBag().GetItemCountById(unLockParam) < 1)
                             {
                                 bCanDo = false;
                             }
@@ -726,6 +725,14 @@ namespace Shark
             if (!bCanDo)
             {
                 return;
+            }
+
+            for (int i = 0; i < tab.UnLockTypeList.Count; ++i)
+            {
+                if (tab.UnLockTypeList[i] == 3 && !ItemOperator.DeleteItemById(this, tab.UnLockParamList[i], EItemDel.ItemDel_XH_DELETE, 1, true))
+                {
+                    return;
+                }
             }
 
             UnLockXingHunUnit(nId);
@@ -817,7 +824,7 @@ namespace Shark
                 {
                     continue;
                 }
-                if (tab.MenPai < 0)
+                if (tab.MenPai <= 0)
                 {
                     continue;
                 }
