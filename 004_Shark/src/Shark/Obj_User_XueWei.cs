@@ -67,6 +67,10 @@ namespace Shark
                 {
                     nextExpRecord = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(
                         nEquipCompare * Level_Max + nLvl);
+                    if (null == nextExpRecord || nLvl >= Level_Max)
+                    {
+                        break;
+                    }
                     //级别不满足时，才升级
                     if (nExp >= nextExpRecord.ExpNeed)
                     {
@@ -111,6 +115,10 @@ namespace Shark
                 // level 6 to 5 adds back the ExpNeed stored on the level-6 record.
                 for (int j = 0; j < Level_Max; j++)
                 {
+                    if (nLvl <= 0)
+                    {
+                        break;
+                    }
                     exp = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(
                         nEquipCompare * Level_Max + nLvl - 1);
                     bool isCanWeakenLvl = false;
@@ -973,7 +981,7 @@ namespace Shark
                     //激活武神
                     for (int i = 0; i < Level_Max; ++i)
                     {
-                        if (nExp >= upLvlData.Exp)
+                        if (null != upLvlData && upLvlData.Exp != -1 && nExp >= upLvlData.Exp)
                         {
                             nExp -= upLvlData.Exp;
                             ++nLvl;
