@@ -203,7 +203,7 @@ namespace Shark
                 SetMissionMD(EMissionDataId.MDI_YingYanLevelTimes, nRefreshTime);
                 SetMissionMD(EMissionDataId.MDI_YingYanLevel, 1);
             }
-            else//进版本
+            else if (GetYingYanLevel() <= TEN_TIMES_PRATISE_COUNT)//进版本
             {
                 AddYingYanLevel();
             }
