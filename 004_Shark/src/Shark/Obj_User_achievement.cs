@@ -263,8 +263,13 @@ namespace Shark
 				itemCount++;
 			}
 
+			if (AvailableBagSize < itemCount)
+			{
+				return false;
+			}
+
 				// Only slots 0 and 1 are checked, so BonusTypeList, BonusIDList and BonusNumList
-				// must have at least two entries. If either slot holds a paper type, the whole
+				// must have at least two entries. If either slot holds a paper type, this second
 				// bag-space check is skipped.
 				if (AchvTableItem.BonusTypeList[0] == (int)GameDefineAchievement.EBonusType.EBT_ITEM 
 				    || AchvTableItem.BonusTypeList[1] == (int)GameDefineAchievement.EBonusType.EBT_ITEM) 
