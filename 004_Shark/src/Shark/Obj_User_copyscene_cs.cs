@@ -165,12 +165,7 @@ namespace Shark
                     if (tabCopyScene.CostItemID != -1)
                     {
                         int nItemCount = GetItemBag().GetItemCountById(tabCopyScene.CostItemID);
-                        if (nItemCount >= tabCopyScene.CostNum)
-                        {
-                            bool bRet = ItemOperator.DeleteItemById(this, tabCopyScene.CostItemID, EItemDel.ITEM_DELETE_MOPUP, tabCopyScene.CostNum, true, true);
-                            if (!bRet) return;
-                        }
-                        else
+                        if (nItemCount < tabCopyScene.CostNum)
                         {
                             return;
                         }
@@ -217,6 +212,12 @@ namespace Shark
                         if (nSaoDangCount2 >= nCount)
                         {
                             return;
+                        }
+
+                        if (tabCopyScene.CostItemID != -1)
+                        {
+                            bool bCostRet = ItemOperator.DeleteItemById(this, tabCopyScene.CostItemID, EItemDel.ITEM_DELETE_MOPUP, tabCopyScene.CostNum, true, true);
+                            if (!bCostRet) return;
                         }
 
                         bool bRet = ItemOperator.DeleteItemById(this, tabMopUpBase.ItemID, EItemDel.ITEM_DELETE_MOPUP, nBuyAddCount, true, true);
