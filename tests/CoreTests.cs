@@ -90,6 +90,17 @@ namespace SharkTests
             Assert.False(Serialize.CheckMsg(ping));
         }
 
+        // An empty account needs a numeric guest id (8000-8999) in sdkUserId; any other text is
+        // refused on both transports instead of throwing out of the receive path.
+        [Fact]
+        public void LoginWithoutAccountAndANonNumericGuestIdIsRefusedWithoutThrowing()
+        {
+            Msg_CS_Ask_Login login = new Msg_CS_Ask_Login { strAccount = "", sessionId = "s", strSign = "x", channelData = "", sdkUserId = "guest" };
+            MessageDispatch dispatch = new MessageDispatch();
+            Assert.Null(Record.Exception(() => dispatch.Dispatch(login, (Lidgren.Network.NetConnection)null)));
+            Assert.Null(Record.Exception(() => dispatch.DispatchNetty(login, new EmbeddedChannel())));
+        }
+
         [Fact]
         public void PingFromABoundPeerIsAnsweredWithPong()
         {

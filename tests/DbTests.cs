@@ -87,6 +87,86 @@ namespace SharkTests
             Assert.Equal(info.vBanInfoList.Count, count.nCount);
         }
 
+        // A save whose database write throws (a lost connection, say); records what Execute reports.
+        private class ThrowingSaveTask : DBBaseTask
+        {
+            public DBTaskResult? Reported;
+
+            public override DB_TASK_TYPE GetTaskType()
+            {
+                return DB_TASK_TYPE.DB_TASK_TYPE_USER_EXTRA_DATA;
+            }
+
+            public override bool SaveToDB()
+            {
+                throw new InvalidOperationException("connection lost");
+            }
+
+            public override void SendOpResult(CoreLib.ServiceType eServiceType, DBTaskResult eResult)
+            {
+                Reported = eResult;
+            }
+        }
+
+        [Fact]
+        public void ASaveThatThrowsReportsItsFailure()
+        {
+            // DBService frees the character's key (and retries a save) only on the task's result.
+            var task = new ThrowingSaveTask();
+            task.SetOperationType(DB_Task_Opertion_Type.OPT_SAVE_DB);
+            task.Execute();
+            Assert.Equal(DBTaskResult.Result_Fail, task.Reported);
+        }
+
+        // Does nothing on the pool; only the order in which DBService hands tasks out matters.
+        private class QuietTask : DBBaseTask
+        {
+            public override DB_TASK_TYPE GetTaskType()
+            {
+                return DB_TASK_TYPE.DB_TASK_TYPE_USER_EXTRA_DATA;
+            }
+
+            public override bool SaveToDB()
+            {
+                return true;
+            }
+
+            public override bool Load()
+            {
+                return true;
+            }
+
+            public override void SendOpResult(CoreLib.ServiceType eServiceType, DBTaskResult eResult)
+            {
+            }
+        }
+
+        [Fact]
+        public void TheOlderTaskOfOneCharacterIsHandedOutFirst()
+        {
+            var service = new DBService();
+            var processing = (System.Collections.Generic.List<System.Collections.Generic.Dictionary<long, DBBaseTask>>)typeof(DBService)
+                .GetField("m_lstProcessingTaskDic", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
+            for (int i = 0; i < (int)DB_TASK_TYPE.DB_TASK_TYPE_NUM; i++)
+                processing.Add(new System.Collections.Generic.Dictionary<long, DBBaseTask>());
+
+            // A logout's save, then the next login's load of the same character in the same tick.
+            var save = new QuietTask();
+            save.SetKey(4242);
+            save.SetOperationType(DB_Task_Opertion_Type.OPT_SAVE_DB);
+            save.SetReqOpTime(1);
+            var load = new QuietTask();
+            load.SetKey(4242);
+            load.SetOperationType(DB_Task_Opertion_Type.OPT_LOAD);
+            load.SetReqOpTime(2);
+            service.HandleTask(new DBOptReqTask { DBTask = save });
+            service.HandleTask(new DBOptReqTask { DBTask = load });
+
+            typeof(DBService).GetMethod("Tick_AssignTask", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
+            // The load waits until the save has been done.
+            Assert.Same(save, processing[(int)DB_TASK_TYPE.DB_TASK_TYPE_USER_EXTRA_DATA][4242]);
+        }
+
         [Fact]
         public void BagsOfSeveralCharactersSavedAtOnceAreEachKept()
         {

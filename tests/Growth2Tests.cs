@@ -111,5 +111,50 @@ namespace SharkTests
             Assert.Equal(1, user.GetShenShouUnitById(1000).Equipment[0].Level);
             Assert.Equal(hp + 10, user.ActualProperty.HpMax);
         }
+
+        [Fact]
+        public void DiamondInlayTakesTheGemItNamesAndNotAnotherItemsGuid()
+        {
+            Obj_User user = NewUser();
+            // The sword (component 1) has DiamondSet 1's one slot of MountType 1, which fits gem 100003003.
+            ItemOperator.CreateItemToBag(user, 110003001, 1, false, EItemSource.GM, true);
+            ItemOperator.DressEquipToUser(user, user.GetItemBag().GetEquipLstInBag()[0].ItemGuid, -1, out long _);
+            ItemOperator.CreateItemToBag(user, 100003003, 1, false, EItemSource.GM, true);
+            ItemOperator.CreateItemToBag(user, 100003001, 1, false, EItemSource.GM, true);
+            CG_DiamondInlay_Ask ask = new CG_DiamondInlay_Ask { equipPoint = 1, slotIndex = 0, diamondId = 100003003 };
+
+            // The guid of a note with the gem's id is refused: nothing is taken and nothing inlaid.
+            ask.diamondGuid = user.GetItemBag().GetItemGuidByDataId(100003001);
+            user.Diamond_Inlay(ask);
+            Assert.Equal(0, user.GetInlayedDiamondId(1, 0));
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003001));
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003003));
+
+            ask.diamondGuid = user.GetItemBag().GetItemGuidByDataId(100003003);
+            user.Diamond_Inlay(ask);
+            Assert.Equal(100003003, user.GetInlayedDiamondId(1, 0));
+            Assert.Equal(0, user.GetItemBag().GetItemCountById(100003003));
+        }
+
+        [Fact]
+        public void JuHunBagTakesUnitsUpToItsCapacityOf440()
+        {
+            Obj_User user = NewUser();
+            // AddJuHunUnit fills the bag up to 440 units, so 430 plus 10 fit and 11 do not.
+            for (int i = 0; i < 430; i++)
+                user.GetJuHunBagList().Add(new SMDJuHunDataUnit { Id = 1, Level = 1, Guid = i + 1 });
+            Assert.True(user.CanAddJuHun(10));
+            Assert.False(user.CanAddJuHun(11));
+            Assert.Equal(430, user.GetJuHunBagList().Count);
+        }
+
+        [Fact]
+        public void SameItemSaleWithMoreCountsThanGuidsSellsNothingAndDoesNotThrow()
+        {
+            Obj_User user = NewUser();
+            ItemOperator.CreateItemToBag(user, 100003001, 3, false, EItemSource.GM, true);
+            user.CommonSale(0, new List<long> { user.GetItemBag().GetItemGuidByDataId(100003001) }, new List<int> { 1, 1 });
+            Assert.Equal(3, user.GetItemBag().GetItemCountById(100003001));
+        }
     }
 }

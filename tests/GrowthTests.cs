@@ -97,5 +97,35 @@ namespace SharkTests
             Assert.Equal(1, user.ChangeJobLevel);
             Assert.True(user.ActualProperty.HpMax >= hp + 1000);
         }
+
+        // The one-key strengthen charges the money type of its rows (EquipSlotStrengthen 1000..1002:
+        // 100 bound money a step), as the single strengthen does, not gift gold, which takes
+        // yuanbao when gift gold is short.
+        [Fact]
+        public void AllStrengthenChargesTheMoneyTypeOfItsRows()
+        {
+            Obj_User user = NewUser(2);
+            user.GetEquipedEquipLst().Add(new SMDEquipItem { ItemGuid = 7, ItemId = 110003001 });
+            user.AddMoney(MONEYTYPE.MONEY_BINDMONEY, 1000, EMoneySource.GM, false);
+            user.AddMoney(MONEYTYPE.MONEY_YUANBAO, 1000, EMoneySource.GM, false);
+
+            user.AllStrengthenEquipQH();
+            Assert.True(user.GetEquipStrengthenLvl(1) > 0);
+            Assert.True(user.GetMoneyByType(MONEYTYPE.MONEY_BINDMONEY) < 1000);
+            Assert.Equal(1000, user.GetMoneyByType(MONEYTYPE.MONEY_YUANBAO));
+        }
+
+        // The defect face data is refreshed from the face data each time a face is saved; its
+        // parameters are replaced, not appended.
+        [Fact]
+        public void DefectFaceDataIsReplacedNotAppended()
+        {
+            Obj_User user = NewUser(1);
+            SMDKneadFaceFinalData face = new SMDKneadFaceFinalData();
+            face.FaceParam.AddRange(new[] { 1, 2, 3 });
+            user.UpdateDefectKneadFaceData(face);
+            user.UpdateDefectKneadFaceData(face);
+            Assert.Equal(new[] { 1, 2, 3 }, user.DefectKneadFaceData.FaceParam);
+        }
     }
 }

@@ -218,6 +218,43 @@ namespace SharkTests
         }
 
         [Fact]
+        public void ARefusedIncantationDonationLeavesNothingALaterDonationCanAnswer()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 5101);
+            // A never asked: B's donation is refused, and so is C's after it (no charge, no reward).
+            int result = 0;
+            int item = -1;
+            System.Collections.Generic.List<SMDOpenTemporaryIncantationUI> list = null;
+            gm.DonationTemporaryIncantation(5101, (int)MPTemporaryDonationType.ZMoney, guild.Guid, "A", 10, 0, 10, 5102, false, "B", ref result, ref list, ref item);
+            Assert.Equal((int)MPTemporaryIncantationAdult.TimeUseUp, result);
+            item = -1;
+            gm.DonationTemporaryIncantation(5101, (int)MPTemporaryDonationType.ZMoney, guild.Guid, "A", 10, 0, 10, 5103, false, "C", ref result, ref list, ref item);
+            Assert.Equal((int)MPTemporaryIncantationAdult.TimeUseUp, result);
+        }
+
+        [Fact]
+        public void AConfirmedLuckyPacketIsSplitIntoItsCopiesExactly()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 5201);
+            var list = new System.Collections.Generic.List<SMDGuildLuckyPacket>();
+            var packet = new SMDGuildLuckyPacket { MoneyNum = 100, State = 2, CopyCount = 0 };
+            Assert.Equal(OperateResult.OperateResult_success, gm.CreateGuildLuckyPacket(guild.Guid, packet, ref list));
+
+            SMDGuildLuckyPacket split = null;
+            Assert.Equal(OperateResult.OperateResult_success, gm.OpGuildLuckyPacket(guild.Guid, packet.Guid, (int)OpGuildLuckyEnum.Reconfirm, 5201, "A", 10, 1, 5, ref split, ref list));
+            // The n-th grabber takes CopyMoneyNum[n - 1]: five shares, all of the 100 handed out.
+            Assert.Equal(5, split.CopyMoneyNum.Count);
+            Assert.Equal(100, System.Linq.Enumerable.Sum(split.CopyMoneyNum));
+            Assert.All(split.CopyMoneyNum, share => Assert.True(share > 0));
+        }
+
+        [Fact]
         public void TheCreatorStaysChiefThroughTheZongZhuCheckAndALogin()
         {
             LoadTables();

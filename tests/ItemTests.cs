@@ -138,5 +138,72 @@ namespace SharkTests
             IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_VipProbation());
             Assert.Equal(new[] { 1, 0 }, Frames.Received(channel).OfType<GC_VipProbation>().Select(m => m.RetType));
         }
+
+        // The shipped rows, plus the given rows: pairs of a table file and a tab-separated row.
+        private static Obj_User NewUserWithRows(params string[] tableRows)
+        {
+            DataProvider.Instance.Init(name =>
+            {
+                string text = File.Exists("data/" + name) ? File.ReadAllText("data/" + name) : "";
+                for (int i = 0; i < tableRows.Length; i += 2)
+                {
+                    if (tableRows[i] == name)
+                        text += "\n" + tableRows[i + 1];
+                }
+                return text;
+            }, error => { });
+            ServerConfig.Instance.LoadSettings(ServerConfig.SETTINGS_FILE_PATH);
+            Obj_User user = new Player().GetObjUser();
+            user.GetPlayer().OnReconnectTCP(new EmbeddedChannel());
+            user.Level = 1;
+            return user;
+        }
+
+        // Treasure-hunt times award 5001 (XianYuId 50, one hunt) gives stage 7001: one stone.
+        [Fact]
+        public void TreasureHuntTimesAwardIsGivenOnce()
+        {
+            Obj_User user = NewUserWithRows(
+                "Table/SYHXianYuShengHuiAward.txt", "5001\t7001\t0\t1\t9999\t50",
+                "Table/SYHBonusByStage.txt", "7001\t100003004\t1\t0\t0");
+            user.GetTreasureHuntData().TreasureTimes = 1;
+
+            user.RewardTreasureHuntTimes(5001);
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003004));
+            user.RewardTreasureHuntTimes(5001);
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003004));
+        }
+
+        // A normal (not quick) WanGu exp add spends one stone (10 exp of the 100 the level needs).
+        [Fact]
+        public void WanGuNormalExpAddSpendsOneItem()
+        {
+            Obj_User user = NewUserWithRows(
+                "Table/ActWanGuConfig.txt", "0\t-1\t10\t20\t100003004\t-1\t0",
+                "Table/ActWanGuPropLevelBase.txt", "0\t1\t100\t0\t-1\t-1\t5",
+                "Table/ActWanGuPropLevelBase.txt", "1\t1\t100\t1\t-1\t-1\t5");
+            ItemOperator.CreateItemToBag(user, 100003004, 20, false, EItemSource.GM, true);
+
+            IOManager.Instance.InitMessageHandler();
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_UpdateWanGuPropExp());
+            Assert.Equal(19, user.GetItemBag().GetItemCountById(100003004));
+        }
+
+        // The daily gold top-up (config 20010) is for a player who owns both the growth and the
+        // battle pack; without them the request gives nothing.
+        [Fact]
+        public void GrowthPackGoldTopUpNeedsBothPacks()
+        {
+            Obj_User user = NewUserWithRows("Table/ClientConfig.txt", "20010\t500\t");
+            IOManager.Instance.InitMessageHandler();
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_ChengZhangLibaoAdd_Ask());
+            Assert.Equal(0, user.GetMoneyByType(MONEYTYPE.MONEYTYPE_GOLD));
+
+            SMDChengZhangLibaoData data = user.GetChengZhangLibaoData();
+            data.rewardChengZhangBuyDate = Obj_User.GetDateNowStr();
+            data.rewardZhandouBuyDate = Obj_User.GetDateNowStr();
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_ChengZhangLibaoAdd_Ask());
+            Assert.Equal(500, user.GetMoneyByType(MONEYTYPE.MONEYTYPE_GOLD));
+        }
     }
 }

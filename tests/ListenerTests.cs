@@ -42,6 +42,25 @@ namespace SharkTests
             }
         }
 
+        [Fact]
+        public void WebServerAnswersAFailingHandlerWithAnError()
+        {
+            ushort port = (ushort)FreePort();
+            EvhttpSystem.AddListener(port, "fail", "GET", (System.Collections.Specialized.NameValueCollection query) => { throw new InvalidOperationException("broken"); });
+            try
+            {
+                // The asker gets an answer at once instead of waiting for its own timeout.
+                using (HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) })
+                {
+                    Assert.Equal(HttpStatusCode.InternalServerError, client.GetAsync("http://127.0.0.1:" + port + "/fail").Result.StatusCode);
+                }
+            }
+            finally
+            {
+                EvhttpSystem.Shutdown();
+            }
+        }
+
         private class CharacterService : Service
         {
             public readonly ManualResetEventSlim Handled = new ManualResetEventSlim(false);

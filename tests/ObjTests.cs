@@ -58,5 +58,63 @@ namespace SharkTests
             Assert.False(monster.IsAlive);
             Assert.Equal(0, monster.Hp);
         }
+
+        // The shipped item and equipment rows (data/Table) and the settings (bag size).
+        private static Obj_User NewItemUser(string extraCommonItemRow = null)
+        {
+            DataProvider.Instance.Init(name => !System.IO.File.Exists("data/" + name) ? ""
+                : System.IO.File.ReadAllText("data/" + name) + (name == "Table/CommonItem.txt" && extraCommonItemRow != null ? extraCommonItemRow : ""), error => { });
+            ServerConfig.Instance.LoadSettings(ServerConfig.SETTINGS_FILE_PATH);
+            Obj_User user = new Player().GetObjUser();
+            user.Level = 1;
+            return user;
+        }
+
+        // A slot of three swords picked with room for one (bag full of notes, temp bag full): the
+        // two left stay in the slot for a later pick, so the player ends with three, neither
+        // more nor less.
+        [Fact]
+        public void EquipCopiesThatDoNotFitStayInTheDropSlot()
+        {
+            Obj_User user = NewItemUser();
+            Assert.True(ItemOperator.CreateItemToBag(user, 100003001, user.AvailableBagSize * 99, false, EItemSource.GM, true));
+            Assert.True(ItemOperator.CreateItemToBag(user, 110003001, user.TmpBagSize, false, EItemSource.GM, true));
+            Assert.Equal(0, user.AvailableBagSize);
+            Assert.Equal(0, user.AvailabelTmpBagSize);
+            Assert.True(ItemOperator.DeleteItemByGuid(user, user.GetItemBag().GetItemGuidByDataId(100003001), EItemDel.EID_USEITEM, 99));
+
+            Obj_DropBox box = new Obj_DropBox();
+            box.Init(new List<SimpleItem> { new SimpleItem(110003002, 3) }, false, user.GetGuid().m_lGuid, 0, "Wolf", 1, -1, false);
+            box.AddItemToUser(user, 0);
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(110003002));
+
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.True(ItemOperator.DeleteItemByGuid(user, user.GetItemBag().GetItemGuidByDataId(100003001), EItemDel.EID_USEITEM, 99));
+            }
+            box.AddItemToUser(user, 0);
+            box.AddItemToUser(user, 0);
+            Assert.Equal(3, user.GetItemBag().GetItemCountById(110003002));
+            Assert.Equal(1, user.AvailableBagSize);
+        }
+
+        // A note (logic 8, 100 bound money) that may be used once: the second use is refused and
+        // the note stays in the bag.
+        [Fact]
+        public void ItemPastItsUseLimitIsRefusedAndKept()
+        {
+            // ItemTests' type initializer sets up the item logics, which may be done only once.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ItemTests).TypeHandle);
+            Obj_User user = NewItemUser("100003009\t0\tFALSE\tTRUE\t10\t-1\t-1\t-1\tTRUE\tTRUE\tFALSE\tFALSE\t-1\t0\t999\t99\t-1\t0\t1\t0\tOnceNote\t1\t5\t2\t-1\t0\t1\t0\t8\t100\t0\n");
+            Assert.Equal(1, DataInstance<Tab_CommonItem>.Instance.GetDataById(100003009).UseLimitNumTotal);
+            ItemOperator.CreateItemToBag(user, 100003009, 2, false, EItemSource.GM, true);
+            long note = user.GetItemBag().GetItemGuidByDataId(100003009);
+
+            Assert.True(ItemOperator.UseItem(user, note, 1, false));
+            Assert.Equal(100, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
+            Assert.False(ItemOperator.UseItem(user, note, 1, false));
+            Assert.Equal(1, user.GetItemBag().GetItemCountById(100003009));
+            Assert.Equal(100, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
+        }
     }
 }

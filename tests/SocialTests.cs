@@ -140,5 +140,27 @@ namespace SharkTests
             GC_DelFriend deleted = Assert.Single(Frames.Received(channel).FindAll(m => m is GC_DelFriend)) as GC_DelFriend;
             Assert.Equal("Bob", deleted.Name);
         }
+
+        // Blocking a friend and then lifting the block leaves no friend counted, not minus one.
+        [Fact]
+        public void BlockedFriendThenUnblockedLeavesTheFriendCountAtZero()
+        {
+            EmbeddedChannel channel = new EmbeddedChannel();
+            Obj_User user = NewPlayer(channel).GetObjUser();
+            const long bob = 7005;
+            OnlineUser_Friend online = new OnlineUser_Friend(bob, 120, "Bob", 11, -1, 1, 5, 1, new List<long>(), 0, 0, "");
+            user.OnGetOnlineUser(EFriendOptType.EFriendOptType_Add, new List<OnlineUser_Friend> { online }, new object[] { EFriendType.EFriendType_recent, bob });
+            System.Reflection.FieldInfo count = typeof(Obj_User).GetField("m_CurFirendCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.Equal(1, count.GetValue(user));
+
+            // A block is taken at most once each 20 s of the scene clock.
+            user.NowTime = 60000;
+            user.AddBlackFriend(bob, 120, 0, "Bob", "");
+            Assert.NotNull(user.GetFirendUnit(EFriendType.EFT_BlackName, bob, out int slot));
+            Assert.Equal(0, count.GetValue(user));
+            user.DelFriend(EFriendType.EFriendType_BlackList, bob);
+            Assert.Null(user.GetFirendUnit(EFriendType.EFT_BlackName, bob, out slot));
+            Assert.Equal(0, count.GetValue(user));
+        }
     }
 }
