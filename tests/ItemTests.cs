@@ -140,7 +140,7 @@ namespace SharkTests
         }
 
         // The shipped rows, plus the given rows: pairs of a table file and a tab-separated row.
-        private static Obj_User NewUserWithRows(params string[] tableRows)
+        internal static Obj_User NewUserWithRows(params string[] tableRows)
         {
             DataProvider.Instance.Init(name =>
             {

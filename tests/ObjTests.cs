@@ -59,24 +59,13 @@ namespace SharkTests
             Assert.Equal(0, monster.Hp);
         }
 
-        // The shipped item and equipment rows (data/Table) and the settings (bag size).
-        private static Obj_User NewItemUser(string extraCommonItemRow = null)
-        {
-            DataProvider.Instance.Init(name => !System.IO.File.Exists("data/" + name) ? ""
-                : System.IO.File.ReadAllText("data/" + name) + (name == "Table/CommonItem.txt" && extraCommonItemRow != null ? extraCommonItemRow : ""), error => { });
-            ServerConfig.Instance.LoadSettings(ServerConfig.SETTINGS_FILE_PATH);
-            Obj_User user = new Player().GetObjUser();
-            user.Level = 1;
-            return user;
-        }
-
         // A slot of three swords picked with room for one (bag full of notes, temp bag full): the
         // two left stay in the slot for a later pick, so the player ends with three, neither
         // more nor less.
         [Fact]
         public void EquipCopiesThatDoNotFitStayInTheDropSlot()
         {
-            Obj_User user = NewItemUser();
+            Obj_User user = ItemTests.NewUserWithRows();
             Assert.True(ItemOperator.CreateItemToBag(user, 100003001, user.AvailableBagSize * 99, false, EItemSource.GM, true));
             Assert.True(ItemOperator.CreateItemToBag(user, 110003001, user.TmpBagSize, false, EItemSource.GM, true));
             Assert.Equal(0, user.AvailableBagSize);
@@ -103,9 +92,8 @@ namespace SharkTests
         [Fact]
         public void ItemPastItsUseLimitIsRefusedAndKept()
         {
-            // ItemTests' type initializer sets up the item logics, which may be done only once.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ItemTests).TypeHandle);
-            Obj_User user = NewItemUser("100003009\t0\tFALSE\tTRUE\t10\t-1\t-1\t-1\tTRUE\tTRUE\tFALSE\tFALSE\t-1\t0\t999\t99\t-1\t0\t1\t0\tOnceNote\t1\t5\t2\t-1\t0\t1\t0\t8\t100\t0\n");
+            // ItemTests' type initializer, run by this call, sets up the item logics once.
+            Obj_User user = ItemTests.NewUserWithRows("Table/CommonItem.txt", "100003009\t0\tFALSE\tTRUE\t10\t-1\t-1\t-1\tTRUE\tTRUE\tFALSE\tFALSE\t-1\t0\t999\t99\t-1\t0\t1\t0\tOnceNote\t1\t5\t2\t-1\t0\t1\t0\t8\t100\t0");
             Assert.Equal(1, DataInstance<Tab_CommonItem>.Instance.GetDataById(100003009).UseLimitNumTotal);
             ItemOperator.CreateItemToBag(user, 100003009, 2, false, EItemSource.GM, true);
             long note = user.GetItemBag().GetItemGuidByDataId(100003009);
