@@ -2707,8 +2707,8 @@ namespace Shark
                 vUnitList = vContainer.GetRankList(0);
             }
 
-            // vUnitList stays null when no ladder container exists, and Count would then throw.
-            for (int i = 0; i < Math.Min(15, vUnitList.Count); i++)
+            // vUnitList stays null when no ladder container exists, and the prosperity value then stays 0.
+            for (int i = 0; vUnitList != null && i < Math.Min(15, vUnitList.Count); i++)
             {
                 vInfoMsg.Info.FanRongPoint += vUnitList[i].LongParam1;
             }
