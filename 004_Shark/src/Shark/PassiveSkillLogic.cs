@@ -214,9 +214,10 @@ namespace Shark
 		protected virtual void AddImpact(Obj_Character me, int nSenderId)
 		{
 			Obj_Character targetC = null;
-			// Assumes me has a scene. When the target is the sender and the sender is gone, a null
+			// When me has no scene, or the target is the sender and the sender is gone, a null
 			// target makes SendImpactToUnit return false.
-			var EnemyData = (me.GetScene().GetObjById(nSenderId)) as Obj_Character;
+			var Scene = me.GetScene();
+			var EnemyData = Scene != null ? (Scene.GetObjById(nSenderId)) as Obj_Character : null;
 			targetC = m_PassiveSkillData.TriggerTarget == (int)EPassiveSkillTriggerTarget.ToSelf ? me : EnemyData;
 
 			//--添加buff
