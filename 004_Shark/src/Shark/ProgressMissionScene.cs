@@ -84,8 +84,8 @@ namespace Shark
                     }
 
                     CopyScene cScene = scene as CopyScene;
-                    Obj_GroupPoint groupPointObj = vUser.GetScene().GetObjById(nTargetId, true) as Obj_GroupPoint;
-                    if (groupPointObj.GroupPoint.Id == 8006 && //鸡神拿了分身之前不让捡那个扣工资的东西....
+                    Tab_SceneGroupPoint groupPoint = DataInstance<Tab_SceneGroupPoint>.Instance.GetDataById(nTargetId);
+                    if (groupPoint != null && groupPoint.GroupPointID == 8006 && //鸡神拿了分身之前不让捡那个扣工资的东西....
                         cScene.GetChickenFightIdentity(vUser.ObjId) == 100)
                     {
                         return false;
