@@ -1463,7 +1463,7 @@ namespace Shark
 
                 var tab = DataInstance<Tab_HunJiangJiBanLevelUp>.Instance.GetDataById(unit.Id * 100 + unit.Level);
 
-                for (int j = 0; j < tab.AttrIdList.Count; j++)
+                for (int j = 0; null != tab && j < tab.AttrIdList.Count; j++)
                 {
                     var id = tab.AttrIdList[j];
                     var val = tab.AttrValueList[j];
@@ -1675,17 +1675,17 @@ namespace Shark
                         {
                             if (type == 0)
                             {
-                                // These sums take the raw packed number rather than the decoded
-                                // value, so the later pct bonus is computed from that number.
-                                nMaxHp += eqp.AttrAndValue[m];
+                                // These sums take the decoded value, so the later pct bonus is
+                                // computed from that value.
+                                nMaxHp += eqp.AttrAndValue[m] / 10000;
                             }
                             else if (type == 30)
                             {
-                                nAttack += eqp.AttrAndValue[m];
+                                nAttack += eqp.AttrAndValue[m] / 10000;
                             }
                             else if (type == 31)
                             {
-                                nDefence += eqp.AttrAndValue[m];
+                                nDefence += eqp.AttrAndValue[m] / 10000;
                             }
                         }
                     }
