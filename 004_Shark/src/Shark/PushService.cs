@@ -37,6 +37,11 @@ namespace Shark
         private bool _isDirty = true;
 
         /// <summary>
+        /// Set once the stored push data has loaded; only then may the shutdown save write.
+        /// </summary>
+        private bool _isLoaded = false;
+
+        /// <summary>
         ///  private  获取服务类型
         /// </summary>
         public override ServiceType GetServiceId()
@@ -157,7 +162,8 @@ namespace Shark
         {
             // Final save before base shutdown, so changes made since the last interval are not
             // lost.
-            SaveDataToDb();
+            if (_isLoaded)
+                SaveDataToDb();
             base.Shutdown();
         }
 
@@ -172,7 +178,7 @@ namespace Shark
                     JPushManager.Instance().PushMsgNow(vTask.JPushChannelId, 4, jpushId, vTask.Msg,60);
                     break;
                 case ERandomPushType.FriendMsg:
-                    if (!IsInNoPushTime(vTask.Charguid))// 免打扰时间
+                    if (!IsInNoPushTime(vTask.Charguid) && !NoPushFriend(vTask.Charguid, vTask.SenderGuid))// 免打扰时间
                         JPushManager.Instance().PushGetMsgFromYourFriend(vTask.JPushChannelId, jpushId, vTask.PlayerName);
                     break;
                 case ERandomPushType.FriendGift:
@@ -319,8 +325,9 @@ namespace Shark
             {
                 var charGuid = vTask.UserList[i].Guid;
 
-                // Only quiet hours are checked here. Per-boss muting is not applied in this loop.
+                // Quiet hours and per-boss muting are both checked here.
                 if (IsInNoPushTime(charGuid)) continue; // 免打扰时间
+                if (NoPushBoss(charGuid, vTask.BossId)) continue;
 
                 var jpushId = GetJPushIdByCharguid(charGuid);
                 // The format arguments are {0} for the user name and {1} for the boss role name.
@@ -437,7 +444,7 @@ namespace Shark
             if (_JPushIdToCharguid.ContainsKey(vTask.JPushId))
             {
                 var charguid = _JPushIdToCharguid[vTask.JPushId];
-                if (_CharguidToJPushId.ContainsKey(charguid))
+                if (_CharguidToJPushId.ContainsKey(charguid) && _CharguidToJPushId[charguid] == vTask.JPushId)
                 {
                     _CharguidToJPushId.Remove(charguid);
                 }
@@ -540,6 +547,7 @@ namespace Shark
 
             // Runs even when there is no data, so the service always reaches OK and its timed
             // saves begin.
+            _isLoaded = true;
             OpenUpOK();
         }
     }
