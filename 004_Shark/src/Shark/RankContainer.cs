@@ -192,7 +192,7 @@ namespace Shark
                         break;
                     SMDRankUnit vUnit = vRank[j];
                     if (DBService.IsRobotGuid(vUnit.Guid))
-                        break;
+                        continue;
                     //邮件发送
                     SMDMailData vMail = null;
                     switch ((ERankBounsTargetType)m_RankBase.BounsTarget)
