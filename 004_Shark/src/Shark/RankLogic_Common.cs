@@ -157,9 +157,9 @@ namespace Shark
             if (vSetGuid.Contains(vRankUnit.Guid))
                 return true;
 
-            // A negative nMaxCount means no cap. On a full board the entry must rank strictly
+            // An nMaxCount of zero or less means no cap. On a full board the entry must rank strictly
             // ahead of the last one, and a tie is refused.
-            if (nMaxCount >= 0 && vRankGroup.Count >= nMaxCount)
+            if (nMaxCount > 0 && vRankGroup.Count >= nMaxCount)
             {
                 if (Compare(vRankUnit, vRankGroup[vRankGroup.Count - 1]) >= 0)
                     return false;
