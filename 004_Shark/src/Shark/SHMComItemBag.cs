@@ -2012,13 +2012,12 @@ namespace Shark
 
                     if (unit.Index == vUnit.Index)
                     {
-                        continue;
+                        return;
                     }
-
-                    m_Data.m_lstEquipItemWithIndex.Add(vUnit);
-                    MarkImmediateSave();//立即存储
-                    break;
                 }
+
+                m_Data.m_lstEquipItemWithIndex.Add(vUnit);
+                MarkImmediateSave();//立即存储
             }
         }
 
@@ -2421,13 +2420,12 @@ namespace Shark
 
                     if (unit.Index == vUnit.Index)
                     {
-                        continue;
+                        return;
                     }
-
-                    m_Data.m_lstEquipItemFaved.Add(vUnit);
-                    MarkImmediateSave();//立即存储
-                    break;
                 }
+
+                m_Data.m_lstEquipItemFaved.Add(vUnit);
+                MarkImmediateSave();//立即存储
             }
         }
 
