@@ -240,6 +240,7 @@ namespace Shark
                 if (m_Data.OtherFirendGuid[i].Guid == lGuid)
                 {
                     m_Data.OtherFirendGuid[i].Guid = -1L;
+                    m_Data.OtherFirendGuid[i].OtherFriendMember = new SMDFriendMember();
                 }
             }
             MarkDirty();
