@@ -460,7 +460,7 @@ namespace Shark
                 }
             }
 
-            if (zongzhu.CharGuid != charGuid)
+            if (zongzhu == null || zongzhu.CharGuid != charGuid)
                 return false;
 
             CheckZongZhuChange(false);
@@ -542,6 +542,8 @@ namespace Shark
             for (int i = 0; i < m_Data.Members.Count; i++)
             {
                 SMDGuildMember Member = m_Data.Members[i];
+                if (Member.CharGuid == Zongzhu.CharGuid)
+                    continue;
                 if (Member.IsOnline || 
                     ServerHelper.GetServerTime() - (Member.LastLoginTime / 10000) < 259200000L)
                 {
