@@ -361,8 +361,8 @@ namespace Shark
             {
                 //DB初始化以下数据
                 m_Data.Camp = data.Camp;
-                // This appends without clearing first, so an earlier LastWeekResult is kept
-                // alongside the new one.
+                // This clears first, so an earlier LastWeekResult is replaced by the new one.
+                m_Data.LastWeekResult.Clear();
                 m_Data.LastWeekResult.AddRange(data.LastWeekResult); //为啥不是SetLastWeekResult，数据存在副本上，没有并发问题
                 m_Data.TakeLastWeekResultTime = data.TakeLastWeekResultTime;
             }
