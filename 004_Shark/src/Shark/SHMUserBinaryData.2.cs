@@ -233,6 +233,7 @@ namespace Shark
                 if (nData.Id == nId)
                 {
                     m_Data.PetData.MountSkill.RemoveAt(i);
+                    MarkDirty();
                     return;
                 }
             }
@@ -490,7 +491,7 @@ namespace Shark
                 m_Data.GuildAlert.MemberAlert = false;
                 m_Data.GuildAlert.GroupAlert = false;
                 m_Data.GuildAlert.GroupList.Clear();
-                if (GuildAlert.WelfareAlertSpecified)
+                if (null != GuildAlert && GuildAlert.WelfareAlertSpecified)
                 {
                     m_Data.GuildAlert.WelfareAlert = GuildAlert.WelfareAlert;
                 }
@@ -1407,9 +1408,9 @@ namespace Shark
 
                     avatardata.AvatarPartUnit.Add(avatarPartUnit);
                 }
-
-                m_Data.AvatarData.AvatarUnits.Add(avatardata);
             }
+
+            m_Data.AvatarData.AvatarUnits.Add(avatardata);
 
             MarkDirty();
             return avatardata;
