@@ -853,10 +853,15 @@ namespace Shark
                 if (d.Key / 100 == level)
                     total++;
             }
-            // Only the count of all unlocked entries is compared against the count for this one
-            // level, not which ids they are. With 4 entries unlocked and 3 keys at this level, the
-            // result is true.
-            if (dataList.Count >= total)
+            // Only unlocked entries whose ids fall in this level are counted. That count is
+            // compared against the number of keys at this level.
+            int unlocked = 0;
+            for (int i = 0; i < dataList.Count; ++i)
+            {
+                if (dataList[i].Id / 100 == level)
+                    unlocked++;
+            }
+            if (unlocked >= total)
                 return true;
             return false;
         }
