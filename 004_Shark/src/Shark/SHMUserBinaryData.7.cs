@@ -81,7 +81,7 @@ namespace Shark
             }
             else
             {
-                if(m_Data.MarryShopData.ShopEndTime!=ServerConfig.Instance.MarryRankActivityEndTime.Ticks)
+                if(m_Data.MarryShopData.ShopEndTime!=ServerConfig.Instance.MarryShopActivityEndTime.Ticks)
                 {
                     ReserMarryShopData();
                 }
@@ -140,7 +140,7 @@ namespace Shark
                 if (m_Data.MarryDailyMission.MarryMissionUnits.Count > 0)
                 {
                     SMDMarryMissionUnit tempMarryUnit = m_Data.MarryDailyMission.MarryMissionUnits[0];
-                    Tab_MarryActivityMission tempMarryMissionData = DataInstance<Tab_MarryActivityMission>.Instance.GetDataById(tempMarryUnit.MissionId);
+                    Tab_MarryActivityMission tempMarryMissionData = DataInstance<Tab_MarryActivityMission>.Instance.GetDataById(tempMarryUnit.DataId);
                     // A configured activity type of 0 or less never triggers the rebuild.
                     if (tempMarryMissionData != null && ServerConfig.Instance.MarryActivityType > 0 && tempMarryMissionData.ActivityType != ServerConfig.Instance.MarryActivityType)
                     {
@@ -598,11 +598,11 @@ namespace Shark
                             count += TreasureList2.WeightMaxList[lm_items[i]];
                             if (lm_weight < count && maxArray.Count < 2)
                             {
-                                if (maxArray.Count > 0 && TreasureList2.MaxItemsList[i] == maxArray[0])
+                                if (maxArray.Count > 0 && TreasureList2.MaxItemsList[lm_items[i]] == maxArray[0])
                                 {
                                     continue;
                                 }
-                                maxArray.Add(TreasureList2.MaxItemsList[i]);
+                                maxArray.Add(TreasureList2.MaxItemsList[lm_items[i]]);
                             }
                             else if (maxArray.Count >= 2)
                             {
@@ -736,11 +736,11 @@ namespace Shark
                         count += TreasureList2.WeightMaxList[lm_items[i]];
                         if (lm_weight < count && maxArray.Count < 2)
                         {
-                            if (maxArray.Count > 0 && TreasureList2.MaxItemsList[i] == maxArray[0])
+                            if (maxArray.Count > 0 && TreasureList2.MaxItemsList[lm_items[i]] == maxArray[0])
                             {
                                 continue;
                             }
-                            maxArray.Add(TreasureList2.MaxItemsList[i]);
+                            maxArray.Add(TreasureList2.MaxItemsList[lm_items[i]]);
                         }
                         else if (maxArray.Count >= 2)
                         {
