@@ -77,7 +77,7 @@ namespace Shark
             }
             
             //小型网 碰撞检查
-            if (IsCrashCheck(objcharacter, ScanInfo.m_AOEType))
+            if (objcharacter.IsAlive && IsCrashCheck(objcharacter, ScanInfo.m_AOEType))
             {
                 if (!ScanInfo.m_Targets.Contains(objcharacter))
                 {
