@@ -355,7 +355,7 @@ namespace Shark
             var lastRefshTime = obj.GetMissionMD((EMissionDataId)copySceneCfg.MDId);
             // lastRefshTime still holds the packed time × 100 + count value here. The comparison
             // below divides it by 100 to get the stored time.
-            int nowTime = TimeCheck.CheckRefreshTime(lastRefshTime);
+            int nowTime = TimeCheck.CheckRefreshTime(lastRefshTime / 100);
             int yetAttendTimes = obj.GetMissionMD((EMissionDataId)copySceneCfg.MDId) % 100;
             int attendtimes = copySceneCfg.AttendTimes - yetAttendTimes;
             if ((lastRefshTime / 100) != nowTime)
