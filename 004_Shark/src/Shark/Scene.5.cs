@@ -446,7 +446,7 @@ namespace Shark
                                     {
                                         SMDComItem comItem = data.Attachments[j].ComItem;
                                         // The attachment is marked received and counted down
-                                        // whether or not the item was created.
+                                        // only when the item was created.
                                         if (ItemOperator.CreateItemToBag(ou, comItem.ItemId, comItem.ItemCount,
                                                 true, EItemSource.EIS_MailAttachment, false, comItem.ItemBind))
                                         {
@@ -455,8 +455,8 @@ namespace Shark
                                         }
                                         else
                                         {
-                                            vTask.MailData[i].Attachments[j].IsReceived = true;
-                                            vTask.MailData[i].AttachmentNum--;
+                                            // A failed creation leaves the attachment unreceived,
+                                            // so it can be claimed later.
                                         }
 
                                     }
@@ -806,7 +806,8 @@ namespace Shark
                             {
                                 LogSystem.Mail.Debug("MarryMailId: " + tabMarryData.MailId.ToString());
                             }
-                            MailOperator.SendMailByData(vTask.MyUserGuid, vMarryMail.Title, string.Format(vMarryMail.Content, vRecvPlayer.GetObjUser().GetName()), vItemId, vItemNum, vItemBind);
+                            if (vMarryMail != null)
+                                MailOperator.SendMailByData(vTask.MyUserGuid, vMarryMail.Title, string.Format(vMarryMail.Content, vRecvPlayer.GetObjUser().GetName()), vItemId, vItemNum, vItemBind);
 
 
                             // The lists are emptied and reused for the answerer, whose MenPai may
@@ -839,7 +840,8 @@ namespace Shark
 
 
 
-                            MailOperator.SendMailByData(vTask.OtherGuid, vMarryMail.Title, string.Format(vMarryMail.Content, vSenderPlayer.GetObjUser().GetName()), vItemId, vItemNum, vItemBind);
+                            if (vMarryMail != null)
+                                MailOperator.SendMailByData(vTask.OtherGuid, vMarryMail.Title, string.Format(vMarryMail.Content, vSenderPlayer.GetObjUser().GetName()), vItemId, vItemNum, vItemBind);
                         }
 
                         GC_MarrySuccess vmsgSuccess = new GC_MarrySuccess();
