@@ -40,11 +40,11 @@ namespace Shark
                 {
                     CondictionStatu = true;
                 }
-                else if ((item.ID == 1103 && vTask.vUnit.IntParam1 >= item.GoalList[0]) || vTask.vUnit.LongParam1 > item.GoalList[0])
+                else if (item.ID == 1103 && (vTask.vUnit.IntParam1 >= item.GoalList[0] || vTask.vUnit.LongParam1 > item.GoalList[0]))
                 {
                     CondictionStatu = true;
                 }
-                else if ((item.ID == 1104 && vTask.vUnit.IntParam1 >= item.GoalList[1]) || vTask.vUnit.LongParam1 > item.GoalList[0])
+                else if (item.ID == 1104 && (vTask.vUnit.IntParam1 >= item.GoalList[1] || vTask.vUnit.LongParam1 > item.GoalList[0]))
                 {
                     CondictionStatu = true;
                 }
@@ -448,6 +448,8 @@ namespace Shark
             }
 
             bool bDelItemResult = true;
+            long nSealCost = 0;
+            Int32 nSealJoinedCnt = 0;
             if (-1 != dbTabCopyScene.LevelSealId)
             {
                 // The record packs the refresh time times 100 plus the join count. For example,
@@ -483,16 +485,8 @@ namespace Shark
                 {
                     return;
                 }
-                objUser.DelMoney(Shark.MONEYTYPE.CSSealCost, dbLevelSealCost.CostValueList[nJoinedCnt], Shark.EMoneySource.Manual);
-                LogSystem.PlayerDevelopment.Info(
-                            "[LeveSealCopyScene]: Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, CopySceneId: {4}, JoinCount: {5}, CostMoney: {6}",
-                            objUser.GetPlayer().GetObjLogin().Account,
-                            objUser.GetGuid().m_lGuid,
-                            objUser.Level,
-                            objUser.GetVipLvl(),
-                            vTask.m_nCopySceneId,
-                            nJoinedCnt,
-                            dbLevelSealCost.CostValueList[nJoinedCnt]);
+                nSealCost = dbLevelSealCost.CostValueList[nJoinedCnt];
+                nSealJoinedCnt = nJoinedCnt;
             }
             
 
@@ -510,8 +504,22 @@ namespace Shark
                 }
             }
 
-            // The scene change happens only after the item cost succeeds. The seal money has
-            // already been taken above, even if the item deletion then fails.
+            if (bDelItemResult && -1 != dbTabCopyScene.LevelSealId)
+            {
+                objUser.DelMoney(Shark.MONEYTYPE.CSSealCost, nSealCost, Shark.EMoneySource.Manual);
+                LogSystem.PlayerDevelopment.Info(
+                            "[LeveSealCopyScene]: Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, CopySceneId: {4}, JoinCount: {5}, CostMoney: {6}",
+                            objUser.GetPlayer().GetObjLogin().Account,
+                            objUser.GetGuid().m_lGuid,
+                            objUser.Level,
+                            objUser.GetVipLvl(),
+                            vTask.m_nCopySceneId,
+                            nSealJoinedCnt,
+                            nSealCost);
+            }
+
+            // The scene change happens only after the item cost succeeds. The seal money is
+            // taken only once the item deletion has succeeded.
             if (bDelItemResult)
                 objUser.ChangeScene(new SceneID(vTask.m_nSceneClassId, vTask.m_nSceneInstId), vPos, fDir, false);
             else
