@@ -1261,10 +1261,9 @@ namespace Shark
                 // arithmetic so large durations do not overflow int.
                 DateTime openDoubleEndTime = new DateTime(openDoubleStartTime.Ticks + openDoubleTable.Duration * 60L * 1000 * 10000);
                 // GetServerTime is multiplied by 10000, so it is taken as milliseconds and turned
-                // into ticks. The time is compared only against the end, so any moment before the
-                // window start also counts as sealed. That includes the whole span from opening
-                // until the start day.
-                if (new DateTime(ServerHelper.GetServerTime() * 10000) < openDoubleEndTime)
+                // into ticks. Only a moment from the window start up to the end counts as sealed.
+                DateTime openDoubleNowTime = new DateTime(ServerHelper.GetServerTime() * 10000);
+                if (openDoubleNowTime >= openDoubleStartTime && openDoubleNowTime < openDoubleEndTime)
                 {
                     return true;
                 }
