@@ -159,6 +159,10 @@ namespace Shark
                 RefreshGoods(vUser, vShopInfo);
 
                 vUser.SetMissionMD((EMissionDataId) vShopInfo.RefreshDataId, nNewRefreshTime);
+                if (vShopInfo.ManualRefreshID > 0)
+                {
+                    vUser.SetMissionMD((EMissionDataId) (vShopInfo.RefreshDataId + 10 /*快捷刷新偏移*/), 0);
+                }
 
                 RequestRandomShopGoods(vUser, vShopInfo);
 
@@ -306,7 +310,11 @@ namespace Shark
             if (nIndex >= vGoodsList.Count)
             {
                 //新购买
-                if (BuyItem(vUser, vGoodInfo, nCount, bSync, out bResult))
+                if (nCount > vGoodInfo.LimitValue)
+                {
+                    bResult = 90;
+                }
+                else if (BuyItem(vUser, vGoodInfo, nCount, bSync, out bResult))
                 {
                     SMDGoodInfo vNewGoodInfo = new SMDGoodInfo();
                     vNewGoodInfo.GoodId = nGoodId;
@@ -953,7 +961,7 @@ namespace Shark
 
                 vShopItemInfo = DataInstance<Tab_ShopItem>.Instance.GetDataById(vGoodsList[i].GoodId);
 
-                bool bStatus = CheckLimit(vUser, vShopItemInfo);
+                bool bStatus = vShopItemInfo != null && CheckLimit(vUser, vShopItemInfo);
                 if (!bStatus)
                 {
                     continue;
