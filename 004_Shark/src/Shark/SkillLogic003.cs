@@ -192,9 +192,9 @@ namespace Shark
                 return;
 
             // Progress runs from 0 to 1 over the duration. For example, a delay of 200, a duration
-            // of 400 and 400 ms elapsed give 0.5. A duration of 0 makes this non-finite; Clamp01
-            // still returns a value, and the next check ends the dash on the first tick.
-            float factor = (float)(NowTime - m_DashStartTime - m_DelayDashTime) / (float)m_DashDuration;
+            // of 400 and 400 ms elapsed give 0.5. A duration of 0 jumps straight to the end, and
+            // the next check ends the dash on the first tick.
+            float factor = m_DashDuration > 0 ? (float)(NowTime - m_DashStartTime - m_DelayDashTime) / (float)m_DashDuration : 1f;
             factor = Mathf.Clamp01(factor);
             Vector3 Pos = Vector3.Lerp(m_StartDashPos, m_EndDashPos, factor);
             Me.SetScenePos(Pos.x, Pos.z, 0, 100f);
