@@ -131,7 +131,7 @@ namespace Shark
                                 // counters, achievements and boss tip applied.
                                 vTask.Commit(vObjUser.GetGuid().m_lGuid, () =>
                                 {
-                                    if (vTask.Result == OperateResult.RE_SUCCESS || vTask.Result == OperateResult.RE_BOSS_IS_BORN)
+                                    if (vTask.Result == OperateResult.RE_SUCCESS || vTask.Result == OperateResult.RE_BOSS_IS_BORN || vTask.Result == OperateResult.RE_BROADCAST_FAILED)
                                     {
                                         if (vTask.Result == OperateResult.RE_BROADCAST_FAILED)
                                         {
