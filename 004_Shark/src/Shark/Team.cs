@@ -359,7 +359,8 @@ namespace Shark
                         newMemTask.MemInfo.SceneInstId = pTeamMem.m_SceneId.SceneInstId;
                         newMemTask.MemInfo.InTeamShip = pTeamMem.m_bInTeamShip;
                         newMemTask.MemInfo.OnLine = pTeamMem.m_bOnline;
-                        newMemTask.MemInfo.Sex = pTeamMem.m_Sex;
+                        newMemTask.MemInfo.KneadFaceFinalData = pTeamMem.m_KneadfaceFinalData;
+                        newMemTask.MemInfo.HairId = pTeamMem.m_HairId;
                         newMemTask.OnLogin = false;
                         newMemTask.MemInfo.Sex = pTeamMem.m_Sex;
                         newMemTask.MemInfo.IsRobot = pTeamMem.m_IsRobot;
