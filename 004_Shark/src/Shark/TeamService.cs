@@ -1458,7 +1458,12 @@ namespace Shark
             vSend.PvpType = vTask.PvpType;
             vSend.selfId = vTask.selfId;
             vSend.targetId = vTask.targetId;
-            vSend.TeamInfo = m_dicTeam[vSend.TeamId];
+            Team vTeam = null;
+            if (!m_dicTeam.TryGetValue(vSend.TeamId, out vTeam))
+            {
+                return;
+            }
+            vSend.TeamInfo = vTeam;
             ServiceManager.Instance.ReceiveTask(ServiceType.GAME, vSend);
         }
 
