@@ -92,14 +92,14 @@ namespace Shark
             // match.
             parameters.Add("sign", GetUCSign(sdkUserId, HttpUtility.UrlEncode(gd, Encoding.UTF8)));
 
-            // Passing true builds a JSON body in which only "id" stays unquoted; the other values
-            // go in as quoted strings.
-            HttpWebRequest vRequest = HttpWebUtility.Uc_CreatePostHttpRequest(url, headers, parameters, 20000, RewardLogger, true);
-            // GetResponse sits outside the try, so an HTTP or network error here escapes Execute
-            // and Abort is never called.
-            HttpWebResponse vResponse = (HttpWebResponse)vRequest.GetResponse();
+            HttpWebRequest vRequest = null;
             try
             {
+                // Passing true builds a JSON body in which only "id" stays unquoted; the other values
+                // go in as quoted strings.
+                vRequest = HttpWebUtility.Uc_CreatePostHttpRequest(url, headers, parameters, 20000, RewardLogger, true);
+                // HTTP or network errors here are caught and logged below, and the request is aborted.
+                HttpWebResponse vResponse = (HttpWebResponse)vRequest.GetResponse();
                 using (Stream streamResponse = vResponse.GetResponseStream())
                 {
                     using (StreamReader readStream = new StreamReader(streamResponse, Encoding.UTF8))
@@ -118,7 +118,8 @@ namespace Shark
             }
             finally
             {
-                vRequest.Abort();
+                if (vRequest != null)
+                    vRequest.Abort();
             }
         }
     }
