@@ -345,6 +345,7 @@ namespace Shark
                 catch
                 {
                     LogSystem.Login.Error("[Error]:Msg_CS_Ask_Login channelId error:{0} Account:{1}", vMsg.sdkUserId, vMsg.strAccount);
+                    HandleVerifyAccResult(this, EVerifyResult.Fail);
                 }
             }
         }
@@ -703,7 +704,7 @@ namespace Shark
                 }
 
                 DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
-                long nTotalSeconds = (DateTime.Now.Ticks - startTime.Ticks) / 10000;
+                long nTotalSeconds = (DateTime.Now.Ticks - startTime.Ticks) / 10000000;
 
                 string param = "?timestamp=" + nTotalSeconds.ToString();
                 param += "&appid=" + appId;
