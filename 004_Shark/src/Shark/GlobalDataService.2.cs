@@ -444,6 +444,7 @@ namespace Shark
             // This sits outside the try, so the service opens even when loading throws part way.
             // Fields already restored keep their loaded values, and the rest keep whatever they
             // held before.
+            m_bLoaded = true;
             OpenUpOK();
         }
 

@@ -32,6 +32,8 @@ namespace Shark
         private ConcurrentDictionary<long, SMDFullUserData> m_ArenaFullUserDataDic;//极乐之征的玩家数据缓存
         private List<SMDStarCraftOccupy> m_StarCraftOccupyList;  // 星际争锋占领数据
         private Dictionary<long, string> m_DictClearPushData;
+        // Set once the stored global data has loaded; only then may the shutdown save write.
+        private bool m_bLoaded = false;
 
         private const int TOP_NOTICE_MAX = 5;
         private const int COMMON_NOTICE_MAX = 25;
@@ -851,8 +853,9 @@ namespace Shark
         }
         public override void Shutdown()
         {
-            // Saves before base shutdown, whatever the dirty flag says.
-            SaveDB();
+            // Saves before base shutdown, whatever the dirty flag says, once the data has loaded.
+            if (m_bLoaded)
+                SaveDB();
             base.Shutdown();
         }
     }

@@ -23,6 +23,9 @@ namespace Shark
 
         private int m_nLastTickMinute = -1;
 
+        // Set once LoadRank has run; only then may the shutdown save write.
+        private bool m_bLoaded = false;
+
         // DB超时保护间隔
         private const int DbSaveInterval = 1;
 
@@ -85,7 +88,8 @@ namespace Shark
 
         public override void Shutdown()
         {
-            SaveRank();
+            if (m_bLoaded)
+                SaveRank();
 
             base.Shutdown();
         }
@@ -615,6 +619,7 @@ namespace Shark
         {
             // OpenUpOK runs before the null check, so a server with no saved rank data still
             // finishes opening.
+            m_bLoaded = true;
             OpenUpOK();
 
             if (vRank == null)
