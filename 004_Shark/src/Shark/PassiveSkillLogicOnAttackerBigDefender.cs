@@ -11,7 +11,7 @@ namespace Shark
         {
             // A sender that is not a character in my scene rejects the trigger before any base
             // check runs.
-            Obj_Character formAttack = me.GetScene().GetObjById(nSenderId) as Obj_Character;
+            Obj_Character formAttack = me.GetScene() != null ? me.GetScene().GetObjById(nSenderId) as Obj_Character : null;
             if (null == formAttack) return false;
 
             if (!base.CanTriggerSkill(me, nSenderId, nParam, eCombatType))

@@ -8,7 +8,7 @@ namespace Shark
     {
         public override bool CanTriggerSkill(Obj_Character me, int nSenderId, int nParam, EPassiveSkillCombatType eCombatType)
         {
-            Obj_Character target = me.GetScene().GetObjById(nSenderId) as Obj_Character;
+            Obj_Character target = me.GetScene() != null ? me.GetScene().GetObjById(nSenderId) as Obj_Character : null;
             if (null == target) return false;
 
             if (!base.CanTriggerSkill(me, nSenderId, nParam, eCombatType))

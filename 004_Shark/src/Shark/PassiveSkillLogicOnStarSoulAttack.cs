@@ -16,7 +16,7 @@ namespace Shark
             {
                 Scene scene = me.GetScene();
                 // A missing sender passes this check and the skill fires.
-                Obj_Character starSoul = scene.GetObjById(nSenderId) as Obj_Character;
+                Obj_Character starSoul = scene != null ? scene.GetObjById(nSenderId) as Obj_Character : null;
                 if(starSoul != null && starSoul.GetObjType() != 0)
                 {
                     return false;

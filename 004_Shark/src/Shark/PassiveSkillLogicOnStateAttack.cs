@@ -10,7 +10,7 @@ namespace Shark
         {
             Obj_Character tartgetObj = null;
             Scene scene = me.GetScene();
-            Obj_Character objSender = scene.GetObjById(nSenderId) as Obj_Character;
+            Obj_Character objSender = scene != null ? scene.GetObjById(nSenderId) as Obj_Character : null;
             if(m_PassiveSkillData.TriggerTarget == 0)
             {
                 tartgetObj = me;

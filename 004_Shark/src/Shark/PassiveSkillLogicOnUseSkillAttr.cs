@@ -12,8 +12,8 @@ namespace Shark
                 return false;
 
             Scene scene = me.GetScene();
-            // The scene is not null-checked before use here.
-            Obj_Character targetObj = scene.GetObjById(nSenderId) as Obj_Character;
+            // With no scene there is no target, and the skill does not fire.
+            Obj_Character targetObj = scene != null ? scene.GetObjById(nSenderId) as Obj_Character : null;
             if (targetObj == null)
                 return false;
 
