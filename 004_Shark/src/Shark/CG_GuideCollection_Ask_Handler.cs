@@ -60,7 +60,7 @@ namespace Shark
             // the commit.
             vTask.Commit(vUser.GetGuid().m_lGuid, delegate()
             {
-                if ((int)vTask.Result == (int)OperateResult.RE_SUCCESS || (int)vTask.Result == 159)
+                if ((int)vTask.Result == (int)OperateResult.RE_SUCCESS || (int)vTask.Result == 159 || (int)vTask.Result == 158)
                 {
                     if ((int)vTask.Result == 158)
                     {
