@@ -477,9 +477,9 @@ namespace Shark
                 return true;
      
 
-            // A negative cap means unlimited. At the cap, the unit must compare strictly less than
+            // A cap of zero or less means unlimited. At the cap, the unit must compare strictly less than
             // the current last entry, so a tie is rejected.
-            if(nMaxCount < 0 || vRankGroup.Count < nMaxCount)// 队伍未满，则直接返回添加成功
+            if(nMaxCount <= 0 || vRankGroup.Count < nMaxCount)// 队伍未满，则直接返回添加成功
                 return true;
 
             return Compare(vRankUnit, vRankGroup[vRankGroup.Count - 1]) < 0; // 比较最后一个，相同则直接失败
