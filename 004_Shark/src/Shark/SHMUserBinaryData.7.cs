@@ -636,7 +636,7 @@ namespace Shark
                         count += TreasureList2.WeightMaxList[lm_items[i]];
                         if (lm_weight < count && maxCount < 1)
                         {
-                            maxArray.Add(TreasureList2.MaxItemsList[i]);
+                            maxArray.Add(TreasureList2.MaxItemsList[lm_items[i]]);
                             maxCount += 1;
                         }
                         else if (maxCount >= 1)
