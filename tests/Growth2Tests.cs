@@ -113,6 +113,28 @@ namespace SharkTests
         }
 
         [Fact]
+        public void ShenShouGearRollAddsItsDecodedValueToTheEmperorSecretsBonus()
+        {
+            // Passive 9500 (system attribute, EmperorSecrets type 3) gives a 50% bonus (SkillCalculate 9501).
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/PassiveSkillBase.txt", "9500\t\t9500\t-1\t-1\t-1\tFALSE\tFALSE\t0\t0\t-1\t100\t-1\t5|3\t0\t1\t9501\t0\t0\t1",
+                "Table/SkillCalculate.txt", "9501\t5000\t1\t5000\t-1");
+            Impact_Core.Init();
+            user.AddPassiveSkill(9500);
+            for (int i = 1; i <= 5; i++)
+            {
+                ItemOperator.CreateItemToBag(user, 200010000 + i, 1, false, EItemSource.GM, true);
+                user.EquipShenShouItem(i, 1000);
+            }
+            user.ActiveShenShou(1000);
+            long hp = user.ActualProperty.HpMax;
+            // A rolled HP of 40 is packed as 40 * 10000 + type 0: it gives 40 and half of 40.
+            user.GetShenShouUnitById(1000).Equipment[0].AttrAndValue.Add(40 * 10000);
+            user.ReCalculateProperty();
+            Assert.Equal(hp + 60, user.ActualProperty.HpMax);
+        }
+
+        [Fact]
         public void DiamondInlayTakesTheGemItNamesAndNotAnotherItemsGuid()
         {
             Obj_User user = NewUser();

@@ -193,6 +193,84 @@ namespace SharkTests
             Assert.Equal(new long[] { 2, 1 }, rank.GetRankList(0).ConvertAll(u => u.Guid).ToArray());
         }
 
+        // Also takes the mail tasks sent to the mail service.
+        private class MailSide : UserSide
+        {
+            public override void HandleTask(MailOperationReq vTask)
+            {
+                Got.Add(vTask.MailTask);
+            }
+        }
+
+        [Fact]
+        public void RankBonusMailReachesAPlayerRankedBelowARobot()
+        {
+            // Board 2 (Common logic) mails rank 1 and rank 2 item 100006001 with mail 1001.
+            ItemTests.NewUserWithRows(
+                "Table/RankBase.txt", "2\t1001\t0\t-1\t0\t1\tTRUE\tTRUE\t1\t0\t-1\t0\t100",
+                "Table/RankBonus.txt", "1\t-1|-1|100006001",
+                "Table/RankBonus.txt", "2\t-1|-1|100006001");
+            if (RankLogicManager.Instance.TryGet(ERankType.Common) == null)
+            {
+                RankLogicManager.Instance.InitLogic();
+            }
+            RankContainer rank = new RankContainer(2);
+            DBService.AddRobotGuid(6101);
+            rank.TryAddRank(new SMDRankUnit { RankId = 2, Guid = 6101, IntParam1 = 30 });
+            rank.TryAddRank(new SMDRankUnit { RankId = 2, Guid = 6102, IntParam1 = 12 });
+            MailSide side = new MailSide();
+            ServiceManager.Instance.RegistService(side);
+            ServiceManager.Instance.Start();
+            try
+            {
+                rank.SendRankBouns();
+                Assert.Equal(6102, Next<SendMailTask>(side).ReceiverId);
+            }
+            finally
+            {
+                ServiceManager.Instance.Shutdown(5000);
+            }
+        }
+
+        [Fact]
+        public void ABoardWithNoCapTakesAnEntryRankedBelowItsLast()
+        {
+            // Boards 2 (Common logic) and 3 (SingleCmp logic) show 0 entries: no cap.
+            ItemTests.NewUserWithRows(
+                "Table/RankBase.txt", "2\t-1\t0\t-1\t0\t1\tTRUE\tTRUE\t1\t0\t-1\t0\t0",
+                "Table/RankBase.txt", "3\t-1\t0\t-1\t0\t1\tTRUE\tTRUE\t4\t0\t-1\t0\t0");
+            if (RankLogicManager.Instance.TryGet(ERankType.Common) == null)
+            {
+                RankLogicManager.Instance.InitLogic();
+            }
+            foreach (int id in new[] { 2, 3 })
+            {
+                RankContainer rank = new RankContainer(id);
+                rank.TryAddRank(new SMDRankUnit { RankId = id, Guid = 1, IntParam1 = 30 });
+                rank.TryAddRank(new SMDRankUnit { RankId = id, Guid = 2, IntParam1 = 12 });
+                Assert.Equal(new long[] { 1, 2 }, rank.GetRankList(0).ConvertAll(u => u.Guid).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AChiefHandingOverWithTheTopContributionPassesTheChiefToAnotherMember()
+        {
+            LoadTables();
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(new SMDGuilds { GuildSerial = 1 });
+            SMDGuildData guild = CreateGuild(gm, 5301);
+            SMDGuildData joined = null;
+            gm.ApplyPlayerGuild(guild.Guid, new SMDGuildMember { CharGuid = 5302, CharName = "B" }, new SMDGuildProposer { CharGuid = 5302 }, ref joined);
+            gm.RefreshGuildOnline(guild.Guid, true, 5301, 0, 0, 0);
+            gm.RefreshGuildOnline(guild.Guid, true, 5302, 0, 0, 0);
+            gm.AddGuildContribution(guild.Guid, 5301, 100);
+            // No vice leader: the active member with the top contribution, other than the chief, takes over.
+            gm.ChangeZongZhu(5301);
+            Assert.Equal(5302, guild.ChiefGuid);
+            Assert.Equal((int)EGuildPosition.EGP_Chief, guild.Members.Find(m => m.CharGuid == 5302).GuildPosition);
+            Assert.NotEqual((int)EGuildPosition.EGP_Chief, guild.Members.Find(m => m.CharGuid == 5301).GuildPosition);
+        }
+
         [Fact]
         public void IncantationDonationAnswersAnAskAndIsRefusedWithoutOne()
         {

@@ -2,6 +2,7 @@ namespace SharkTests
 {
     using System.IO;
     using System.Linq;
+    using System.Reflection;
     using DotNetty.Transport.Channels.Embedded;
     using Shark;
     using Xunit;
@@ -204,6 +205,42 @@ namespace SharkTests
             data.rewardZhandouBuyDate = Obj_User.GetDateNowStr();
             IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_ChengZhangLibaoAdd_Ask());
             Assert.Equal(500, user.GetMoneyByType(MONEYTYPE.MONEYTYPE_GOLD));
+        }
+
+        // Limited shop 302 (counts reset daily, MD 381): a first buy of 6 is within BuyLimitOnce 99
+        // but above the period's LimitValue 5, so it is refused with 90 and nothing is bought.
+        [Fact]
+        public void LimitedShopRefusesAFirstBuyAboveItsPeriodLimit()
+        {
+            Obj_User user = NewUserWithRows(
+                "Table/ShopType.txt", "302\tFALSE\tTRUE\t-1\t0\t381\t0\t22\t302",
+                "Table/ShopItem.txt", "302000001\t99\t10\t2\t100003004\t5\t0\t0\t0\t0\t-1\t0\t20\t0\t-1\t0\t1");
+            // The period is current, so the buy is not the one a rollover refuses.
+            user.SetMissionMD((EMissionDataId)381, TimeCheck.CheckRefreshTime(0, ERefreshType.ERT_Daily0));
+            user.AddMoney(MONEYTYPE.MONEY_BIND_MONEY, 1000, EMoneySource.GM, false);
+
+            Assert.False(ShopOperator.BuyItemFromShop(user, 302000001, out int result, 6, false));
+            Assert.Equal(90, result);
+            Assert.Equal(0, user.GetItemBag().GetItemCountById(100003004));
+            Assert.Equal(1000, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
+        }
+
+        // An item attachment whose item has no row is not created; it stays to be claimed later.
+        [Fact]
+        public void MailItemThatCannotBeCreatedStaysUnreceived()
+        {
+            Obj_User user = NewUser();
+            MainScene scene = new MainScene(new SceneConfigInfo());
+            var players = (ScenePlayerManager)typeof(Scene).GetField("m_ScenePlayerManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scene);
+            players.Add(user.GetPlayer(), PlayerManager.EReasonForAddPlayer.Add_For_ChangeScene);
+            SMDMailData mail = new SMDMailData { AttachmentNum = 1 };
+            mail.Attachments.Add(new SMDMailAttachment { MailAttachmentType = (int)EMoneyType.EMT_NormalItem, ComItem = new SMDComItem { ItemId = 100999999, ItemCount = 1 } });
+            SendMailAttachmentToUserTask task = new SendMailAttachmentToUserTask { PlayerId = user.GetGuid().m_lGuid };
+            task.MailData.Add(mail);
+
+            scene.HandleTask(task);
+            Assert.False(mail.Attachments[0].IsReceived);
+            Assert.Equal(1, mail.AttachmentNum);
         }
     }
 }

@@ -1,5 +1,6 @@
 namespace SharkTests
 {
+    using System.Linq;
     using DotNetty.Transport.Channels.Embedded;
     using Shark;
     using Xunit;
@@ -82,6 +83,85 @@ namespace SharkTests
             user.FledBugPostition();
             Assert.Equal(20f, user.GetScenePos().x);
             Assert.Equal(20f, user.GetScenePos().z);
+        }
+
+        // The marry shop is rebuilt only when its own end time changes, not the rank activity's:
+        // a bought count survives the next read.
+        [Fact]
+        public void MarryShopBuyCountSurvivesARereadWhenTheRankEndsAtAnotherTime()
+        {
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/MarryShopItem.txt", "1\t" + ServerConfig.Instance.MarryActivityType + "\t0\t0\t0\t5\t1\t0");
+            System.DateTime oldShopEnd = ServerConfig.Instance.MarryShopActivityEndTime;
+            ServerConfig.Instance.MarryShopActivityEndTime = ServerConfig.Instance.MarryRankActivityEndTime.AddDays(1);
+            try
+            {
+                user.GetMarryShopData().MarryShopData[0].BuyCount = 1;
+                Assert.Equal(1, user.GetMarryShopData().MarryShopData[0].BuyCount);
+            }
+            finally
+            {
+                ServerConfig.Instance.MarryShopActivityEndTime = oldShopEnd;
+            }
+        }
+
+        // The tier-1 ancient seal board's two big rewards are picked among the row's non-zero
+        // MaxItemsList entries, by their table index.
+        [Fact]
+        public void AncientSealBoardTakesItsBigRewardsFromTheRowsNonZeroEntries()
+        {
+            Obj_User user = ItemTests.NewUserWithRows("Table/ActivityAncientSealSearch.txt",
+                "1000\t0\t2\t0\t0\t0\t20\t0\t1\t1\t1\t0|5|7\t0\t0\t0\t1\t0|1|1\t0");
+            SMDAncientSealUnit board = user.GetAncientSealData(0).AncientSealUnits[0];
+            Assert.Equal(new[] { 5, 7 }, new[] { board.TreasureLattice[9], board.TreasureLattice[17] }.OrderBy(v => v));
+        }
+
+        // An avatar granted without a skin table row (no colours to set) is still owned.
+        [Fact]
+        public void AnAvatarWithoutASkinRowIsStillOwned()
+        {
+            Obj_User user = ItemTests.NewUserWithRows();
+            user.AddAvatar(999999, -1);
+            Assert.NotNull(user.GetAvatarUnit(999999));
+        }
+
+        // A new equip plan slot and a new favourite slot are added to an empty list, and an index
+        // already held is not added again.
+        [Fact]
+        public void EquipPlanSlotsAreAddedOncePerIndex()
+        {
+            SHMComItemBag bag = new SHMComItemBag();
+            bag.Data.m_lstEquipItemFaved.Clear();
+            bag.AddNewEquipPos(new SMDEquipFavUnit { Index = 1 });
+            bag.AddNewEquipPos(new SMDEquipFavUnit { Index = 1 });
+            Assert.Single(bag.Data.m_lstEquipItemWithIndex);
+
+            bag.AddNewEquipFavPos(new SMDEquipFavUnit { Index = 1 });
+            bag.AddNewEquipFavPos(new SMDEquipFavUnit { Index = 1 });
+            Assert.Single(bag.GetEquipFavData());
+        }
+
+        // Loading the ShenYu data from the DB again replaces last week's results rather than
+        // appending them.
+        [Fact]
+        public void ReloadingShenYuDataKeepsLastWeeksResultsOnce()
+        {
+            SMDShenYuData loaded = new SMDShenYuData();
+            loaded.LastWeekResult.AddRange(new[] { 1, 2, 3 });
+            SHMShenYuData data = new SHMShenYuData();
+            data.Reset(loaded, true);
+            data.Reset(loaded, true);
+            Assert.Equal(new[] { 1, 2, 3 }, data.LastWeekResult);
+        }
+
+        // A deleted other-friend is no longer found by its guid.
+        [Fact]
+        public void ADeletedOtherFriendIsNotFoundByItsGuid()
+        {
+            Obj_User user = ItemTests.NewUserWithRows();
+            user.GetOtherAddFriend("B", 42, new SMDFriendMember { Guid = 42 });
+            user.GetOtherDelFriend(42);
+            Assert.Null(user.GetFriendData().GetOtherFriendMember(42));
         }
     }
 }

@@ -55,13 +55,30 @@ namespace SharkTests
             return player;
         }
 
-        private static EVerifyResult SignIn(LoginSide side, string token)
+        // Null when the login got no verify result.
+        private static EVerifyResult? SignIn(LoginSide side, string token, string sdkUserId = "default")
         {
             side.Got = null;
-            Msg_CS_Ask_Login login = new Msg_CS_Ask_Login { strAccount = "v", sessionId = token, strSign = "x", channelData = "", channelId = 1, sdkUserId = "default" };
+            Msg_CS_Ask_Login login = new Msg_CS_Ask_Login { strAccount = "v", sessionId = token, strSign = "x", channelData = "", channelId = 1, sdkUserId = sdkUserId };
             new VerifyAccountTask { MsgLogin = login, IdPlayer = 1 }.Execute().Wait();
             side.HandleAllTask();
-            return side.Got.Result;
+            return side.Got?.Result;
+        }
+
+        // Takes the tasks sent to the DB service.
+        private class DbSide : Service
+        {
+            public readonly List<DBOptReqTask> Got = new List<DBOptReqTask>();
+
+            public override ServiceType GetServiceId()
+            {
+                return ServiceType.SERVICE_DB;
+            }
+
+            public override void HandleTask(DBOptReqTask vTask)
+            {
+                Got.Add(vTask);
+            }
         }
 
         [Fact]
@@ -87,6 +104,57 @@ namespace SharkTests
                 ServerConfig.VerifyServiceHost = oldHost;
                 stand.Stop();
             }
+        }
+
+        [Fact]
+        public void SignInWithANonNumericChannelIsRefused()
+        {
+            LoginSide side = new LoginSide();
+            ServiceManager.Instance.RegistService(side);
+            Assert.Equal(EVerifyResult.Fail, SignIn(side, "token", "abc"));
+            // The GM and editor channel (0, no session) is let in unverified.
+            Assert.Equal(EVerifyResult.OK, SignIn(side, "", "0"));
+        }
+
+        [Fact]
+        public void PushAndGlobalDataAreSavedAtShutdownOnlyOnceLoaded()
+        {
+            DbSide db = new DbSide();
+            ServiceManager.Instance.RegistService(db);
+            PushService push = new PushService();
+            GlobalDataService global = new GlobalDataService();
+            global.Init();
+            // Shut down before the stored data came back: nothing may be written over it.
+            push.Shutdown();
+            global.Shutdown();
+            db.HandleAllTask();
+            Assert.Empty(db.Got);
+
+            push.HandleTask(new LoadJPushTask { Data = new SMDJPushData() });
+            push.Shutdown();
+            db.HandleAllTask();
+            Assert.IsType<SMDJPushData>(((DBServerDataTask)Assert.Single(db.Got).DBTask).DataToSave);
+        }
+
+        [Fact]
+        public void AFriendMessageFromAMutedFriendIsNotPushed()
+        {
+            // The shipped RemoteNotification table has no friend-message template (trigger type 3,
+            // param 1), so one is added.
+            ItemTests.NewUserWithRows("Table/RemoteNotification.txt", "1\tTRUE\tFALSE\tFriend\t{0} wrote\t60\t1\t0\t3");
+            PushService push = new PushService();
+            push.OpenUp();
+            push.HandleTask(new UpdateJPushIdTask { Charguid = 1, JPushId = "device" });
+            push.HandleTask(new SetFriendMsgNoPushTask { CharGuid = 1, FriendGuid = 2, IsNoPush = true });
+            var client = (cn.jpush.api.JPushClient)typeof(JPushManager).GetField("m_ixvivexJPushClient", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            int before = client.Pushed.Count;
+
+            PushTask message = new PushTask { RandomPushType = ERandomPushType.FriendMsg, Charguid = 1, SenderGuid = 2, PlayerName = "B", JPushChannelId = JPushManager.EJPChannelId.Ixvivex };
+            push.HandleTask(message);
+            Assert.Equal(before, client.Pushed.Count);
+            message.SenderGuid = 3;
+            push.HandleTask(message);
+            Assert.Equal(before + 1, client.Pushed.Count);
         }
 
         [Fact]
