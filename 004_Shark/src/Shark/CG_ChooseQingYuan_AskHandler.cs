@@ -42,7 +42,7 @@ namespace Shark
                     task.ChooseType = CGMsg.ChooseType;
                     task.OtherGuid = oGuid;
                     // The choice is stored on the MySQL service queue, not written at once.
-                    ServiceManager.Instance.ReceiveTask(ServiceType.Service_MySqlService, (object)task);
+                    ServiceManager.Instance.ReceiveTask(ServiceType.Service_MySqlService, task);
 
                     return;
                 }

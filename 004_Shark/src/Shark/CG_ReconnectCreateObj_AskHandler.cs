@@ -45,7 +45,7 @@ namespace Shark
             // Recharges that were not finished while the client was away are pulled on the MySQL
             // service queue.
             PullUncompletedRechargeTask pullRecharge = new PullUncompletedRechargeTask() { Charguid = obj_user.GetGuid().m_lGuid };
-            ServiceManager.Instance.ReceiveTask(ServiceType.Service_MySqlService, (object)pullRecharge);
+            ServiceManager.Instance.ReceiveTask(ServiceType.Service_MySqlService, pullRecharge);
 
             obj_user.SyncFriends();
 

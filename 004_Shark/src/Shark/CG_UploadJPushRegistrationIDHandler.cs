@@ -24,7 +24,7 @@ namespace Shark
             UpdateJPushIdTask updateTask = new UpdateJPushIdTask() { JPushId = CGMsg.RegistrationID, Charguid = login.SelectedCharguid };
             // The task runs on the socket service queue, so the write may finish after this
             // handler returns.
-            ServiceManager.Instance.ReceiveTask(ServiceType.Service_Socket, (object)updateTask);
+            ServiceManager.Instance.ReceiveTask(ServiceType.Service_Socket, updateTask);
 
             PlayerDevelopment.Info("JPush RegistrationID={0}", CGMsg.RegistrationID);
         }

@@ -138,7 +138,7 @@ namespace Shark
             {
                 // Only copy scenes hold stage data; calls from any other scene type do nothing.
                 CopyScene copyScene = scene as CopyScene;
-                if ((object)copyScene != null)
+                if (copyScene != null)
                 {
                     copyScene.SyncCsData(selfId, IsEnter);
                 }
@@ -687,7 +687,7 @@ namespace Shark
         {
             try
             {
-                if ((object)scene != null)
+                if (scene != null)
                 {
                     // Starts a new dialogue by emptying the scene's shared text buffer; without
                     // this, lines from an earlier dialogue would be sent again by
@@ -876,7 +876,7 @@ namespace Shark
         {
             try
             {
-                if ((object)scene != null)
+                if (scene != null)
                 {
                     // Plain text entries become text items in DispatchEventList; the single
                     // element at index 0 is the text.
@@ -900,7 +900,7 @@ namespace Shark
         {
             try
             {
-                if ((object)scene != null)
+                if (scene != null)
                 {
                     // The element order here is read by position in DispatchEventList, so keep
                     // both in step.

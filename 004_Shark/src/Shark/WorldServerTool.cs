@@ -70,7 +70,7 @@ namespace Shark
             UploadMsgToOtherServer cMsgWToW = new UploadMsgToOtherServer();
             cMsgWToW.Msg = msg;
             cMsgWToW.WorldServerType = type;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_DBSVR, (object)cMsgWToW);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_DBSVR, cMsgWToW);
         }
         public static void UploadMsgToWorldServer(EUserServerType eType, object msg)
         {
@@ -85,7 +85,7 @@ namespace Shark
         {
             UploadMsgBroadCastServer cMsgWToW = new UploadMsgBroadCastServer();
             cMsgWToW.Msg = msg;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_DBSVR, (object)cMsgWToW);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_DBSVR, cMsgWToW);
         }
         public static void TransMsgToWorldServer(int type, int nWorldId, object msg)
         {
@@ -101,7 +101,7 @@ namespace Shark
             cMsgWToW.WorldId = nWorldId;
             cMsgWToW.Msg = msg;
            
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_DBSVR, (object)cMsgWToW);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_DBSVR, cMsgWToW);
         }
 
         public static void TransMsgToShenYuServer(int nWorldId, object msg)
@@ -109,7 +109,7 @@ namespace Shark
             TransMsgToShenYuServer cMsgWToW = new TransMsgToShenYuServer();
             cMsgWToW.WorldId = nWorldId;
             cMsgWToW.Msg = msg;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_DBSVR, (object)cMsgWToW);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_DBSVR, cMsgWToW);
         }
         public static void TransMsgToWorldServer(EUserServerType eType, int nWorldId, object msg)
         {
