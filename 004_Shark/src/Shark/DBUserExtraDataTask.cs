@@ -51,10 +51,10 @@ namespace Shark
 				// one field and the rest of the record still loads.
 				if (!reader.IsDBNull(0))
 				{
-					SMDStarSoulAndHunJiangData sMDStarSoulAndHunJiangData = ServerHelper.DeserializeProbufferMsg<SMDStarSoulAndHunJiangData>((byte[])reader[0]);
-					if (sMDStarSoulAndHunJiangData != null)
+					SMDStarSoulAndHunJiangData starSoulAndHunJiangData = ServerHelper.DeserializeProbufferMsg<SMDStarSoulAndHunJiangData>((byte[])reader[0]);
+					if (starSoulAndHunJiangData != null)
 					{
-						this.Data.StarSoulAndHunJiangData = sMDStarSoulAndHunJiangData;
+						this.Data.StarSoulAndHunJiangData = starSoulAndHunJiangData;
 					}
 					else
 					{
@@ -79,11 +79,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(2))
 				{
-					List<SMDSmeltBodyElement> list2 = ServerHelper.DeserializeProbufferMsg<List<SMDSmeltBodyElement>>((byte[])reader[2]);
-					if (list2 != null)
+					List<SMDSmeltBodyElement> list = ServerHelper.DeserializeProbufferMsg<List<SMDSmeltBodyElement>>((byte[])reader[2]);
+					if (list != null)
 					{
 						this.Data.SmeltBodyElemetData.Clear();
-						this.Data.SmeltBodyElemetData.AddRange(list2);
+						this.Data.SmeltBodyElemetData.AddRange(list);
 					}
 					else
 					{
@@ -92,11 +92,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(3))
 				{
-					List<SMDGodEquipStr> list3 = ServerHelper.DeserializeProbufferMsg<List<SMDGodEquipStr>>((byte[])reader[3]);
-					if (list3 != null)
+					List<SMDGodEquipStr> list = ServerHelper.DeserializeProbufferMsg<List<SMDGodEquipStr>>((byte[])reader[3]);
+					if (list != null)
 					{
 						this.Data.GodEquipsStrengthen.Clear();
-						this.Data.GodEquipsStrengthen.AddRange(list3);
+						this.Data.GodEquipsStrengthen.AddRange(list);
 					}
 					else
 					{
@@ -105,11 +105,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(4))
 				{
-					List<SMDEquipInlayUnit> list4 = ServerHelper.DeserializeProbufferMsg<List<SMDEquipInlayUnit>>((byte[])reader[4]);
-					if (list4 != null)
+					List<SMDEquipInlayUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDEquipInlayUnit>>((byte[])reader[4]);
+					if (list != null)
 					{
 						this.Data.EquipInlayData.Clear();
-						this.Data.EquipInlayData.AddRange(list4);
+						this.Data.EquipInlayData.AddRange(list);
 					}
 					else
 					{
@@ -118,11 +118,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(5))
 				{
-					List<long> list5 = ServerHelper.DeserializeProbufferMsg<List<long>>((byte[])reader[5]);
-					if (list5 != null)
+					List<long> list = ServerHelper.DeserializeProbufferMsg<List<long>>((byte[])reader[5]);
+					if (list != null)
 					{
 						this.Data.ApplyGuildId.Clear();
-						this.Data.ApplyGuildId.AddRange(list5);
+						this.Data.ApplyGuildId.AddRange(list);
 					}
 					else
 					{
@@ -131,11 +131,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(6))
 				{
-					List<long> list6 = ServerHelper.DeserializeProbufferMsg<List<long>>((byte[])reader[6]);
-					if (list6 != null)
+					List<long> list = ServerHelper.DeserializeProbufferMsg<List<long>>((byte[])reader[6]);
+					if (list != null)
 					{
 						this.Data.InviteGuildId.Clear();
-						this.Data.InviteGuildId.AddRange(list6);
+						this.Data.InviteGuildId.AddRange(list);
 					}
 					else
 					{
@@ -144,11 +144,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(7))
 				{
-					List<int> list7 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[7]);
-					if (list7 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[7]);
+					if (list != null)
 					{
 						this.Data.LifeSkillIds.Clear();
-						this.Data.LifeSkillIds.AddRange(list7);
+						this.Data.LifeSkillIds.AddRange(list);
 					}
 					else
 					{
@@ -188,10 +188,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(15))
 				{
-					SMDPetData sMDPetData = ServerHelper.DeserializeProbufferMsg<SMDPetData>((byte[])reader[15]);
-					if (sMDPetData != null)
+					SMDPetData petData = ServerHelper.DeserializeProbufferMsg<SMDPetData>((byte[])reader[15]);
+					if (petData != null)
 					{
-						this.Data.PetData = sMDPetData;
+						this.Data.PetData = petData;
 					}
 					else
 					{
@@ -200,11 +200,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(16))
 				{
-					List<SMDPetSoulStoneUnit> list8 = ServerHelper.DeserializeProbufferMsg<List<SMDPetSoulStoneUnit>>((byte[])reader[16]);
-					if (list8 != null)
+					List<SMDPetSoulStoneUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDPetSoulStoneUnit>>((byte[])reader[16]);
+					if (list != null)
 					{
 						this.Data.PetSoulStone.Clear();
-						this.Data.PetSoulStone.AddRange(list8);
+						this.Data.PetSoulStone.AddRange(list);
 					}
 					else
 					{
@@ -213,11 +213,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(17))
 				{
-					List<SMDGoodInfo> list9 = ServerHelper.DeserializeProbufferMsg<List<SMDGoodInfo>>((byte[])reader[17]);
-					if (list9 != null)
+					List<SMDGoodInfo> list = ServerHelper.DeserializeProbufferMsg<List<SMDGoodInfo>>((byte[])reader[17]);
+					if (list != null)
 					{
 						this.Data.RandomGoods.Clear();
-						this.Data.RandomGoods.AddRange(list9);
+						this.Data.RandomGoods.AddRange(list);
 					}
 					else
 					{
@@ -230,11 +230,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(19))
 				{
-					List<SMDZhenFa> list10 = ServerHelper.DeserializeProbufferMsg<List<SMDZhenFa>>((byte[])reader[19]);
-					if (list10 != null)
+					List<SMDZhenFa> list = ServerHelper.DeserializeProbufferMsg<List<SMDZhenFa>>((byte[])reader[19]);
+					if (list != null)
 					{
 						this.Data.ZhenFaData.Clear();
-						this.Data.ZhenFaData.AddRange(list10);
+						this.Data.ZhenFaData.AddRange(list);
 					}
 					else
 					{
@@ -243,11 +243,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(20))
 				{
-					List<NineStarUnit> list11 = ServerHelper.DeserializeProbufferMsg<List<NineStarUnit>>((byte[])reader[20]);
-					if (list11 != null)
+					List<NineStarUnit> list = ServerHelper.DeserializeProbufferMsg<List<NineStarUnit>>((byte[])reader[20]);
+					if (list != null)
 					{
 						this.Data.NineStarData.Clear();
-						this.Data.NineStarData.AddRange(list11);
+						this.Data.NineStarData.AddRange(list);
 					}
 					else
 					{
@@ -256,11 +256,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(21))
 				{
-					List<int> list12 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[21]);
-					if (list12 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[21]);
+					if (list != null)
 					{
 						this.Data.WuMingLevelList.Clear();
-						this.Data.WuMingLevelList.AddRange(list12);
+						this.Data.WuMingLevelList.AddRange(list);
 					}
 					else
 					{
@@ -280,11 +280,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(24))
 				{
-					List<int> list13 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[24]);
-					if (list13 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[24]);
+					if (list != null)
 					{
 						this.Data.TowerData.Clear();
-						this.Data.TowerData.AddRange(list13);
+						this.Data.TowerData.AddRange(list);
 					}
 					else
 					{
@@ -293,11 +293,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(25))
 				{
-					List<SMDAchievementUnitData> list14 = ServerHelper.DeserializeProbufferMsg<List<SMDAchievementUnitData>>((byte[])reader[25]);
-					if (list14 != null)
+					List<SMDAchievementUnitData> list = ServerHelper.DeserializeProbufferMsg<List<SMDAchievementUnitData>>((byte[])reader[25]);
+					if (list != null)
 					{
 						this.Data.Achievements.Clear();
-						this.Data.Achievements.AddRange(list14);
+						this.Data.Achievements.AddRange(list);
 					}
 					else
 					{
@@ -306,11 +306,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(26))
 				{
-					List<SMDTitleUnitData> list15 = ServerHelper.DeserializeProbufferMsg<List<SMDTitleUnitData>>((byte[])reader[26]);
-					if (list15 != null)
+					List<SMDTitleUnitData> list = ServerHelper.DeserializeProbufferMsg<List<SMDTitleUnitData>>((byte[])reader[26]);
+					if (list != null)
 					{
 						this.Data.Titles.Clear();
-						this.Data.Titles.AddRange(list15);
+						this.Data.Titles.AddRange(list);
 					}
 					else
 					{
@@ -319,11 +319,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(27))
 				{
-					List<StarSoulIllusionUnit> list16 = ServerHelper.DeserializeProbufferMsg<List<StarSoulIllusionUnit>>((byte[])reader[27]);
-					if (list16 != null)
+					List<StarSoulIllusionUnit> list = ServerHelper.DeserializeProbufferMsg<List<StarSoulIllusionUnit>>((byte[])reader[27]);
+					if (list != null)
 					{
 						this.Data.StarSoulIllusionData.Clear();
-						this.Data.StarSoulIllusionData.AddRange(list16);
+						this.Data.StarSoulIllusionData.AddRange(list);
 					}
 					else
 					{
@@ -332,11 +332,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(28))
 				{
-					List<SMDTeamShipUnit> list17 = ServerHelper.DeserializeProbufferMsg<List<SMDTeamShipUnit>>((byte[])reader[28]);
-					if (list17 != null)
+					List<SMDTeamShipUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDTeamShipUnit>>((byte[])reader[28]);
+					if (list != null)
 					{
 						this.Data.TeamShipData.Clear();
-						this.Data.TeamShipData.AddRange(list17);
+						this.Data.TeamShipData.AddRange(list);
 					}
 					else
 					{
@@ -347,10 +347,10 @@ namespace Shark
 				// is saved on every write yet not restored on load.
 				if (!reader.IsDBNull(30))
 				{
-					SMDBloodData sMDBloodData = ServerHelper.DeserializeProbufferMsg<SMDBloodData>((byte[])reader[30]);
-					if (sMDBloodData != null)
+					SMDBloodData bloodData = ServerHelper.DeserializeProbufferMsg<SMDBloodData>((byte[])reader[30]);
+					if (bloodData != null)
 					{
-						this.Data.BloodData = sMDBloodData;
+						this.Data.BloodData = bloodData;
 					}
 					else
 					{
@@ -393,11 +393,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(37))
 				{
-					List<int> list18 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[37]);
-					if (list18 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[37]);
+					if (list != null)
 					{
 						this.Data.Formation.Clear();
-						this.Data.Formation.AddRange(list18);
+						this.Data.Formation.AddRange(list);
 					}
 					else
 					{
@@ -406,10 +406,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(38))
 				{
-					SMDGuideGrowUpData sMDGuideGrowUpData = ServerHelper.DeserializeProbufferMsg<SMDGuideGrowUpData>((byte[])reader[38]);
-					if (sMDGuideGrowUpData != null)
+					SMDGuideGrowUpData guideGrowUpData = ServerHelper.DeserializeProbufferMsg<SMDGuideGrowUpData>((byte[])reader[38]);
+					if (guideGrowUpData != null)
 					{
-						this.Data.GuideGrowUpData = sMDGuideGrowUpData;
+						this.Data.GuideGrowUpData = guideGrowUpData;
 					}
 					else
 					{
@@ -418,11 +418,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(39))
 				{
-					List<SMDImpactData> list19 = ServerHelper.DeserializeProbufferMsg<List<SMDImpactData>>((byte[])reader[39]);
-					if (list19 != null)
+					List<SMDImpactData> list = ServerHelper.DeserializeProbufferMsg<List<SMDImpactData>>((byte[])reader[39]);
+					if (list != null)
 					{
 						this.Data.ImpactData.Clear();
-						this.Data.ImpactData.AddRange(list19);
+						this.Data.ImpactData.AddRange(list);
 					}
 					else
 					{
@@ -435,11 +435,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(41))
 				{
-					List<SMDWingUnit> list20 = ServerHelper.DeserializeProbufferMsg<List<SMDWingUnit>>((byte[])reader[41]);
-					if (list20 != null)
+					List<SMDWingUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDWingUnit>>((byte[])reader[41]);
+					if (list != null)
 					{
 						this.Data.WingUnits.Clear();
-						this.Data.WingUnits.AddRange(list20);
+						this.Data.WingUnits.AddRange(list);
 					}
 					else
 					{
@@ -452,10 +452,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(43))
 				{
-					SMDWarehouseData sMDWarehouseData = ServerHelper.DeserializeProbufferMsg<SMDWarehouseData>((byte[])reader[43]);
-					if (sMDWarehouseData != null)
+					SMDWarehouseData warehouseData = ServerHelper.DeserializeProbufferMsg<SMDWarehouseData>((byte[])reader[43]);
+					if (warehouseData != null)
 					{
-						this.Data.WardhouseData = sMDWarehouseData;
+						this.Data.WardhouseData = warehouseData;
 					}
 					else
 					{
@@ -480,11 +480,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(48))
 				{
-					List<int> list22 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[48]);
-					if (list22 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[48]);
+					if (list != null)
 					{
 						this.Data.EquipStrengthenLvl.Clear();
-						this.Data.EquipStrengthenLvl.AddRange(list22);
+						this.Data.EquipStrengthenLvl.AddRange(list);
 					}
 					else
 					{
@@ -519,11 +519,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(55))
 				{
-					List<int> list24 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[55]);
-					if (list24 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[55]);
+					if (list != null)
 					{
 						this.Data.EquipStrengthenExp.Clear();
-						this.Data.EquipStrengthenExp.AddRange(list24);
+						this.Data.EquipStrengthenExp.AddRange(list);
 					}
 					else
 					{
@@ -536,11 +536,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(57))
 				{
-					List<long> list25 = ServerHelper.DeserializeProbufferMsg<List<long>>((byte[])reader[57]);
-					if (list25 != null)
+					List<long> list = ServerHelper.DeserializeProbufferMsg<List<long>>((byte[])reader[57]);
+					if (list != null)
 					{
 						this.Data.XiLianAttrAndValue.Clear();
-						this.Data.XiLianAttrAndValue.AddRange(list25);
+						this.Data.XiLianAttrAndValue.AddRange(list);
 					}
 					else
 					{
@@ -557,11 +557,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(60))
 				{
-					List<int> list26 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[60]);
-					if (list26 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[60]);
+					if (list != null)
 					{
 						this.Data.GodEngineryLvl.Clear();
-						this.Data.GodEngineryLvl.AddRange(list26);
+						this.Data.GodEngineryLvl.AddRange(list);
 						// Pads the list with zeros up to the row count of the Tab_GodWeaponBase
 						// table, so indexing by weapon row stays in range after new rows are
 						// added. For example, 3 stored values and 5 table rows give 3 values
@@ -578,11 +578,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(61))
 				{
-					List<int> list27 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[61]);
-					if (list27 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[61]);
+					if (list != null)
 					{
 						this.Data.GodEngineryExp.Clear();
-						this.Data.GodEngineryExp.AddRange(list27);
+						this.Data.GodEngineryExp.AddRange(list);
 						// Same padding as GodEngineryLvl, so the two lists stay the same length
 						// when both load successfully.
 						for (int j = this.Data.GodEngineryExp.Count; j < DataInstance<Tab_GodWeaponBase>.Instance.ListData.Count; j++)
@@ -605,11 +605,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(64))
 				{
-					List<SMDTreasureRecord> list28 = ServerHelper.DeserializeProbufferMsg<List<SMDTreasureRecord>>((byte[])reader[64]);
-					if (list28 != null)
+					List<SMDTreasureRecord> list = ServerHelper.DeserializeProbufferMsg<List<SMDTreasureRecord>>((byte[])reader[64]);
+					if (list != null)
 					{
 						this.Data.TreasureRecord.Clear();
-						this.Data.TreasureRecord.AddRange(list28);
+						this.Data.TreasureRecord.AddRange(list);
 					}
 					else
 					{
@@ -618,11 +618,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(65))
 				{
-					List<SMDTreasureWarehouse> list29 = ServerHelper.DeserializeProbufferMsg<List<SMDTreasureWarehouse>>((byte[])reader[65]);
-					if (list29 != null)
+					List<SMDTreasureWarehouse> list = ServerHelper.DeserializeProbufferMsg<List<SMDTreasureWarehouse>>((byte[])reader[65]);
+					if (list != null)
 					{
 						this.Data.TreasureWarehouse.Clear();
-						this.Data.TreasureWarehouse.AddRange(list29);
+						this.Data.TreasureWarehouse.AddRange(list);
 					}
 					else
 					{
@@ -643,11 +643,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(69))
 				{
-					List<SMDSuitData> list30 = ServerHelper.DeserializeProbufferMsg<List<SMDSuitData>>((byte[])reader[69]);
-					if (list30 != null)
+					List<SMDSuitData> list = ServerHelper.DeserializeProbufferMsg<List<SMDSuitData>>((byte[])reader[69]);
+					if (list != null)
 					{
 						this.Data.EquipSuitDataList.Clear();
-						this.Data.EquipSuitDataList.AddRange(list30);
+						this.Data.EquipSuitDataList.AddRange(list);
 					}
 					else
 					{
@@ -681,10 +681,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(74))
 				{
-					SMDRuneData sMDRuneData = ServerHelper.DeserializeProbufferMsg<SMDRuneData>((byte[])reader[74]);
-					if (sMDRuneData != null)
+					SMDRuneData runeData = ServerHelper.DeserializeProbufferMsg<SMDRuneData>((byte[])reader[74]);
+					if (runeData != null)
 					{
-						this.Data.RuneData = sMDRuneData;
+						this.Data.RuneData = runeData;
 					}
 					else
 					{
@@ -695,12 +695,12 @@ namespace Shark
 						this.Data.RuneData.RuneExp = 0;
 						this.Data.RuneData.RuneGuid = 0L;
 						this.Data.RuneData.RuneSpar = 0;
-						SMDRuneDataUnit sMDRuneDataUnit = new SMDRuneDataUnit();
-						sMDRuneDataUnit.Id = -1;
-						sMDRuneDataUnit.Level = 1;
-						sMDRuneDataUnit.Jie = 0;
-						sMDRuneDataUnit.Guid = -1L;
-						this.Data.RuneData.EquipedRuneList.Add(sMDRuneDataUnit);
+						SMDRuneDataUnit runeDataUnit = new SMDRuneDataUnit();
+						runeDataUnit.Id = -1;
+						runeDataUnit.Level = 1;
+						runeDataUnit.Jie = 0;
+						runeDataUnit.Guid = -1L;
+						this.Data.RuneData.EquipedRuneList.Add(runeDataUnit);
 						this.Data.RuneData.RuneBagList.Clear();
 					}
 				}
@@ -714,10 +714,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(77))
 				{
-					SMDVIPInfo sMDVIPInfo = ServerHelper.DeserializeProbufferMsg<SMDVIPInfo>((byte[])reader[77]);
-					if (sMDVIPInfo != null)
+					SMDVIPInfo vipInfo = ServerHelper.DeserializeProbufferMsg<SMDVIPInfo>((byte[])reader[77]);
+					if (vipInfo != null)
 					{
-						this.Data.VIPInfo = sMDVIPInfo;
+						this.Data.VIPInfo = vipInfo;
 					}
 					else
 					{
@@ -745,10 +745,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(80))
 				{
-					SMDPushSettingUnit sMDPushSettingUnit = ServerHelper.DeserializeProbufferMsg<SMDPushSettingUnit>((byte[])reader[80]);
-					if (sMDPushSettingUnit != null)
+					SMDPushSettingUnit pushSettingUnit = ServerHelper.DeserializeProbufferMsg<SMDPushSettingUnit>((byte[])reader[80]);
+					if (pushSettingUnit != null)
 					{
-						this.Data.PushSetting = sMDPushSettingUnit;
+						this.Data.PushSetting = pushSettingUnit;
 					}
 					else
 					{
@@ -771,11 +771,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(83))
 				{
-					List<int> list31 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[83]);
-					if (list31 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[83]);
+					if (list != null)
 					{
 						this.Data.ActiveShenTongList.Clear();
-						this.Data.ActiveShenTongList.AddRange(list31);
+						this.Data.ActiveShenTongList.AddRange(list);
 					}
 					else
 					{
@@ -792,10 +792,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(86))
 				{
-					SMDJuHunData sMDJuHunData = ServerHelper.DeserializeProbufferMsg<SMDJuHunData>((byte[])reader[86]);
-					if (sMDJuHunData != null)
+					SMDJuHunData juHunData = ServerHelper.DeserializeProbufferMsg<SMDJuHunData>((byte[])reader[86]);
+					if (juHunData != null)
 					{
-						this.Data.JuHunData = sMDJuHunData;
+						this.Data.JuHunData = juHunData;
 					}
 					else
 					{
@@ -806,10 +806,10 @@ namespace Shark
 				{
 					// Has no else branch, so a failed deserialize leaves the previous ArtifactData
 					// in place without logging a warning.
-					SMDArtifactData sMDArtifactData = ServerHelper.DeserializeProbufferMsg<SMDArtifactData>((byte[])reader[87]);
-					if (sMDArtifactData != null)
+					SMDArtifactData artifactData = ServerHelper.DeserializeProbufferMsg<SMDArtifactData>((byte[])reader[87]);
+					if (artifactData != null)
 					{
-						this.Data.ArtifactData = sMDArtifactData;
+						this.Data.ArtifactData = artifactData;
 					}
 				}
 				if (!reader.IsDBNull(88))
@@ -822,11 +822,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(90))
 				{
-					List<SMDChangeShenTongInfo> list32 = ServerHelper.DeserializeProbufferMsg<List<SMDChangeShenTongInfo>>((byte[])reader[90]);
-					if (list32 != null)
+					List<SMDChangeShenTongInfo> list = ServerHelper.DeserializeProbufferMsg<List<SMDChangeShenTongInfo>>((byte[])reader[90]);
+					if (list != null)
 					{
 						this.Data.ChangeShenTongInfo.Clear();
-						this.Data.ChangeShenTongInfo.AddRange(list32);
+						this.Data.ChangeShenTongInfo.AddRange(list);
 					}
 					else
 					{
@@ -835,10 +835,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(91))
 				{
-					SMDTianFuData sMDTianFuData = ServerHelper.DeserializeProbufferMsg<SMDTianFuData>((byte[])reader[91]);
-					if (sMDTianFuData != null)
+					SMDTianFuData tianFuData = ServerHelper.DeserializeProbufferMsg<SMDTianFuData>((byte[])reader[91]);
+					if (tianFuData != null)
 					{
-						this.Data.TianFuData = sMDTianFuData;
+						this.Data.TianFuData = tianFuData;
 					}
 					else
 					{
@@ -847,10 +847,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(92))
 				{
-					SMDOfflineReward sMDOfflineReward = ServerHelper.DeserializeProbufferMsg<SMDOfflineReward>((byte[])reader[92]);
-					if (sMDOfflineReward != null)
+					SMDOfflineReward offlineReward = ServerHelper.DeserializeProbufferMsg<SMDOfflineReward>((byte[])reader[92]);
+					if (offlineReward != null)
 					{
-						this.Data.OfflineData = sMDOfflineReward;
+						this.Data.OfflineData = offlineReward;
 					}
 					else
 					{
@@ -863,10 +863,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(94))
 				{
-					SMDShenShouData sMDShenShouData = ServerHelper.DeserializeProbufferMsg<SMDShenShouData>((byte[])reader[94]);
-					if (sMDShenShouData != null)
+					SMDShenShouData shenShouData = ServerHelper.DeserializeProbufferMsg<SMDShenShouData>((byte[])reader[94]);
+					if (shenShouData != null)
 					{
-						this.Data.ShenShouData = sMDShenShouData;
+						this.Data.ShenShouData = shenShouData;
 					}
 					else
 					{
@@ -875,11 +875,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(95))
 				{
-					List<SMDGoodInfo> list33 = ServerHelper.DeserializeProbufferMsg<List<SMDGoodInfo>>((byte[])reader[95]);
-					if (list33 != null)
+					List<SMDGoodInfo> list = ServerHelper.DeserializeProbufferMsg<List<SMDGoodInfo>>((byte[])reader[95]);
+					if (list != null)
 					{
 						this.Data.XianGouGoods.Clear();
-						this.Data.XianGouGoods.AddRange(list33);
+						this.Data.XianGouGoods.AddRange(list);
 					}
 					else
 					{
@@ -888,10 +888,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(96))
 				{
-					SMDActivityAvatarData sMDActivityAvatarData = ServerHelper.DeserializeProbufferMsg<SMDActivityAvatarData>((byte[])reader[96]);
-					if (sMDActivityAvatarData != null)
+					SMDActivityAvatarData activityAvatarData = ServerHelper.DeserializeProbufferMsg<SMDActivityAvatarData>((byte[])reader[96]);
+					if (activityAvatarData != null)
 					{
-						this.Data.ActivityAvatarData = sMDActivityAvatarData;
+						this.Data.ActivityAvatarData = activityAvatarData;
 					}
 					else
 					{
@@ -900,10 +900,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(97))
 				{
-					SMDLadderData sMDLadderData = ServerHelper.DeserializeProbufferMsg<SMDLadderData>((byte[])reader[97]);
-					if (sMDLadderData != null)
+					SMDLadderData ladderData = ServerHelper.DeserializeProbufferMsg<SMDLadderData>((byte[])reader[97]);
+					if (ladderData != null)
 					{
-						this.Data.LadderData1v1 = sMDLadderData;
+						this.Data.LadderData1v1 = ladderData;
 					}
 					else
 					{
@@ -912,10 +912,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(98))
 				{
-					SMDMonitorData sMDMonitorData = ServerHelper.DeserializeProbufferMsg<SMDMonitorData>((byte[])reader[98]);
-					if (sMDMonitorData != null)
+					SMDMonitorData monitorData = ServerHelper.DeserializeProbufferMsg<SMDMonitorData>((byte[])reader[98]);
+					if (monitorData != null)
 					{
-						this.Data.MonitorData = sMDMonitorData;
+						this.Data.MonitorData = monitorData;
 					}
 					else
 					{
@@ -924,13 +924,13 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(99))
 				{
-					List<SMDJingXiXianGouUnit> list34 = ServerHelper.DeserializeProbufferMsg<List<SMDJingXiXianGouUnit>>((byte[])reader[99]);
-					if (list34 != null)
+					List<SMDJingXiXianGouUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDJingXiXianGouUnit>>((byte[])reader[99]);
+					if (list != null)
 					{
 						// Appends without clearing first, so any entries already in the list stay
 						// and are followed by the loaded ones; calling load twice on the same Data
 						// duplicates them.
-						this.Data.JingXiXianGouData.AddRange(list34);
+						this.Data.JingXiXianGouData.AddRange(list);
 					}
 					else
 					{
@@ -939,10 +939,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(100))
 				{
-					SMDWorldCupUserData sMDWorldCupUserData = ServerHelper.DeserializeProbufferMsg<SMDWorldCupUserData>((byte[])reader[100]);
-					if (sMDWorldCupUserData != null)
+					SMDWorldCupUserData worldCupUserData = ServerHelper.DeserializeProbufferMsg<SMDWorldCupUserData>((byte[])reader[100]);
+					if (worldCupUserData != null)
 					{
-						this.Data.WorldCupData = sMDWorldCupUserData;
+						this.Data.WorldCupData = worldCupUserData;
 					}
 					else
 					{
@@ -951,10 +951,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(101))
 				{
-					SMDEquipFuLingData sMDEquipFuLingData = ServerHelper.DeserializeProbufferMsg<SMDEquipFuLingData>((byte[])reader[101]);
-					if (sMDEquipFuLingData != null)
+					SMDEquipFuLingData equipFuLingData = ServerHelper.DeserializeProbufferMsg<SMDEquipFuLingData>((byte[])reader[101]);
+					if (equipFuLingData != null)
 					{
-						this.Data.EquipFuLingData = sMDEquipFuLingData;
+						this.Data.EquipFuLingData = equipFuLingData;
 					}
 					else
 					{
@@ -963,10 +963,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(102))
 				{
-					SMDBenYuanData sMDBenYuanData = ServerHelper.DeserializeProbufferMsg<SMDBenYuanData>((byte[])reader[102]);
-					if (sMDBenYuanData != null)
+					SMDBenYuanData benYuanData = ServerHelper.DeserializeProbufferMsg<SMDBenYuanData>((byte[])reader[102]);
+					if (benYuanData != null)
 					{
-						this.Data.BenYuanData = sMDBenYuanData;
+						this.Data.BenYuanData = benYuanData;
 					}
 					else
 					{
@@ -975,10 +975,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(103))
 				{
-					SMDLingBaoData sMDLingBaoData = ServerHelper.DeserializeProbufferMsg<SMDLingBaoData>((byte[])reader[103]);
-					if (sMDLingBaoData != null)
+					SMDLingBaoData lingBaoData = ServerHelper.DeserializeProbufferMsg<SMDLingBaoData>((byte[])reader[103]);
+					if (lingBaoData != null)
 					{
-						this.Data.LingBaoData = sMDLingBaoData;
+						this.Data.LingBaoData = lingBaoData;
 					}
 					else
 					{
@@ -991,11 +991,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(105))
 				{
-					List<int> list35 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[105]);
-					if (list35 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[105]);
+					if (list != null)
 					{
 						// Appends without clearing, same as JingXiXianGouData.
-						this.Data.FuLiDaTingData.AddRange(list35);
+						this.Data.FuLiDaTingData.AddRange(list);
 					}
 					else
 					{
@@ -1028,10 +1028,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(112))
 				{
-					SMDJieYuanData sMDJieYuanData = ServerHelper.DeserializeProbufferMsg<SMDJieYuanData>((byte[])reader[112]);
-					if (sMDJieYuanData != null)
+					SMDJieYuanData jieYuanData = ServerHelper.DeserializeProbufferMsg<SMDJieYuanData>((byte[])reader[112]);
+					if (jieYuanData != null)
 					{
-						this.Data.JieYuanData = sMDJieYuanData;
+						this.Data.JieYuanData = jieYuanData;
 					}
 					else
 					{
@@ -1040,11 +1040,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(113))
 				{
-					List<SMDJieSoulStoneUnit> list36 = ServerHelper.DeserializeProbufferMsg<List<SMDJieSoulStoneUnit>>((byte[])reader[113]);
-					if (list36 != null)
+					List<SMDJieSoulStoneUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDJieSoulStoneUnit>>((byte[])reader[113]);
+					if (list != null)
 					{
 						this.Data.JieSoulStone.Clear();
-						this.Data.JieSoulStone.AddRange(list36);
+						this.Data.JieSoulStone.AddRange(list);
 					}
 					else
 					{
@@ -1053,11 +1053,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(114))
 				{
-					List<SMDShengLingUnit> list37 = ServerHelper.DeserializeProbufferMsg<List<SMDShengLingUnit>>((byte[])reader[114]);
-					if (list37 != null)
+					List<SMDShengLingUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDShengLingUnit>>((byte[])reader[114]);
+					if (list != null)
 					{
 						this.Data.ShengLingData.Clear();
-						this.Data.ShengLingData.AddRange(list37);
+						this.Data.ShengLingData.AddRange(list);
 					}
 					else
 					{
@@ -1066,10 +1066,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(115))
 				{
-					SMDRandomShopInfo sMDRandomShopInfo = ServerHelper.DeserializeProbufferMsg<SMDRandomShopInfo>((byte[])reader[115]);
-					if (sMDRandomShopInfo != null)
+					SMDRandomShopInfo randomShopInfo = ServerHelper.DeserializeProbufferMsg<SMDRandomShopInfo>((byte[])reader[115]);
+					if (randomShopInfo != null)
 					{
-						this.Data.RandomShopInfo = sMDRandomShopInfo;
+						this.Data.RandomShopInfo = randomShopInfo;
 					}
 					else
 					{
@@ -1078,10 +1078,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(116))
 				{
-					SMDLevelSealData sMDLevelSealData = ServerHelper.DeserializeProbufferMsg<SMDLevelSealData>((byte[])reader[116]);
-					if (sMDLevelSealData != null)
+					SMDLevelSealData levelSealData = ServerHelper.DeserializeProbufferMsg<SMDLevelSealData>((byte[])reader[116]);
+					if (levelSealData != null)
 					{
-						this.Data.LevelSealData = sMDLevelSealData;
+						this.Data.LevelSealData = levelSealData;
 					}
 					else
 					{
@@ -1090,10 +1090,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(117))
 				{
-					SMDPeiShiData sMDPeiShiData = ServerHelper.DeserializeProbufferMsg<SMDPeiShiData>((byte[])reader[117]);
-					if (sMDPeiShiData != null)
+					SMDPeiShiData peiShiData = ServerHelper.DeserializeProbufferMsg<SMDPeiShiData>((byte[])reader[117]);
+					if (peiShiData != null)
 					{
-						this.Data.PeiShiData = sMDPeiShiData;
+						this.Data.PeiShiData = peiShiData;
 					}
 					else
 					{
@@ -1102,10 +1102,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(118))
 				{
-					SMDXingHunData sMDXingHunData = ServerHelper.DeserializeProbufferMsg<SMDXingHunData>((byte[])reader[118]);
-					if (sMDXingHunData != null)
+					SMDXingHunData xingHunData = ServerHelper.DeserializeProbufferMsg<SMDXingHunData>((byte[])reader[118]);
+					if (xingHunData != null)
 					{
-						this.Data.XingHunData = sMDXingHunData;
+						this.Data.XingHunData = xingHunData;
 					}
 					else
 					{
@@ -1114,10 +1114,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(119))
 				{
-					SMDZhuanJingData sMDZhuanJingData = ServerHelper.DeserializeProbufferMsg<SMDZhuanJingData>((byte[])reader[119]);
-					if (sMDZhuanJingData != null)
+					SMDZhuanJingData zhuanJingData = ServerHelper.DeserializeProbufferMsg<SMDZhuanJingData>((byte[])reader[119]);
+					if (zhuanJingData != null)
 					{
-						this.Data.ZhuanJingData = sMDZhuanJingData;
+						this.Data.ZhuanJingData = zhuanJingData;
 					}
 					else
 					{
@@ -1126,10 +1126,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(120))
 				{
-					SMDTeZhiData sMDTeZhiData = ServerHelper.DeserializeProbufferMsg<SMDTeZhiData>((byte[])reader[120]);
-					if (sMDTeZhiData != null)
+					SMDTeZhiData teZhiData = ServerHelper.DeserializeProbufferMsg<SMDTeZhiData>((byte[])reader[120]);
+					if (teZhiData != null)
 					{
-						this.Data.TeZhiData = sMDTeZhiData;
+						this.Data.TeZhiData = teZhiData;
 					}
 					else
 					{
@@ -1146,11 +1146,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(123))
 				{
-					List<SMDLotteryGrnt> list38 = ServerHelper.DeserializeProbufferMsg<List<SMDLotteryGrnt>>((byte[])reader[123]);
-					if (list38 != null)
+					List<SMDLotteryGrnt> list = ServerHelper.DeserializeProbufferMsg<List<SMDLotteryGrnt>>((byte[])reader[123]);
+					if (list != null)
 					{
 						this.Data.LotteryGrntData.Clear();
-						this.Data.LotteryGrntData.AddRange(list38);
+						this.Data.LotteryGrntData.AddRange(list);
 					}
 					else
 					{
@@ -1159,11 +1159,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(124))
 				{
-					List<SMDDropBoxRefix> list39 = ServerHelper.DeserializeProbufferMsg<List<SMDDropBoxRefix>>((byte[])reader[124]);
-					if (list39 != null)
+					List<SMDDropBoxRefix> list = ServerHelper.DeserializeProbufferMsg<List<SMDDropBoxRefix>>((byte[])reader[124]);
+					if (list != null)
 					{
 						this.Data.DropBoxRefixData.Clear();
-						this.Data.DropBoxRefixData.AddRange(list39);
+						this.Data.DropBoxRefixData.AddRange(list);
 					}
 					else
 					{
@@ -1172,10 +1172,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(125))
 				{
-					SMDEmotionData sMDEmotionData = ServerHelper.DeserializeProbufferMsg<SMDEmotionData>((byte[])reader[125]);
-					if (sMDEmotionData != null)
+					SMDEmotionData emotionData = ServerHelper.DeserializeProbufferMsg<SMDEmotionData>((byte[])reader[125]);
+					if (emotionData != null)
 					{
-						this.Data.EmotionData = sMDEmotionData;
+						this.Data.EmotionData = emotionData;
 					}
 					else
 					{
@@ -1184,10 +1184,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(126))
 				{
-					SMDKneadFaceFinalData sMDKneadFaceFinalData = ServerHelper.DeserializeProbufferMsg<SMDKneadFaceFinalData>((byte[])reader[126]);
-					if (sMDKneadFaceFinalData != null)
+					SMDKneadFaceFinalData kneadFaceFinalData = ServerHelper.DeserializeProbufferMsg<SMDKneadFaceFinalData>((byte[])reader[126]);
+					if (kneadFaceFinalData != null)
 					{
-						this.Data.KneadFaceFinalData = sMDKneadFaceFinalData;
+						this.Data.KneadFaceFinalData = kneadFaceFinalData;
 					}
 					else
 					{
@@ -1196,11 +1196,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(127))
 				{
-					List<int> list40 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[127]);
-					if (list40 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[127]);
+					if (list != null)
 					{
 						this.Data.RealmFinishTargets.Clear();
-						this.Data.RealmFinishTargets.AddRange(list40);
+						this.Data.RealmFinishTargets.AddRange(list);
 					}
 					else
 					{
@@ -1241,11 +1241,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(136))
 				{
-					List<SMDEquipFavActiveUnit> list42 = ServerHelper.DeserializeProbufferMsg<List<SMDEquipFavActiveUnit>>((byte[])reader[136]);
-					if (list42 != null)
+					List<SMDEquipFavActiveUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDEquipFavActiveUnit>>((byte[])reader[136]);
+					if (list != null)
 					{
 						this.Data.EquipActiveData.Clear();
-						this.Data.EquipActiveData.AddRange(list42);
+						this.Data.EquipActiveData.AddRange(list);
 					}
 					else
 					{
@@ -1254,11 +1254,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(137))
 				{
-					List<SMDZheKouShangDianUnit> list43 = ServerHelper.DeserializeProbufferMsg<List<SMDZheKouShangDianUnit>>((byte[])reader[137]);
-					if (list43 != null)
+					List<SMDZheKouShangDianUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDZheKouShangDianUnit>>((byte[])reader[137]);
+					if (list != null)
 					{
 						this.Data.ZheKouShangDianData.Clear();
-						this.Data.ZheKouShangDianData.AddRange(list43);
+						this.Data.ZheKouShangDianData.AddRange(list);
 					}
 					else
 					{
@@ -1267,10 +1267,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(138))
 				{
-					SMDPuzzleData sMDPuzzleData = ServerHelper.DeserializeProbufferMsg<SMDPuzzleData>((byte[])reader[138]);
-					if (sMDPuzzleData != null)
+					SMDPuzzleData puzzleData = ServerHelper.DeserializeProbufferMsg<SMDPuzzleData>((byte[])reader[138]);
+					if (puzzleData != null)
 					{
-						this.Data.PuzzleData = sMDPuzzleData;
+						this.Data.PuzzleData = puzzleData;
 					}
 					else
 					{
@@ -1279,10 +1279,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(139))
 				{
-					SMDWitCompeteData sMDWitCompeteData = ServerHelper.DeserializeProbufferMsg<SMDWitCompeteData>((byte[])reader[139]);
-					if (sMDWitCompeteData != null)
+					SMDWitCompeteData witCompeteData = ServerHelper.DeserializeProbufferMsg<SMDWitCompeteData>((byte[])reader[139]);
+					if (witCompeteData != null)
 					{
-						this.Data.WitCompeteData = sMDWitCompeteData;
+						this.Data.WitCompeteData = witCompeteData;
 					}
 					else
 					{
@@ -1291,10 +1291,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(140))
 				{
-					SMDInheritData sMDInheritData = ServerHelper.DeserializeProbufferMsg<SMDInheritData>((byte[])reader[140]);
-					if (sMDInheritData != null)
+					SMDInheritData inheritData = ServerHelper.DeserializeProbufferMsg<SMDInheritData>((byte[])reader[140]);
+					if (inheritData != null)
 					{
-						this.Data.InheritData = sMDInheritData;
+						this.Data.InheritData = inheritData;
 					}
 					else
 					{
@@ -1303,10 +1303,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(141))
 				{
-					SMDKneadFaceFinalData sMDKneadFaceFinalData2 = ServerHelper.DeserializeProbufferMsg<SMDKneadFaceFinalData>((byte[])reader[141]);
-					if (sMDKneadFaceFinalData2 != null)
+					SMDKneadFaceFinalData kneadFaceFinalData = ServerHelper.DeserializeProbufferMsg<SMDKneadFaceFinalData>((byte[])reader[141]);
+					if (kneadFaceFinalData != null)
 					{
-						this.Data.PartnerKneadfaceData = sMDKneadFaceFinalData2;
+						this.Data.PartnerKneadfaceData = kneadFaceFinalData;
 					}
 					else
 					{
@@ -1327,11 +1327,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(145))
 				{
-					List<int> list44 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[145]);
-					if (list44 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[145]);
+					if (list != null)
 					{
 						this.Data.TimingBox.Clear();
-						this.Data.TimingBox.AddRange(list44);
+						this.Data.TimingBox.AddRange(list);
 					}
 					else
 					{
@@ -1340,11 +1340,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(146))
 				{
-					List<int> list45 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[146]);
-					if (list45 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[146]);
+					if (list != null)
 					{
 						this.Data.MoXiangYaBoss.Clear();
-						this.Data.MoXiangYaBoss.AddRange(list45);
+						this.Data.MoXiangYaBoss.AddRange(list);
 					}
 					else
 					{
@@ -1357,11 +1357,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(148))
 				{
-					List<int> list46 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[148]);
-					if (list46 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[148]);
+					if (list != null)
 					{
 						this.Data.TimeLimitBagData.Clear();
-						this.Data.TimeLimitBagData.AddRange(list46);
+						this.Data.TimeLimitBagData.AddRange(list);
 					}
 					else
 					{
@@ -1370,11 +1370,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(149))
 				{
-					List<int> list47 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[149]);
-					if (list47 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[149]);
+					if (list != null)
 					{
 						this.Data.RealmAddAttributeID.Clear();
-						this.Data.RealmAddAttributeID.AddRange(list47);
+						this.Data.RealmAddAttributeID.AddRange(list);
 					}
 					else
 					{
@@ -1383,10 +1383,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(150))
 				{
-					SMDPeelFruitsData sMDPeelFruitsData = ServerHelper.DeserializeProbufferMsg<SMDPeelFruitsData>((byte[])reader[150]);
-					if (sMDPeelFruitsData != null)
+					SMDPeelFruitsData peelFruitsData = ServerHelper.DeserializeProbufferMsg<SMDPeelFruitsData>((byte[])reader[150]);
+					if (peelFruitsData != null)
 					{
-						this.Data.PeelFruitsData = sMDPeelFruitsData;
+						this.Data.PeelFruitsData = peelFruitsData;
 					}
 					else
 					{
@@ -1395,11 +1395,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(151))
 				{
-					List<SMDFirstRechargeData> list48 = ServerHelper.DeserializeProbufferMsg<List<SMDFirstRechargeData>>((byte[])reader[151]);
-					if (list48 != null)
+					List<SMDFirstRechargeData> list = ServerHelper.DeserializeProbufferMsg<List<SMDFirstRechargeData>>((byte[])reader[151]);
+					if (list != null)
 					{
 						this.Data.FirstRechargeData.Clear();
-						this.Data.FirstRechargeData.AddRange(list48);
+						this.Data.FirstRechargeData.AddRange(list);
 					}
 					else
 					{
@@ -1408,10 +1408,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(152))
 				{
-					SMDLingGangData sMDLingGangData = ServerHelper.DeserializeProbufferMsg<SMDLingGangData>((byte[])reader[152]);
-					if (sMDLingGangData != null)
+					SMDLingGangData lingGangData = ServerHelper.DeserializeProbufferMsg<SMDLingGangData>((byte[])reader[152]);
+					if (lingGangData != null)
 					{
-						this.Data.LingGangData = sMDLingGangData;
+						this.Data.LingGangData = lingGangData;
 					}
 					else
 					{
@@ -1420,10 +1420,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(153))
 				{
-					SMDLingYuanGouData sMDLingYuanGouData = ServerHelper.DeserializeProbufferMsg<SMDLingYuanGouData>((byte[])reader[153]);
-					if (sMDLingYuanGouData != null)
+					SMDLingYuanGouData lingYuanGouData = ServerHelper.DeserializeProbufferMsg<SMDLingYuanGouData>((byte[])reader[153]);
+					if (lingYuanGouData != null)
 					{
-						this.Data.LingYuanGouData = sMDLingYuanGouData;
+						this.Data.LingYuanGouData = lingYuanGouData;
 					}
 					else
 					{
@@ -1432,11 +1432,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(154))
 				{
-					List<MondayLuckDrawNotice> list49 = ServerHelper.DeserializeProbufferMsg<List<MondayLuckDrawNotice>>((byte[])reader[154]);
-					if (list49 != null)
+					List<MondayLuckDrawNotice> list = ServerHelper.DeserializeProbufferMsg<List<MondayLuckDrawNotice>>((byte[])reader[154]);
+					if (list != null)
 					{
 						this.Data.PersonMondayLuckDrawNotice.Clear();
-						this.Data.PersonMondayLuckDrawNotice.AddRange(list49);
+						this.Data.PersonMondayLuckDrawNotice.AddRange(list);
 					}
 					else
 					{
@@ -1457,10 +1457,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(156))
 				{
-					SMDDestinyData sMDDestinyData = ServerHelper.DeserializeProbufferMsg<SMDDestinyData>((byte[])reader[156]);
-					if (sMDDestinyData != null)
+					SMDDestinyData destinyData = ServerHelper.DeserializeProbufferMsg<SMDDestinyData>((byte[])reader[156]);
+					if (destinyData != null)
 					{
-						this.Data.DestinyData = sMDDestinyData;
+						this.Data.DestinyData = destinyData;
 					}
 					else
 					{
@@ -1469,10 +1469,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(157))
 				{
-					SMDTaiGuRelicData sMDTaiGuRelicData = ServerHelper.DeserializeProbufferMsg<SMDTaiGuRelicData>((byte[])reader[157]);
-					if (sMDTaiGuRelicData != null)
+					SMDTaiGuRelicData taiGuRelicData = ServerHelper.DeserializeProbufferMsg<SMDTaiGuRelicData>((byte[])reader[157]);
+					if (taiGuRelicData != null)
 					{
-						this.Data.TaiGuRelicData = sMDTaiGuRelicData;
+						this.Data.TaiGuRelicData = taiGuRelicData;
 					}
 					else
 					{
@@ -1489,10 +1489,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(160))
 				{
-					SMDSevenStartData sMDSevenStartData = ServerHelper.DeserializeProbufferMsg<SMDSevenStartData>((byte[])reader[160]);
-					if (sMDSevenStartData != null)
+					SMDSevenStartData sevenStartData = ServerHelper.DeserializeProbufferMsg<SMDSevenStartData>((byte[])reader[160]);
+					if (sevenStartData != null)
 					{
-						this.Data.SevenStartData = sMDSevenStartData;
+						this.Data.SevenStartData = sevenStartData;
 					}
 					else
 					{
@@ -1505,10 +1505,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(162))
 				{
-					SMDQianKunDuoBaoData sMDQianKunDuoBaoData = ServerHelper.DeserializeProbufferMsg<SMDQianKunDuoBaoData>((byte[])reader[162]);
-					if (sMDQianKunDuoBaoData != null)
+					SMDQianKunDuoBaoData qianKunDuoBaoData = ServerHelper.DeserializeProbufferMsg<SMDQianKunDuoBaoData>((byte[])reader[162]);
+					if (qianKunDuoBaoData != null)
 					{
-						this.Data.QianKunDuoBaoData = sMDQianKunDuoBaoData;
+						this.Data.QianKunDuoBaoData = qianKunDuoBaoData;
 					}
 					else
 					{
@@ -1517,10 +1517,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(163))
 				{
-					SMDCardActivityData sMDCardActivityData = ServerHelper.DeserializeProbufferMsg<SMDCardActivityData>((byte[])reader[163]);
-					if (sMDCardActivityData != null)
+					SMDCardActivityData cardActivityData = ServerHelper.DeserializeProbufferMsg<SMDCardActivityData>((byte[])reader[163]);
+					if (cardActivityData != null)
 					{
-						this.Data.CardActivityData = sMDCardActivityData;
+						this.Data.CardActivityData = cardActivityData;
 					}
 					else
 					{
@@ -1529,10 +1529,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(164))
 				{
-					SMDMarryXinWuInfo sMDMarryXinWuInfo = ServerHelper.DeserializeProbufferMsg<SMDMarryXinWuInfo>((byte[])reader[164]);
-					if (sMDMarryXinWuInfo != null)
+					SMDMarryXinWuInfo marryXinWuInfo = ServerHelper.DeserializeProbufferMsg<SMDMarryXinWuInfo>((byte[])reader[164]);
+					if (marryXinWuInfo != null)
 					{
-						this.Data.MarryXinWuInfo = sMDMarryXinWuInfo;
+						this.Data.MarryXinWuInfo = marryXinWuInfo;
 					}
 					else
 					{
@@ -1541,10 +1541,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(165))
 				{
-					SMDMarryGiftInfo sMDMarryGiftInfo = ServerHelper.DeserializeProbufferMsg<SMDMarryGiftInfo>((byte[])reader[165]);
-					if (sMDMarryGiftInfo != null)
+					SMDMarryGiftInfo marryGiftInfo = ServerHelper.DeserializeProbufferMsg<SMDMarryGiftInfo>((byte[])reader[165]);
+					if (marryGiftInfo != null)
 					{
-						this.Data.MarryGiftInfo = sMDMarryGiftInfo;
+						this.Data.MarryGiftInfo = marryGiftInfo;
 					}
 					else
 					{
@@ -1553,10 +1553,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(166))
 				{
-					SMDMarryGiftInfo sMDMarryGiftInfo2 = ServerHelper.DeserializeProbufferMsg<SMDMarryGiftInfo>((byte[])reader[166]);
-					if (sMDMarryGiftInfo2 != null)
+					SMDMarryGiftInfo marryGiftInfo = ServerHelper.DeserializeProbufferMsg<SMDMarryGiftInfo>((byte[])reader[166]);
+					if (marryGiftInfo != null)
 					{
-						this.Data.MarryGiftPatInfo = sMDMarryGiftInfo2;
+						this.Data.MarryGiftPatInfo = marryGiftInfo;
 					}
 					else
 					{
@@ -1565,10 +1565,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(167))
 				{
-					SMDMarryActivityShopData sMDMarryActivityShopData = ServerHelper.DeserializeProbufferMsg<SMDMarryActivityShopData>((byte[])reader[167]);
-					if (sMDMarryActivityShopData != null)
+					SMDMarryActivityShopData marryActivityShopData = ServerHelper.DeserializeProbufferMsg<SMDMarryActivityShopData>((byte[])reader[167]);
+					if (marryActivityShopData != null)
 					{
-						this.Data.MarryShopData = sMDMarryActivityShopData;
+						this.Data.MarryShopData = marryActivityShopData;
 					}
 					else
 					{
@@ -1577,10 +1577,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(168))
 				{
-					SMDExtraField sMDExtraField = ServerHelper.DeserializeProbufferMsg<SMDExtraField>((byte[])reader[168]);
-					if (sMDExtraField != null)
+					SMDExtraField extraField = ServerHelper.DeserializeProbufferMsg<SMDExtraField>((byte[])reader[168]);
+					if (extraField != null)
 					{
-						this.Data.ExtraField = sMDExtraField;
+						this.Data.ExtraField = extraField;
 					}
 					else
 					{
@@ -1589,10 +1589,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(169))
 				{
-					SMDMarryDailyMission sMDMarryDailyMission = ServerHelper.DeserializeProbufferMsg<SMDMarryDailyMission>((byte[])reader[169]);
-					if (sMDMarryDailyMission != null)
+					SMDMarryDailyMission marryDailyMission = ServerHelper.DeserializeProbufferMsg<SMDMarryDailyMission>((byte[])reader[169]);
+					if (marryDailyMission != null)
 					{
-						this.Data.MarryDailyMission = sMDMarryDailyMission;
+						this.Data.MarryDailyMission = marryDailyMission;
 					}
 					else
 					{
@@ -1601,10 +1601,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(170))
 				{
-					SMDMarryRewardData sMDMarryRewardData = ServerHelper.DeserializeProbufferMsg<SMDMarryRewardData>((byte[])reader[170]);
-					if (sMDMarryRewardData != null)
+					SMDMarryRewardData marryRewardData = ServerHelper.DeserializeProbufferMsg<SMDMarryRewardData>((byte[])reader[170]);
+					if (marryRewardData != null)
 					{
-						this.Data.MarryRewardData = sMDMarryRewardData;
+						this.Data.MarryRewardData = marryRewardData;
 					}
 					else
 					{
@@ -1613,11 +1613,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(171))
 				{
-					List<SMDRealmPracticeData> list50 = ServerHelper.DeserializeProbufferMsg<List<SMDRealmPracticeData>>((byte[])reader[171]);
-					if (list50 != null)
+					List<SMDRealmPracticeData> list = ServerHelper.DeserializeProbufferMsg<List<SMDRealmPracticeData>>((byte[])reader[171]);
+					if (list != null)
 					{
 						this.Data.RealmPracticeDataList.Clear();
-						this.Data.RealmPracticeDataList.AddRange(list50);
+						this.Data.RealmPracticeDataList.AddRange(list);
 					}
 					else
 					{
@@ -1626,10 +1626,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(172))
 				{
-					SMDAncientSealShopData sMDAncientSealShopData = ServerHelper.DeserializeProbufferMsg<SMDAncientSealShopData>((byte[])reader[172]);
-					if (sMDAncientSealShopData != null)
+					SMDAncientSealShopData ancientSealShopData = ServerHelper.DeserializeProbufferMsg<SMDAncientSealShopData>((byte[])reader[172]);
+					if (ancientSealShopData != null)
 					{
-						this.Data.AncientSealShopData = sMDAncientSealShopData;
+						this.Data.AncientSealShopData = ancientSealShopData;
 					}
 					else
 					{
@@ -1638,10 +1638,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(173))
 				{
-					SMDAncientSealData sMDAncientSealData = ServerHelper.DeserializeProbufferMsg<SMDAncientSealData>((byte[])reader[173]);
-					if (sMDAncientSealData != null)
+					SMDAncientSealData ancientSealData = ServerHelper.DeserializeProbufferMsg<SMDAncientSealData>((byte[])reader[173]);
+					if (ancientSealData != null)
 					{
-						this.Data.AncientSealData = sMDAncientSealData;
+						this.Data.AncientSealData = ancientSealData;
 					}
 					else
 					{
@@ -1650,11 +1650,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(174))
 				{
-					List<SMDEquipFusionData> list51 = ServerHelper.DeserializeProbufferMsg<List<SMDEquipFusionData>>((byte[])reader[174]);
-					if (list51 != null)
+					List<SMDEquipFusionData> list = ServerHelper.DeserializeProbufferMsg<List<SMDEquipFusionData>>((byte[])reader[174]);
+					if (list != null)
 					{
 						this.Data.EquipFusionData.Clear();
-						this.Data.EquipFusionData.AddRange(list51);
+						this.Data.EquipFusionData.AddRange(list);
 					}
 					else
 					{
@@ -1667,10 +1667,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(176))
 				{
-					SMDChickenFightReward sMDChickenFightReward = ServerHelper.DeserializeProbufferMsg<SMDChickenFightReward>((byte[])reader[176]);
-					if (sMDChickenFightReward != null)
+					SMDChickenFightReward chickenFightReward = ServerHelper.DeserializeProbufferMsg<SMDChickenFightReward>((byte[])reader[176]);
+					if (chickenFightReward != null)
 					{
-						this.Data.ChickenFightReward = sMDChickenFightReward;
+						this.Data.ChickenFightReward = chickenFightReward;
 					}
 					else
 					{
@@ -1679,10 +1679,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(177))
 				{
-					SMDChickenMysteryGift sMDChickenMysteryGift = ServerHelper.DeserializeProbufferMsg<SMDChickenMysteryGift>((byte[])reader[177]);
-					if (sMDChickenMysteryGift != null)
+					SMDChickenMysteryGift chickenMysteryGift = ServerHelper.DeserializeProbufferMsg<SMDChickenMysteryGift>((byte[])reader[177]);
+					if (chickenMysteryGift != null)
 					{
-						this.Data.ChickenMysteryGift = sMDChickenMysteryGift;
+						this.Data.ChickenMysteryGift = chickenMysteryGift;
 					}
 					else
 					{
@@ -1691,10 +1691,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(178))
 				{
-					SMDChickenLittleData sMDChickenLittleData = ServerHelper.DeserializeProbufferMsg<SMDChickenLittleData>((byte[])reader[178]);
-					if (sMDChickenLittleData != null)
+					SMDChickenLittleData chickenLittleData = ServerHelper.DeserializeProbufferMsg<SMDChickenLittleData>((byte[])reader[178]);
+					if (chickenLittleData != null)
 					{
-						this.Data.ChickenLittleData = sMDChickenLittleData;
+						this.Data.ChickenLittleData = chickenLittleData;
 					}
 					else
 					{
@@ -1703,11 +1703,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(179))
 				{
-					List<SMDTianCiHongFuData> list52 = ServerHelper.DeserializeProbufferMsg<List<SMDTianCiHongFuData>>((byte[])reader[179]);
-					if (list52 != null)
+					List<SMDTianCiHongFuData> list = ServerHelper.DeserializeProbufferMsg<List<SMDTianCiHongFuData>>((byte[])reader[179]);
+					if (list != null)
 					{
 						this.Data.TianCiHongFuData.Clear();
-						this.Data.TianCiHongFuData.AddRange(list52);
+						this.Data.TianCiHongFuData.AddRange(list);
 					}
 					else
 					{
@@ -1716,11 +1716,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(180))
 				{
-					List<SMDStarWishBottleData> list53 = ServerHelper.DeserializeProbufferMsg<List<SMDStarWishBottleData>>((byte[])reader[180]);
-					if (list53 != null)
+					List<SMDStarWishBottleData> list = ServerHelper.DeserializeProbufferMsg<List<SMDStarWishBottleData>>((byte[])reader[180]);
+					if (list != null)
 					{
 						this.Data.StarWishBottleData.Clear();
-						this.Data.StarWishBottleData.AddRange(list53);
+						this.Data.StarWishBottleData.AddRange(list);
 					}
 					else
 					{
@@ -1733,10 +1733,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(182))
 				{
-					SMDExpGlobe sMDExpGlobe = ServerHelper.DeserializeProbufferMsg<SMDExpGlobe>((byte[])reader[182]);
-					if (sMDExpGlobe != null)
+					SMDExpGlobe expGlobe = ServerHelper.DeserializeProbufferMsg<SMDExpGlobe>((byte[])reader[182]);
+					if (expGlobe != null)
 					{
-						this.Data.ExpGlobe = sMDExpGlobe;
+						this.Data.ExpGlobe = expGlobe;
 					}
 					else
 					{
@@ -1745,11 +1745,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(183))
 				{
-					List<int> list54 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[183]);
-					if (list54 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[183]);
+					if (list != null)
 					{
 						this.Data.SpokesmanDataList.Clear();
-						this.Data.SpokesmanDataList.AddRange(list54);
+						this.Data.SpokesmanDataList.AddRange(list);
 					}
 					else
 					{
@@ -1766,11 +1766,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(186))
 				{
-					List<SMDGreetingCard> list55 = ServerHelper.DeserializeProbufferMsg<List<SMDGreetingCard>>((byte[])reader[186]);
-					if (list55 != null)
+					List<SMDGreetingCard> list = ServerHelper.DeserializeProbufferMsg<List<SMDGreetingCard>>((byte[])reader[186]);
+					if (list != null)
 					{
 						this.Data.GreetingCardList.Clear();
-						this.Data.GreetingCardList.AddRange(list55);
+						this.Data.GreetingCardList.AddRange(list);
 					}
 					else
 					{
@@ -1779,10 +1779,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(187))
 				{
-					SMDShenWangZhanJingData sMDShenWangZhanJingData = ServerHelper.DeserializeProbufferMsg<SMDShenWangZhanJingData>((byte[])reader[187]);
-					if (sMDShenWangZhanJingData != null)
+					SMDShenWangZhanJingData shenWangZhanJingData = ServerHelper.DeserializeProbufferMsg<SMDShenWangZhanJingData>((byte[])reader[187]);
+					if (shenWangZhanJingData != null)
 					{
-						this.Data.ShenWangZhanJingData = sMDShenWangZhanJingData;
+						this.Data.ShenWangZhanJingData = shenWangZhanJingData;
 					}
 					else
 					{
@@ -1791,10 +1791,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(188))
 				{
-					SMDWarPetBaseData sMDWarPetBaseData = ServerHelper.DeserializeProbufferMsg<SMDWarPetBaseData>((byte[])reader[188]);
-					if (sMDWarPetBaseData != null)
+					SMDWarPetBaseData warPetBaseData = ServerHelper.DeserializeProbufferMsg<SMDWarPetBaseData>((byte[])reader[188]);
+					if (warPetBaseData != null)
 					{
-						this.Data.WarPetBaseData = sMDWarPetBaseData;
+						this.Data.WarPetBaseData = warPetBaseData;
 					}
 					else
 					{
@@ -1803,10 +1803,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(189))
 				{
-					SMDCombatPetSceneData sMDCombatPetSceneData = ServerHelper.DeserializeProbufferMsg<SMDCombatPetSceneData>((byte[])reader[189]);
-					if (sMDCombatPetSceneData != null)
+					SMDCombatPetSceneData combatPetSceneData = ServerHelper.DeserializeProbufferMsg<SMDCombatPetSceneData>((byte[])reader[189]);
+					if (combatPetSceneData != null)
 					{
-						this.Data.CombatPetUnits = sMDCombatPetSceneData;
+						this.Data.CombatPetUnits = combatPetSceneData;
 					}
 					else
 					{
@@ -1815,10 +1815,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(190))
 				{
-					SMDWanGuQiBaoMissionData sMDWanGuQiBaoMissionData = ServerHelper.DeserializeProbufferMsg<SMDWanGuQiBaoMissionData>((byte[])reader[190]);
-					if (sMDWanGuQiBaoMissionData != null)
+					SMDWanGuQiBaoMissionData wanGuQiBaoMissionData = ServerHelper.DeserializeProbufferMsg<SMDWanGuQiBaoMissionData>((byte[])reader[190]);
+					if (wanGuQiBaoMissionData != null)
 					{
-						this.Data.WanGuQiBaoMissionData = sMDWanGuQiBaoMissionData;
+						this.Data.WanGuQiBaoMissionData = wanGuQiBaoMissionData;
 					}
 					else
 					{
@@ -1827,10 +1827,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(191))
 				{
-					SMDWanGuQiBaoPropData sMDWanGuQiBaoPropData = ServerHelper.DeserializeProbufferMsg<SMDWanGuQiBaoPropData>((byte[])reader[191]);
-					if (sMDWanGuQiBaoPropData != null)
+					SMDWanGuQiBaoPropData wanGuQiBaoPropData = ServerHelper.DeserializeProbufferMsg<SMDWanGuQiBaoPropData>((byte[])reader[191]);
+					if (wanGuQiBaoPropData != null)
 					{
-						this.Data.WanGuQiBaoPropData = sMDWanGuQiBaoPropData;
+						this.Data.WanGuQiBaoPropData = wanGuQiBaoPropData;
 					}
 					else
 					{
@@ -1843,10 +1843,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(193))
 				{
-					SMDBattlefieldData sMDBattlefieldData = ServerHelper.DeserializeProbufferMsg<SMDBattlefieldData>((byte[])reader[193]);
-					if (sMDBattlefieldData != null)
+					SMDBattlefieldData battlefieldData = ServerHelper.DeserializeProbufferMsg<SMDBattlefieldData>((byte[])reader[193]);
+					if (battlefieldData != null)
 					{
-						this.Data.BattlefieldData = sMDBattlefieldData;
+						this.Data.BattlefieldData = battlefieldData;
 					}
 					else
 					{
@@ -1859,10 +1859,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(195))
 				{
-					SMDSoulPowerData sMDSoulPowerData = ServerHelper.DeserializeProbufferMsg<SMDSoulPowerData>((byte[])reader[195]);
-					if (sMDSoulPowerData != null)
+					SMDSoulPowerData soulPowerData = ServerHelper.DeserializeProbufferMsg<SMDSoulPowerData>((byte[])reader[195]);
+					if (soulPowerData != null)
 					{
-						this.Data.SoulPowerData = sMDSoulPowerData;
+						this.Data.SoulPowerData = soulPowerData;
 					}
 					else
 					{
@@ -1891,10 +1891,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(201))
 				{
-					SMDXingYunUserData sMDXingYunUserData = ServerHelper.DeserializeProbufferMsg<SMDXingYunUserData>((byte[])reader[201]);
-					if (sMDXingYunUserData != null)
+					SMDXingYunUserData xingYunUserData = ServerHelper.DeserializeProbufferMsg<SMDXingYunUserData>((byte[])reader[201]);
+					if (xingYunUserData != null)
 					{
-						this.Data.XingYunUserData = sMDXingYunUserData;
+						this.Data.XingYunUserData = xingYunUserData;
 					}
 					else
 					{
@@ -1903,10 +1903,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(202))
 				{
-					SMDChangeJobSixUserData sMDChangeJobSixUserData = ServerHelper.DeserializeProbufferMsg<SMDChangeJobSixUserData>((byte[])reader[202]);
-					if (sMDChangeJobSixUserData != null)
+					SMDChangeJobSixUserData changeJobSixUserData = ServerHelper.DeserializeProbufferMsg<SMDChangeJobSixUserData>((byte[])reader[202]);
+					if (changeJobSixUserData != null)
 					{
-						this.Data.ChangeJobSixUserData = sMDChangeJobSixUserData;
+						this.Data.ChangeJobSixUserData = changeJobSixUserData;
 					}
 					else
 					{
@@ -1931,11 +1931,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(207))
 				{
-					List<SMDXianYuZhiYiData> list56 = ServerHelper.DeserializeProbufferMsg<List<SMDXianYuZhiYiData>>((byte[])reader[207]);
-					if (list56 != null)
+					List<SMDXianYuZhiYiData> list = ServerHelper.DeserializeProbufferMsg<List<SMDXianYuZhiYiData>>((byte[])reader[207]);
+					if (list != null)
 					{
 						this.Data.XianYuZhiYiData.Clear();
-						this.Data.XianYuZhiYiData.AddRange(list56);
+						this.Data.XianYuZhiYiData.AddRange(list);
 					}
 					else
 					{
@@ -1944,10 +1944,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(208))
 				{
-					SMDZhuTianBaoLunData sMDZhuTianBaoLunData = ServerHelper.DeserializeProbufferMsg<SMDZhuTianBaoLunData>((byte[])reader[208]);
-					if (sMDZhuTianBaoLunData != null)
+					SMDZhuTianBaoLunData zhuTianBaoLunData = ServerHelper.DeserializeProbufferMsg<SMDZhuTianBaoLunData>((byte[])reader[208]);
+					if (zhuTianBaoLunData != null)
 					{
-						this.Data.ZhuTianBaoLunData = sMDZhuTianBaoLunData;
+						this.Data.ZhuTianBaoLunData = zhuTianBaoLunData;
 					}
 					else
 					{
@@ -1956,10 +1956,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(209))
 				{
-					SMDLingGangXuLing sMDLingGangXuLing = ServerHelper.DeserializeProbufferMsg<SMDLingGangXuLing>((byte[])reader[209]);
-					if (sMDLingGangXuLing != null)
+					SMDLingGangXuLing lingGangXuLing = ServerHelper.DeserializeProbufferMsg<SMDLingGangXuLing>((byte[])reader[209]);
+					if (lingGangXuLing != null)
 					{
-						this.Data.LingGangXuLing = sMDLingGangXuLing;
+						this.Data.LingGangXuLing = lingGangXuLing;
 					}
 					else
 					{
@@ -1968,10 +1968,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(210))
 				{
-					SMDJiLingData sMDJiLingData = ServerHelper.DeserializeProbufferMsg<SMDJiLingData>((byte[])reader[210]);
-					if (sMDJiLingData != null)
+					SMDJiLingData jiLingData = ServerHelper.DeserializeProbufferMsg<SMDJiLingData>((byte[])reader[210]);
+					if (jiLingData != null)
 					{
-						this.Data.JiLingData = sMDJiLingData;
+						this.Data.JiLingData = jiLingData;
 					}
 					else
 					{
@@ -2008,11 +2008,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(218))
 				{
-					List<int> list57 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[218]);
-					if (list57 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[218]);
+					if (list != null)
 					{
 						// Appends without clearing, same as JingXiXianGouData.
-						this.Data.AutoBindData.AddRange(list57);
+						this.Data.AutoBindData.AddRange(list);
 					}
 					else
 					{
@@ -2021,10 +2021,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(219))
 				{
-					SMDShouHuanXiData sMDShouHuanXiData = ServerHelper.DeserializeProbufferMsg<SMDShouHuanXiData>((byte[])reader[219]);
-					if (sMDShouHuanXiData != null)
+					SMDShouHuanXiData shouHuanXiData = ServerHelper.DeserializeProbufferMsg<SMDShouHuanXiData>((byte[])reader[219]);
+					if (shouHuanXiData != null)
 					{
-						this.Data.ShouHuangXiData = sMDShouHuanXiData;
+						this.Data.ShouHuangXiData = shouHuanXiData;
 					}
 					else
 					{
@@ -2033,11 +2033,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(220))
 				{
-					List<int> list58 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[220]);
-					if (list58 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[220]);
+					if (list != null)
 					{
 						this.Data.EquipShenBingLevel.Clear();
-						this.Data.EquipShenBingLevel.AddRange(list58);
+						this.Data.EquipShenBingLevel.AddRange(list);
 					}
 					else
 					{
@@ -2046,11 +2046,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(221))
 				{
-					List<int> list59 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[221]);
-					if (list59 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[221]);
+					if (list != null)
 					{
 						this.Data.EquipBaoShiLevel.Clear();
-						this.Data.EquipBaoShiLevel.AddRange(list59);
+						this.Data.EquipBaoShiLevel.AddRange(list);
 					}
 					else
 					{
@@ -2059,10 +2059,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(222))
 				{
-					SMDShenZhiJingData sMDShenZhiJingData = ServerHelper.DeserializeProbufferMsg<SMDShenZhiJingData>((byte[])reader[222]);
-					if (sMDShenZhiJingData != null)
+					SMDShenZhiJingData shenZhiJingData = ServerHelper.DeserializeProbufferMsg<SMDShenZhiJingData>((byte[])reader[222]);
+					if (shenZhiJingData != null)
 					{
-						this.Data.ShenZhiJingData = sMDShenZhiJingData;
+						this.Data.ShenZhiJingData = shenZhiJingData;
 					}
 					else
 					{
@@ -2071,10 +2071,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(223))
 				{
-					SMDYuanShenData sMDYuanShenData = ServerHelper.DeserializeProbufferMsg<SMDYuanShenData>((byte[])reader[223]);
-					if (sMDYuanShenData != null)
+					SMDYuanShenData yuanShenData = ServerHelper.DeserializeProbufferMsg<SMDYuanShenData>((byte[])reader[223]);
+					if (yuanShenData != null)
 					{
-						this.Data.YuanShenData = sMDYuanShenData;
+						this.Data.YuanShenData = yuanShenData;
 					}
 					else
 					{
@@ -2083,10 +2083,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(224))
 				{
-					SMDShenShiData sMDShenShiData = ServerHelper.DeserializeProbufferMsg<SMDShenShiData>((byte[])reader[224]);
-					if (sMDShenShiData != null)
+					SMDShenShiData shenShiData = ServerHelper.DeserializeProbufferMsg<SMDShenShiData>((byte[])reader[224]);
+					if (shenShiData != null)
 					{
-						this.Data.ShenShiData = sMDShenShiData;
+						this.Data.ShenShiData = shenShiData;
 					}
 					else
 					{
@@ -2095,10 +2095,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(225))
 				{
-					SMDShenZhuangData sMDShenZhuangData = ServerHelper.DeserializeProbufferMsg<SMDShenZhuangData>((byte[])reader[225]);
-					if (sMDShenZhuangData != null)
+					SMDShenZhuangData shenZhuangData = ServerHelper.DeserializeProbufferMsg<SMDShenZhuangData>((byte[])reader[225]);
+					if (shenZhuangData != null)
 					{
-						this.Data.ShenZhuangData = sMDShenZhuangData;
+						this.Data.ShenZhuangData = shenZhuangData;
 					}
 					else
 					{
@@ -2111,11 +2111,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(227))
 				{
-					List<SMDEquipFavActiveUnit> list60 = ServerHelper.DeserializeProbufferMsg<List<SMDEquipFavActiveUnit>>((byte[])reader[227]);
-					if (list60 != null)
+					List<SMDEquipFavActiveUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDEquipFavActiveUnit>>((byte[])reader[227]);
+					if (list != null)
 					{
 						this.Data.EquipFavActiveData.Clear();
-						this.Data.EquipFavActiveData.AddRange(list60);
+						this.Data.EquipFavActiveData.AddRange(list);
 					}
 					else
 					{
@@ -2124,11 +2124,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(228))
 				{
-					List<int> list61 = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[228]);
-					if (list61 != null)
+					List<int> list = ServerHelper.DeserializeProbufferMsg<List<int>>((byte[])reader[228]);
+					if (list != null)
 					{
 						this.Data.EquipGongZhenLevel.Clear();
-						this.Data.EquipGongZhenLevel.AddRange(list61);
+						this.Data.EquipGongZhenLevel.AddRange(list);
 					}
 					else
 					{
@@ -2137,10 +2137,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(229))
 				{
-					SMDItemCreatLimitList sMDItemCreatLimitList = ServerHelper.DeserializeProbufferMsg<SMDItemCreatLimitList>((byte[])reader[229]);
-					if (sMDItemCreatLimitList != null)
+					SMDItemCreatLimitList itemCreatLimitList = ServerHelper.DeserializeProbufferMsg<SMDItemCreatLimitList>((byte[])reader[229]);
+					if (itemCreatLimitList != null)
 					{
-						this.Data.itemCreatLimit = sMDItemCreatLimitList;
+						this.Data.itemCreatLimit = itemCreatLimitList;
 					}
 					else
 					{
@@ -2167,10 +2167,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(234))
 				{
-					SMDLongTimeTickStruct sMDLongTimeTickStruct = ServerHelper.DeserializeProbufferMsg<SMDLongTimeTickStruct>((byte[])reader[234]);
-					if (sMDLongTimeTickStruct != null)
+					SMDLongTimeTickStruct longTimeTickStruct = ServerHelper.DeserializeProbufferMsg<SMDLongTimeTickStruct>((byte[])reader[234]);
+					if (longTimeTickStruct != null)
 					{
-						this.Data.LongTimeTickStruct = sMDLongTimeTickStruct;
+						this.Data.LongTimeTickStruct = longTimeTickStruct;
 					}
 					else
 					{
@@ -2179,10 +2179,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(235))
 				{
-					SMDDreamland sMDDreamland = ServerHelper.DeserializeProbufferMsg<SMDDreamland>((byte[])reader[235]);
-					if (sMDDreamland != null)
+					SMDDreamland dreamland = ServerHelper.DeserializeProbufferMsg<SMDDreamland>((byte[])reader[235]);
+					if (dreamland != null)
 					{
-						this.Data.Dreamland = sMDDreamland;
+						this.Data.Dreamland = dreamland;
 					}
 					else
 					{
@@ -2191,10 +2191,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(236))
 				{
-					SMDChengZhangLibaoData sMDChengZhangLibaoData = ServerHelper.DeserializeProbufferMsg<SMDChengZhangLibaoData>((byte[])reader[236]);
-					if (sMDChengZhangLibaoData != null)
+					SMDChengZhangLibaoData chengZhangLibaoData = ServerHelper.DeserializeProbufferMsg<SMDChengZhangLibaoData>((byte[])reader[236]);
+					if (chengZhangLibaoData != null)
 					{
-						this.Data.ChengZhangLibaoData = sMDChengZhangLibaoData;
+						this.Data.ChengZhangLibaoData = chengZhangLibaoData;
 					}
 					else
 					{
@@ -2203,10 +2203,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(237))
 				{
-					SMDWuShuangZhanLingData sMDWuShuangZhanLingData = ServerHelper.DeserializeProbufferMsg<SMDWuShuangZhanLingData>((byte[])reader[237]);
-					if (sMDWuShuangZhanLingData != null)
+					SMDWuShuangZhanLingData wuShuangZhanLingData = ServerHelper.DeserializeProbufferMsg<SMDWuShuangZhanLingData>((byte[])reader[237]);
+					if (wuShuangZhanLingData != null)
 					{
-						this.Data.WuShuangZhanLingData = sMDWuShuangZhanLingData;
+						this.Data.WuShuangZhanLingData = wuShuangZhanLingData;
 					}
 					else
 					{
@@ -2215,10 +2215,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(238))
 				{
-					SMDShenYuUserData sMDShenYuUserData = ServerHelper.DeserializeProbufferMsg<SMDShenYuUserData>((byte[])reader[238]);
-					if (sMDShenYuUserData != null)
+					SMDShenYuUserData shenYuUserData = ServerHelper.DeserializeProbufferMsg<SMDShenYuUserData>((byte[])reader[238]);
+					if (shenYuUserData != null)
 					{
-						this.Data.ShenYuData = sMDShenYuUserData;
+						this.Data.ShenYuData = shenYuUserData;
 					}
 					else
 					{
@@ -2227,10 +2227,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(239))
 				{
-					SMDSolreLiaBaoGeData sMDSolreLiaBaoGeData = ServerHelper.DeserializeProbufferMsg<SMDSolreLiaBaoGeData>((byte[])reader[239]);
-					if (sMDSolreLiaBaoGeData != null)
+					SMDSolreLiaBaoGeData solreLiaBaoGeData = ServerHelper.DeserializeProbufferMsg<SMDSolreLiaBaoGeData>((byte[])reader[239]);
+					if (solreLiaBaoGeData != null)
 					{
-						this.Data.SolreLiaBaoGeData = sMDSolreLiaBaoGeData;
+						this.Data.SolreLiaBaoGeData = solreLiaBaoGeData;
 					}
 					else
 					{
@@ -2239,10 +2239,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(240))
 				{
-					SMDStarCraftUserData sMDStarCraftUserData = ServerHelper.DeserializeProbufferMsg<SMDStarCraftUserData>((byte[])reader[240]);
-					if (sMDStarCraftUserData != null)
+					SMDStarCraftUserData starCraftUserData = ServerHelper.DeserializeProbufferMsg<SMDStarCraftUserData>((byte[])reader[240]);
+					if (starCraftUserData != null)
 					{
-						this.Data.StarCraftUserData = sMDStarCraftUserData;
+						this.Data.StarCraftUserData = starCraftUserData;
 					}
 					else
 					{
@@ -2251,10 +2251,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(241))
 				{
-					SMDOldGodData sMDOldGodData = ServerHelper.DeserializeProbufferMsg<SMDOldGodData>((byte[])reader[241]);
-					if (sMDOldGodData != null)
+					SMDOldGodData oldGodData = ServerHelper.DeserializeProbufferMsg<SMDOldGodData>((byte[])reader[241]);
+					if (oldGodData != null)
 					{
-						this.Data.OldGodData = sMDOldGodData;
+						this.Data.OldGodData = oldGodData;
 					}
 					else
 					{
@@ -2263,10 +2263,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(242))
 				{
-					SMDChangeJobEightUserData sMDChangeJobEightUserData = ServerHelper.DeserializeProbufferMsg<SMDChangeJobEightUserData>((byte[])reader[242]);
-					if (sMDChangeJobEightUserData != null)
+					SMDChangeJobEightUserData changeJobEightUserData = ServerHelper.DeserializeProbufferMsg<SMDChangeJobEightUserData>((byte[])reader[242]);
+					if (changeJobEightUserData != null)
 					{
-						this.Data.ChangeJobEightUserData = sMDChangeJobEightUserData;
+						this.Data.ChangeJobEightUserData = changeJobEightUserData;
 					}
 					else
 					{
@@ -2275,10 +2275,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(243))
 				{
-					SMDTreasureHuntData sMDTreasureHuntData = ServerHelper.DeserializeProbufferMsg<SMDTreasureHuntData>((byte[])reader[243]);
-					if (sMDTreasureHuntData != null)
+					SMDTreasureHuntData treasureHuntData = ServerHelper.DeserializeProbufferMsg<SMDTreasureHuntData>((byte[])reader[243]);
+					if (treasureHuntData != null)
 					{
-						this.Data.TreasureHuntData = sMDTreasureHuntData;
+						this.Data.TreasureHuntData = treasureHuntData;
 					}
 					else
 					{
@@ -2291,10 +2291,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(245))
 				{
-					SMDBlackCardData sMDBlackCardData = ServerHelper.DeserializeProbufferMsg<SMDBlackCardData>((byte[])reader[245]);
-					if (sMDBlackCardData != null)
+					SMDBlackCardData blackCardData = ServerHelper.DeserializeProbufferMsg<SMDBlackCardData>((byte[])reader[245]);
+					if (blackCardData != null)
 					{
-						this.Data.BlackCardData = sMDBlackCardData;
+						this.Data.BlackCardData = blackCardData;
 					}
 					else
 					{
@@ -2303,10 +2303,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(246))
 				{
-					SMDJuBaoPenData sMDJuBaoPenData = ServerHelper.DeserializeProbufferMsg<SMDJuBaoPenData>((byte[])reader[246]);
-					if (sMDJuBaoPenData != null)
+					SMDJuBaoPenData juBaoPenData = ServerHelper.DeserializeProbufferMsg<SMDJuBaoPenData>((byte[])reader[246]);
+					if (juBaoPenData != null)
 					{
-						this.Data.JuBaoPenData = sMDJuBaoPenData;
+						this.Data.JuBaoPenData = juBaoPenData;
 						// Old blobs saved before Group existed deserialize with GroupSpecified
 						// false; those take the current server's configured group, and the next
 						// save writes that group into the blob.
@@ -2326,10 +2326,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(248))
 				{
-					SMDPrayData sMDPrayData = ServerHelper.DeserializeProbufferMsg<SMDPrayData>((byte[])reader[248]);
-					if (sMDPrayData != null)
+					SMDPrayData prayData = ServerHelper.DeserializeProbufferMsg<SMDPrayData>((byte[])reader[248]);
+					if (prayData != null)
 					{
-						this.Data.PrayData = sMDPrayData;
+						this.Data.PrayData = prayData;
 					}
 					else
 					{
@@ -2338,11 +2338,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(249))
 				{
-					List<SMDMaiDianData> list62 = ServerHelper.DeserializeProbufferMsg<List<SMDMaiDianData>>((byte[])reader[249]);
-					if (list62 != null)
+					List<SMDMaiDianData> list = ServerHelper.DeserializeProbufferMsg<List<SMDMaiDianData>>((byte[])reader[249]);
+					if (list != null)
 					{
 						this.Data.MaiDianList.Clear();
-						this.Data.MaiDianList.AddRange(list62);
+						this.Data.MaiDianList.AddRange(list);
 					}
 					else
 					{
@@ -2351,11 +2351,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(250))
 				{
-					List<SMDPrivilegeUnit> list63 = ServerHelper.DeserializeProbufferMsg<List<SMDPrivilegeUnit>>((byte[])reader[250]);
-					if (list63 != null)
+					List<SMDPrivilegeUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDPrivilegeUnit>>((byte[])reader[250]);
+					if (list != null)
 					{
 						this.Data.PrivilegeList.Clear();
-						this.Data.PrivilegeList.AddRange(list63);
+						this.Data.PrivilegeList.AddRange(list);
 					}
 					else
 					{
@@ -2364,11 +2364,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(251))
 				{
-					List<SMDRebateUnit> list64 = ServerHelper.DeserializeProbufferMsg<List<SMDRebateUnit>>((byte[])reader[251]);
-					if (list64 != null)
+					List<SMDRebateUnit> list = ServerHelper.DeserializeProbufferMsg<List<SMDRebateUnit>>((byte[])reader[251]);
+					if (list != null)
 					{
 						this.Data.RebateList.Clear();
-						this.Data.RebateList.AddRange(list64);
+						this.Data.RebateList.AddRange(list);
 					}
 					else
 					{
@@ -2381,10 +2381,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(253))
 				{
-					SMDRechargeActivityData sMDRechargeActivityData = ServerHelper.DeserializeProbufferMsg<SMDRechargeActivityData>((byte[])reader[253]);
-					if (sMDRechargeActivityData != null)
+					SMDRechargeActivityData rechargeActivityData = ServerHelper.DeserializeProbufferMsg<SMDRechargeActivityData>((byte[])reader[253]);
+					if (rechargeActivityData != null)
 					{
-						this.Data.MergeRechargeActivityData = sMDRechargeActivityData;
+						this.Data.MergeRechargeActivityData = rechargeActivityData;
 					}
 					else
 					{
@@ -2393,11 +2393,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(254))
 				{
-					List<SMDRechargeActivityData> list65 = ServerHelper.DeserializeProbufferMsg<List<SMDRechargeActivityData>>((byte[])reader[254]);
-					if (list65 != null)
+					List<SMDRechargeActivityData> list = ServerHelper.DeserializeProbufferMsg<List<SMDRechargeActivityData>>((byte[])reader[254]);
+					if (list != null)
 					{
 						this.Data.RechargeActivityList.Clear();
-						this.Data.RechargeActivityList.AddRange(list65);
+						this.Data.RechargeActivityList.AddRange(list);
 					}
 					else
 					{
@@ -2406,11 +2406,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(255))
 				{
-					List<SMDZaDanData> list66 = ServerHelper.DeserializeProbufferMsg<List<SMDZaDanData>>((byte[])reader[255]);
-					if (list66 != null)
+					List<SMDZaDanData> list = ServerHelper.DeserializeProbufferMsg<List<SMDZaDanData>>((byte[])reader[255]);
+					if (list != null)
 					{
 						this.Data.ZaDanData.Clear();
-						this.Data.ZaDanData.AddRange(list66);
+						this.Data.ZaDanData.AddRange(list);
 					}
 					else
 					{
@@ -2419,11 +2419,11 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(256))
 				{
-					List<SMDGoldenBadgeData> list67 = ServerHelper.DeserializeProbufferMsg<List<SMDGoldenBadgeData>>((byte[])reader[256]);
-					if (list67 != null)
+					List<SMDGoldenBadgeData> list = ServerHelper.DeserializeProbufferMsg<List<SMDGoldenBadgeData>>((byte[])reader[256]);
+					if (list != null)
 					{
 						this.Data.GoldenBadgeList.Clear();
-						this.Data.GoldenBadgeList.AddRange(list67);
+						this.Data.GoldenBadgeList.AddRange(list);
 					}
 					else
 					{
@@ -2432,10 +2432,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(257))
 				{
-					SMDJuBaoFuDaiLotteryData sMDJuBaoFuDaiLotteryData = ServerHelper.DeserializeProbufferMsg<SMDJuBaoFuDaiLotteryData>((byte[])reader[257]);
-					if (sMDJuBaoFuDaiLotteryData != null)
+					SMDJuBaoFuDaiLotteryData juBaoFuDaiLotteryData = ServerHelper.DeserializeProbufferMsg<SMDJuBaoFuDaiLotteryData>((byte[])reader[257]);
+					if (juBaoFuDaiLotteryData != null)
 					{
-						this.Data.JuBaoFuDaiLotteryData = sMDJuBaoFuDaiLotteryData;
+						this.Data.JuBaoFuDaiLotteryData = juBaoFuDaiLotteryData;
 					}
 					else
 					{
@@ -2444,10 +2444,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(258))
 				{
-					SMDFanLiFuData sMDFanLiFuData = ServerHelper.DeserializeProbufferMsg<SMDFanLiFuData>((byte[])reader[258]);
-					if (sMDFanLiFuData != null)
+					SMDFanLiFuData fanLiFuData = ServerHelper.DeserializeProbufferMsg<SMDFanLiFuData>((byte[])reader[258]);
+					if (fanLiFuData != null)
 					{
-						this.Data.FanLiFuData = sMDFanLiFuData;
+						this.Data.FanLiFuData = fanLiFuData;
 					}
 					else
 					{
@@ -2456,10 +2456,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(259))
 				{
-					SMDVipHaoliData sMDVipHaoliData = ServerHelper.DeserializeProbufferMsg<SMDVipHaoliData>((byte[])reader[259]);
-					if (sMDVipHaoliData != null)
+					SMDVipHaoliData vipHaoliData = ServerHelper.DeserializeProbufferMsg<SMDVipHaoliData>((byte[])reader[259]);
+					if (vipHaoliData != null)
 					{
-						this.Data.VipHaoliData = sMDVipHaoliData;
+						this.Data.VipHaoliData = vipHaoliData;
 					}
 					else
 					{
@@ -2468,10 +2468,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(260))
 				{
-					SMDArenaUserData sMDArenaUserData = ServerHelper.DeserializeProbufferMsg<SMDArenaUserData>((byte[])reader[260]);
-					if (sMDArenaUserData != null)
+					SMDArenaUserData arenaUserData = ServerHelper.DeserializeProbufferMsg<SMDArenaUserData>((byte[])reader[260]);
+					if (arenaUserData != null)
 					{
-						this.Data.ArenaUserData = sMDArenaUserData;
+						this.Data.ArenaUserData = arenaUserData;
 					}
 					else
 					{
@@ -2480,10 +2480,10 @@ namespace Shark
 				}
 				if (!reader.IsDBNull(261))
 				{
-					SMDUserCollectData sMDUserCollectData = ServerHelper.DeserializeProbufferMsg<SMDUserCollectData>((byte[])reader[261]);
-					if (sMDUserCollectData != null)
+					SMDUserCollectData userCollectData = ServerHelper.DeserializeProbufferMsg<SMDUserCollectData>((byte[])reader[261]);
+					if (userCollectData != null)
 					{
-						this.Data.UserCollectData = sMDUserCollectData;
+						this.Data.UserCollectData = userCollectData;
 					}
 					else
 					{
