@@ -18,37 +18,37 @@ namespace Shark
                 return;
             }
 
-            int num = -1;
-            if (!IsGuildIdExist(GuildId, ref num))
+            int guildIndex = -1;
+            if (!IsGuildIdExist(GuildId, ref guildIndex))
             {
                 return;
             }
 
-            int num2 = 0;
-            // Only the first point with a matching object id is removed. If none matches, num2
+            int removedPointId = 0;
+            // Only the first point with a matching object id is removed. If none matches, removedPointId
             // stays 0, no points are added and no counter moves.
             for (int i = 0; i < m_GuildDuoMaoMaoInfo[GuildId].GroupPointList.Count; i++)
             {
                 if (m_GuildDuoMaoMaoInfo[GuildId].GroupPointList[i].GroupPointObjId == ObjId)
                 {
-                    num2 = m_GuildDuoMaoMaoInfo[GuildId].GroupPointList[i].GroupPointId;
+                    removedPointId = m_GuildDuoMaoMaoInfo[GuildId].GroupPointList[i].GroupPointId;
                     m_GuildDuoMaoMaoInfo[GuildId].GroupPointList.RemoveAt(i);
                     break;
                 }
             }
 
-            int num3 = 0;
+            int contribution = 0;
             // A 261 point is worth 10 and also grants guild contribution. If Range excludes its
             // upper bound, the draw falls in GDQGuildContribution ± GDQGuildContributionOffset
             // inclusive, so 50 with offset 5 gives 45 to 55. A 262 point is worth 5 and grants
             // none.
-            if (num2 == 261)
+            if (removedPointId == 261)
             {
                 m_GuildDuoMaoMaoInfo[GuildId].Point += 10;
                 m_GuildDuoMaoMaoInfo[GuildId].HighGroupPointNum--;
-                num3 = RandomHelper.Instance.Range(ServerConfig.Instance.GDQGuildContribution - ServerConfig.Instance.GDQGuildContributionOffset, ServerConfig.Instance.GDQGuildContribution + ServerConfig.Instance.GDQGuildContributionOffset + 1);
+                contribution = RandomHelper.Instance.Range(ServerConfig.Instance.GDQGuildContribution - ServerConfig.Instance.GDQGuildContributionOffset, ServerConfig.Instance.GDQGuildContribution + ServerConfig.Instance.GDQGuildContributionOffset + 1);
             }
-            else if (num2 == 262)
+            else if (removedPointId == 262)
             {
                 m_GuildDuoMaoMaoInfo[GuildId].Point += 5;
                 m_GuildDuoMaoMaoInfo[GuildId].LowGroupPointNum--;
@@ -61,12 +61,12 @@ namespace Shark
             {
                 var lowGroupList = GetLowGroupList(m_GuildDuoMaoMaoInfo[GuildId].GroupPointList);
                 m_GuildDuoMaoMaoInfo[GuildId].LowFreshenTime = ServerHelper.GetServerTime();
-                var task = new CheckGuildDuoMaoMaoGroupPointTask();
-                task.GuildSceneClassId = 100;
-                task.GuildSceneInstId = m_Guilds[num].GetGuildSceneInstId();
-                task.GroupPointList = new List<SMDDuoMaoMaoInfo>();
-                task.GroupPointList.AddRange(lowGroupList);
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task);
+                var lowGroupTask = new CheckGuildDuoMaoMaoGroupPointTask();
+                lowGroupTask.GuildSceneClassId = 100;
+                lowGroupTask.GuildSceneInstId = m_Guilds[guildIndex].GetGuildSceneInstId();
+                lowGroupTask.GroupPointList = new List<SMDDuoMaoMaoInfo>();
+                lowGroupTask.GroupPointList.AddRange(lowGroupList);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, lowGroupTask);
             }
 
             // Checked on its own, so one removal can refresh both groups if both counters are
@@ -75,17 +75,17 @@ namespace Shark
             {
                 var highGroupList = GetHighGroupList(m_GuildDuoMaoMaoInfo[GuildId].GroupPointList);
                 m_GuildDuoMaoMaoInfo[GuildId].HighFreshenTime = ServerHelper.GetServerTime();
-                var task2 = new CheckGuildDuoMaoMaoGroupPointTask();
-                task2.GuildSceneClassId = 100;
-                task2.GuildSceneInstId = m_Guilds[num].GetGuildSceneInstId();
-                task2.GroupPointList = new List<SMDDuoMaoMaoInfo>();
-                task2.GroupPointList.AddRange(highGroupList);
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task2);
+                var highGroupTask = new CheckGuildDuoMaoMaoGroupPointTask();
+                highGroupTask.GuildSceneClassId = 100;
+                highGroupTask.GuildSceneInstId = m_Guilds[guildIndex].GetGuildSceneInstId();
+                highGroupTask.GroupPointList = new List<SMDDuoMaoMaoInfo>();
+                highGroupTask.GroupPointList.AddRange(highGroupList);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, highGroupTask);
             }
 
             // Only online members are sent the new counts. GuildMoney carries this removal's
             // contribution roll, which is 0 unless a 261 point was taken.
-            List<SMDGuildMember> guildMembers = m_Guilds[num].GetGuildMembers();
+            List<SMDGuildMember> guildMembers = m_Guilds[guildIndex].GetGuildMembers();
             for (int j = 0; j < guildMembers.Count; j++)
             {
                 long charGuid = guildMembers[j].CharGuid;
@@ -98,14 +98,14 @@ namespace Shark
                     updateGuildDuoMaoMaoInfo.Point = m_GuildDuoMaoMaoInfo[GuildId].Point;
                     updateGuildDuoMaoMaoInfo.LowTime = m_GuildDuoMaoMaoInfo[GuildId].LowFreshenTime;
                     updateGuildDuoMaoMaoInfo.HighTime = m_GuildDuoMaoMaoInfo[GuildId].HighFreshenTime;
-                    updateGuildDuoMaoMaoInfo.GuildMoney = num3;
-                    var task3 = new TransportToUserTask();
-                    task3.m_Guid = new Guid64
+                    updateGuildDuoMaoMaoInfo.GuildMoney = contribution;
+                    var transportTask = new TransportToUserTask();
+                    transportTask.m_Guid = new Guid64
                     {
                         m_lGuid = charGuid
                     };
-                    task3.m_Task = updateGuildDuoMaoMaoInfo;
-                    CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task3);
+                    transportTask.m_Task = updateGuildDuoMaoMaoInfo;
+                    CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, transportTask);
                 }
             }
         }
@@ -117,8 +117,8 @@ namespace Shark
                 return;
             }
 
-            int num = -1;
-            if (!IsGuildIdExist(GuildId, ref num))
+            int guildIndex = -1;
+            if (!IsGuildIdExist(GuildId, ref guildIndex))
             {
                 return;
             }
@@ -127,23 +127,23 @@ namespace Shark
             // must be the same length as ObjId or longer.
             for (int i = 0; i < ObjId.Count; i++)
             {
-                var sMDDuoMaoMaoInfo = new SMDDuoMaoMaoInfo();
-                sMDDuoMaoMaoInfo.GroupPointId = GroupPointId[i];
-                sMDDuoMaoMaoInfo.GroupPointObjId = ObjId[i];
-                sMDDuoMaoMaoInfo.IndexId = IndexId[i];
-                m_GuildDuoMaoMaoInfo[GuildId].GroupPointList.Add(sMDDuoMaoMaoInfo);
+                var groupPoint = new SMDDuoMaoMaoInfo();
+                groupPoint.GroupPointId = GroupPointId[i];
+                groupPoint.GroupPointObjId = ObjId[i];
+                groupPoint.IndexId = IndexId[i];
+                m_GuildDuoMaoMaoInfo[GuildId].GroupPointList.Add(groupPoint);
                 // Ids other than 261 or 262 are still stored but are not counted in either group.
-                if (sMDDuoMaoMaoInfo.GroupPointId == 261)
+                if (groupPoint.GroupPointId == 261)
                 {
                     m_GuildDuoMaoMaoInfo[GuildId].HighGroupPointNum++;
                 }
-                else if (sMDDuoMaoMaoInfo.GroupPointId == 262)
+                else if (groupPoint.GroupPointId == 262)
                 {
                     m_GuildDuoMaoMaoInfo[GuildId].LowGroupPointNum++;
                 }
             }
 
-            List<SMDGuildMember> guildMembers = m_Guilds[num].GetGuildMembers();
+            List<SMDGuildMember> guildMembers = m_Guilds[guildIndex].GetGuildMembers();
             for (int j = 0; j < guildMembers.Count; j++)
             {
                 long charGuid = guildMembers[j].CharGuid;
@@ -176,58 +176,58 @@ namespace Shark
         private List<SMDDuoMaoMaoInfo> GetHighGroupList(List<SMDDuoMaoMaoInfo> vObjList)
         {
             List<SMDDuoMaoMaoInfo> list = new List<SMDDuoMaoMaoInfo>();
-            List<Tab_PostionRandom> list2 = new List<Tab_PostionRandom>();
+            List<Tab_PostionRandom> positionRows = new List<Tab_PostionRandom>();
             Dictionary<int, Tab_PostionRandom>.Enumerator enumerator = DataInstance<Tab_PostionRandom>.Instance.GetData().GetEnumerator();
             while (enumerator.MoveNext())
             {
                 if (enumerator.Current.Key >= 8001 && enumerator.Current.Key <= 8002)
                 {
-                    list2.Add(enumerator.Current.Value);
+                    positionRows.Add(enumerator.Current.Value);
                 }
             }
 
-            int num2 = 0;
-            List<bool> list3 = new List<bool>();
+            int groupCount = 0;
+            List<bool> slotTaken = new List<bool>();
             for (int i = 0; i < vObjList.Count; i++)
             {
                 if (vObjList[i].GroupPointId == 261)
                 {
-                    num2++;
+                    groupCount++;
                 }
             }
 
-            for (int j = 0; j < list2.Count; j++)
+            for (int j = 0; j < positionRows.Count; j++)
             {
-                for (int k = 0; k < list2[j].PosXList.Count; k++)
+                for (int k = 0; k < positionRows[j].PosXList.Count; k++)
                 {
-                    bool item = false;
+                    bool taken = false;
                     for (int l = 0; l < vObjList.Count; l++)
                     {
                         // A slot key is the row ID * 100 + the position index. Row 8001, position
                         // 3 gives 800103. A slot is taken if any current point already uses its
                         // key.
-                        if (vObjList[l].IndexId == list2[j].ID * 100 + k)
+                        if (vObjList[l].IndexId == positionRows[j].ID * 100 + k)
                         {
-                            item = true;
+                            taken = true;
                             break;
                         }
                     }
 
-                    list3.Add(item);
+                    slotTaken.Add(taken);
                 }
             }
 
             for (int m = 0; m < 1000; m++)
             {
-                int index = RandomHelper.Instance.Range(0, list2.Count);
-                if (index < 0 || index >= list2.Count)
+                int index = RandomHelper.Instance.Range(0, positionRows.Count);
+                if (index < 0 || index >= positionRows.Count)
                 {
                     continue;
                 }
 
-                Tab_PostionRandom tab_PostionRandom = list2[index];
-                int num3 = RandomHelper.Instance.Range(0, tab_PostionRandom.PosXList.Count);
-                if (num3 < 0 || num3 >= tab_PostionRandom.PosXList.Count)
+                Tab_PostionRandom tab_PostionRandom = positionRows[index];
+                int posIndex = RandomHelper.Instance.Range(0, tab_PostionRandom.PosXList.Count);
+                if (posIndex < 0 || posIndex >= tab_PostionRandom.PosXList.Count)
                 {
                     continue;
                 }
@@ -238,27 +238,27 @@ namespace Shark
                     return null;
                 }
 
-                // list3 is marked once a slot is chosen, so one call never picks the same slot
+                // slotTaken is marked once a slot is chosen, so one call never picks the same slot
                 // twice.
-                if (!list3[index * 20 + num3])
+                if (!slotTaken[index * 20 + posIndex])
                 {
-                    SMDDuoMaoMaoInfo sMDDuoMaoMaoInfo = new SMDDuoMaoMaoInfo();
-                    if (num2 < 2)
+                    SMDDuoMaoMaoInfo groupPoint = new SMDDuoMaoMaoInfo();
+                    if (groupCount < 2)
                     {
-                        sMDDuoMaoMaoInfo.GroupPointId = 261;
-                        num2++;
+                        groupPoint.GroupPointId = 261;
+                        groupCount++;
                     }
                     else
                     {
                         return list;
                     }
 
-                    sMDDuoMaoMaoInfo.IndexId = list2[index].ID * 100 + num3;
+                    groupPoint.IndexId = positionRows[index].ID * 100 + posIndex;
                     // The object id is left at 0 here. Real ids arrive later through
                     // AddGuildDuoMaoMaoGroupPoint.
-                    sMDDuoMaoMaoInfo.GroupPointObjId = 0;
-                    list3[index * 20 + num3] = true;
-                    list.Add(sMDDuoMaoMaoInfo);
+                    groupPoint.GroupPointObjId = 0;
+                    slotTaken[index * 20 + posIndex] = true;
+                    list.Add(groupPoint);
                 }
             }
 
@@ -271,55 +271,55 @@ namespace Shark
         private List<SMDDuoMaoMaoInfo> GetLowGroupList(List<SMDDuoMaoMaoInfo> vObjList)
         {
             List<SMDDuoMaoMaoInfo> list = new List<SMDDuoMaoMaoInfo>();
-            List<Tab_PostionRandom> list2 = new List<Tab_PostionRandom>();
+            List<Tab_PostionRandom> positionRows = new List<Tab_PostionRandom>();
             Dictionary<int, Tab_PostionRandom>.Enumerator enumerator = DataInstance<Tab_PostionRandom>.Instance.GetData().GetEnumerator();
             while (enumerator.MoveNext())
             {
                 if (enumerator.Current.Key >= 8001 && enumerator.Current.Key <= 8002)
                 {
-                    list2.Add(enumerator.Current.Value);
+                    positionRows.Add(enumerator.Current.Value);
                 }
             }
 
-            int num2 = 0;
-            List<bool> list3 = new List<bool>();
+            int groupCount = 0;
+            List<bool> slotTaken = new List<bool>();
             for (int i = 0; i < vObjList.Count; i++)
             {
                 if (vObjList[i].GroupPointId == 262)
                 {
-                    num2++;
+                    groupCount++;
                 }
             }
 
-            for (int j = 0; j < list2.Count; j++)
+            for (int j = 0; j < positionRows.Count; j++)
             {
-                for (int k = 0; k < list2[j].PosXList.Count; k++)
+                for (int k = 0; k < positionRows[j].PosXList.Count; k++)
                 {
-                    bool item = false;
+                    bool taken = false;
                     for (int l = 0; l < vObjList.Count; l++)
                     {
-                        if (vObjList[l].IndexId == list2[j].ID * 100 + k)
+                        if (vObjList[l].IndexId == positionRows[j].ID * 100 + k)
                         {
-                            item = true;
+                            taken = true;
                             break;
                         }
                     }
 
-                    list3.Add(item);
+                    slotTaken.Add(taken);
                 }
             }
 
             for (int m = 0; m < 1000; m++)
             {
-                int index = RandomHelper.Instance.Range(0, list2.Count);
-                if (index < 0 || index >= list2.Count)
+                int index = RandomHelper.Instance.Range(0, positionRows.Count);
+                if (index < 0 || index >= positionRows.Count)
                 {
                     continue;
                 }
 
-                Tab_PostionRandom tab_PostionRandom = list2[index];
-                int num3 = RandomHelper.Instance.Range(0, tab_PostionRandom.PosXList.Count);
-                if (num3 < 0 || num3 >= tab_PostionRandom.PosXList.Count)
+                Tab_PostionRandom tab_PostionRandom = positionRows[index];
+                int posIndex = RandomHelper.Instance.Range(0, tab_PostionRandom.PosXList.Count);
+                if (posIndex < 0 || posIndex >= tab_PostionRandom.PosXList.Count)
                 {
                     continue;
                 }
@@ -330,23 +330,23 @@ namespace Shark
                     return null;
                 }
 
-                if (!list3[index * 20 + num3])
+                if (!slotTaken[index * 20 + posIndex])
                 {
-                    SMDDuoMaoMaoInfo sMDDuoMaoMaoInfo = new SMDDuoMaoMaoInfo();
-                    if (num2 < 5)
+                    SMDDuoMaoMaoInfo groupPoint = new SMDDuoMaoMaoInfo();
+                    if (groupCount < 5)
                     {
-                        num2++;
-                        sMDDuoMaoMaoInfo.GroupPointId = 262;
+                        groupCount++;
+                        groupPoint.GroupPointId = 262;
                     }
                     else
                     {
                         return list;
                     }
 
-                    sMDDuoMaoMaoInfo.IndexId = list2[index].ID * 100 + num3;
-                    sMDDuoMaoMaoInfo.GroupPointObjId = 0;
-                    list3[index * 20 + num3] = true;
-                    list.Add(sMDDuoMaoMaoInfo);
+                    groupPoint.IndexId = positionRows[index].ID * 100 + posIndex;
+                    groupPoint.GroupPointObjId = 0;
+                    slotTaken[index * 20 + posIndex] = true;
+                    list.Add(groupPoint);
                 }
             }
 
@@ -420,8 +420,8 @@ namespace Shark
                             return result;
                         });
 
-                        List<string> list2 = new List<string>();
-                        List<int> list3 = new List<int>();
+                        List<string> guildNames = new List<string>();
+                        List<int> answerCounts = new List<int>();
                         // Only the top three guilds are paid. A guild that no longer exists, or
                         // that has no answers, is skipped without filling its place, so fewer than
                         // three can be named.
@@ -433,8 +433,8 @@ namespace Shark
                             }
 
                             long key = list.ElementAt(j).Key;
-                            int num = -1;
-                            if (!IsGuildIdExist(key, ref num))
+                            int guildIndex = -1;
+                            if (!IsGuildIdExist(key, ref guildIndex))
                             {
                                 continue;
                             }
@@ -444,95 +444,95 @@ namespace Shark
                                 continue;
                             }
 
-                            list2.Add(m_Guilds[num].GetGuildName());
-                            list3.Add(list.ElementAt(j).Value.Count);
-                            SMDGuildLuckyPacket sMDGuildLuckyPacket = new SMDGuildLuckyPacket();
-                            sMDGuildLuckyPacket.Type = 1;
+                            guildNames.Add(m_Guilds[guildIndex].GetGuildName());
+                            answerCounts.Add(list.ElementAt(j).Value.Count);
+                            SMDGuildLuckyPacket luckyPacket = new SMDGuildLuckyPacket();
+                            luckyPacket.Type = 1;
                             // Packet time is stored in ticks, the server milliseconds times 10000.
-                            sMDGuildLuckyPacket.Time = ServerHelper.GetServerTime() * 10000L;
-                            sMDGuildLuckyPacket.State = 2;
-                            int num2 = -1;
+                            luckyPacket.Time = ServerHelper.GetServerTime() * 10000L;
+                            luckyPacket.State = 2;
+                            int contentConfigId = -1;
                             if (j == 0)
                             {
-                                num2 = 20000;
-                                sMDGuildLuckyPacket.Announcement = "10271";
+                                contentConfigId = 20000;
+                                luckyPacket.Announcement = "10271";
                             }
                             else if (j == 1)
                             {
-                                num2 = 20001;
-                                sMDGuildLuckyPacket.Announcement = "10272";
+                                contentConfigId = 20001;
+                                luckyPacket.Announcement = "10272";
                             }
                             else if (j == 2)
                             {
-                                num2 = 20002;
-                                sMDGuildLuckyPacket.Announcement = "10273";
+                                contentConfigId = 20002;
+                                luckyPacket.Announcement = "10273";
                             }
 
-                            // Only ranks 0 to 2 set num2, and j never goes past 2, so Content
+                            // Only ranks 0 to 2 set contentConfigId, and j never goes past 2, so Content
                             // always comes from config rows 20000 to 20002. A missing row gives an
                             // empty string.
-                            if (num2 > 0)
+                            if (contentConfigId > 0)
                             {
-                                var dataById2 = DataInstance<Tab_ClientConfig>.Instance.GetDataById(num2);
-                                sMDGuildLuckyPacket.Content = dataById2 != null ? dataById2.StringParam : "";
+                                var contentConfig = DataInstance<Tab_ClientConfig>.Instance.GetDataById(contentConfigId);
+                                luckyPacket.Content = contentConfig != null ? contentConfig.StringParam : "";
                             }
 
-                            var dataById3 = DataInstance<Tab_ClientConfig>.Instance.GetDataById(20003);
-                            sMDGuildLuckyPacket.Desc = dataById3 != null ? dataById3.StringParam : "";
+                            var descConfig = DataInstance<Tab_ClientConfig>.Instance.GetDataById(20003);
+                            luckyPacket.Desc = descConfig != null ? descConfig.StringParam : "";
 
-                            sMDGuildLuckyPacket.MoneyType = 21;
-                            sMDGuildLuckyPacket.MoneyNum = 0;
-                            sMDGuildLuckyPacket.CopyCount = 20;
-                            List<int> list4 = new List<int>();
-                            for (int k = 0; k < sMDGuildLuckyPacket.CopyCount; k++)
+                            luckyPacket.MoneyType = 21;
+                            luckyPacket.MoneyNum = 0;
+                            luckyPacket.CopyCount = 20;
+                            List<int> copyMoney = new List<int>();
+                            for (int k = 0; k < luckyPacket.CopyCount; k++)
                             {
                                 // Each of the 20 copies holds (6 - rank) * 5. First place gets 30
                                 // per copy for 600 in total, second gets 25 for 500, and third
                                 // gets 20 for 400.
                                 int value = (6 - j) * 5;
-                                list4.Add(value);
-                                sMDGuildLuckyPacket.MoneyNum += value;
+                                copyMoney.Add(value);
+                                luckyPacket.MoneyNum += value;
                             }
 
-                            sMDGuildLuckyPacket.CopyMoneyNum.Clear();
-                            sMDGuildLuckyPacket.CopyMoneyNum.AddRange(list4);
-                            sMDGuildLuckyPacket.CopyReceiverGuid.Clear();
-                            sMDGuildLuckyPacket.CopyReceiverName.Clear();
-                            sMDGuildLuckyPacket.CopyReceiverMenPai.Clear();
-                            sMDGuildLuckyPacket.CopyReceiverSex.Clear();
-                            sMDGuildLuckyPacket.SenderGuid = m_Guilds[num].Data.ChiefGuid;
-                            sMDGuildLuckyPacket.SenderName = m_Guilds[num].Data.ChiefName;
+                            luckyPacket.CopyMoneyNum.Clear();
+                            luckyPacket.CopyMoneyNum.AddRange(copyMoney);
+                            luckyPacket.CopyReceiverGuid.Clear();
+                            luckyPacket.CopyReceiverName.Clear();
+                            luckyPacket.CopyReceiverMenPai.Clear();
+                            luckyPacket.CopyReceiverSex.Clear();
+                            luckyPacket.SenderGuid = m_Guilds[guildIndex].Data.ChiefGuid;
+                            luckyPacket.SenderName = m_Guilds[guildIndex].Data.ChiefName;
                             // The packet is sent in the chief's name, taking menpai and sex from
                             // the matching member entry. If the chief is not among the members,
                             // both keep their defaults.
-                            for (int l = 0; l < m_Guilds[num].GetGuildMembers().Count; l++)
+                            for (int l = 0; l < m_Guilds[guildIndex].GetGuildMembers().Count; l++)
                             {
-                                if (m_Guilds[num].GetGuildMembers()[l].CharGuid == sMDGuildLuckyPacket.SenderGuid)
+                                if (m_Guilds[guildIndex].GetGuildMembers()[l].CharGuid == luckyPacket.SenderGuid)
                                 {
-                                    sMDGuildLuckyPacket.SenderMemPai = m_Guilds[num].GetGuildMembers()[l].MenPai;
-                                    sMDGuildLuckyPacket.Sex = m_Guilds[num].GetGuildMembers()[l].Sex;
+                                    luckyPacket.SenderMemPai = m_Guilds[guildIndex].GetGuildMembers()[l].MenPai;
+                                    luckyPacket.Sex = m_Guilds[guildIndex].GetGuildMembers()[l].Sex;
                                 }
                             }
 
                             List<SMDGuildLuckyPacket> vLuckyPkt = new List<SMDGuildLuckyPacket>();
-                            CreateGuildLuckyPacket(m_Guilds[num].GetGuildId(), sMDGuildLuckyPacket, ref vLuckyPkt);
-                            SednGuildLukyPkt(m_Guilds[num].Data.ChiefGuid, vLuckyPkt);
+                            CreateGuildLuckyPacket(m_Guilds[guildIndex].GetGuildId(), luckyPacket, ref vLuckyPkt);
+                            SednGuildLukyPkt(m_Guilds[guildIndex].Data.ChiefGuid, vLuckyPkt);
                         }
 
                         // The notice template depends on how many guilds were named. If none were
                         // named, the text stays null and is still sent to every guild channel.
                         string text = null;
-                        if (list2.Count == 3)
+                        if (guildNames.Count == 3)
                         {
-                            text = ServerHelper.GetServerTipsStr("#{10262}", list2[0], list3[0].ToString(), list2[1], list3[1].ToString(), list2[2], list3[2].ToString());
+                            text = ServerHelper.GetServerTipsStr("#{10262}", guildNames[0], answerCounts[0].ToString(), guildNames[1], answerCounts[1].ToString(), guildNames[2], answerCounts[2].ToString());
                         }
-                        else if (list2.Count == 2)
+                        else if (guildNames.Count == 2)
                         {
-                            text = ServerHelper.GetServerTipsStr("#{10265}", list2[0], list3[0].ToString(), list2[1], list3[1].ToString());
+                            text = ServerHelper.GetServerTipsStr("#{10265}", guildNames[0], answerCounts[0].ToString(), guildNames[1], answerCounts[1].ToString());
                         }
-                        else if (list2.Count == 1)
+                        else if (guildNames.Count == 1)
                         {
-                            text = ServerHelper.GetServerTipsStr("#{10264}", list2[0], list3[0].ToString());
+                            text = ServerHelper.GetServerTipsStr("#{10264}", guildNames[0], answerCounts[0].ToString());
                         }
 
                         // The result is announced to every guild, not only the winners.
@@ -563,7 +563,7 @@ namespace Shark
                     // Tries up to 100 draws for a question id other than the current one. If every
                     // draw repeats it, the fallback below moves the id one step: 1 becomes 2, any
                     // other id goes down by one.
-                    for (int num3 = 0; num3 < 100; num3++)
+                    for (int attempt = 0; attempt < 100; attempt++)
                     {
                         // The id is drawn from 1 to the Tab_MissionPuzzle row count, so ids are
                         // taken to run from 1 with no gaps.
@@ -589,10 +589,10 @@ namespace Shark
                     long guildId = m_GuildDinnerNewQuestion[n].GuildId;
                     if (m_GuildDinnerRecord.ContainsKey(guildId))
                     {
-                        int num4 = -1;
+                        int guildIndex = -1;
                         // A guild that has a record but no longer exists ends the whole pass, and
                         // later entries wait for the next call.
-                        if (!IsGuildIdExist(guildId, ref num4))
+                        if (!IsGuildIdExist(guildId, ref guildIndex))
                         {
                             return;
                         }
@@ -606,24 +606,24 @@ namespace Shark
                         // becomes 10,000,000 ticks before the 30 s are added.
                         guildDinnerQuestion.QuestionTime = new System.DateTime(ServerHelper.GetServerTime() * 10000L).AddSeconds(30.0).Ticks;
                         m_GuildDinnerRecord[guildId].Add(guildDinnerQuestion);
-                        List<SMDGuildMember> guildMembers = m_Guilds[num4].GetGuildMembers();
-                        for (int num5 = 0; num5 < guildMembers.Count; num5++)
+                        List<SMDGuildMember> guildMembers = m_Guilds[guildIndex].GetGuildMembers();
+                        for (int memberIndex = 0; memberIndex < guildMembers.Count; memberIndex++)
                         {
-                            long charGuid = guildMembers[num5].CharGuid;
-                            if (guildMembers[num5].IsOnline)
+                            long charGuid = guildMembers[memberIndex].CharGuid;
+                            if (guildMembers[memberIndex].IsOnline)
                             {
                                 var sendDinnerQuestionTask = new SendDinnerQuestionTask();
                                 sendDinnerQuestionTask.PlayerGuid = charGuid;
                                 sendDinnerQuestionTask.QuestionId = m_GuildDinnerNewQuestion[n].QuestionId;
                                 sendDinnerQuestionTask.QuestionPlayerName = null;
                                 sendDinnerQuestionTask.QuestionTime = new System.DateTime(ServerHelper.GetServerTime() * 10000L).AddSeconds(30.0).Ticks;
-                                var task = new TransportToUserTask();
-                                task.m_Guid = new Guid64
+                                var transportTask = new TransportToUserTask();
+                                transportTask.m_Guid = new Guid64
                                 {
                                     m_lGuid = charGuid
                                 };
-                                task.m_Task = sendDinnerQuestionTask;
-                                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, task);
+                                transportTask.m_Task = sendDinnerQuestionTask;
+                                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.World, transportTask);
                             }
                         }
                     }
@@ -707,17 +707,17 @@ namespace Shark
 
         private SMDGuilds GetGuildsSMD()
         {
-            SMDGuilds sMDGuilds = new SMDGuilds();
+            SMDGuilds guilds = new SMDGuilds();
             for (int i = 0; i < m_Guilds.Count; i++)
             {
                 // Adds each guild's SMD by reference, so it is serialized as it stands at this
                 // moment.
-                sMDGuilds.GuildList.Add(m_Guilds[i].GetSMDRef());
+                guilds.GuildList.Add(m_Guilds[i].GetSMDRef());
             }
 
-            sMDGuilds.GuildSerial = (int)m_Guildid.m_Serial;
-            sMDGuilds.GuildLuckyPacketSerial = m_GuildLuckyPacketSerial;
-            sMDGuilds.GuildBattle = m_GuildBattle;
+            guilds.GuildSerial = (int)m_Guildid.m_Serial;
+            guilds.GuildLuckyPacketSerial = m_GuildLuckyPacketSerial;
+            guilds.GuildBattle = m_GuildBattle;
             // Each player's offline item ids are copied into a GuildOfflineTemItems entry. The
             // loop runs Count times and MoveNext guards each step.
             Dictionary<long, List<int>>.Enumerator enumerator = m_GuildOfflineTemItem.GetEnumerator();
@@ -728,11 +728,11 @@ namespace Shark
                     var guildOfflineTemItems = new GuildOfflineTemItems();
                     guildOfflineTemItems.PlayerId = enumerator.Current.Key;
                     guildOfflineTemItems.ItemId.AddRange(enumerator.Current.Value);
-                    sMDGuilds.OfflineTemItems.Add(guildOfflineTemItems);
+                    guilds.OfflineTemItems.Add(guildOfflineTemItems);
                 }
             }
 
-            return sMDGuilds;
+            return guilds;
         }
     }
 }
