@@ -32,28 +32,27 @@ namespace Shark
                 List<bool> bind = new List<bool>();
                 for (int i = 0; i < ancientSealData.AncientSealUnits.Count; i++)
                 {
-                    SMDAncientSealUnit sMDAncientSealUnit = null;
-                    sMDAncientSealUnit = ancientSealData.AncientSealUnits[i];
+                    SMDAncientSealUnit sealUnit = ancientSealData.AncientSealUnits[i];
                     List<int> list = new List<int>();
                     List<int> bonusIndexLst = new List<int>();
                     foreach (KeyValuePair<int, Tab_ActivityAncientSealProessReward> keyValuePair in DataInstance<Tab_ActivityAncientSealProessReward>.Instance.GetData())
                     {
-                        if (keyValuePair.Value.ScoreLimit <= sMDAncientSealUnit.TreasureProgress && keyValuePair.Key / 10000 == i + 1 && keyValuePair.Key / TEN_TIMES_PRATISE_COUNT % Level_Max == ancientSealUserLevel)
+                        if (keyValuePair.Value.ScoreLimit <= sealUnit.TreasureProgress && keyValuePair.Key / 10000 == i + 1 && keyValuePair.Key / TEN_TIMES_PRATISE_COUNT % Level_Max == ancientSealUserLevel)
                         {
                             list.Add(1);
                         }
                     }
-                    int count2 = list.Count;
-                    if (list.Count < sMDAncientSealUnit.TreasureRewardState.Count)
+                    int reachedCount = list.Count;
+                    if (list.Count < sealUnit.TreasureRewardState.Count)
                     {
-                        for (int j = 0; j < sMDAncientSealUnit.TreasureRewardState.Count - count2; j++)
+                        for (int j = 0; j < sealUnit.TreasureRewardState.Count - reachedCount; j++)
                         {
                             list.Add(0);
                         }
                     }
                     for (int j = 0; j < list.Count; j++)
                     {
-                        if (list[j] != sMDAncientSealUnit.TreasureRewardState[j])
+                        if (list[j] != sealUnit.TreasureRewardState[j])
                         {
                             Tab_ActivityAncientSealProessReward dataById = DataInstance<Tab_ActivityAncientSealProessReward>.Instance.GetDataById((i + 1) * 10000 + ancientSealUserLevel * TEN_TIMES_PRATISE_COUNT + j);
                             if (dataById != null)
@@ -64,15 +63,15 @@ namespace Shark
                     }
                     for (int k = 0; k < bonusIndexLst.Count; k++)
                     {
-                        Tab_SYHBonusByStage dataById2 = DataInstance<Tab_SYHBonusByStage>.Instance.GetDataById(bonusIndexLst[k]);
-                        if (dataById2 != null)
+                        Tab_SYHBonusByStage bonusByStage = DataInstance<Tab_SYHBonusByStage>.Instance.GetDataById(bonusIndexLst[k]);
+                        if (bonusByStage != null)
                         {
-                            for (int l = 0; l < dataById2.ItemIDList.Count; l++)
+                            for (int l = 0; l < bonusByStage.ItemIDList.Count; l++)
                             {
-                                if (dataById2.ItemIDList[l] > 0)
+                                if (bonusByStage.ItemIDList[l] > 0)
                                 {
-                                    itemid.Add(dataById2.ItemIDList[l]);
-                                    count.Add(dataById2.ItemNumList[l]);
+                                    itemid.Add(bonusByStage.ItemIDList[l]);
+                                    count.Add(bonusByStage.ItemNumList[l]);
                                     bind.Add(false);
                                 }
                             }
@@ -88,12 +87,12 @@ namespace Shark
             }
             if (this.IsArcheanRelicsOpen(false))
             {
-                int num = GetMissionMD(EMissionDataId.MD_Open_Archean_Relics);
-                if (num == 0)
+                int openActId = GetMissionMD(EMissionDataId.MD_Open_Archean_Relics);
+                if (openActId == 0)
                 {
                     SetMissionMD(EMissionDataId.MD_Open_Archean_Relics, ServerConfig.Instance.ArcheanRelicsActId);
                 }
-                else if (num != ServerConfig.Instance.ArcheanRelicsActId)
+                else if (openActId != ServerConfig.Instance.ArcheanRelicsActId)
                 {
                     SetMissionMD(EMissionDataId.MD_Open_Archean_Relics, ServerConfig.Instance.ArcheanRelicsActId);
                     ClearAncientSealData();
@@ -170,27 +169,27 @@ namespace Shark
                     return;
             }
 
-            int num = tianCiHongFuBase.ShowTimeList[nRedPackageIndex];
-            if (num < 0)
+            int showTime = tianCiHongFuBase.ShowTimeList[nRedPackageIndex];
+            if (showTime < 0)
                 return;
-            DateTime dateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, num / 100, num % 100, 0);
+            DateTime dateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, showTime / 100, showTime % 100, 0);
             if (DateTime.Now < dateTime || DateTime.Now > dateTime.AddMinutes(tianCiHongFuBase.ContinueTimeList[nRedPackageIndex]))
                 return;
 
-            SMDTianCiHongFuData sMDRedPackage = new SMDTianCiHongFuData();
-            sMDRedPackage.GetRedPackageIndex = nRedPackageIndex;
-            AddTianCiHongFuData(sMDRedPackage);
+            SMDTianCiHongFuData redPackage = new SMDTianCiHongFuData();
+            redPackage.GetRedPackageIndex = nRedPackageIndex;
+            AddTianCiHongFuData(redPackage);
 
             GC_AddRedPackage gCAddRedPackage = new GC_AddRedPackage();
             gCAddRedPackage.Status = 1;
-            gCAddRedPackage.TianCiHongFuData = sMDRedPackage;
+            gCAddRedPackage.TianCiHongFuData = redPackage;
             GetPlayer().SendMessage(gCAddRedPackage);
         }
 
         private Tab_TianCiHongFuBase GetTianCiHongFuBase()
         {
-            int num = GetDifferDays(ServerConfig.Instance.GetTianCiHongFuStartTime().AddMinutes(-1));
-            int id = ServerConfig.Instance.GetTianCiHongFuactType() * TEN_TIMES_PRATISE_COUNT + num;
+            int dayIndex = GetDifferDays(ServerConfig.Instance.GetTianCiHongFuStartTime().AddMinutes(-1));
+            int id = ServerConfig.Instance.GetTianCiHongFuactType() * TEN_TIMES_PRATISE_COUNT + dayIndex;
             return DataInstance<Tab_TianCiHongFuBase>.Instance.GetDataById(id);
         }
 
@@ -202,11 +201,11 @@ namespace Shark
                 return;
 
 
-            var sMDTianCiHongFuData = GetSMDTianCiHongFuData(nRedPackageIndex);
-            if (sMDTianCiHongFuData == null)
+            var redPackage = GetSMDTianCiHongFuData(nRedPackageIndex);
+            if (redPackage == null)
                 return;
 
-            if (sMDTianCiHongFuData.RedPackageStatu == 1)
+            if (redPackage.RedPackageStatu == 1)
                 return;
 
             int tianCiHongFuDropId = GetTianCiHongFuDropId();
@@ -218,23 +217,23 @@ namespace Shark
                 this.SendServerTips("#{11325}", ETipsType.COMMON);
                 return;
             }
-            sMDTianCiHongFuData.RedPackageStatu = 1;
+            redPackage.RedPackageStatu = 1;
             List<SimpleItem> list = DropBoxOperator.CreateItemToUserByDropBox(this, tianCiHongFuDropId, false);
             GC_GetRedPackage gCGetRedPackage = new GC_GetRedPackage();
             gCGetRedPackage.RedPackageIndex = nRedPackageIndex;
             if (list.Count > 0)
             {
-                Tab_CommonItem dataById2 = DataInstance<Tab_CommonItem>.Instance.GetDataById(list[0].ItemId);
-                if (dataById2 != null && dataById2.Quality > 3)
+                Tab_CommonItem commonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(list[0].ItemId);
+                if (commonItem != null && commonItem.Quality > 3)
                 {
                     List<UrlData> urldataList = new List<UrlData>
                 {
-                    ChatOperator.CreateUrlData(dataById2.Name, EChatUrlType.ItemId, null, new string[] { dataById2.Id.ToString() })
+                    ChatOperator.CreateUrlData(commonItem.Name, EChatUrlType.ItemId, null, new string[] { commonItem.Id.ToString() })
                 };
                     ChatOperator.SendSystemShoutChat(30004006, ESystemMessageType.TICKET_RESULT, false, false, UserName, GetGuid().m_lGuid, urldataList, new string[]
                     {
-                    dataById2.Quality.ToString(),
-                    dataById2.Name
+                    commonItem.Quality.ToString(),
+                    commonItem.Name
                     });
                 }
                 gCGetRedPackage.ItemId = list[0].ItemId;
@@ -262,10 +261,10 @@ namespace Shark
 
             if (tab_TianCiHongFuReward == null) return -1;
 
-            int num = GetDifferDays(ServerConfig.Instance.GetTianCiHongFuStartTime().AddMinutes(-1)) - 1;
-            if (num < 0 || num >= tab_TianCiHongFuReward.DropIdList.Count)
+            int dayIndex = GetDifferDays(ServerConfig.Instance.GetTianCiHongFuStartTime().AddMinutes(-1)) - 1;
+            if (dayIndex < 0 || dayIndex >= tab_TianCiHongFuReward.DropIdList.Count)
                 return -1;
-            return tab_TianCiHongFuReward.DropIdList[num];
+            return tab_TianCiHongFuReward.DropIdList[dayIndex];
         }
 
         public bool IsTianCiHongFuOpen()
@@ -347,8 +346,8 @@ namespace Shark
             {
                 if (tab_StarWishItem.CountLimit != -1 && tab_StarWishItem.MDId >= 2058 && tab_StarWishItem.MDId <= 2113)
                 {
-                    int num = tab_StarWishItem.CountLimit - GetMissionMD((EMissionDataId)tab_StarWishItem.MDId);
-                    if (num < nItemCount)
+                    int remainCount = tab_StarWishItem.CountLimit - GetMissionMD((EMissionDataId)tab_StarWishItem.MDId);
+                    if (remainCount < nItemCount)
                     {
                         gCStarWishGetBottleReward_Ret.RetType = 3;
                     }
@@ -371,7 +370,7 @@ namespace Shark
 
                 Tab_CommonItem tab_CommonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(nItemId);
 
-                SMDEquipItem sMDEquipItem = new SMDEquipItem();
+                SMDEquipItem equipItem = new SMDEquipItem();
                 if (tab_CommonItem == null)
                 {
                     return;
@@ -379,7 +378,7 @@ namespace Shark
 
                 if (tab_CommonItem.ClassID == 4)
                 {
-                    sMDEquipItem = ItemOperator.CreateEquip(this, tab_CommonItem, DataInstance<Tab_EquipAttr>.Instance.GetDataById(nItemId), false, -1, -1L);
+                    equipItem = ItemOperator.CreateEquip(this, tab_CommonItem, DataInstance<Tab_EquipAttr>.Instance.GetDataById(nItemId), false, -1, -1L);
                 }
                 ItemOperator.CreateItemToBag(this, nItemId, tab_StarWishItem.ItemCount * nItemCount, true, EItemSource.Chuangjianjiaoyi, true, false, false, -1, -1, 0, false);
                 if (tab_StarWishItem.IsBigReward)
@@ -389,14 +388,14 @@ namespace Shark
                 }
                 gCStarWishGetBottleReward_Ret.ItemId = nItemId;
                 gCStarWishGetBottleReward_Ret.ItemCount = tab_StarWishItem.ItemCount * nItemCount;
-                gCStarWishGetBottleReward_Ret.EquipItem = sMDEquipItem;
+                gCStarWishGetBottleReward_Ret.EquipItem = equipItem;
                 gCStarWishGetBottleReward_Ret.SingleStarWishBottleData = smdstarwishotlleData;
                 str = str + nItemId.ToString() + ",";
                 arg = arg + (tab_StarWishItem.ItemCount * nItemCount).ToString() + ",";
-                int num2 = -1;
-                if (sMDEquipItem != null)
+                int starCount = -1;
+                if (equipItem != null)
                 {
-                    num2 = sMDEquipItem.StarCount;
+                    starCount = equipItem.StarCount;
                 }
                 if (tab_CommonItem.LogType == 1)
                 {
@@ -413,7 +412,7 @@ namespace Shark
                         EItemSource.Chuangjianjiaoyi,
                         Level,
                         tab_CommonItem.Id,
-                        num2,
+                        starCount,
                         tab_CommonItem.Quality
                     });
                 }
@@ -541,8 +540,8 @@ namespace Shark
                 return false;
             }
 
-            int num = GetItemBag().GetItemCountById(ServerConfig.Instance.StarWishNeedItemId);
-            if (num >= nNum)
+            int ownedCount = GetItemBag().GetItemCountById(ServerConfig.Instance.StarWishNeedItemId);
+            if (ownedCount >= nNum)
             {
                 if (!ItemOperator.DeleteItemById(this, ServerConfig.Instance.StarWishNeedItemId, EItemDel.STARWISHSTONE, nNum, true, true, 0))
                 {
@@ -551,8 +550,8 @@ namespace Shark
             }
             else
             {
-                int num2 = 0;
-                if (ShopOperator.BuyItemFromShop(this, 1000047, out num2, nNum - num, true))
+                int buyResult = 0;
+                if (ShopOperator.BuyItemFromShop(this, 1000047, out buyResult, nNum - ownedCount, true))
                 {
                     if (!ItemOperator.DeleteItemById(this, ServerConfig.Instance.StarWishNeedItemId, EItemDel.STARWISHSTONE, nNum, true, true, 0))
                     {
@@ -563,17 +562,17 @@ namespace Shark
                 else
                 {
 
-                    if (num2 == 88)
+                    if (buyResult == 88)
                     {
-                        GC_StarWish_Ret gCStarWish_Ret2 = new GC_StarWish_Ret();
-                        gCStarWish_Ret2.RetType = 1;
-                        GetPlayer().SendMessage(gCStarWish_Ret2);
+                        GC_StarWish_Ret gCStarWish_Ret = new GC_StarWish_Ret();
+                        gCStarWish_Ret.RetType = 1;
+                        GetPlayer().SendMessage(gCStarWish_Ret);
                     }
-                    else if (num2 == 39)
+                    else if (buyResult == 39)
                     {
-                        GC_StarWish_Ret gCStarWish_Ret3 = new GC_StarWish_Ret();
-                        gCStarWish_Ret3.RetType = 2;
-                        GetPlayer().SendMessage(gCStarWish_Ret3);
+                        GC_StarWish_Ret gCStarWish_Ret = new GC_StarWish_Ret();
+                        gCStarWish_Ret.RetType = 2;
+                        GetPlayer().SendMessage(gCStarWish_Ret);
                     }
                     return false;
                 }
@@ -589,47 +588,47 @@ namespace Shark
             Tab_StarWishTreasureBase tab_StarWishTreasureBase = null;
             while (enumerator.MoveNext())
             {
-                Tab_StarWishTreasureBase tab_StarWishTreasureBase2 = enumerator.Current.Value;
-                if (tab_StarWishTreasureBase2 == null)
+                Tab_StarWishTreasureBase candidate = enumerator.Current.Value;
+                if (candidate == null)
                 {
 
                 }
                 else if (tab_StarWishTreasureBase == null)
                 {
-                    tab_StarWishTreasureBase = tab_StarWishTreasureBase2;
+                    tab_StarWishTreasureBase = candidate;
                 }
                 else
                 {
-                    if (tab_StarWishTreasureBase2.Id > ServerConfig.Instance.GetStarWishWordLevel())
+                    if (candidate.Id > ServerConfig.Instance.GetStarWishWordLevel())
                     {
                         break;
                     }
-                    tab_StarWishTreasureBase = tab_StarWishTreasureBase2;
+                    tab_StarWishTreasureBase = candidate;
                 }
             }
 
             var bottleList = DataInstance<Tab_StarWishBottleBase>.Instance.ListData;
-            int num = 0;
+            int roll = 0;
             for (int i = 0; i < nCount; i++)
             {
                 list.AddRange(GetStarWishItem(tab_StarWishTreasureBase.Id));
                 for (int j = 0; j < bottleList.Count; j++)
                 {
-                    num = RandomHelper.Instance.Range(1, 100);
-                    if (num < bottleList[j].IncreaseRate && !IsCountLimit(bottleList[j].Id))
+                    roll = RandomHelper.Instance.Range(1, 100);
+                    if (roll < bottleList[j].IncreaseRate && !IsCountLimit(bottleList[j].Id))
                     {
-                        SMDStarWishBottleData sMDStarWishBottleData = GetStarWishBottleData(bottleList[j].Id);
-                        if (sMDStarWishBottleData == null)
+                        SMDStarWishBottleData bottleData = GetStarWishBottleData(bottleList[j].Id);
+                        if (bottleData == null)
                         {
-                            sMDStarWishBottleData = new SMDStarWishBottleData
+                            bottleData = new SMDStarWishBottleData
                             {
                                 StarWishBottleId = bottleList[j].Id
                             };
-                            AddStarWishBottleData(sMDStarWishBottleData);
-                            sMDStarWishBottleData.StarWishBottleRate = 0;
+                            AddStarWishBottleData(bottleData);
+                            bottleData.StarWishBottleRate = 0;
                         }
-                        int num2 = RandomHelper.Instance.Range(bottleList[j].MinRate, bottleList[j].MaxRate + 1);
-                        sMDStarWishBottleData.StarWishBottleRate += num2;
+                        int rateGain = RandomHelper.Instance.Range(bottleList[j].MinRate, bottleList[j].MaxRate + 1);
+                        bottleData.StarWishBottleRate += rateGain;
                     }
                 }
             }
@@ -639,7 +638,7 @@ namespace Shark
             for (int k = 0; k < list.Count; k++)
             {
                 Tab_CommonItem tab_CommonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(list[k].ItemId);
-                SMDEquipItem sMDEquipItem = new SMDEquipItem();
+                SMDEquipItem equipItem = new SMDEquipItem();
                 if (tab_CommonItem == null)
                 {
                     return;
@@ -647,20 +646,18 @@ namespace Shark
 
                 if (tab_CommonItem.ClassID == 4)
                 {
-                    sMDEquipItem = ItemOperator.CreateEquip(this, tab_CommonItem, DataInstance<Tab_EquipAttr>.Instance.GetDataById(list[k].ItemId), true, -1, -1L);
+                    equipItem = ItemOperator.CreateEquip(this, tab_CommonItem, DataInstance<Tab_EquipAttr>.Instance.GetDataById(list[k].ItemId), true, -1, -1L);
                 }
                 ItemOperator.CreateItemToBag(this, list[k].ItemId, list[k].Count, true, EItemSource.Chuangjianjiaoyi, true, true, false, -1, -1, 0, false);
                 gCStarWish_Ret.ItemId.Add(list[k].ItemId);
                 gCStarWish_Ret.ItemCount.Add(list[k].Count);
-                gCStarWish_Ret.EquipItem.Add(sMDEquipItem);
-                string text2 = str;
-                str = text2 + list[k].ItemId.ToString() + ",";
-                string text3 = text;
-                text = text3 + list[k].Count.ToString() + ",";
-                int num3 = -1;
-                if (sMDEquipItem != null)
+                gCStarWish_Ret.EquipItem.Add(equipItem);
+                str = str + list[k].ItemId.ToString() + ",";
+                text = text + list[k].Count.ToString() + ",";
+                int starCount = -1;
+                if (equipItem != null)
                 {
-                    num3 = sMDEquipItem.StarCount;
+                    starCount = equipItem.StarCount;
                 }
                 if (tab_CommonItem.LogType == 1)
                 {
@@ -677,7 +674,7 @@ namespace Shark
                         EItemSource.Chuangjianjiaoyi,
                         Level,
                         tab_CommonItem.Id,
-                        num3,
+                        starCount,
                         tab_CommonItem.Quality
                     });
                 }
@@ -707,14 +704,14 @@ namespace Shark
                 return null;
             }
 
-            int num = RandomHelper.Instance.Range(1, 10000);
+            int roll = RandomHelper.Instance.Range(1, 10000);
             int starWishValue = GetStarWishValue();
 
             int dropBoxId = 0;
             if (starWishValue < tab_StarWishTreasureBase.LowTime)
             {
 
-                if (num <= tab_StarWishTreasureBase.BaseRandom)
+                if (roll <= tab_StarWishTreasureBase.BaseRandom)
                 {
                     dropBoxId = tab_StarWishTreasureBase.HighDropBox;
                     SetStarWishValue(0);
@@ -727,7 +724,7 @@ namespace Shark
             }
             else if (starWishValue < tab_StarWishTreasureBase.HighTime)
             {
-                if (num <= tab_StarWishTreasureBase.BaseRandom + (starWishValue - tab_StarWishTreasureBase.LowTime) * tab_StarWishTreasureBase.AddRandom)
+                if (roll <= tab_StarWishTreasureBase.BaseRandom + (starWishValue - tab_StarWishTreasureBase.LowTime) * tab_StarWishTreasureBase.AddRandom)
                 {
                     dropBoxId = tab_StarWishTreasureBase.HighDropBox;
                     SetStarWishValue(0);
@@ -762,8 +759,8 @@ namespace Shark
                     {
                         if (listData[i].CountLimit != -1 && listData[i].MDId >= 2058 && listData[i].MDId <= 2113)
                         {
-                            int num = listData[i].CountLimit - GetMissionMD((EMissionDataId)listData[i].MDId);
-                            if (num > 0)
+                            int remainCount = listData[i].CountLimit - GetMissionMD((EMissionDataId)listData[i].MDId);
+                            if (remainCount > 0)
                             {
                                 return false;
                             }
@@ -854,18 +851,18 @@ namespace Shark
             if (expGlobeCount <= 0)
                 return;
 
-            int num = 0;
+            int goldCost = 0;
 
             if (nType == 1)
             {
-                num = 20 * expGlobeCount;
-                if (!CanDelMoney(MONEYTYPE.GOLD, num, false, false))
+                goldCost = 20 * expGlobeCount;
+                if (!CanDelMoney(MONEYTYPE.GOLD, goldCost, false, false))
                     return;
 
-                if (!CanDelMoneyByPwdStage(MONEYTYPE.GOLD, num))
+                if (!CanDelMoneyByPwdStage(MONEYTYPE.GOLD, goldCost))
                     return;
 
-                DelMoney(MONEYTYPE.GOLD, num, EMoneySource.jingyanqiu);
+                DelMoney(MONEYTYPE.GOLD, goldCost, EMoneySource.jingyanqiu);
             }
             else if (nType == 2 && GetVipLvl() <= 0)
             {
@@ -886,7 +883,7 @@ namespace Shark
                 level,
                 Level,
                 GetVipLvl(),
-                num,
+                goldCost,
                 expGlobeExp
             });
         }
@@ -900,14 +897,14 @@ namespace Shark
             List<int> spokesmanDataList = GetSpokesmanDataList();
             if (bIsDiffer)
             {
-                int num = GetDifferDays(ServerConfig.Instance.GetSpokesmanStartTime().AddMinutes(-1)) - 1;
-                if (num <= 0)
+                int dayCount = GetDifferDays(ServerConfig.Instance.GetSpokesmanStartTime().AddMinutes(-1)) - 1;
+                if (dayCount <= 0)
                     return;
 
-                if (spokesmanDataList.Count >= num)
+                if (spokesmanDataList.Count >= dayCount)
                     return;
                 int count = spokesmanDataList.Count;
-                for (int i = 0; i < num - count; i++)
+                for (int i = 0; i < dayCount - count; i++)
                 {
                     spokesmanDataList.Add(0);
                 }
@@ -930,18 +927,18 @@ namespace Shark
             if (!IsSpokesmanOpen())
                 return;
 
-            int num = GetDifferDays(ServerConfig.Instance.GetSpokesmanStartTime().AddMinutes(-1)) - 1;
-            Tab_SpokesmanReward dataById = DataInstance<Tab_SpokesmanReward>.Instance.GetDataById(num + 1);
+            int dayIndex = GetDifferDays(ServerConfig.Instance.GetSpokesmanStartTime().AddMinutes(-1)) - 1;
+            Tab_SpokesmanReward dataById = DataInstance<Tab_SpokesmanReward>.Instance.GetDataById(dayIndex + 1);
             if (dataById == null)
                 return;
 
             List<int> spokesmanDataList = GetSpokesmanDataList();
-            if (spokesmanDataList.Count - 1 >= num && spokesmanDataList[num] == 1)
+            if (spokesmanDataList.Count - 1 >= dayIndex && spokesmanDataList[dayIndex] == 1)
             {
-                spokesmanDataList[num] = 2;
+                spokesmanDataList[dayIndex] = 2;
                 DropBoxOperator.CreateItemToUserByDropBox(this, dataById.DropID, false);
             }
-            else if (spokesmanDataList.Count - 1 < num)
+            else if (spokesmanDataList.Count - 1 < dayIndex)
             {
                 spokesmanDataList.Add(1);
             }
