@@ -12,23 +12,23 @@ namespace Shark
             // CheckRefreshTime returns a different stamp, a new refresh period has begun since it
             // was stored.
             int missionMD = GetMissionMD(EMissionDataId.EMD_JiLingDaysRefreshTime);
-            int num = TimeCheck.CheckRefreshTime(missionMD, ERefreshType.ERT_Daily2);
-            if (missionMD != num)
+            int refreshTime = TimeCheck.CheckRefreshTime(missionMD, ERefreshType.ERT_Daily2);
+            if (missionMD != refreshTime)
             {
                 JiLingDays();
             }
             // Kept as a separate stamp on its own refresh type, so these resets run on their own
             // schedule, apart from the block further down.
-            int missionMD2 = GetMissionMD(EMissionDataId.EMD_PKValueRefreshTime);
-            int num2 = TimeCheck.CheckRefreshTime(missionMD2, ERefreshType.ERT_Daily0);
+            int pkMissionMD = GetMissionMD(EMissionDataId.EMD_PKValueRefreshTime);
+            int pkRefreshTime = TimeCheck.CheckRefreshTime(pkMissionMD, ERefreshType.ERT_Daily0);
             // Requires a scene so the handlers below can message the client and the scene; without
             // one the stamp is not advanced and the resets run again on the next check.
-            if (missionMD2 != num2 && GetScene() != null)
+            if (pkMissionMD != pkRefreshTime && GetScene() != null)
             {
                 SetMissionMF(EMissionFlagId.EMDF_BeAttackedPkZeroTip, false);
                 // The stamp is written before the handlers run, so if one of them throws, the same
                 // day is not processed a second time.
-                SetMissionMD(EMissionDataId.EMD_PKValueRefreshTime, num2);
+                SetMissionMD(EMissionDataId.EMD_PKValueRefreshTime, pkRefreshTime);
                 CheckFindReward();
                 CheckEternalTreasure();
                 GetActivityMail();
@@ -69,13 +69,13 @@ namespace Shark
             }
             // Uses the same comparison as the first check above, so JiLingDays and this block run
             // together on one refresh.
-            if (missionMD != num)
+            if (missionMD != refreshTime)
             {
                 GetMarryReward();
                 SetEveryDayLoginTime();
                 // Stores the stamp as EMD_RefreshTime, not under the ID it was read from. The
                 // condition above keeps depending on the ID that was read.
-                SetMissionMD(EMissionDataId.EMD_RefreshTime, num);
+                SetMissionMD(EMissionDataId.EMD_RefreshTime, refreshTime);
                 // Zero means no level has been recorded, so the current level is stored once; a
                 // non-zero value is never overwritten here.
                 if (GetMissionMD(EMissionDataId.EMD_FuBenLevel) == 0)
@@ -178,34 +178,31 @@ namespace Shark
         {
             // Skips when there is no rebate amount, when RebateRmbDays has not been started (0 or
             // less), or when all 7 days are already paid.
-            bool flag = this.RebateRmb <= 0 || this.RebateRmbDays <= 0 || this.RebateRmbDays >= 7;
-            if (!flag)
+            if (!(this.RebateRmb <= 0 || this.RebateRmbDays <= 0 || this.RebateRmbDays >= 7))
             {
                 DateTime dateTime = new DateTime(this.CreateTime);
                 // Counts calendar days from creation to today, inclusive: both ends are truncated
                 // to midnight, so the difference is a whole number of days and Ceiling only guards
                 // rounding; +1 makes the creation day itself day 1. Example: created three days
                 // ago gives 3 + 1 = 4.
-                int num = (int)Math.Ceiling((new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0) - new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 0, 0, 0)).TotalDays) + 1;
+                int owedDays = (int)Math.Ceiling((new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0) - new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 0, 0, 0)).TotalDays) + 1;
                 // Leaves only the days not yet paid. Example: 4 days elapsed with RebateRmbDays =
                 // 2 gives 2 payouts owed; zero or negative means nothing is owed.
-                num -= this.RebateRmbDays;
-                bool flag2 = num <= 0;
-                if (!flag2)
+                owedDays -= this.RebateRmbDays;
+                if (owedDays > 0)
                 {
                     // Pays every missed day in one pass, so a player who skipped logins still gets
                     // each day's rebate, but never more than 7 days in total.
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < owedDays; i++)
                     {
-                        bool flag3 = this.RebateRmbDays >= 7;
-                        if (flag3)
+                        if (this.RebateRmbDays >= 7)
                         {
                             break;
                         }
                         // The payout that moves RebateRmbDays from 6 to 7 is doubled. Example:
                         // RebateRmb = 100 pays 100 on days one to six and 200 on the seventh.
-                        int num2 = (this.RebateRmbDays == 6) ? 2 : 1;
-                        AddMoney(MONEYTYPE.MT_BindMoney, this.RebateRmb * num2, EMoneySource.EMS_RebateRmb, true, true);
+                        int payoutMultiplier = (this.RebateRmbDays == 6) ? 2 : 1;
+                        AddMoney(MONEYTYPE.MT_BindMoney, this.RebateRmb * payoutMultiplier, EMoneySource.EMS_RebateRmb, true, true);
                         this.RebateRmbDays++;
                     }
                 }
@@ -242,29 +239,24 @@ namespace Shark
         {
             long todayConsumption = GetTodayConsumption();
             // With no spending today there is nothing to mark, so the whole bag is left unchanged.
-            bool flag = todayConsumption <= 0L;
-            if (!flag)
+            if (todayConsumption > 0L)
             {
                 for (int i = 0; i < GetItemBag().GetComItemLst().Count; i++)
                 {
                     SMDComItem comItem = GetItemBag().GetComItemLst()[i];
                     Tab_CommonItem data_Unsafe = DataInstance<Tab_CommonItem>.Instance.GetDataById(comItem.ItemId);
-                    bool flag2 = data_Unsafe == null;
-                    if (!flag2)
+                    if (data_Unsafe != null)
                     {
                         // Only items with an ExistTime below -1 get past this check; -1 and every
                         // value from zero up are skipped.
-                        bool flag3 = data_Unsafe.ExistTime == -1 || data_Unsafe.ExistTime >= 0;
-                        if (!flag3)
+                        if (!(data_Unsafe.ExistTime == -1 || data_Unsafe.ExistTime >= 0))
                         {
                             Tab_BagTreasure data_Unsafe2 = DataInstance<Tab_BagTreasure>.Instance.GetDataById(comItem.ItemId);
-                            bool flag4 = data_Unsafe2 == null;
-                            if (!flag4)
+                            if (data_Unsafe2 != null)
                             {
                                 // ParamList[0] is the day's consumption threshold; an empty
                                 // ParamList for a matching item would throw here.
-                                bool flag5 = todayConsumption < data_Unsafe2.ParamList[0];
-                                if (flag5)
+                                if (todayConsumption < data_Unsafe2.ParamList[0])
                                 {
                                     // The last decimal digit of ItemAttr holds a consumption flag;
                                     // dividing and multiplying by 10 clears it while keeping the
@@ -297,13 +289,12 @@ namespace Shark
             {
                 // A value of -1 means the item never expires; any other value is compared with the
                 // current server time and is still active while it is at least that time.
-                bool flag = GetEquipedEquipLst()[i].ActiveTime >= ServerHelper.GetServerTime() || GetEquipedEquipLst()[i].ActiveTime == -1L;
-                if (!flag)
+                if (!(GetEquipedEquipLst()[i].ActiveTime >= ServerHelper.GetServerTime() || GetEquipedEquipLst()[i].ActiveTime == -1L))
                 {
                     long itemGuid = GetEquipedEquipLst()[i].ItemGuid;
                     // Unequipping while iterating by index changes GetEquipedEquipLst(), so an
                     // item that moves into the freed slot may be skipped until the next check.
-                    bool flag2 = ItemOperator.UnDressEquipToUser(this, GetEquipedEquipLst()[i].ItemGuid);
+                    ItemOperator.UnDressEquipToUser(this, GetEquipedEquipLst()[i].ItemGuid);
                     OperateResult optResult = OperateResult.OR_Shouhu_ActvieTimeout;
                     GC_EQUIP_ITEM_RET gc_EQUIP_ITEM_RET = new GC_EQUIP_ITEM_RET();
                     // -1 tells the client that nothing was equipped in its place; only the unequip
@@ -362,8 +353,7 @@ namespace Shark
             CurSceneInstId = GetScene().SceneInstId;
             OnObjIdChange();
             Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(CurSceneClassId);
-            bool flag = data_Unsafe != null;
-            if (flag)
+            if (data_Unsafe != null)
             {
                 CanChangePkMode = (data_Unsafe.PkAllowChange > 0);
                 PkValueMode = data_Unsafe.PkValue;
@@ -375,8 +365,7 @@ namespace Shark
                 {
                     // The box check compares x and z with OffX/Length and OffZ/Width as absolute
                     // limits. A position outside it resets fully to the scene entry.
-                    bool flag2 = x < data_Unsafe.OffX || x > data_Unsafe.Length || z < data_Unsafe.OffZ || z > data_Unsafe.Width;
-                    if (flag2)
+                    if (x < data_Unsafe.OffX || x > data_Unsafe.Length || z < data_Unsafe.OffZ || z > data_Unsafe.Width)
                     {
                         LogSystem.Default.Error(string.Format("Flying Error Enter Scene Pos, Name: {0} Pos: {1}", UserName, GetScenePos()));
                         SetScenePos(data_Unsafe.Entry_x, data_Unsafe.Entry_z, data_Unsafe.Entry_y, data_Unsafe.Entry_Rotation);
@@ -385,8 +374,7 @@ namespace Shark
                     {
                         // Inside the box but outside the fly-height band: only the height is
                         // reset, and x and z are kept.
-                        bool flag3 = y < data_Unsafe.FlyHeightMin || y > data_Unsafe.FlyHeightMax;
-                        if (flag3)
+                        if (y < data_Unsafe.FlyHeightMin || y > data_Unsafe.FlyHeightMax)
                         {
                             LogSystem.Default.Warn("Flying Error Enter Scene Pos only y" + GetScenePos());
                             // The 100f passed for rotation is used as a plain value and not taken
@@ -397,14 +385,12 @@ namespace Shark
                 }
                 else
                 {
-                    bool flag4 = x < data_Unsafe.OffX || x > data_Unsafe.Length || z < data_Unsafe.OffZ || z > data_Unsafe.Width;
-                    if (flag4)
+                    if (x < data_Unsafe.OffX || x > data_Unsafe.Length || z < data_Unsafe.OffZ || z > data_Unsafe.Width)
                     {
                         LogSystem.Default.Warn("Error Enter Scene Pos" + GetScenePos());
                         // Robots keep an out-of-bounds position; only real players are moved back
                         // to the entry.
-                        bool flag5 = !IsRobot();
-                        if (flag5)
+                        if (!IsRobot())
                         {
                             SetScenePos(data_Unsafe.Entry_x, data_Unsafe.Entry_z, 0f, data_Unsafe.Entry_Rotation);
                         }
@@ -419,8 +405,7 @@ namespace Shark
                 int worldServerBySceneId = WorldServerTool.GetWorldServerBySceneId(data_Unsafe.SceneID);
                 // A world-server scene reached while not on a world server sends the player on to
                 // that server instead of keeping them here.
-                bool flag6 = WorldServerTool.IsWorldServerScene(CurSceneClassId) && !WorldServerTool.IsWorldServer(worldServerBySceneId);
-                if (flag6)
+                if (WorldServerTool.IsWorldServerScene(CurSceneClassId) && !WorldServerTool.IsWorldServer(worldServerBySceneId))
                 {
                     LogSystem.OtherWorld.Debug<long, int>("player {0} enter scene {1} but not in main server", GetGuid().m_lGuid, CurSceneClassId);
                     GoOtherWorldScene(data_Unsafe.SceneID);
@@ -428,8 +413,7 @@ namespace Shark
             }
 			// Ladder guests and world servers skip the hand-off, so they receive the normal
 			// enter-scene message.
-			bool flag7 = IsYiLuoZhanJingScene(CurSceneClassId) && !IsLadderGuestUser && !WorldServerTool.IsWorldServer(0);
-            if (flag7)
+            if (IsYiLuoZhanJingScene(CurSceneClassId) && !IsLadderGuestUser && !WorldServerTool.IsWorldServer(0))
             {
                 LogSystem.Default.Info<long, string>("YiLuoZhanJingScene Guid: {0}, Name: {1}", GetGuid().m_lGuid, Name);
                 OnEnterOtherServer();
@@ -458,8 +442,7 @@ namespace Shark
             {
                 // VipTime is in seconds and the server time is in milliseconds, hence the division
                 // by 1000.
-                bool flag8 = GetVipTime() - ServerHelper.GetServerTime() / 1000L < 0L;
-                if (flag8)
+                if (GetVipTime() - ServerHelper.GetServerTime() / 1000L < 0L)
                 {
                     SetMissionMF(EMissionFlagId.EMDF_Vip, false);
                 }
@@ -481,14 +464,12 @@ namespace Shark
                 FreeBossOnLogin();
                 m_UserData.m_DBFullUserData.m_UserBaseData.OnlineState = 1;
                 // Bit 155 of the function-open mask turns on offline rewards.
-                bool flag9 = BitOperator.GetBitFlag(GetFunctionOpen(), 155);
-                if (flag9)
+                if (BitOperator.GetBitFlag(GetFunctionOpen(), 155))
                 {
                     OfflineReward();
                 }
                 CheckLevelReward(false, true);
-                bool flag10 = Level2PwdForceCancelTime != 0L;
-                if (flag10)
+                if (Level2PwdForceCancelTime != 0L)
                 {
                     GC_Level2Pwd_Ret gc_Level2Pwd_Ret = new GC_Level2Pwd_Ret();
                     gc_Level2Pwd_Ret.ForceCancelTime = Level2PwdForceCancelTime;
@@ -503,12 +484,10 @@ namespace Shark
                 // Saves after the login rewards and flags above so they are stored before any
                 // later failure.
                 SaveAll();
-                bool flag11 = MinutesOC > 0;
-                if (flag11)
+                if (MinutesOC > 0)
                 {
                     // Only players with VIP level 1 or higher have their push schedule removed.
-                    bool flag12 = GetVipLvl() < 1;
-                    if (!flag12)
+                    if (GetVipLvl() >= 1)
                     {
                         DelPushScheduleIdTask ctask = new DelPushScheduleIdTask();
                         ctask.UserGuid = GetGuid().m_lGuid;
@@ -529,8 +508,8 @@ namespace Shark
                 }
                 this.SendRebateRate();
                 RankTool.Add7DaysNewRank(this, ERankId.ERI_RoleUpgrade, this.m_nCombatPower, this.GetDiamondAllLevel());
-                long num = this.CalcShenShouTotalCombatpower();
-                RankTool.Add7DaysNewRank(this, ERankId.ERI_HunShou, num, (int)num);
+                long shenShouCombatPower = this.CalcShenShouTotalCombatpower();
+                RankTool.Add7DaysNewRank(this, ERankId.ERI_HunShou, shenShouCombatPower, (int)shenShouCombatPower);
                 RankTool.Add7DaysNewRank(this, ERankId.ERI_Lingchong, this.m_nCombatPower, this.PetLevel);
                 RankTool.Add7DaysNewRank(this, ERankId.ERI_FaBao, this.m_nCombatPower, this.Wing_GetCurrentWingBase()?.ID ?? 0);
                 RankTool.Add7DaysNewRank(this, ERankId.ERI_SolreLiaBaoGe, this.m_nCombatPower, this.CalcJieYuanCombatPower());
@@ -542,27 +521,23 @@ namespace Shark
                 OnChangeDeleteImpact();
             }
             Tab_SceneClass data_Unsafe2 = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetScene().SceneClassId);
-            bool flag13 = data_Unsafe2 != null && data_Unsafe2.Type == 2;
-            if (flag13)
+            if (data_Unsafe2 != null && data_Unsafe2.Type == 2)
             {
-                int num2 = 0;
+                int friendCount = 0;
                 // Assumes exactly three team slots; this counts the friends in the team other than
                 // the player, for the log line below.
                 for (int i = 0; i < 3; i++)
                 {
-                    bool flag14 = this.m_ArrayTeamMem[i].UserGuid != GetGuid().m_lGuid;
-                    if (flag14)
+                    if (this.m_ArrayTeamMem[i].UserGuid != GetGuid().m_lGuid)
                     {
-                        bool flag15 = IsFriend(this.m_ArrayTeamMem[i].UserGuid);
-                        if (flag15)
+                        if (IsFriend(this.m_ArrayTeamMem[i].UserGuid))
                         {
-                            num2++;
+                            friendCount++;
                         }
                     }
                 }
                 CopyScene copyScene = GetScene() as CopyScene;
-                bool flag16 = copyScene != null;
-                if (flag16)
+                if (copyScene != null)
                 {
                     LogSystem.SocialIntercourse.Info("[beginCopyScene]: Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, BigRealmLevel: {4}, SmallRealmLevel: {5}, CombatValue: {6}, Chongzhi: {7}, CopySceneId: {8}, CopySceneLevel: {9}, FriendNum: {10}", new object[]
                     {
@@ -576,7 +551,7 @@ namespace Shark
                         this.GetMissionMD(EMissionDataId.EMD_SumMondyRmb),
                         GetSceneClassID(),
                         copyScene.AdaptedLvl,
-                        num2
+                        friendCount
                     });
                 }
             }
@@ -584,8 +559,7 @@ namespace Shark
             // Writes back the stored value, which pushes today's consumption again after entering
             // the scene.
             SetTodayConsumption(GetTodayConsumption());
-            bool flag17 = GetBianShenId() > 0;
-            if (flag17)
+            if (GetBianShenId() > 0)
             {
                 OnBianShen(GetBianShenId(), false, false);
             }
@@ -601,15 +575,13 @@ namespace Shark
             AddXingYunBlessBuff();
             // Scene classes 1600 to 1610 grant passive skill 100004 on entry; it is removed only
             // when coming from inside that range.
-            bool flag18 = CurSceneClassId >= 1600 && CurSceneClassId <= 1610;
-            if (flag18)
+            if (CurSceneClassId >= 1600 && CurSceneClassId <= 1610)
             {
                 AddNewPassiveSkill(100004, false);
             }
             else
             {
-                bool flag19 = curSceneClassId >= 1600 && curSceneClassId <= 1610;
-                if (flag19)
+                if (curSceneClassId >= 1600 && curSceneClassId <= 1610)
                 {
                     RemovePassiveSkill(100004, false);
                 }
@@ -625,8 +597,7 @@ namespace Shark
 
         public void YiLuoZhanJingSceneRefTuTengOccupyState()
         {
-            bool flag = CurSceneClassId == 500 || CurSceneClassId == 501 || CurSceneClassId == 502;
-            if (flag)
+            if (CurSceneClassId == 500 || CurSceneClassId == 501 || CurSceneClassId == 502)
             {
                 GC_RefTuTengOccupyState gc_RefTuTengOccupyState = new GC_RefTuTengOccupyState();
                 GetScene().GetTuTengOccupyStateList(gc_RefTuTengOccupyState.TuTengDataList);
@@ -637,23 +608,20 @@ namespace Shark
         public void SendEnterSceneMsgToClient()
         {
             Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(CurSceneClassId);
-            bool flag = data_Unsafe == null;
-            if (!flag)
+            if (data_Unsafe != null)
             {
                 GC_ENTER_SCENE gc_ENTER_SCENE = new GC_ENTER_SCENE();
                 gc_ENTER_SCENE.Hp = Hp;
                 gc_ENTER_SCENE.sceneclass = GetSceneClassID();
                 gc_ENTER_SCENE.sceneinst = GetSceneInstId();
-                bool flag2 = IsSceneValid();
-                if (flag2)
+                if (IsSceneValid())
                 {
                     gc_ENTER_SCENE.posX = GetScenePos().x;
                     gc_ENTER_SCENE.posZ = GetScenePos().z;
                     gc_ENTER_SCENE.posY = GetScenePos().y;
                 }
                 CopyScene copyScene = GetScene() as CopyScene;
-                bool flag3 = copyScene != null;
-                if (flag3)
+                if (copyScene != null)
                 {
                     gc_ENTER_SCENE.CopySceneId = copyScene.CopySceneId;
                     gc_ENTER_SCENE.CopySceneParam.AddRange(copyScene.CopySceneEnterParam);
@@ -661,17 +629,14 @@ namespace Shark
                 ESceneEffectType esceneEffectType = ESceneEffectType.ESE_None;
                 // The fly transition effect is used only on scene changes by a living player,
                 // never on the first entry.
-                bool flag4 = !m_FirstEnterScene && IsAlive;
-                if (flag4)
+                if (!m_FirstEnterScene && IsAlive)
                 {
                     Tab_SceneClass data_Unsafe2 = DataInstance<Tab_SceneClass>.Instance.GetDataById(SceneEffectFlag);
-                    bool flag5 = data_Unsafe2 != null && CurSceneClassId != SceneEffectFlag;
-                    if (flag5)
+                    if (data_Unsafe2 != null && CurSceneClassId != SceneEffectFlag)
                     {
                         // Both the new scene and the previous one must be of type 0 or 1, and the
                         // previous scene must allow the fly effect.
-                        bool flag6 = (data_Unsafe.Type == 0 || data_Unsafe.Type == 1) && (data_Unsafe2.Type == 0 || data_Unsafe2.Type == 1) && data_Unsafe2.ChangeSceneFlyEffect;
-                        if (flag6)
+                        if ((data_Unsafe.Type == 0 || data_Unsafe.Type == 1) && (data_Unsafe2.Type == 0 || data_Unsafe2.Type == 1) && data_Unsafe2.ChangeSceneFlyEffect)
                         {
                             esceneEffectType = ESceneEffectType.ESE_FlyToNewScene;
                         }
@@ -686,16 +651,14 @@ namespace Shark
                 gc_ENTER_SCENE.allowpkchange = CanChangePkMode;
                 gc_ENTER_SCENE.pkvalue = PkValueMode;
                 gc_ENTER_SCENE.isFlying = IsFlying;
-                bool flag7 = m_Player != null;
-                if (flag7)
+                if (m_Player != null)
                 {
                     // SyncPlayer is only called when a player connection exists, because it sends
                     // on m_Player without checking.
                     m_Player.SendMessage(gc_ENTER_SCENE);
                     SyncPlayer(this);
                 }
-                bool flag8 = m_Player != null;
-                if (flag8)
+                if (m_Player != null)
                 {
                     GC_ChangePkModel gc_ChangePkModel = new GC_ChangePkModel();
                     gc_ChangePkModel.IsNoTips = true;
@@ -714,12 +677,10 @@ namespace Shark
             SkillOnLeaveScene();
             // Only players with auto-pickup collect their remaining drop boxes, and only in copy
             // scenes.
-            bool flag = ActualProperty.AutoPickUp > 0;
-            if (flag)
+            if (ActualProperty.AutoPickUp > 0)
             {
                 Scene scene = GetScene();
-                bool flag2 = scene != null && scene is CopyScene;
-                if (flag2)
+                if (scene != null && scene is CopyScene)
                 {
                     scene.PickAllOwnDropbox(this);
                 }
@@ -748,8 +709,7 @@ namespace Shark
 			gc_CREATE_PLAYER.ReliveTime = 0;
 			gc_CREATE_PLAYER.PKModle = 0;
 			// -1 means not mounted, and then MountID keeps its default.
-			bool flag = MountId != -1;
-            if (flag)
+            if (MountId != -1)
             {
                 gc_CREATE_PLAYER.MountID = MountId;
             }
@@ -788,20 +748,17 @@ namespace Shark
                     gc_CREATE_PLAYER.flySpeed = CurFlySpeed;
                 }
             }
-            bool flag2 = IsMoving();
-            if (flag2)
+            if (IsMoving())
             {
                 gc_CREATE_PLAYER.MoveTargetPosX = GetTargetPos().x;
                 gc_CREATE_PLAYER.MoveTargetPosZ = GetTargetPos().z;
             }
             gc_CREATE_PLAYER.bindparent = BindParent.BindObjId;
-            bool flag3 = BindParent.BindObjId > 0;
-            if (flag3)
+            if (BindParent.BindObjId > 0)
             {
                 gc_CREATE_PLAYER.bindType = (int)ObjBindType;
             }
-            bool flag4 = BindChildren.Count > 0;
-            if (flag4)
+            if (BindChildren.Count > 0)
             {
                 gc_CREATE_PLAYER.bindchildren.AddRange(GetBindChildrenOBj());
             }
@@ -820,8 +777,7 @@ namespace Shark
             gc_CREATE_PLAYER.ActivityAvatarId = GetActivityAvatarCurActiveID();
             gc_CREATE_PLAYER.ServerName = MyServerName;
             gc_CREATE_PLAYER.IsInOtherWorld = IsInOtherWorld();
-            bool flag5 = XingHunSelectId > 0;
-            if (flag5)
+            if (XingHunSelectId > 0)
             {
                 gc_CREATE_PLAYER.XingHunSelectId = XingHunSelectId;
             }
@@ -830,8 +786,7 @@ namespace Shark
             Scene scene = vObjUser.GetScene();
             CopyScene copyScene = scene as CopyScene;
             // Scene class 1350 tells the client to use the skill list sent below.
-            bool flag6 = scene.SceneClassId == 1350;
-            if(flag6)
+            if (scene.SceneClassId == 1350)
             {
                 gc_CREATE_PLAYER.isUseSkillList = true;
             }
@@ -914,8 +869,7 @@ namespace Shark
             CalcActualProperty();
             SetHp(Hp);
             Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetSceneClassID());
-            bool flag = data_Unsafe != null;
-            if (flag)
+            if (data_Unsafe != null)
             {
                 SetFaceDir(data_Unsafe.Entry_Rotation);
             }
@@ -930,26 +884,22 @@ namespace Shark
             Strengthen_InitFinishTarget(m_UserData.m_DBFullUserData.m_UserBinaryData.StrengthenGetAllFinishTargets());
             Strengthen_InitRealmAddAttributeID(m_UserData.m_DBFullUserData.m_UserBinaryData.StrengthenGetAllRealmAddAttributeIDs());
             UserData.m_DBFullUserData.m_BytesData.BornedCardsData();
-            bool flag = false;
+            bool restoreLastScene = false;
             // Special scenes are not returned to if the player was offline more than 3 minutes or
             // if ScenePoint is at least 100; any other scene always clears ScenePoint.
-            bool flag2 = IsSpecialScene(CurSceneClassId);
-            if (flag2)
+            if (IsSpecialScene(CurSceneClassId))
             {
-                bool flag3 = OfflineTime > 0L;
-                if (flag3)
+                if (OfflineTime > 0L)
                 {
                     DateTime dateTime = ServerHelper.GetDateTimeByLong(OfflineTime);
-                    bool flag4 = (DateTime.Now - dateTime).TotalMinutes > 3.0;
-                    if (flag4)
+                    if ((DateTime.Now - dateTime).TotalMinutes > 3.0)
                     {
-                        flag = true;
+                        restoreLastScene = true;
                     }
                 }
-                bool flag5 = ScenePoint >= 100;
-                if (flag5)
+                if (ScenePoint >= 100)
                 {
-                    flag = true;
+                    restoreLastScene = true;
                     m_UserData.m_DBFullUserData.m_UserBinaryData.ScenePoint = 0;
                 }
             }
@@ -959,33 +909,29 @@ namespace Shark
             }
             // These scenes are never restored on login; the player goes back to the last normal
             // scene.
-            bool flag6 = CurSceneClassId == 999 || CurSceneClassId == 1650 || WorldServerTool.IsShenYuScene(CurSceneClassId) || WorldServerTool.IsInShenMoJiangYuScene(CurSceneClassId);
-            if (flag6)
+            if (CurSceneClassId == 999 || CurSceneClassId == 1650 || WorldServerTool.IsShenYuScene(CurSceneClassId) || WorldServerTool.IsInShenMoJiangYuScene(CurSceneClassId))
             {
-                flag = true;
+                restoreLastScene = true;
             }
             Vector3 vector = new Vector3(m_UserData.m_DBFullUserData.m_UserBaseData.ScenePosX, m_UserData.m_DBFullUserData.m_UserBaseData.ScenePosY, m_UserData.m_DBFullUserData.m_UserBaseData.ScenePosZ);
-            float num = m_UserData.m_DBFullUserData.m_UserBaseData.SceneAngle;
-            bool flag7 = flag;
-            if (flag7)
+            float sceneAngle = m_UserData.m_DBFullUserData.m_UserBaseData.SceneAngle;
+            if (restoreLastScene)
             {
                 // Using the stored previous scene and position means the player reloads where they
                 // were before entering the restricted scene.
                 m_UserData.m_DBFullUserData.m_UserBaseData.SceneClassId = LastSceneClassId;
                 m_UserData.m_DBFullUserData.m_UserBaseData.SceneInstId = LastSceneInstId;
                 vector = GetLastScenePos();
-                num = LastSceneAngle;
+                sceneAngle = LastSceneAngle;
             }
             // SetScenePos takes x, z, y in that order, matching the calls in OnEnterScene.
-            SetScenePos(vector.x, vector.z, vector.y, num);
+            SetScenePos(vector.x, vector.z, vector.y, sceneAngle);
             Tab_OccupationBase data_Unsafe = DataInstance<Tab_OccupationBase>.Instance.GetDataById(MenPai);
-            bool flag8 = data_Unsafe != null;
-            if (flag8)
+            if (data_Unsafe != null)
             {
                 DataId = data_Unsafe.RoleBaseId;
                 Tab_RoleBaseAttr data_Unsafe2 = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(data_Unsafe.RoleBaseId);
-                bool flag9 = data_Unsafe2 != null;
-                if (flag9)
+                if (data_Unsafe2 != null)
                 {
                     InitBaseProperty(data_Unsafe2.Id, data_Unsafe2.AttackType);
                     ModelId = data_Unsafe.DefaultModel;
