@@ -22,8 +22,7 @@ namespace Shark
 			try
 			{
 				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				bool flag = obj_User != null;
-				if (flag)
+				if (obj_User != null)
 				{
 					result = obj_User.IsPuzzleAnswerRight(nPuzzleId, nAnswerId);
 				}
@@ -153,8 +152,7 @@ namespace Shark
 			try
 			{
 				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				bool flag = obj_User != null;
-				if (flag)
+				if (obj_User != null)
 				{
 					result = obj_User.GetPuzzleResult(nRoundId);
 				}
@@ -285,8 +283,7 @@ namespace Shark
 					// server time plus 7200000 ms (two hours), and the client is notified once.
 					for (int i = 0; i < obj_User.GetItemBag().GetEquipLstInBag().Count; i++)
 					{
-						bool flag = obj_User.GetItemBag().GetEquipLstInBag()[i].ItemId == 110010043;
-						if (flag)
+						if (obj_User.GetItemBag().GetEquipLstInBag()[i].ItemId == 110010043)
 						{
 							obj_User.GetItemBag().GetEquipLstInBag()[i].ActiveTime = ServerHelper.GetServerTime() + 7200000L;
 							GC_ChangeShouHu msg = new GC_ChangeShouHu();
@@ -317,23 +314,20 @@ namespace Shark
 			try
 			{
 				Tab_RoleBaseAttr dataById = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(nIdRoleBase);
-				int num = -1;
-				bool flag = dataById != null;
-				if (flag)
+				int monsterObjId = -1;
+				if (dataById != null)
 				{
 					Obj_Monster obj_Monster = scene.CreateMonster(dataById, fFaceDir, fPosX, fPosZ, 0f, null, nShowLevel, nAdaptedExpType, nAttrRoleBaseId, -1, false);
-					bool flag2 = obj_Monster != null;
-					if (flag2)
+					if (obj_Monster != null)
 					{
-						bool flag3 = !IsRelieve;
-						if (flag3)
+						if (!IsRelieve)
 						{
 							obj_Monster.SetNoRelieve();
 						}
-						num = obj_Monster.ObjId;
+						monsterObjId = obj_Monster.ObjId;
 					}
 				}
-				result = num;
+				result = monsterObjId;
 			}
 			catch (Exception arg)
 			{
@@ -352,31 +346,28 @@ namespace Shark
 			int result;
 			try
 			{
-				int num = nBaseRoleBaseId;
 				Obj_User obj_User = scene.GetObjById(nObjId, true) as Obj_User;
-				bool flag = obj_User == null;
-				if (flag)
+				if (obj_User == null)
 				{
 					// With no user, the base id is returned so the script can still spawn
 					// something.
-					result = num;
+					result = nBaseRoleBaseId;
 				}
 				else
 				{
 					// The id is offset by one step per 50,000,000 combat power, capped at 9.
 					// Example: base 1000 and power 120,000,000 give 1002. The division is done on
 					// long before the cast to int.
-					int num2 = nBaseRoleBaseId + Math.Min((int)(obj_User.m_nCombatPower / 50000000L), 9);
-					Tab_RoleBaseAttr dataById = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(num2);
-					bool flag2 = dataById == null;
+					int offsetRoleBaseId = nBaseRoleBaseId + Math.Min((int)(obj_User.m_nCombatPower / 50000000L), 9);
+					Tab_RoleBaseAttr dataById = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(offsetRoleBaseId);
 					// If the offset id has no table row, the base id is returned unchanged.
-					if (flag2)
+					if (dataById == null)
 					{
-						result = num;
+						result = nBaseRoleBaseId;
 					}
 					else
 					{
-						result = num2;
+						result = offsetRoleBaseId;
 					}
 				}
 			}
@@ -587,8 +578,7 @@ namespace Shark
 				{
 					// With IsOnlyJugle set, only the entry check is run and no move is requested.
 					// The result is true only when the check returns OK.
-					bool flag = IsOnlyJugle;
-					if (flag)
+					if (IsOnlyJugle)
 					{
 						result = (obj_User.CheckCSComCnd(nCopySceneId) == ECSCheckResult.OK);
 						return result;
@@ -620,8 +610,7 @@ namespace Shark
 			try
 			{
 				CopyScene copyScene = scene as CopyScene;
-				bool flag = copyScene != null;
-				if (flag)
+				if (copyScene != null)
 				{
 					copyScene.CaluMissionRoundInSection();
 				}
@@ -641,8 +630,7 @@ namespace Shark
 			try
 			{
 				CopyScene copyScene = scene as CopyScene;
-				bool flag = copyScene != null;
-				if (flag)
+				if (copyScene != null)
 				{
 					copyScene.SyncCSEvaluetionNextStage();
 				}
@@ -662,8 +650,7 @@ namespace Shark
 			try
 			{
 				CopyScene copyScene = scene as CopyScene;
-				bool flag = copyScene != null;
-				if (flag)
+				if (copyScene != null)
 				{
 					copyScene.SetBossStage(IsBossStage);
 				}
@@ -702,8 +689,7 @@ namespace Shark
 				CopyScene copyScene = scene as CopyScene;
 				if (obj_User != null)
 				{
-					bool flag = copyScene != null;
-					if (flag)
+					if (copyScene != null)
 					{
 						copyScene.EndCSEvaluetion();
 						GC_Sync_CSEvaluation msg = new GC_Sync_CSEvaluation();
@@ -751,8 +737,7 @@ namespace Shark
 			try
 			{
 				CopyScene copyScene = scene as CopyScene;
-				bool flag = copyScene != null;
-				if (flag)
+				if (copyScene != null)
 				{
 					// Returns -1 when the scene is not a copy scene or an exception is thrown.
 					result = (int)copyScene.GetCSEvaluation();
@@ -805,24 +790,23 @@ namespace Shark
 				CopyScene copyScene = scene as CopyScene;
 				if (obj_User != null)
 				{
-					bool flag = copyScene == null;
-					if (!flag)
+					if (copyScene != null)
 					{
 						// The card box table is looked up by the copy scene's MinLvl, not by its
 						// id.
 						Tab_CopySceneLimit dataById = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(copyScene.CopySceneId);
 						if (dataById != null)
 						{
-							Tab_XueShiBaoKu dataById2 = DataInstance<Tab_XueShiBaoKu>.Instance.GetDataById(dataById.MinLvl);
-							if (dataById2 != null)
+							Tab_XueShiBaoKu baoKu = DataInstance<Tab_XueShiBaoKu>.Instance.GetDataById(dataById.MinLvl);
+							if (baoKu != null)
 							{
-								int num = IsKill ? dataById2.CardBossKill : dataById2.CardBossCom;
+								int cardBoxDropId = IsKill ? baoKu.CardBossKill : baoKu.CardBossCom;
 								// A drop id of -1 means no drop, but the drop effect message is
 								// still sent. obj_Monster is not null-checked, so a missing
 								// monster throws into the catch before any message is sent.
-								if (-1 != num)
+								if (-1 != cardBoxDropId)
 								{
-									DropBoxOperator.CaculateDropBox(obj_User, num, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
+									DropBoxOperator.CaculateDropBox(obj_User, cardBoxDropId, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
 								}
 								GC_PlayDropEff gc_PlayDropEff = new GC_PlayDropEff();
 								gc_PlayDropEff.MonObjId = nMonObjId;
@@ -853,8 +837,7 @@ namespace Shark
 				CopyScene copyScene = scene as CopyScene;
 				if (obj_User != null)
 				{
-					bool flag = copyScene == null;
-					if (flag)
+					if (copyScene == null)
 					{
 						result = false;
 						return result;
@@ -867,18 +850,18 @@ namespace Shark
 						{
 							// The box id is offset by the user's MenPai. The -1 check applies
 							// after that offset, so it only skips when the sum is -1.
-							int num = IsBig ? (dataById.BigBoxId + menPai) : (dataById.SmallBoxId + menPai);
-							if (-1 != num)
+							int dropBoxId = IsBig ? (dataById.BigBoxId + menPai) : (dataById.SmallBoxId + menPai);
+							if (-1 != dropBoxId)
 							{
-								DropBoxOperator.CaculateDropBox(obj_User, num, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
+								DropBoxOperator.CaculateDropBox(obj_User, dropBoxId, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
 							}
 						}
 						else
 						{
-							int num2 = IsBig ? (dataById.BloodBigBoxDropId + menPai) : (dataById.BloodSmallBoxDropId + menPai);
-							if (-1 != num2)
+							int dropBoxId = IsBig ? (dataById.BloodBigBoxDropId + menPai) : (dataById.BloodSmallBoxDropId + menPai);
+							if (-1 != dropBoxId)
 							{
-								DropBoxOperator.CaculateDropBox(obj_User, num2, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
+								DropBoxOperator.CaculateDropBox(obj_User, dropBoxId, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
 							}
 						}
 					}
@@ -947,8 +930,7 @@ namespace Shark
 				CopyScene copyScene = scene as CopyScene;
 				if (obj_User != null && obj_Monster != null)
 				{
-					bool flag = copyScene == null;
-					if (flag)
+					if (copyScene == null)
 					{
 						result = false;
 						return result;
@@ -1009,8 +991,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					guildScene.GetGuildLevel(scriptsId, parm);
 				}
@@ -1031,8 +1012,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					guildScene.UpdateAdaptAverageMemberLevel(scriptsId);
 				}
@@ -1052,8 +1032,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					guildScene.OnGuildRobberEnd(isSuccess);
 				}
@@ -1077,8 +1056,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					result = guildScene.GuildAdaptMemberLevel;
 				}
@@ -1108,8 +1086,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					result = guildScene.GuildRobberStage;
 				}
@@ -1135,8 +1112,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					guildScene.GuildRobberStage = value;
 				}
@@ -1156,8 +1132,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					guildScene.SetGuildActivity(activity, scriptId);
 				}
@@ -1177,8 +1152,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					guildScene.CancleCurActivity((EGuildActivityType)nActivityId);
 				}
@@ -1198,8 +1172,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					result = guildScene.IsCurActivity((EGuildActivityType)nActivityId);
 				}
@@ -1231,8 +1204,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					guildScene.GainDefenceExp(nType);
 				}
@@ -1253,8 +1225,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene == null;
-				if (flag)
+				if (guildScene == null)
 				{
 					result = false;
 				}
@@ -1280,8 +1251,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					guildScene.GetGuildDefenceLevel(scriptsId);
 				}
@@ -1306,11 +1276,9 @@ namespace Shark
 				for (int i = 0; i < scene.GetSceneUserCount(); i++)
 				{
 					Obj_User userByIdx = scene.GetUserByIdx(i);
-					bool flag = userByIdx != null;
-					if (flag)
+					if (userByIdx != null)
 					{
-						bool flag2 = (int)userByIdx.Level < nMinLevel;
-						if (!flag2)
+						if (userByIdx.Level >= nMinLevel)
 						{
 							result = true;
 							return result;
@@ -1335,8 +1303,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					// Any positive win value counts as a win.
 					guildScene.OnGuildDefenceBattleEnd(win > 0, point, rate, money, rewardId, mailId, nMoneyItemId);
@@ -1358,8 +1325,7 @@ namespace Shark
 			try
 			{
 				GC_GuildGasRefiningState gc_GuildGasRefiningState = new GC_GuildGasRefiningState();
-				bool flag = nNeedOpenUI > 0;
-				if (flag)
+				if (nNeedOpenUI > 0)
 				{
 					gc_GuildGasRefiningState.NeedOpenUI = true;
 				}
@@ -1381,12 +1347,10 @@ namespace Shark
 			try
 			{
 				// A negative state sends nothing to the player.
-				bool flag = nState < 0;
-				if (!flag)
+				if (nState >= 0)
 				{
 					GuildScene guildScene = scene as GuildScene;
-					bool flag2 = guildScene == null;
-					if (!flag2)
+					if (guildScene != null)
 					{
 						Obj_User obj_User = guildScene.GetObjById(nObjId, true) as Obj_User;
 						if (obj_User != null)
@@ -1411,46 +1375,42 @@ namespace Shark
 							// that is not a table is skipped, and a null or non-table arr leaves
 							// both flag position lists empty.
 							LuaTable luaTable = arr as LuaTable;
-							bool flag3 = luaTable != null;
-							if (flag3)
+							if (luaTable != null)
 							{
-								int num = 0;
+								int innerTableCount = 0;
 								IDictionaryEnumerator enumerator = luaTable.GetEnumerator();
 								while (enumerator.MoveNext())
 								{
-									int num2 = 0;
-									LuaTable luaTable2 = enumerator.Value as LuaTable;
-									bool flag4 = luaTable2 == null;
-									if (!flag4)
+									int valueIndex = 0;
+									LuaTable innerTable = enumerator.Value as LuaTable;
+									if (innerTable != null)
 									{
-										IDictionaryEnumerator enumerator2 = luaTable2.GetEnumerator();
-										while (enumerator2.MoveNext())
+										IDictionaryEnumerator innerEnumerator = innerTable.GetEnumerator();
+										while (innerEnumerator.MoveNext())
 										{
 											// The first value of each inner table goes to FlagPosX
 											// and the second to FlagPosZ; later values are
 											// ignored. This follows the table's enumeration order,
 											// so an inner table with one value adds an X with no
 											// matching Z and the two lists fall out of step.
-											bool flag5 = num2 == 0;
-											if (flag5)
+											if (valueIndex == 0)
 											{
 												// Convert.ToSingle throws on a value that is not
 												// numeric. The outer catch then logs it and the
 												// message is never sent.
-												gc_GuildDefenceState.FlagPosX.Add(Convert.ToSingle(enumerator2.Value));
+												gc_GuildDefenceState.FlagPosX.Add(Convert.ToSingle(innerEnumerator.Value));
 											}
 											else
 											{
-												bool flag6 = num2 == 1;
-												if (flag6)
+												if (valueIndex == 1)
 												{
-													gc_GuildDefenceState.FlagPosZ.Add(Convert.ToSingle(enumerator2.Value));
+													gc_GuildDefenceState.FlagPosZ.Add(Convert.ToSingle(innerEnumerator.Value));
 												}
 											}
-											num2++;
+											valueIndex++;
 										}
-										// num counts the inner tables seen but is never read.
-										num++;
+										// innerTableCount counts the inner tables seen but is never read.
+										innerTableCount++;
 									}
 								}
 							}
@@ -1478,8 +1438,7 @@ namespace Shark
 			try
 			{
 				GuildScene guildScene = scene as GuildScene;
-				bool flag = guildScene != null;
-				if (flag)
+				if (guildScene != null)
 				{
 					GC_GuildDefenceState gc_GuildDefenceState = new GC_GuildDefenceState();
 					// Only a value of exactly 1 turns the check on; any other value sends false.
@@ -1503,8 +1462,7 @@ namespace Shark
 			try
 			{
 				GC_GuildDefenceState gc_GuildDefenceState = new GC_GuildDefenceState();
-				bool flag = nNeedOpenUI > 0;
-				if (flag)
+				if (nNeedOpenUI > 0)
 				{
 					gc_GuildDefenceState.NeedOpenUI = true;
 				}
@@ -1514,43 +1472,38 @@ namespace Shark
 				// int overflow is possible above about 2147483 seconds.
 				gc_GuildDefenceState.NextTime = ((nDuration > 0) ? (ServerHelper.GetServerTime() + (long)(nDuration * 1000)) : ((long)nDuration));
 				gc_GuildDefenceState.Point = nPoint;
-				bool flag2 = arr != null;
-				if (flag2)
+				if (arr != null)
 				{
 					LuaTable luaTable = arr as LuaTable;
-					bool flag3 = luaTable != null;
-					if (flag3)
+					if (luaTable != null)
 					{
-						int num = 0;
+						int innerTableCount = 0;
 						IDictionaryEnumerator enumerator = luaTable.GetEnumerator();
 						while (enumerator.MoveNext())
 						{
-							int num2 = 0;
-							LuaTable luaTable2 = enumerator.Value as LuaTable;
-							bool flag4 = luaTable2 == null;
-							if (!flag4)
+							int valueIndex = 0;
+							LuaTable innerTable = enumerator.Value as LuaTable;
+							if (innerTable != null)
 							{
-								IDictionaryEnumerator enumerator2 = luaTable2.GetEnumerator();
+								IDictionaryEnumerator innerEnumerator = innerTable.GetEnumerator();
 								// Only the first two values of each inner table are used, as X
 								// then Z, in enumeration order.
-								while (enumerator2.MoveNext())
+								while (innerEnumerator.MoveNext())
 								{
-									bool flag5 = num2 == 0;
-									if (flag5)
+									if (valueIndex == 0)
 									{
-										gc_GuildDefenceState.FlagPosX.Add(Convert.ToSingle(enumerator2.Value));
+										gc_GuildDefenceState.FlagPosX.Add(Convert.ToSingle(innerEnumerator.Value));
 									}
 									else
 									{
-										bool flag6 = num2 == 1;
-										if (flag6)
+										if (valueIndex == 1)
 										{
-											gc_GuildDefenceState.FlagPosZ.Add(Convert.ToSingle(enumerator2.Value));
+											gc_GuildDefenceState.FlagPosZ.Add(Convert.ToSingle(innerEnumerator.Value));
 										}
 									}
-									num2++;
+									valueIndex++;
 								}
-								num++;
+								innerTableCount++;
 							}
 						}
 					}
