@@ -7,7 +7,7 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			bool flag = true;
+			bool pickUp = true;
 			CG_ActiveSceneBuff cg_ActiveSceneBuff = msg as CG_ActiveSceneBuff;
 			if (cg_ActiveSceneBuff == null)
 			{
@@ -40,21 +40,21 @@ namespace Shark
 							}
 							copyScene.ChangePickTimes(objUser.GetGuid().m_lGuid);
 						}
-						int num = groupPoint.ParamList[0];
-						if (num > 0)
+						int impactId = groupPoint.ParamList[0];
+						if (impactId > 0)
 						{
-							Impact_Core.Instance.SendImpactToUnit(objUser, num, objUser.ObjId, -1, -1, 0);
+							Impact_Core.Instance.SendImpactToUnit(objUser, impactId, objUser.ObjId, -1, -1, 0);
 						}
 					}
 					else if (groupPoint.subtype == 1)
 					{
-						float num2 = groupPoint.ParamList[1];
-						float num3 = groupPoint.ParamList[2];
-						float num4 = (float)groupPoint.ParamList[3] / 100f;
+						float posX = groupPoint.ParamList[1];
+						float posZ = groupPoint.ParamList[2];
+						float faceDir = groupPoint.ParamList[3] / 100f;
 						if (groupPoint.ParamList[0] == 0)
 						{
-							flag = false;
-							objUser.TeleMoveTo(num2, num3, 0f, num4, false);
+							pickUp = false;
+							objUser.TeleMoveTo(posX, posZ, 0f, faceDir, false);
 							if (objUser.GetScene().IsCopyScene())
 							{
 								((CopyScene)objUser.GetScene()).OnTransmit(objUser.ObjId, groupPoint.Id);
@@ -67,7 +67,7 @@ namespace Shark
 								objUser.SendOperateResult(OperateResult.RE_TRANSMIT_NOT);
 								return;
 							}
-							objUser.TeleMoveTo(num2, num3, 0f, 0f, false);
+							objUser.TeleMoveTo(posX, posZ, 0f, 0f, false);
 							if (objUser.GetScene().IsCopyScene())
 							{
 								((CopyScene)objUser.GetScene()).OnTransmit(objUser.ObjId, groupPoint.Id);
@@ -77,45 +77,45 @@ namespace Shark
 								Obj_User obj_User = objUser.GetScene().GetObjById(objID, true) as Obj_User;
 								if (obj_User != null && obj_User.IsAlive)
 								{
-									obj_User.TeleMoveTo(num2, num3, 0f, 0f, false);
+									obj_User.TeleMoveTo(posX, posZ, 0f, 0f, false);
 								}
 							}
 						}
 						else if (groupPoint.ParamList[0] == 2)
 						{
-							int num5 = groupPoint.ParamList[4];
-							flag = false;
-							Tab_MissionBase dataById2 = DataInstance<Tab_MissionBase>.Instance.GetDataById(num5);
+							int missionId = groupPoint.ParamList[4];
+							pickUp = false;
+							Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(missionId);
 							Tab_MissionEnterArea tab_MissionEnterArea = null;
-							if (dataById2 != null)
+							if (missionBase != null)
 							{
-								tab_MissionEnterArea = DataInstance<Tab_MissionEnterArea>.Instance.GetDataById(dataById2.LogicID);
+								tab_MissionEnterArea = DataInstance<Tab_MissionEnterArea>.Instance.GetDataById(missionBase.LogicID);
 							}
-							if (objUser.IsHaveMission(num5) && tab_MissionEnterArea != null)
+							if (objUser.IsHaveMission(missionId) && tab_MissionEnterArea != null)
 							{
-								objUser.Mission_EnterArea(num5, tab_MissionEnterArea.TargetAreaId);
+								objUser.Mission_EnterArea(missionId, tab_MissionEnterArea.TargetAreaId);
 							}
-							objUser.TeleMoveTo(num2, num3, 0f, num4, false);
-							CopyScene copyScene2 = objUser.GetScene() as CopyScene;
-							if (copyScene2 != null && copyScene2.IsCopyScene())
+							objUser.TeleMoveTo(posX, posZ, 0f, faceDir, false);
+							CopyScene userCopyScene = objUser.GetScene() as CopyScene;
+							if (userCopyScene != null && userCopyScene.IsCopyScene())
 							{
-								copyScene2.OnTransmit(objUser.ObjId, groupPoint.Id);
-								if (num5 != -1)
+								userCopyScene.OnTransmit(objUser.ObjId, groupPoint.Id);
+								if (missionId != -1)
 								{
-									int sceneUserCount = copyScene2.GetSceneUserCount();
+									int sceneUserCount = userCopyScene.GetSceneUserCount();
 									for (int i = 0; i < sceneUserCount; i++)
 									{
-										Obj_User userByIdx = copyScene2.GetUserByIdx(i);
-										if (userByIdx != null && userByIdx != objUser && userByIdx.IsHaveMission(num5))
+										Obj_User userByIdx = userCopyScene.GetUserByIdx(i);
+										if (userByIdx != null && userByIdx != objUser && userByIdx.IsHaveMission(missionId))
 										{
 											if (tab_MissionEnterArea != null)
 											{
-												userByIdx.Mission_EnterArea(num5, tab_MissionEnterArea.TargetAreaId);
-												userByIdx.SetMissionState(num5, EMission_State.MTS_Completed, 1);
-												userByIdx.OnMissStateCompleted(dataById2);
+												userByIdx.Mission_EnterArea(missionId, tab_MissionEnterArea.TargetAreaId);
+												userByIdx.SetMissionState(missionId, EMission_State.MTS_Completed, 1);
+												userByIdx.OnMissStateCompleted(missionBase);
 											}
-											userByIdx.TeleMoveTo(num2, num3, 0f, num4, false);
-											copyScene2.OnTransmit(userByIdx.ObjId, groupPoint.Id);
+											userByIdx.TeleMoveTo(posX, posZ, 0f, faceDir, false);
+											userCopyScene.OnTransmit(userByIdx.ObjId, groupPoint.Id);
 										}
 									}
 								}
@@ -124,24 +124,24 @@ namespace Shark
 					}
 					else if (groupPoint.subtype == 5)
 					{
-						Tab_PostionRandom dataById3 = DataInstance<Tab_PostionRandom>.Instance.GetDataById(groupPoint.ParamList[0]);
-						if (dataById3 != null)
+						Tab_PostionRandom positionRandom = DataInstance<Tab_PostionRandom>.Instance.GetDataById(groupPoint.ParamList[0]);
+						if (positionRandom != null)
 						{
-							int num6 = 0;
-							for (int j = 0; j < dataById3.PosXList.Count; j++)
+							int validPosCount = 0;
+							for (int j = 0; j < positionRandom.PosXList.Count; j++)
 							{
-								if (dataById3.PosXList[j] != -1)
+								if (positionRandom.PosXList[j] != -1)
 								{
-									num6++;
+									validPosCount++;
 								}
 							}
-							int index = RandomHelper.Instance.Range(0, num6 - 1);
-							flag = false;
-							objUser.TeleMoveTo(dataById3.PosXList[index], dataById3.PosZList[index], 0f, 0f, false);
+							int index = RandomHelper.Instance.Range(0, validPosCount - 1);
+							pickUp = false;
+							objUser.TeleMoveTo(positionRandom.PosXList[index], positionRandom.PosZList[index], 0f, 0f, false);
 						}
 					}
 				}
-				if (flag)
+				if (pickUp)
 				{
 					obj_GroupPoint.PickupGroupPoint();
 				}

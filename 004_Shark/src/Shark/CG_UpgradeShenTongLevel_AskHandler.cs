@@ -19,24 +19,24 @@ namespace Shark
 			{
 				return;
 			}
-			int num = cg_UpgradeShenTongLevel_Ask.ShenTongId;
+			int upgradeSkillId = cg_UpgradeShenTongLevel_Ask.ShenTongId;
 			if (!dataById.IsShenTong)
 			{
 				if (dataById.IsPuGong)
 				{
-					num = cg_UpgradeShenTongLevel_Ask.ShenTongId - 3;
+					upgradeSkillId = cg_UpgradeShenTongLevel_Ask.ShenTongId - 3;
 				}
 				else
 				{
-					num = cg_UpgradeShenTongLevel_Ask.ShenTongId + 1;
+					upgradeSkillId = cg_UpgradeShenTongLevel_Ask.ShenTongId + 1;
 				}
 			}
-			int num2 = objUser.UpgradeSkillLevel(num);
+			int upgradeResult = objUser.UpgradeSkillLevel(upgradeSkillId);
 			GC_UpgradeShenTongLevel_Ret gc_UpgradeShenTongLevel_Ret = new GC_UpgradeShenTongLevel_Ret();
 			gc_UpgradeShenTongLevel_Ret.ShenTongId = cg_UpgradeShenTongLevel_Ask.ShenTongId;
-			gc_UpgradeShenTongLevel_Ret.Ret = num2;
+			gc_UpgradeShenTongLevel_Ret.Ret = upgradeResult;
 			vPlayer.SendMessage(gc_UpgradeShenTongLevel_Ret);
-			if (num2 != -1)
+			if (upgradeResult != -1)
 			{
 				LogSystem.PlayerDevelopment.Info("[skillPlusLevelup]:Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, SkillID: {4}, SkillLevel: {5}", new object[]
 				{
