@@ -687,16 +687,16 @@ namespace Shark
 			if (ServerConfig.Instance.IsXingFeiMonitor && vTask.IsUserSend)
 			{
 				//10004 检测类型
-				var obj1 = new global::d<string, int, int, EChannalType>(vTask.Message, vTask.ChannalType, (vTask.ChannalType != (int)EChannalType.EChannalType_Guild) ? 1 : 2,
+				var chatPart = new global::d<string, int, int, EChannalType>(vTask.Message, vTask.ChannalType, (vTask.ChannalType != (int)EChannalType.EChannalType_Guild) ? 1 : 2,
 					(EChannalType)vTask.ChannalType);
-				var obj2 = new global::f<string, long, string, int, int, string>("", vTask.UserGuid, vTask.UserName, vTask.Level, vTask.Vip, vTask.rpays);
-				var obj3 = new global::g<short, string>(DBConfig.WorldId, ServerConfig.ServerName);
-				var obj4 = new global::h<string, string, string, string, string>(ServerConfig.ExternalServerIp, vTask.pf, vTask.imei, vTask.idfa, vTask.did);
-				var obj5 = new global::j<string, string>(vTask.posId, vTask.posName);
-				var obj = new global::m<int, global::d<string, int, int, EChannalType>, global::f<string, long, string, int, int, string>, global::g<short, string>, global::h<string, string, string, string, string>, global::j<string, string>, string>(10004, obj1, obj2, obj3, obj4, obj5, vTask.requestId);
+				var rolePart = new global::f<string, long, string, int, int, string>("", vTask.UserGuid, vTask.UserName, vTask.Level, vTask.Vip, vTask.rpays);
+				var serverPart = new global::g<short, string>(DBConfig.WorldId, ServerConfig.ServerName);
+				var devicePart = new global::h<string, string, string, string, string>(ServerConfig.ExternalServerIp, vTask.pf, vTask.imei, vTask.idfa, vTask.did);
+				var positionPart = new global::j<string, string>(vTask.posId, vTask.posName);
+				var checkRequest = new global::m<int, global::d<string, int, int, EChannalType>, global::f<string, long, string, int, int, string>, global::g<short, string>, global::h<string, string, string, string, string>, global::j<string, string>, string>(10004, chatPart, rolePart, serverPart, devicePart, positionPart, vTask.requestId);
 				try
 				{
-					string date = await HttpWebUtility.CreateVelraRiaChatPostHttpRequestAsync(JsonConvert.SerializeObject(obj), Default);
+					string date = await HttpWebUtility.CreateVelraRiaChatPostHttpRequestAsync(JsonConvert.SerializeObject(checkRequest), Default);
 					if (!string.IsNullOrEmpty(date))
 					{
 						JsonData jd = JsonMapper.ToObject(date);
@@ -739,16 +739,16 @@ namespace Shark
 				string key = "MONITOR_669_KEY_PLACEHOLDER";
 				string curTime = $"{(int)ServerHelper.CurTimestamp()}";
 
-				var obj1 = new global::q<string, string, string, string, string, string, string, string, string, string, string, string, string, string>(DBConfig.WorldId.ToString(), vTask.UserName, vTask.Vip.ToString(), vTask.UserGuid.ToString(), vTask.UserName, vTask.Level.ToString(),
+				var chatLine = new global::q<string, string, string, string, string, string, string, string, string, string, string, string, string, string>(DBConfig.WorldId.ToString(), vTask.UserName, vTask.Vip.ToString(), vTask.UserGuid.ToString(), vTask.UserName, vTask.Level.ToString(),
 					vTask.ChannalType == (int)EChannalType.EChannalType_MyFriend ? vTask.TargetId.ToString() : "", vTask.TargetName, vTask.TargetLevel.ToString(),
 					curTime, vTask.Message, vTask.ChannalType.ToString(), vTask.ip, vTask.imei);
-				var listObj = new List<object> {obj1};
+				var listObj = new List<object> {chatLine};
 				// The signature is MD5 of "909", the current timestamp in seconds, and the key
 				// joined in that order.
-				var obj = new global::u<string, string, List<object>, string>("909", curTime, listObj, HttpWebUtility.Md5("909" + curTime + key));
+				var report = new global::u<string, string, List<object>, string>("909", curTime, listObj, HttpWebUtility.Md5("909" + curTime + key));
 				try
 				{
-					var postData = JsonConvert.SerializeObject(obj);
+					var postData = JsonConvert.SerializeObject(report);
 					string date = await HttpWebUtility.Create669ChatPostHttpRequestAsync(postData, Default);
 					if (!string.IsNullOrEmpty(date))
 					{
@@ -1053,8 +1053,8 @@ namespace Shark
 					// Cross chat always goes through the login server to all worlds (-1). The
 					// sender's world is stamped on the message so receivers can tell where it came
 					// from.
-					TransMsgToOtherServer task11 = new TransMsgToOtherServer() { Msg = msg, WorldId = -1 };
-					ServiceManager.Instance.ReceiveTask(ServiceType.LOGINSERVER, task11);
+					TransMsgToOtherServer crossTask = new TransMsgToOtherServer() { Msg = msg, WorldId = -1 };
+					ServiceManager.Instance.ReceiveTask(ServiceType.LOGINSERVER, crossTask);
 					break;
 				case EChannalType.EChannalType_ShenYuServer:
 					vMsg.WorldId = nWorldId;
