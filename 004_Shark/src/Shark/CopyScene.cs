@@ -576,21 +576,21 @@ namespace Shark
             // every type's count reaches zero.
             for (int n = 0; n < 5000; n++)
             {
-                int num = RandomHelper.Instance.Range(0, posdata.Count);
-                if (num < 0 || num >= posdata.Count)
+                int rowIndex = RandomHelper.Instance.Range(0, posdata.Count);
+                if (rowIndex < 0 || rowIndex >= posdata.Count)
                 {
                     continue;
                 }
-                var pos = posdata[num];
-                int num2 = RandomHelper.Instance.Range(0, pos.PosXList.Count);
-                if (num2 < 0 || num2 >= pos.PosXList.Count)
+                var pos = posdata[rowIndex];
+                int posIndex = RandomHelper.Instance.Range(0, pos.PosXList.Count);
+                if (posIndex < 0 || posIndex >= pos.PosXList.Count)
                 {
                     continue;
                 }
                 // byteArr is a flat list of "used or blocked" flags built row by row from posdata,
                 // and it is read as 20 slots per row. Entry (row 1, slot 3) is index 23. A slot
                 // marked -1 in PosXList, or one already given a pickup, is skipped.
-                if (byteArr[num * 20 + num2] == true)
+                if (byteArr[rowIndex * 20 + posIndex] == true)
                 {
                     continue;
                 }
@@ -599,8 +599,8 @@ namespace Shark
                 {
                     if (tmpdata[i] > 0)
                     {
-                        CreateGroupPoint(data.GroupPointIdList[i], -1, pos.PosXList[num2], pos.PosZList[num2], RandomHelper.Instance.Range(0, 360),-1);
-                        byteArr[num * 20 + num2] = true;
+                        CreateGroupPoint(data.GroupPointIdList[i], -1, pos.PosXList[posIndex], pos.PosZList[posIndex], RandomHelper.Instance.Range(0, 360),-1);
+                        byteArr[rowIndex * 20 + posIndex] = true;
                         tmpdata[i]--;
                         bFalg = false;
                         break;

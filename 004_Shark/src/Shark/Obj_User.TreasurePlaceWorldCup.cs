@@ -718,27 +718,27 @@ namespace Shark
             }
             enumerator.Dispose();
 
-            var enumerator1 = DataInstance<Tab_WorldCupRankBounds>.Instance.GetData().GetEnumerator();
-            while (enumerator1.MoveNext())
+            var rankBoundsEnumerator = DataInstance<Tab_WorldCupRankBounds>.Instance.GetData().GetEnumerator();
+            while (rankBoundsEnumerator.MoveNext())
             {
                 // Rank-reward rows with keys below 100 are left out of this reply.
-                if (enumerator1.Current.Key < 100)
+                if (rankBoundsEnumerator.Current.Key < 100)
                     continue;
 
                 GCWorldCupRankReward vReward = new GCWorldCupRankReward();
-                for (int i = 0; i < enumerator1.Current.Value.ItemIdList.Count; i++)
+                for (int i = 0; i < rankBoundsEnumerator.Current.Value.ItemIdList.Count; i++)
                 {
                     // Only positive item ids are sent. Ids and counts are added in pairs, so the
                     // two lists stay aligned.
-                    if (enumerator1.Current.Value.ItemIdList[i] > 0)
+                    if (rankBoundsEnumerator.Current.Value.ItemIdList[i] > 0)
                     {
-                        vReward.RewardItemList.Add(enumerator1.Current.Value.ItemIdList[i]);
-                        vReward.RewardItemCount.Add(enumerator1.Current.Value.ItemCountList[i]);
+                        vReward.RewardItemList.Add(rankBoundsEnumerator.Current.Value.ItemIdList[i]);
+                        vReward.RewardItemCount.Add(rankBoundsEnumerator.Current.Value.ItemCountList[i]);
                     }
                 }
                 vRet.WorldCupItemUseList.Add(vReward);
             }
-            enumerator1.Dispose();
+            rankBoundsEnumerator.Dispose();
 
             GetPlayer().SendMessage(vRet);
         }

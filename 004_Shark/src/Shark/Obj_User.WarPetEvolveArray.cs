@@ -848,8 +848,7 @@ namespace Shark
                 AddWarPetEquipData(ServerHelper.CloneData(typeof(SMDWarPetEquipData), offEquipData) as SMDWarPetEquipData);
                 warPetSMData.EquipedList.Remove(offEquipData);
             }
-            var obj1 = ServerHelper.CloneData(typeof(SMDWarPetEquipData), equipData) as SMDWarPetEquipData;
-            warPetSMData.EquipedList.Add(obj1);
+            warPetSMData.EquipedList.Add(ServerHelper.CloneData(typeof(SMDWarPetEquipData), equipData) as SMDWarPetEquipData);
             DelWarPetEquipData(equipData);
 
             ReCalculateProperty(ERefeshAttrType.ERefeshAttrType_All);

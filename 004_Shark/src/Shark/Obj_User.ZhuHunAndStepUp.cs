@@ -589,20 +589,20 @@ namespace Shark
             }
 
             // Bag equipment gets the same one-time ShenZhuang roll but adds no passive skills.
-            var list2 = GetItemBag().GetEquipLstInBag();
-            for (int i = 0; i < list2.Count; ++i)
+            var bagEquipList = GetItemBag().GetEquipLstInBag();
+            for (int i = 0; i < bagEquipList.Count; ++i)
             {
-                var equipAttr = DataInstance<Tab_EquipAttr>.Instance.GetDataById(list2[i].ItemId);
+                var equipAttr = DataInstance<Tab_EquipAttr>.Instance.GetDataById(bagEquipList[i].ItemId);
                 if (null != equipAttr)
                 {
                     if (equipAttr.IsShenZhuang)
                     {
-                        if (list2[i].AttrAndValue4 == 0)//只有第一次需要随机
+                        if (bagEquipList[i].AttrAndValue4 == 0)//只有第一次需要随机
                         {
-                            Tab_CommonItem commonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(list2[i].ItemId);
+                            Tab_CommonItem commonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(bagEquipList[i].ItemId);
                             if (null != commonItem && commonItem.Quality >= (int)EEquipQuality.Gold)
                             {
-                                ItemOperator.RandomShenZhuangAttr(equipAttr, list2[i], (EEquipQuality)commonItem.Quality, equipAttr.Component, equipAttr.JieLvl);
+                                ItemOperator.RandomShenZhuangAttr(equipAttr, bagEquipList[i], (EEquipQuality)commonItem.Quality, equipAttr.Component, equipAttr.JieLvl);
                             }
                         }
                     }

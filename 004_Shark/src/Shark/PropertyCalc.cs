@@ -762,13 +762,13 @@ namespace Shark
                         {
                             if (stoneLevelUp.AttrIDList[nattr] < 0)
                                 continue;
-                            int val1 = stoneLevelUp.AttrValueList[nattr];
+                            int attrValue = stoneLevelUp.AttrValueList[nattr];
                             if (pct > 0)
                             {
-                                val1 += (int) (val1 * pct / 10000f);
+                                attrValue += (int) (attrValue * pct / 10000f);
                             }
 
-                            AddPropertyByAttrType(stoneLevelUp.AttrIDList[nattr], val1, vProperty);
+                            AddPropertyByAttrType(stoneLevelUp.AttrIDList[nattr], attrValue, vProperty);
                         }
 
 

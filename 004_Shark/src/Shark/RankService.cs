@@ -541,22 +541,22 @@ namespace Shark
                     }
                 }
 
-                List<SMDRankUnit> list2 = new List<SMDRankUnit>();
+                List<SMDRankUnit> shownRanks = new List<SMDRankUnit>();
                 if (RankList.Count > 50)
                 {
-                    list2.AddRange(RankList.GetRange(0, 50));
+                    shownRanks.AddRange(RankList.GetRange(0, 50));
                 }
                 else
                 {
-                    list2.AddRange(RankList);
+                    shownRanks.AddRange(RankList);
                 }
                 if (RankUnit != null)
                 {
-                    list2.Add(RankUnit);
+                    shownRanks.Add(RankUnit);
                 }
 
                 data.RankList.Clear();
-                data.RankList.AddRange(list2);
+                data.RankList.AddRange(shownRanks);
 
                 list.Add(data);
             }
