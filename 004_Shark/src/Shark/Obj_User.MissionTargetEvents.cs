@@ -24,11 +24,11 @@ namespace Shark
 
                 if (dataById.LogicType == (int) EMission_Logic_Type.CheckPropetry)
                 {
-                    Tab_MissionGuide dataById2 = DataInstance<Tab_MissionGuide>.Instance.GetDataById(dataById.LogicID);
-                    if (dataById2 != null)
+                    Tab_MissionGuide missionGuide = DataInstance<Tab_MissionGuide>.Instance.GetDataById(dataById.LogicID);
+                    if (missionGuide != null)
                     {
                         int type = (int) eMALogic;
-                        if (dataById2.AttrType == type)
+                        if (missionGuide.AttrType == type)
                         {
                             MissionAtrributeLogic missionAtrributeLogic =
                                 MissionAttributeManager.Instance.TryGetLogic(type);
@@ -37,12 +37,12 @@ namespace Shark
                                 int nParam;
                                 // nParam is written to param 1 whether or not the threshold was
                                 // reached, so the client sees current progress.
-                                if (missionAtrributeLogic.IsAttributeReach(this, dataById2.AttrParam, out nParam))
+                                if (missionAtrributeLogic.IsAttributeReach(this, missionGuide.AttrParam, out nParam))
                                 {
                                     SetMissionState(dataById.Id, EMission_State.EMS_Completed);
                                     // GuideTypeID is cast straight to a mission flag id, so the
                                     // table values must match that enum.
-                                    SetMissionMF((EMissionFlagId)dataById2.GuideTypeID, true);
+                                    SetMissionMF((EMissionFlagId)missionGuide.GuideTypeID, true);
                                 }
 
                                 SetMissionParam(unit.MissionId, 1, nParam, true);
@@ -536,10 +536,10 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionLevelUp dataById2 = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
+            if (missionLevelUp == null) return;
 
-            if (Level >= dataById2.Level && dataById2.Type == 0)
+            if (Level >= missionLevelUp.Level && missionLevelUp.Type == 0)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
                 OnMissStateCompleted(dataById);
@@ -552,10 +552,10 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionLevelUp dataById2 = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
+            if (missionLevelUp == null) return;
 
-            if (GetRealmLvl() >= dataById2.Level && dataById2.Type == 1)
+            if (GetRealmLvl() >= missionLevelUp.Level && missionLevelUp.Type == 1)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
                 OnMissStateCompleted(dataById);
@@ -568,10 +568,10 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionLevelUp dataById2 = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
+            if (missionLevelUp == null) return;
 
-            if (YuanShenLevel >= dataById2.Level && dataById2.Type == 2)
+            if (YuanShenLevel >= missionLevelUp.Level && missionLevelUp.Type == 2)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
                 OnMissStateCompleted(dataById);
@@ -584,25 +584,25 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionEnterArea dataById2 = DataInstance<Tab_MissionEnterArea>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionEnterArea missionEnterArea = DataInstance<Tab_MissionEnterArea>.Instance.GetDataById(dataById.LogicID);
+            if (missionEnterArea == null) return;
 
             // The area id and the scene class must both match before distance is tested.
-            if (nAreaId == dataById2.TargetAreaId && dataById2.TargetSceneID == GetScene().SceneClassId)
+            if (nAreaId == missionEnterArea.TargetAreaId && missionEnterArea.TargetSceneID == GetScene().SceneClassId)
             {
                 // A TargetPosY of 0 means the area is checked in 2D and height is ignored. Any
                 // other value uses full 3D distance against the same radius.
-                if (dataById2.TargetPosY == 0f)
+                if (missionEnterArea.TargetPosY == 0f)
                 {
-                    if (MyUtility.GetDistance2D(new Vector3(dataById2.TargetPosX, 0f, dataById2.TargetPosZ),
-                        new Vector3(GetScenePos().x, 0f, GetScenePos().z)) <= dataById2.TargetPosRadius)
+                    if (MyUtility.GetDistance2D(new Vector3(missionEnterArea.TargetPosX, 0f, missionEnterArea.TargetPosZ),
+                        new Vector3(GetScenePos().x, 0f, GetScenePos().z)) <= missionEnterArea.TargetPosRadius)
                     {
                         SetMissionState(nMissionId, EMission_State.EMS_Completed);
                         OnMissStateCompleted(dataById);
                     }
                 }
-                else if (Vector3.Distance(new Vector3(dataById2.TargetPosX, dataById2.TargetPosY, dataById2.TargetPosZ),
-                    GetScenePos()) <= dataById2.TargetPosRadius)
+                else if (Vector3.Distance(new Vector3(missionEnterArea.TargetPosX, missionEnterArea.TargetPosY, missionEnterArea.TargetPosZ),
+                    GetScenePos()) <= missionEnterArea.TargetPosRadius)
                 {
                     SetMissionState(nMissionId, EMission_State.EMS_Completed);
                     OnMissStateCompleted(dataById);
@@ -616,11 +616,11 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionCopyScene dataById2 = DataInstance<Tab_MissionCopyScene>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionCopyScene missionCopyScene = DataInstance<Tab_MissionCopyScene>.Instance.GetDataById(dataById.LogicID);
+            if (missionCopyScene == null) return;
 
             //主副本ID相同认为副本完成(原来副本要选择难度才可以完成，此处IsMainScene为FALSE)
-            if (nCopyId == dataById2.CopySceneID)
+            if (nCopyId == missionCopyScene.CopySceneID)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
                 OnMissStateCompleted(dataById);
@@ -660,11 +660,11 @@ namespace Shark
             }
             else
             {
-                Tab_MissionCollectItem dataById2 = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
-                if (dataById2 != null)
+                Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
+                if (missionCollectItem != null)
                 {
-                    groupPointId = dataById2.GroupPointID;
-                    if (dataById2.RandomPosID != -1)
+                    groupPointId = missionCollectItem.GroupPointID;
+                    if (missionCollectItem.RandomPosID != -1)
                     {
                         randomPos = true;
                     }
@@ -697,13 +697,13 @@ namespace Shark
                     // group point's Area radius in the same scene class.
                     if (groupPointId == nCollectGroupPointId)
                     {
-                        Tab_SceneGroupPoint dataById3 =
+                        Tab_SceneGroupPoint sceneGroupPoint =
                             DataInstance<Tab_SceneGroupPoint>.Instance.GetDataById(nCollectSceneGroupPointId);
-                        Tab_GroupPoint dataById4 = DataInstance<Tab_GroupPoint>.Instance.GetDataById(groupPointId);
-                        if (dataById3 != null && dataById4 != null &&
+                        Tab_GroupPoint groupPoint = DataInstance<Tab_GroupPoint>.Instance.GetDataById(groupPointId);
+                        if (sceneGroupPoint != null && groupPoint != null &&
                             MyUtility.GetDistance2D(GetScenePos(),
-                                new Vector3(dataById3.PosX, 0, dataById3.PosZ)) <= dataById4.Area &&
-                            GetScene().SceneClassId == dataById3.SceneID)
+                                new Vector3(sceneGroupPoint.PosX, 0, sceneGroupPoint.PosZ)) <= groupPoint.Area &&
+                            GetScene().SceneClassId == sceneGroupPoint.SceneID)
                         {
                             return true;
                         }
@@ -722,13 +722,13 @@ namespace Shark
                 Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
                 if (dataById == null) return;
 
-                Tab_MissionCollectItem dataById2 = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
+                Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
                 // dtSC is loaded but never read.
                 Tab_SceneClass dtSC = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetSceneClassID());
-                if (dataById2 == null) return;
+                if (missionCollectItem == null) return;
                
                 //插入物品
-                if (dataById2.ItemID != -1)
+                if (missionCollectItem.ItemID != -1)
                 {
                     // 需要判断背包是否满
                     if (AvailableBagSize < 1)
@@ -738,13 +738,13 @@ namespace Shark
                         return;
                     }
                     // 20200508 添加物品获取来源
-                    ItemOperator.CreateItemToBag(this, dataById2.ItemID, 1, true, EItemSource.EIS_MissionGet);
+                    ItemOperator.CreateItemToBag(this, missionCollectItem.ItemID, 1, true, EItemSource.EIS_MissionGet);
                 }
                 
                 //增加技能
-                if (dataById2.SkillId != -1)
+                if (missionCollectItem.SkillId != -1)
                 {
-                    AddTmpSkill(dataById2.SkillId);
+                    AddTmpSkill(missionCollectItem.SkillId);
                 }
 
                 // Each successful call adds one to the collect count in param 1.
@@ -752,10 +752,10 @@ namespace Shark
                 SetMissionParam(nMissionId, 1, nCurIndex, true);
                 
                 //坐标点调查完成
-                if (nCurIndex >= dataById2.GroupPointCount)
+                if (nCurIndex >= missionCollectItem.GroupPointCount)
                 {
                     //有遭遇怪物，怪物开始刷新，再通过杀怪加一定条件通知采集任务完成
-                    if (dataById2.MonsterID != -1)
+                    if (missionCollectItem.MonsterID != -1)
                     {
                         SetMissionParam(nMissionId, 1, 0, true);
                         SetMissionTime(nMissionId);
@@ -767,7 +767,7 @@ namespace Shark
                     {
                         // Clamps the shown progress to the configured total before marking the
                         // mission done.
-                        SetMissionParam(nMissionId, 1, dataById2.GroupPointCount, true);
+                        SetMissionParam(nMissionId, 1, missionCollectItem.GroupPointCount, true);
                         SetMissionState(nMissionId, EMission_State.EMS_Completed);
                         OnMissStateCompleted(dataById);
                     }
@@ -803,19 +803,19 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionLootItem dataById2 = DataInstance<Tab_MissionLootItem>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionLootItem missionLootItem = DataInstance<Tab_MissionLootItem>.Instance.GetDataById(dataById.LogicID);
+            if (missionLootItem == null) return;
 
             int num = 0;
             // IsSearchClass counts every item in the class and subclass instead of a single item
             // id.
-            if (dataById2.IsSearchClass)
+            if (missionLootItem.IsSearchClass)
             {
-                num = GetItemBag().GetItemCountByClass(dataById2.ClassID, dataById2.SubClassID);
+                num = GetItemBag().GetItemCountByClass(missionLootItem.ClassID, missionLootItem.SubClassID);
             }
             else
             {
-                num = GetItemBag().GetItemCountById(dataById2.ItemDataID);
+                num = GetItemBag().GetItemCountById(missionLootItem.ItemDataID);
             }
 
             // Progress is the current bag count, not a running total, so dropping items can lower
@@ -823,7 +823,7 @@ namespace Shark
             // completed missions.
             SetMissionParam(nMissionId, 1, num, true);
             
-            if (num >= dataById2.ItemCount)
+            if (num >= missionLootItem.ItemCount)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
                 OnMissStateCompleted(dataById);
@@ -843,10 +843,10 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionCollectItem dataById2 = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
+            if (missionCollectItem == null) return;
 
-            if (dataById2.MonsterID == nMonsterId)
+            if (missionCollectItem.MonsterID == nMonsterId)
             {
                 // Any single kill of the configured monster completes the mission, because the
                 // count is at least 1 after the increment. Param 4, which holds the random
@@ -869,8 +869,8 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionOperationNum dataById2 = DataInstance<Tab_MissionOperationNum>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null || dataById2.OperationType != 0) return;
+            Tab_MissionOperationNum missionOperationNum = DataInstance<Tab_MissionOperationNum>.Instance.GetDataById(dataById.LogicID);
+            if (missionOperationNum == null || missionOperationNum.OperationType != 0) return;
 
             // The operation count is kept in param 8 and is read back after the write for the
             // threshold test. Only OperationType 0 is handled here.
@@ -878,7 +878,7 @@ namespace Shark
 
             SetMissionParam(nMissionId, 8, num + 1, true);
             
-            if (GetMissionParam(nMissionId, 8) >= dataById2.OperationCount)
+            if (GetMissionParam(nMissionId, 8) >= missionOperationNum.OperationCount)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
                 OnMissStateCompleted(dataById);
@@ -891,14 +891,14 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionKillMonster dataById2 = DataInstance<Tab_MissionKillMonster>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionKillMonster missionKillMonster = DataInstance<Tab_MissionKillMonster>.Instance.GetDataById(dataById.LogicID);
+            if (missionKillMonster == null) return;
 
             //根据join、种族击败怪物；
-            for (int index = 0; index < dataById2.MonsterDataIDList.Count; index++)
+            for (int index = 0; index < missionKillMonster.MonsterDataIDList.Count; index++)
             {
                 //IsKillTargetMonster判断是不是击杀目标怪物
-                if (IsKillTargetMonster(dataById2.MonsterDataIDList[index], nMonsterId, dataById2.TargetFlag) == true)
+                if (IsKillTargetMonster(missionKillMonster.MonsterDataIDList[index], nMonsterId, missionKillMonster.TargetFlag) == true)
                 {
                     // Monster counts are packed into mission param 1 as three decimal digits per
                     // target slot: slot 0 uses units, slot 1 thousands, slot 2 millions. A kill on
@@ -911,7 +911,7 @@ namespace Shark
                     // changing the stored param. Each slot is limited to 999, and with int
                     // arithmetic only three slots fit before overflow, since 1000^3 is the largest
                     // power that stays in range.
-                    if (nCurCount > dataById2.MonsterCountList[index])
+                    if (nCurCount > missionKillMonster.MonsterCountList[index])
                     {
                         continue;
                     }
@@ -923,14 +923,14 @@ namespace Shark
             //检测是否满足条件
             int nCurParam2 = GetMissionParam(nMissionId, 1);
             bool bComp = true;
-            for (int index = 0; index < dataById2.MonsterDataIDList.Count; index++)
+            for (int index = 0; index < missionKillMonster.MonsterDataIDList.Count; index++)
             {
                 // Slots whose target id is -1 are unused and never block completion. A target id
                 // of 0 still counts and must reach its count.
-                if (dataById2.MonsterDataIDList[index] != -1)
+                if (missionKillMonster.MonsterDataIDList[index] != -1)
                 {
                     int nCurCount = (nCurParam2 % (int)Math.Pow(1000, index + 1)) / (int)Math.Pow(1000, index);
-                    if (nCurCount < dataById2.MonsterCountList[index])
+                    if (nCurCount < missionKillMonster.MonsterCountList[index])
                     {
                         bComp = false;
                     }
@@ -980,10 +980,10 @@ namespace Shark
             Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
             if (dataById == null) return;
 
-            Tab_MissionUseItem dataById2 = DataInstance<Tab_MissionUseItem>.Instance.GetDataById(dataById.LogicID);
-            if (dataById2 == null) return;
+            Tab_MissionUseItem missionUseItem = DataInstance<Tab_MissionUseItem>.Instance.GetDataById(dataById.LogicID);
+            if (missionUseItem == null) return;
 
-            if (dataById2.RoleID == nMonsterId)
+            if (missionUseItem.RoleID == nMonsterId)
             {
                 // The kill is counted before the item is removed. If the item cannot be deleted,
                 // the count stays raised but the mission is not completed.
@@ -992,7 +992,7 @@ namespace Shark
                 
                 if (num >= 1)
                 {
-                    if (ItemOperator.DeleteItemById(this, dataById2.ItemID, EItemDel.EID_Use))// ITEM_USE
+                    if (ItemOperator.DeleteItemById(this, missionUseItem.ItemID, EItemDel.EID_Use))// ITEM_USE
                     {
                         SetMissionState(nMissionId, EMission_State.EMS_Completed);
                         OnMissStateCompleted(dataById);

@@ -475,8 +475,8 @@ namespace Shark
 				// The mission flag is set even when there is no ShouHu row.
 				if (dataById.Component == TEN_TIMES_PRATISE_COUNT)
 				{
-					Tab_ShouHuBase dataById2 = DataInstance<Tab_ShouHuBase>.Instance.GetDataById(itemId);
-					if (dataById2 != null)
+					Tab_ShouHuBase shouHuBase = DataInstance<Tab_ShouHuBase>.Instance.GetDataById(itemId);
+					if (shouHuBase != null)
 					{
 						this.RefreshProperty(ERefeshAttrType.RefeshAll);
 						GC_ShowShouHu gC_ShowShouHu = new GC_ShowShouHu();
@@ -512,8 +512,8 @@ namespace Shark
 			{
 				if (dataById.Component == TEN_TIMES_PRATISE_COUNT)
 				{
-					Tab_ShouHuBase dataById2 = DataInstance<Tab_ShouHuBase>.Instance.GetDataById(itemId);
-					if (dataById2 != null)
+					Tab_ShouHuBase shouHuBase = DataInstance<Tab_ShouHuBase>.Instance.GetDataById(itemId);
+					if (shouHuBase != null)
 					{
 						GC_EndShouHu gC_EndShouHu = new GC_EndShouHu();
 						gC_EndShouHu.ShouHuId = itemId;
