@@ -643,7 +643,7 @@ namespace Shark
                         }
                         Tab_ClientConfig itemDesc = DataInstance<Tab_ClientConfig>.Instance.GetDataById(20003);
                         TmpLuckPacket.Desc = itemDesc != null ? itemDesc.StringParam : "";
-                        TmpLuckPacket.MoneyType = 21;
+                        TmpLuckPacket.MoneyType = (int)MONEYTYPE.MONEY_BIND_YUANBAO;
                         TmpLuckPacket.MoneyNum = 0;
                         TmpLuckPacket.CopyCount = 20;
                         List<int> TmpCopyMoneyNum = new List<int>();

@@ -480,7 +480,7 @@ namespace Shark
                             var descConfig = DataInstance<Tab_ClientConfig>.Instance.GetDataById(20003);
                             luckyPacket.Desc = descConfig != null ? descConfig.StringParam : "";
 
-                            luckyPacket.MoneyType = 21;
+                            luckyPacket.MoneyType = (int)MONEYTYPE.MONEY_BIND_YUANBAO;
                             luckyPacket.MoneyNum = 0;
                             luckyPacket.CopyCount = 20;
                             List<int> copyMoney = new List<int>();

@@ -1148,7 +1148,7 @@ namespace Shark
             if (vShopPriceInfo.PriceType == (int) MONEYTYPE.MONEY_BIND_YUANBAO)
             {
                 long nmoney = vUser.GetMoneyByType((MONEYTYPE) vShopPriceInfo.PriceType);
-                long num = nmoney + vUser.GetMoneyByType((MONEYTYPE)1);
+                long num = nmoney + vUser.GetMoneyByType(MONEYTYPE.MONEY_YUANBAO);
                 if (num < nMoneyNum)//元宝总数小于
                     return;
                 // The bind balance is used first and the shortfall is taken from MONEY_YUANBAO. A
