@@ -17,8 +17,7 @@ namespace Shark
             if (null == player)
                 return;
 
-            bool flag = player.CsShopExchange(CGMsg.Index);
-            if (flag)
+            if (player.CsShopExchange(CGMsg.Index))
             {
                 // The reply is empty; on failure none is sent at all.
                 GC_CSShopExchange_Ret msgRet = new GC_CSShopExchange_Ret();
