@@ -20,15 +20,15 @@ public class CG_DropNotice_Ask_Handler
         switch (message.AskType)
         {
             case (int)EPickNotice.EDropNotice:
-                GetDropNoticeListTask task = new GetDropNoticeListTask();
-                task.UserGuid = user.GetGuid().m_lGuid;
-                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task);
+                GetDropNoticeListTask listTask = new GetDropNoticeListTask();
+                listTask.UserGuid = user.GetGuid().m_lGuid;
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, listTask);
                 break;
             case (int)EPickNotice.EShowAward:
-                ShowDropNoticeEquipTask task1 = new ShowDropNoticeEquipTask();
-                task1.UserGuid = user.GetGuid().m_lGuid;
-                task1.EquipGuid = message.EquipGuid;
-                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task1);
+                ShowDropNoticeEquipTask showEquipTask = new ShowDropNoticeEquipTask();
+                showEquipTask.UserGuid = user.GetGuid().m_lGuid;
+                showEquipTask.EquipGuid = message.EquipGuid;
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, showEquipTask);
                 break;
         }
     }

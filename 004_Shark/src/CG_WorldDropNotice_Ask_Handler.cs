@@ -20,16 +20,16 @@ public class CG_WorldDropNotice_Ask_Handler
         switch (message.AskType)
         {
             case (int)EPickNotice.EDropNotice:
-                GetWorldDropNoticeListTask task = new GetWorldDropNoticeListTask();
-                task.UserGuid = user.GetGuid().m_lGuid;
-                task.WorldServerType = message.WorldServerType;
-                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task);
+                GetWorldDropNoticeListTask listTask = new GetWorldDropNoticeListTask();
+                listTask.UserGuid = user.GetGuid().m_lGuid;
+                listTask.WorldServerType = message.WorldServerType;
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, listTask);
                 break;
             case (int)EPickNotice.EShowAward:
-                ShowWorlNoticeEquipTask task1 = new ShowWorlNoticeEquipTask();
-                task1.UserGuid = user.GetGuid().m_lGuid;
-                task1.EquipGuid = message.EquipGuid;
-                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, task1);
+                ShowWorlNoticeEquipTask showEquipTask = new ShowWorlNoticeEquipTask();
+                showEquipTask.UserGuid = user.GetGuid().m_lGuid;
+                showEquipTask.EquipGuid = message.EquipGuid;
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENEINIT, showEquipTask);
                 break;
         }
     }
