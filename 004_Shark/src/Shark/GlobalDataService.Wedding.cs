@@ -301,9 +301,9 @@ namespace Shark
                         // The scene row's ID equals the 1-based wedding id, so it is passed as the
                         // session number.
                         sysTabBroadcast.ParamList.Add(db.ID.ToString());//场次
-                        BroadcastMsgToAllUserTsk task2 = new BroadcastMsgToAllUserTsk();
-                        task2.GCMsg = sysTabBroadcast;
-                        ServiceManager.Instance.ReceiveTask(ServiceType.CONNECTSERVER, task2);
+                        BroadcastMsgToAllUserTsk broadcastTask = new BroadcastMsgToAllUserTsk();
+                        broadcastTask.GCMsg = sysTabBroadcast;
+                        ServiceManager.Instance.ReceiveTask(ServiceType.CONNECTSERVER, broadcastTask);
                     }
                     #endregion
                     return;
@@ -650,12 +650,12 @@ namespace Shark
                                 m_MarryInfo[i].XinRen_1.Name, m_MarryInfo[i].XinRen_2.Name, ServerTime.Month.ToString() + "月" + ServerTime.Day.ToString() + "日" + (db.StartTime / 10000).ToString("00") + ":" + (db.StartTime / 100 % 100).ToString("00")),
                                 vItemID, vItemNum, vIsBound, null);
                                 #region 通知对方该登场了
-                                SendMarryTipsTask task1 = new SendMarryTipsTask();
-                                task1.Guid = p.Guid;
-                                task1.TipsId = 34607;
+                                SendMarryTipsTask tipsTask = new SendMarryTipsTask();
+                                tipsTask.Guid = p.Guid;
+                                tipsTask.TipsId = 34607;
                                 TransportToUserTask taskToC = new TransportToUserTask();
                                 taskToC.m_Guid.m_lGuid = p.Guid;
-                                taskToC.m_Task = task1;
+                                taskToC.m_Task = tipsTask;
 
                                 ServiceManager.Instance.ReceiveTask(ServiceType.CONNECTSERVER, taskToC);
                                 #endregion

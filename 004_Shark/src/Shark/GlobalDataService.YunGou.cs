@@ -928,7 +928,7 @@ namespace Shark
                     continue;
                 }
 
-                SendRMBItemTask task2 = new SendRMBItemTask()
+                SendRMBItemTask sendItemTask = new SendRMBItemTask()
                 {
                     price = task.Price,
                     rmbId = task.RmbId,
@@ -944,15 +944,15 @@ namespace Shark
 
                 Guid64 guid = new Guid64()
                 {
-                    m_lGuid = task2.charGuid
+                    m_lGuid = sendItemTask.charGuid
                 };
                 ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, new TransportToUserTask()
                 {
                     m_Guid = guid,
-                    m_Task = task2
+                    m_Task = sendItemTask
                 });
 
-                LogSystem.RMB.Info("charid: {0}, recharged {1} RmbId {2} from PullUncompletedRechargeTask", task2.charGuid, task2.price, task2.rmbId);
+                LogSystem.RMB.Info("charid: {0}, recharged {1} RmbId {2} from PullUncompletedRechargeTask", sendItemTask.charGuid, sendItemTask.price, sendItemTask.rmbId);
             }
 
             _uncompletedRechargeList.RemoveAll(x => x.Charguid == vTask.Charguid);
@@ -1009,7 +1009,7 @@ namespace Shark
                     continue;
                 }
 
-                SetFuncForbNoUseSceneTask task2 = new SetFuncForbNoUseSceneTask()
+                SetFuncForbNoUseSceneTask banTask = new SetFuncForbNoUseSceneTask()
                 {
                     Guid = task.Charguid,
                     value = task.BanType
@@ -1017,13 +1017,13 @@ namespace Shark
 
                 Guid64 guid = new Guid64()
                 {
-                    m_lGuid = task2.Guid
+                    m_lGuid = banTask.Guid
                 };
                 LogSystem.BeHavior.Info("[BanOrLiftBanUser]: GuidId: {0}   push to PullUncompletedBanAuction", vTask.Charguid);
                 ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, new TransportToUserTask()
                 {
                     m_Guid = guid,
-                    m_Task = task2
+                    m_Task = banTask
                 });
             }
 

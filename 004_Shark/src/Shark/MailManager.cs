@@ -295,14 +295,14 @@ namespace Shark
             {
                 var task = new SendMailToUserTask();
                 task.MailData = MailData.Data;
-                var task2 = new TransportToUserTask();
+                var transportTask = new TransportToUserTask();
                 Guid64 guid;
                 guid = new Guid64();
                 guid.m_lGuid = PlayerId;
-                task2.m_Guid = guid;
-                task2.m_Task = task;
+                transportTask.m_Guid = guid;
+                transportTask.m_Task = task;
 
-                ServiceManager.Instance.ReceiveTask(ServiceType.User, task2);
+                ServiceManager.Instance.ReceiveTask(ServiceType.User, transportTask);
             }
             return OperateResult.OR_SUCCESS;
         }

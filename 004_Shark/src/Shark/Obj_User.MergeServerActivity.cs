@@ -920,7 +920,7 @@ namespace Shark
                     {
                         break;
                     }
-                    FindMergeRankTask task2 = new FindMergeRankTask()
+                    FindMergeRankTask findRankTask = new FindMergeRankTask()
                     {
                         ActivityId = activityId,
                         UserGuid = GetGuid().m_lGuid,
@@ -928,7 +928,7 @@ namespace Shark
                     };
                     // The rank lookup runs in the merge service. The grant itself happens later,
                     // in RewardMergeRank.
-                    ServiceManager.Instance.ReceiveTask(ServiceType.ST_MergeSystem, task2);
+                    ServiceManager.Instance.ReceiveTask(ServiceType.ST_MergeSystem, findRankTask);
                     break;
                 case EMergeRankAction.EMERA_DailyGift:
                     RewardMergeRankDailyGift(trigger);
@@ -1015,13 +1015,13 @@ namespace Shark
             }
             // The merge service records that the reward was claimed. IntParam4 = 1 tells the
             // client the same thing.
-            UpdateMergeRankTask task2 = new UpdateMergeRankTask()
+            UpdateMergeRankTask updateRankTask = new UpdateMergeRankTask()
             {
                 UserGuid = GetGuid().m_lGuid,
                 RankKind = trigger.Kind,
                 RewardState = 1
             };
-            ServiceManager.Instance.ReceiveTask(ServiceType.ST_MergeSystem, task2);
+            ServiceManager.Instance.ReceiveTask(ServiceType.ST_MergeSystem, updateRankTask);
             unit.IntParam4 = 1;
             SyncMergeRank(activityId, (int)EMergeRankAction.EMERA_Reward, rankIndex, null, unit);
         }
