@@ -938,18 +938,18 @@ namespace Shark
                         case MisBuf.BufType.BufType_Int:
                             break;
                         case MisBuf.BufType.BufType_IntStr:
-                            Struct_ScriptEventItem item1 = new Struct_ScriptEventItem();
-                            item1.type = (int)Function_Type.emClick;
+                            Struct_ScriptEventItem clickItem = new Struct_ScriptEventItem();
+                            clickItem.type = (int)Function_Type.emClick;
                             // The indexes follow the array order written by LuaFnAddNumText:
                             // scriptId, state, index, msg, uiId, platformId. Changing either side
                             // alone shifts every field.
-                            item1.scriptId = (int.Parse(buf.Data[0].ToString()));
-                            item1.state = (int.Parse(buf.Data[1].ToString()));
-                            item1.index = (int.Parse(buf.Data[2].ToString()));
-                            item1.strString = (buf.Data[3].ToString());
-                            item1.uiId = (int.Parse(buf.Data[4].ToString()));
-                            item1.platformId = (int.Parse(buf.Data[5].ToString()));
-                            msg.itemList.Add(item1);
+                            clickItem.scriptId = (int.Parse(buf.Data[0].ToString()));
+                            clickItem.state = (int.Parse(buf.Data[1].ToString()));
+                            clickItem.index = (int.Parse(buf.Data[2].ToString()));
+                            clickItem.strString = (buf.Data[3].ToString());
+                            clickItem.uiId = (int.Parse(buf.Data[4].ToString()));
+                            clickItem.platformId = (int.Parse(buf.Data[5].ToString()));
+                            msg.itemList.Add(clickItem);
                             break;
                     }
                 }
