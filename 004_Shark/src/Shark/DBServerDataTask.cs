@@ -94,13 +94,13 @@ namespace Shark
                 // Each service still receives its load task when its column is NULL, so a fresh
                 // server starts with empty data; only a present but undecodable blob stops the
                 // process.
-                LoadFriendOfflineMsg task1 = new LoadFriendOfflineMsg();
+                LoadFriendOfflineMsg friendMsgTask = new LoadFriendOfflineMsg();
                 if (!reader.IsDBNull(0))
                 {
                     var data = ServerHelper.DeserializeProbufferMsg<SMDFriendOfflineMsg>((byte[])reader[0]);
                     if (data != null)
                     {
-                        task1.data = data;
+                        friendMsgTask.data = data;
                     }
                     else
                     {
@@ -112,15 +112,15 @@ namespace Shark
                 {
                     LogSystem.Database.Warn("FriendOfflineMsg is null, new server?");
                 }
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.FRIEND_SERVICE, task1);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.FRIEND_SERVICE, friendMsgTask);
 
-                LoadAuctionItemsTask task2 = new LoadAuctionItemsTask();
+                LoadAuctionItemsTask auctionTask = new LoadAuctionItemsTask();
                 if (!reader.IsDBNull(1))
                 {
                     var data = ServerHelper.DeserializeProbufferMsg<SMDAuctionItems>((byte[])reader[1]);
                     if (data != null)
                     {
-                        task2.m_Data = data;
+                        auctionTask.m_Data = data;
                     }
                     else
                     {
@@ -132,15 +132,15 @@ namespace Shark
                 {
                     LogSystem.Database.Warn("AuctionItems is null, new server?");
                 }
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.AUCTION_SERVICE, task2);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.AUCTION_SERVICE, auctionTask);
 
-                LoadRankTask task3 = new LoadRankTask();
+                LoadRankTask rankTask = new LoadRankTask();
                 if (!reader.IsDBNull(2))
                 {
                     var data = ServerHelper.DeserializeProbufferMsg<SMDRank>((byte[])reader[2]);
                     if (data != null)
                     {
-                        task3.m_Data = data;
+                        rankTask.m_Data = data;
                     }
                     else
                     {
@@ -152,10 +152,10 @@ namespace Shark
                 {
                     LogSystem.Database.Warn("Rank is null, new server?");
                 }
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.RANK_SERVICE, task3);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.RANK_SERVICE, rankTask);
 
 
-                LoadGuildTask task4 = new LoadGuildTask();
+                LoadGuildTask guildTask = new LoadGuildTask();
                 if (!reader.IsDBNull(3))
                 {
                     var data = ServerHelper.DeserializeProbufferMsg<SMDGuilds>((byte[])reader[3]);
@@ -167,31 +167,31 @@ namespace Shark
                         {
                             data.GuildSerial = 1;
                         }
-                        task4.m_Data = data;
+                        guildTask.m_Data = data;
                     }
                     else
                     {
                         // This assignment has no effect on the running server, as the process
                         // exits on the next line.
-                        task4.m_Data = new SMDGuilds { GuildSerial = 1 };
+                        guildTask.m_Data = new SMDGuilds { GuildSerial = 1 };
                         LogSystem.Database.Fatal("SMDGuilds DB: protobuf deserialize result null!");
                         System.Environment.Exit(-1);
                     }
                 }
                 else
                 {
-                    task4.m_Data = new SMDGuilds { GuildSerial = 1 };
+                    guildTask.m_Data = new SMDGuilds { GuildSerial = 1 };
                     LogSystem.Database.Warn("Guilds is null, new server?");
                 }
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.GUILD_SERVICE, task4);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.GUILD_SERVICE, guildTask);
 
-                LoadMailTask task5 = new LoadMailTask();
+                LoadMailTask mailTask = new LoadMailTask();
                 if (!reader.IsDBNull(4))
                 {
                     var data = ServerHelper.DeserializeProbufferMsg<SMDMails>((byte[])reader[4]);
                     if (data != null)
                     {
-                        task5.m_Data = data;
+                        mailTask.m_Data = data;
                     }
                     else
                     {
@@ -202,18 +202,18 @@ namespace Shark
                 else
                 {
                     // A new server starts mail numbering at 1.
-                    task5.m_Data = new SMDMails { MailSerial = 1 };
+                    mailTask.m_Data = new SMDMails { MailSerial = 1 };
                     LogSystem.Database.Warn("Mails is null, new server?");
                 }
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.MAIL_SERVICE, task5);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.MAIL_SERVICE, mailTask);
 
-                LoadJPushTask task6 = new LoadJPushTask();
+                LoadJPushTask jPushTask = new LoadJPushTask();
                 if (!reader.IsDBNull(5))
                 {
                     var data = ServerHelper.DeserializeProbufferMsg<SMDJPushData>((byte[])reader[5]);
                     if (data != null)
                     {
-                        task6.Data = data;
+                        jPushTask.Data = data;
                     }
                     else
                     {
@@ -225,17 +225,17 @@ namespace Shark
                 {
                     LogSystem.Database.Warn("JPushData is null, new server?");
                 }
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.JPUSH_SERVICE, task6);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.JPUSH_SERVICE, jPushTask);
 
-                // task7 is not sent yet: it also carries the arena data read from column 11
+                // globalDataTask is not sent yet: it also carries the arena data read from column 11
                 // further below.
-                LoadGlobalDataTask task7 = new LoadGlobalDataTask();
+                LoadGlobalDataTask globalDataTask = new LoadGlobalDataTask();
                 if (!reader.IsDBNull(6))
                 {
                     var data = ServerHelper.DeserializeProbufferMsg<SMDGlobalData>((byte[])reader[6]);
                     if (data != null)
                     {
-                        task7.Data = data;
+                        globalDataTask.Data = data;
                     }
                     else
                     {
@@ -249,7 +249,7 @@ namespace Shark
                 }
 
                 // 世界服信息
-                LoadWorldServerDataTask task8 = new LoadWorldServerDataTask();
+                LoadWorldServerDataTask worldServerTask = new LoadWorldServerDataTask();
                 // Columns 7 and 8 are WorldId and MaxItemSerial, already read by name, so the
                 // blobs continue at 9.
                 if (!reader.IsDBNull(9))
@@ -257,7 +257,7 @@ namespace Shark
                     var data = ServerHelper.DeserializeProbufferMsg<SMDWorldServerData>((byte[])reader[9]);
                     if (data != null)
                     {
-                        task8.Data = data;
+                        worldServerTask.Data = data;
                     }
                     else
                     {
@@ -276,7 +276,7 @@ namespace Shark
                     var data = ServerHelper.DeserializeProbufferMsg<SMDShenYuRankFullUserData>((byte[])reader[10]);
                     if (data != null)
                     {
-                        task8.RankData = data;
+                        worldServerTask.RankData = data;
                     }
                     else
                     {
@@ -294,7 +294,7 @@ namespace Shark
                     var data = ServerHelper.DeserializeProbufferMsg<SMDArenaFullUserData>((byte[])reader[11]);
                     if (data != null)
                     {
-                        task7.ArenaData = data;
+                        globalDataTask.ArenaData = data;
                     }
                     else
                     {
@@ -306,8 +306,8 @@ namespace Shark
                     LogSystem.Database.Warn("ArenaFullUserData is null, new server?");
                 }
                 // Both combined tasks are dispatched only after all their columns are read.
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.Server_Date_SERVICE, task7);
-                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.WORLD_SERVICE, task8);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.Server_Date_SERVICE, globalDataTask);
+                CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.WORLD_SERVICE, worldServerTask);
                 return true;
             }
 
