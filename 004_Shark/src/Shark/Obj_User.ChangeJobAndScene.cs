@@ -587,14 +587,14 @@ namespace Shark
                 SendServerTips("#{3431}", ETipsType.ETT_ERROR_TIPS, -1);
             }
             
-            PlayerRequstChangeSceneTask task1 = new PlayerRequstChangeSceneTask();
-            task1.m_nDestSceneId = destSceneId;
-            task1.m_Guid = GetGuid();
-            task1.m_CurSceneId = new SceneID(GetScene().SceneClassId, GetScene().SceneInstId);
-            task1.m_TargetPos = vPos;
-            task1.m_bNotCareInstId = bNotCareInstId;
-            task1.m_fDirFace = fFaceDir;
-            CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.SceneService, task1);
+            PlayerRequstChangeSceneTask changeSceneTask = new PlayerRequstChangeSceneTask();
+            changeSceneTask.m_nDestSceneId = destSceneId;
+            changeSceneTask.m_Guid = GetGuid();
+            changeSceneTask.m_CurSceneId = new SceneID(GetScene().SceneClassId, GetScene().SceneInstId);
+            changeSceneTask.m_TargetPos = vPos;
+            changeSceneTask.m_bNotCareInstId = bNotCareInstId;
+            changeSceneTask.m_fDirFace = fFaceDir;
+            CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.SceneService, changeSceneTask);
 
             MarkChangeScene();
 
@@ -744,14 +744,14 @@ namespace Shark
                 SendServerTips("#{3431}", ETipsType.ETT_ERROR_TIPS, -1);
             }
 
-            PlayerRequstChangeSceneTask task1 = new PlayerRequstChangeSceneTask();
-            task1.m_nDestSceneId = destSceneId;
-            task1.m_Guid = GetGuid();
-            task1.m_CurSceneId = new SceneID(GetScene().SceneClassId, GetScene().SceneInstId);
-            task1.m_TargetPos = vPos;
-            task1.m_bNotCareInstId = bNotCareInstId;
-            task1.m_fDirFace = fFaceDir;
-            CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.SceneService, task1);
+            PlayerRequstChangeSceneTask changeSceneTask = new PlayerRequstChangeSceneTask();
+            changeSceneTask.m_nDestSceneId = destSceneId;
+            changeSceneTask.m_Guid = GetGuid();
+            changeSceneTask.m_CurSceneId = new SceneID(GetScene().SceneClassId, GetScene().SceneInstId);
+            changeSceneTask.m_TargetPos = vPos;
+            changeSceneTask.m_bNotCareInstId = bNotCareInstId;
+            changeSceneTask.m_fDirFace = fFaceDir;
+            CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.SceneService, changeSceneTask);
    
             MarkChangeScene();            
 
@@ -915,13 +915,13 @@ namespace Shark
             }
 
 
-            PlayerRequstChangeSceneTask task1 = new PlayerRequstChangeSceneTask();
-            task1.m_nDestSceneId = destSceneId;
-            task1.m_Guid = GetGuid();
-            task1.m_CurSceneId = new SceneID(GetScene().SceneClassId, GetScene().SceneInstId);
-            task1.m_TargetPos = vPos;
-            task1.m_fDirFace = fFaceDir;
-            CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.SceneService, task1);
+            PlayerRequstChangeSceneTask changeSceneTask = new PlayerRequstChangeSceneTask();
+            changeSceneTask.m_nDestSceneId = destSceneId;
+            changeSceneTask.m_Guid = GetGuid();
+            changeSceneTask.m_CurSceneId = new SceneID(GetScene().SceneClassId, GetScene().SceneInstId);
+            changeSceneTask.m_TargetPos = vPos;
+            changeSceneTask.m_fDirFace = fFaceDir;
+            CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.SceneService, changeSceneTask);
         }
         #endregion
 
