@@ -159,46 +159,46 @@ namespace Shark
                 isBag = false;
             }
 
-            SMDComItem item1 = null;
-            SMDComItem item2 = null;
+            SMDComItem keptItem = null;
+            SMDComItem mergedItem = null;
 
 
             //物品整理机智开始
             for (int i = 0; i < itemBagList.Count; ++i)
             {
-                item1 = itemBagList[i];
+                keptItem = itemBagList[i];
                 // A stack's WarehouseIndex has to agree with the container being sorted. A bag
                 // stack carrying a non-negative index, or a warehouse stack carrying a negative
                 // one, is skipped.
-                if ((item1.WarehouseIndex >= 0 && isBag) || (item1.WarehouseIndex < 0 && !isBag))
+                if ((keptItem.WarehouseIndex >= 0 && isBag) || (keptItem.WarehouseIndex < 0 && !isBag))
                 {
                     continue;
                 }
 
                 for (int j = i + 1; j < itemBagList.Count; ++j)
                 { 
-                    item2 = itemBagList[j];
+                    mergedItem = itemBagList[j];
 
-                    if ((item2.WarehouseIndex >= 0 && isBag) || (item2.WarehouseIndex < 0 && !isBag))
+                    if ((mergedItem.WarehouseIndex >= 0 && isBag) || (mergedItem.WarehouseIndex < 0 && !isBag))
                     {
                         continue;
                     }
 
-                    if (!ItemTool.CanMergeItem(item1, item2, bindData))
+                    if (!ItemTool.CanMergeItem(keptItem, mergedItem, bindData))
                         continue;
 
-                    if (MergeTwoItem(item1, item2, true))
+                    if (MergeTwoItem(keptItem, mergedItem, true))
                     {
                         if (bindItem == null)
                         {
                             bindItem = new List<SMDComItem>();
                         }
 
-                        bindItem.Add(item1);
-                        bindItem.Add(item2);
-                        // MergeTwoItem removed the emptied item2 from this same list. Decrementing
+                        bindItem.Add(keptItem);
+                        bindItem.Add(mergedItem);
+                        // MergeTwoItem removed the emptied mergedItem from this same list. Decrementing
                         // j keeps the loop from skipping the element that shifted into its place.
-                        if (item2.ItemCount <= 0)
+                        if (mergedItem.ItemCount <= 0)
                             --j;
                     }
                     else
