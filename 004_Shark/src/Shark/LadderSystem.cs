@@ -215,15 +215,15 @@ namespace Shark
             }
             else if (result.GuestGuid > 0)
             {
-                MatchStartOnOtherServerTask task1 = new MatchStartOnOtherServerTask();
-                task1.Guid = result.GuestGuid;
-                task1.HostIp = result.HostIp;
-                task1.HostPort = result.HostPort;
-                task1.IsLadder = true;
+                MatchStartOnOtherServerTask startTask = new MatchStartOnOtherServerTask();
+                startTask.Guid = result.GuestGuid;
+                startTask.HostIp = result.HostIp;
+                startTask.HostPort = result.HostPort;
+                startTask.IsLadder = true;
 
                 TransportToUserTask task = new TransportToUserTask();
                 task.m_Guid.m_lGuid = result.GuestGuid;
-                task.m_Task = task1;
+                task.m_Task = startTask;
                 ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task);
             }
         }
@@ -265,10 +265,10 @@ namespace Shark
             task.lGuid = result.MyGuid;
             task.Msg = result;
 
-            TransportToUserTask task1 = new TransportToUserTask();
-            task1.m_Guid.m_lGuid = result.MyGuid;
-            task1.m_Task = task;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task1);
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = result.MyGuid;
+            transportTask.m_Task = task;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
 
         private void GetZhongShenDianData(object msg)
@@ -282,11 +282,11 @@ namespace Shark
             task.DataList.AddRange(local.RankList);
             task.nEnterCount = local.EnterCount;
             
-            TransportToUserTask task1 = new TransportToUserTask();
-            task1.m_Guid.m_lGuid = task.lGuid;
-            task1.m_Task = task;
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = task.lGuid;
+            transportTask.m_Task = task;
 
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task1);
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
 
         private void RetLadderRankHandler(object msg)
@@ -297,13 +297,13 @@ namespace Shark
 
             if (result.MyCharGuid == -1024L)
             {
-                RewardLadderTask task1 = new RewardLadderTask();
-                task1.LadderType = ELadderType.LT_Normal;
-                task1.TopPlayers = result.Rank;
-                task1.ZhongShenDianList = result.ZhongShenDianData;
-                task1.XinRuiRankList = result.XinRuiRank;
+                RewardLadderTask rewardTask = new RewardLadderTask();
+                rewardTask.LadderType = ELadderType.LT_Normal;
+                rewardTask.TopPlayers = result.Rank;
+                rewardTask.ZhongShenDianList = result.ZhongShenDianData;
+                rewardTask.XinRuiRankList = result.XinRuiRank;
 
-                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_CHIJI, task1);
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_CHIJI, rewardTask);
             }
             else
             {
@@ -311,10 +311,10 @@ namespace Shark
                 task.m_lGuid = result.MyCharGuid;
                 task.m_Msg = result;
 
-                TransportToUserTask task1 = new TransportToUserTask();
-                task1.m_Guid.m_lGuid = result.MyCharGuid;
-                task1.m_Task = task;
-                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task1);
+                TransportToUserTask transportTask = new TransportToUserTask();
+                transportTask.m_Guid.m_lGuid = result.MyCharGuid;
+                transportTask.m_Task = task;
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
             }
         }
 
@@ -328,10 +328,10 @@ namespace Shark
             task.m_lGuid = result.MyCharGuid;
             task.m_FullData = result.CharData;
 
-            TransportToUserTask task1 = new TransportToUserTask();
-            task1.m_Guid.m_lGuid = result.MyCharGuid;
-            task1.m_Task = task;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task1);
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = result.MyCharGuid;
+            transportTask.m_Task = task;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
 
         private void ApplySoloMatch_RetHandler(object msg)
@@ -376,10 +376,10 @@ namespace Shark
             task.CurSeason = match.CurSeason;
             task.EndState = match.EndState;
 
-            TransportToUserTask task2 = new TransportToUserTask();
-            task2.m_Guid.m_lGuid = guid;
-            task2.m_Task = task;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task2);
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = guid;
+            transportTask.m_Task = task;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
 
         private void OnCreateBattle(object msg)
@@ -416,25 +416,25 @@ namespace Shark
 
             if (m.ServerIp == ServerConfig.ExternalServerIp)
             {
-                ChangeToChijiScene task1 = new ChangeToChijiScene();
-                task1.SceneClassId = m.SceneClassId;
-                task1.SceneInstId = m.SceneInstId;
-                task1.Charguid = m.Charguid;
+                ChangeToChijiScene changeSceneTask = new ChangeToChijiScene();
+                changeSceneTask.SceneClassId = m.SceneClassId;
+                changeSceneTask.SceneInstId = m.SceneInstId;
+                changeSceneTask.Charguid = m.Charguid;
                 TransportToUserTask task = new TransportToUserTask();
                 task.m_Guid.m_lGuid = m.Charguid;
-                task.m_Task = task1;
+                task.m_Task = changeSceneTask;
                 ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task);
             }
             else
             {
-                MatchStartOnOtherServerTask task1 = new MatchStartOnOtherServerTask();
-                task1.Guid = m.Charguid;
-                task1.HostIp = m.ServerIp;
-                task1.HostPort = m.port;
-                task1.IsLadder = true;
+                MatchStartOnOtherServerTask startTask = new MatchStartOnOtherServerTask();
+                startTask.Guid = m.Charguid;
+                startTask.HostIp = m.ServerIp;
+                startTask.HostPort = m.port;
+                startTask.IsLadder = true;
                 TransportToUserTask task = new TransportToUserTask();
                 task.m_Guid.m_lGuid = m.Charguid;
-                task.m_Task = task1;
+                task.m_Task = startTask;
                 ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task);
             }
         }
@@ -454,14 +454,14 @@ namespace Shark
 
             ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_CHIJI, task);
 
-            OnChiJiEndUpdateDataTask task1 = new OnChiJiEndUpdateDataTask();
-            task1.Charguid = m.PlayerGuid;
-            task1.Rank = m.Rank;
-            task1.KillCount = m.KillCount;
-            TransportToUserTask task2 = new TransportToUserTask();
-            task2.m_Guid.m_lGuid = m.PlayerGuid;
-            task2.m_Task = task1;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task2);
+            OnChiJiEndUpdateDataTask endDataTask = new OnChiJiEndUpdateDataTask();
+            endDataTask.Charguid = m.PlayerGuid;
+            endDataTask.Rank = m.Rank;
+            endDataTask.KillCount = m.KillCount;
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = m.PlayerGuid;
+            transportTask.m_Task = endDataTask;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
 
         //接受排位赛，西瑞商店数据
@@ -476,10 +476,10 @@ namespace Shark
             task.Seasonid = local.SeasonId;
             task.RankList.AddRange(local.XinRuiData);
 
-            TransportToUserTask task1 = new TransportToUserTask();
-            task1.m_Guid.m_lGuid = local.Guid;
-            task1.m_Task = task;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task1);
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = local.Guid;
+            transportTask.m_Task = task;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
         /// <summary>
         /// 查看是否开启西瑞商店
@@ -558,10 +558,10 @@ namespace Shark
             task.HostPort = local.Port;
             task.KuaFuActivityId = local.KuaFuActivityId;
 
-            TransportToUserTask task1 = new TransportToUserTask();
-            task1.m_Guid.m_lGuid = local.Guid;
-            task1.m_Task = task;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task1);
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = local.Guid;
+            transportTask.m_Task = task;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
 
         public void KuaFuActivityEnd(object msg)
@@ -587,20 +587,20 @@ namespace Shark
             }
             else
             {
-                OnChickenFightEndUpdateDataTask task1 = new OnChickenFightEndUpdateDataTask();
-                task1.ResultType = local.ResultType;
-                task1.KillCount = local.KillCount;
-                task1.Integral = local.Integral;
-                task1.LiveTime = local.LiveTime;
-                task1.HurtNum = local.HurtNum;
-                task1.Charguid = local.Guid;
-                task1.SetEnergyChickenTimes = local.SetEnergyChickenTimes;
-                task1.PickBuffTimes  =  local.PickBuffTimes;
-                task1.Identity = local.Identity;
-                TransportToUserTask task2 = new TransportToUserTask();
-                task2.m_Guid.m_lGuid = local.Guid;
-                task2.m_Task = task1;
-                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task2);
+                OnChickenFightEndUpdateDataTask endDataTask = new OnChickenFightEndUpdateDataTask();
+                endDataTask.ResultType = local.ResultType;
+                endDataTask.KillCount = local.KillCount;
+                endDataTask.Integral = local.Integral;
+                endDataTask.LiveTime = local.LiveTime;
+                endDataTask.HurtNum = local.HurtNum;
+                endDataTask.Charguid = local.Guid;
+                endDataTask.SetEnergyChickenTimes = local.SetEnergyChickenTimes;
+                endDataTask.PickBuffTimes  =  local.PickBuffTimes;
+                endDataTask.Identity = local.Identity;
+                TransportToUserTask transportTask = new TransportToUserTask();
+                transportTask.m_Guid.m_lGuid = local.Guid;
+                transportTask.m_Task = endDataTask;
+                ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
             }
         }
 
@@ -614,12 +614,12 @@ namespace Shark
             if (local == null)
                 return;
 
-            OnChickenFightTimeOutTask task1 = new OnChickenFightTimeOutTask();
-            task1.Charguid = local.Guid;
-            TransportToUserTask task2 = new TransportToUserTask();
-            task2.m_Guid.m_lGuid = local.Guid;
-            task2.m_Task = task1;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task2);
+            OnChickenFightTimeOutTask timeOutTask = new OnChickenFightTimeOutTask();
+            timeOutTask.Charguid = local.Guid;
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = local.Guid;
+            transportTask.m_Task = timeOutTask;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
         /// <summary>
         /// 匹配阶段离开活动结束
@@ -631,12 +631,12 @@ namespace Shark
             if (local == null)
                 return;
 
-            OnChickenFightTimeOutTask task1 = new OnChickenFightTimeOutTask();
-            task1.Charguid = local.Guid;
-            TransportToUserTask task2 = new TransportToUserTask();
-            task2.m_Guid.m_lGuid = local.Guid;
-            task2.m_Task = task1;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task2);
+            OnChickenFightTimeOutTask timeOutTask = new OnChickenFightTimeOutTask();
+            timeOutTask.Charguid = local.Guid;
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = local.Guid;
+            transportTask.m_Task = timeOutTask;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
         #endregion
 
@@ -662,10 +662,10 @@ namespace Shark
             task.m_lGuid = local.PlayerGuid;
             task.m_Msg = result;
 
-            TransportToUserTask task1 = new TransportToUserTask();
-            task1.m_Guid.m_lGuid = local.PlayerGuid;
-            task1.m_Task = task;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task1);
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = local.PlayerGuid;
+            transportTask.m_Task = task;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
 
         /// <summary>
@@ -693,10 +693,10 @@ namespace Shark
             task.m_lGuid = result.MyCharGuid;
             task.m_FullData = result.CharData;
 
-            TransportToUserTask task1 = new TransportToUserTask();
-            task1.m_Guid.m_lGuid = result.MyCharGuid;
-            task1.m_Task = task;
-            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, task1);
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = result.MyCharGuid;
+            transportTask.m_Task = task;
+            ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_SCENE_MANAGER, transportTask);
         }
         #endregion
     }
