@@ -932,10 +932,10 @@ namespace Shark
                 Guid64 guid;
                 guid = default(Guid64);
                 guid.m_lGuid = charGuid;
-                TransportToUserTask task1 = new TransportToUserTask();
-                task1.m_Guid = guid;
-                task1.m_Task = task;
-                CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1);
+                TransportToUserTask transportTask = new TransportToUserTask();
+                transportTask.m_Guid = guid;
+                transportTask.m_Task = task;
+                CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask);
 
                 DBSetVipInfoTask dbTask = new DBSetVipInfoTask();
                 dbTask.guid = charGuid;
@@ -1000,10 +1000,10 @@ namespace Shark
                     Guid64 guid;
                     guid = default(Guid64);
                     guid.m_lGuid = charGuid;
-                    TransportToUserTask task1 = new TransportToUserTask();
-                    task1.m_Guid = guid;
-                    task1.m_Task = task;
-                    CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1);
+                    TransportToUserTask transportTask = new TransportToUserTask();
+                    transportTask.m_Guid = guid;
+                    transportTask.m_Task = task;
+                    CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask);
                 }
                 ret["code"] = "1";
                 ret["status"] = "OK";
@@ -1074,16 +1074,16 @@ namespace Shark
             if (info.BanType == (int)BanType.BAN_FUNC)
             {
                 {
-                    SetFuncForbNoUseSceneTask taskz = new SetFuncForbNoUseSceneTask();
-                    taskz.value = 1;
+                    SetFuncForbNoUseSceneTask funcBanTask = new SetFuncForbNoUseSceneTask();
+                    funcBanTask.value = 1;
 
-                    taskz.Guid = info.Guid;
+                    funcBanTask.Guid = info.Guid;
                     guid.m_lGuid = info.Guid;
-                    TransportToUserTask task2 = new TransportToUserTask();
-                    task2.m_Task = taskz;
-                    task2.m_Guid = guid;
+                    TransportToUserTask transportTask = new TransportToUserTask();
+                    transportTask.m_Task = funcBanTask;
+                    transportTask.m_Guid = guid;
 
-                    ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task2);
+                    ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask);
 
                     DBBanOfflinePlayerTask disbanTask = new DBBanOfflinePlayerTask();
                     disbanTask.bannedType = info.BanType;
@@ -1101,14 +1101,14 @@ namespace Shark
             }
             else if (info.BanType == -1)
             {
-                SetFuncForbNoUseSceneTask taskz = new SetFuncForbNoUseSceneTask();
-                taskz.value = 0;
-                taskz.Guid = info.Guid;
+                SetFuncForbNoUseSceneTask funcBanTask = new SetFuncForbNoUseSceneTask();
+                funcBanTask.value = 0;
+                funcBanTask.Guid = info.Guid;
                 guid.m_lGuid = info.Guid;
-                TransportToUserTask task1 = new TransportToUserTask();
-                task1.m_Task = taskz;
-                task1.m_Guid = guid;
-                ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1);
+                TransportToUserTask transportTask = new TransportToUserTask();
+                transportTask.m_Task = funcBanTask;
+                transportTask.m_Guid = guid;
+                ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask);
 
             }
 
@@ -1118,10 +1118,10 @@ namespace Shark
             else
             {
                 guid.m_lGuid = info.Guid;
-                TransportToUserTask task1 = new TransportToUserTask();
-                task1.m_Task = task;
-                task1.m_Guid = guid;
-                ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1); //给User线程发消息
+                TransportToUserTask transportTask = new TransportToUserTask();
+                transportTask.m_Task = task;
+                transportTask.m_Guid = guid;
+                ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask); //给User线程发消息
 
 
                 DBBanOfflinePlayerTask disbanTask = new DBBanOfflinePlayerTask();
@@ -2179,10 +2179,10 @@ namespace Shark
                 Guid64 guid;
                 guid = default(Guid64);
                 guid.m_lGuid = charGuid;
-                TransportToUserTask task1 = new TransportToUserTask();
-                task1.m_Guid = guid;
-                task1.m_Task = task;
-                CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1);
+                TransportToUserTask transportTask = new TransportToUserTask();
+                transportTask.m_Guid = guid;
+                transportTask.m_Task = task;
+                CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask);
                 LogSystem.RMB.Info("charid: {0}, recharged {1} nCoin = {2}", charGuid, price, task.nCoin);
                 handler.AnswerQuery("Success");
             }
@@ -2560,10 +2560,10 @@ namespace Shark
             SendYingYongBaoGift task = new SendYingYongBaoGift();
             task.Guid = CharGuid;
             task.GiftId = GiftId;
-            TransportToUserTask task1 = new TransportToUserTask();
-            task1.m_Guid.m_lGuid = CharGuid;
-            task1.m_Task = task;
-            CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1);
+            TransportToUserTask transportTask = new TransportToUserTask();
+            transportTask.m_Guid.m_lGuid = CharGuid;
+            transportTask.m_Task = task;
+            CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask);
 
             DBUpdateYingYongBaoGiftInfoTask dbTask = new DBUpdateYingYongBaoGiftInfoTask();
             dbTask.guid = CharGuid;
@@ -2718,10 +2718,10 @@ namespace Shark
                 task.Level = level;
                 task.Score = score;
                 task.Rank = rank;
-                TransportToUserNeedOffLineMsgTask task1 = new TransportToUserNeedOffLineMsgTask();
-                task1.m_Guid.m_lGuid = charGuid;
-                task1.m_Task = task;
-                CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1);
+                TransportToUserNeedOffLineMsgTask transportTask = new TransportToUserNeedOffLineMsgTask();
+                transportTask.m_Guid.m_lGuid = charGuid;
+                transportTask.m_Task = task;
+                CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask);
                 JsonData ret = new JsonData();
                 ret["status"] = "success";
                 ret["code"] = "1";
@@ -2873,10 +2873,10 @@ namespace Shark
                 Guid64 guid;
                 guid = default(Guid64);
                 guid.m_lGuid = charGuid;
-                TransportToUserTask task1 = new TransportToUserTask();
-                task1.m_Guid = guid;
-                task1.m_Task = task;
-                CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1);
+                TransportToUserTask transportTask = new TransportToUserTask();
+                transportTask.m_Guid = guid;
+                transportTask.m_Task = task;
+                CoreLib.ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask);
                 result = "Success";
             }
             catch (Exception e)
@@ -3267,10 +3267,10 @@ namespace Shark
                     Guid64 guid;
                     guid = default(Guid64);
                     guid.m_lGuid = roleId;
-                    TransportToUserTask task1 = new TransportToUserTask();
-                    task1.m_Task = task;
-                    task1.m_Guid = guid;
-                    ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, task1); //给User线程发消息                                                          
+                    TransportToUserTask transportTask = new TransportToUserTask();
+                    transportTask.m_Task = task;
+                    transportTask.m_Guid = guid;
+                    ServiceManager.Instance.ReceiveTask(ServiceType.TYPE_USER, transportTask); //给User线程发消息                                                          
                     handler.AnswerQuery(retData.ToString(Formatting.None));
                     return;
                 }
