@@ -162,7 +162,7 @@ namespace Shark
             // also change what this task sees if it has not been processed yet.
             task.RewardList = m_YunGouRewardList;
             task.CurPeriod = m_YunGouCurPeriod;
-            ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_MAIL_SERVICE, task);
+            ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_MAIL_SERVICE, task);
 
 
             if (isOpenNext == false)
@@ -213,7 +213,7 @@ namespace Shark
                 TransportToUserTask sendTask = new TransportToUserTask();
                 sendTask.m_Guid.m_lGuid = ret.UserGuid;
                 sendTask.m_Task = ret;
-                ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, sendTask);
+                ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, sendTask);
             }
             //如果已经是开新服第三天，则将玩家云购数据清空，否则应该进行排名
             if (isOpenNext == true)
@@ -657,7 +657,7 @@ namespace Shark
                     TransportToUserTask retTask = new TransportToUserTask();
                     retTask.m_Guid.m_lGuid = vTask.UserGuid;
                     retTask.m_Task = tiptask;
-                    ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, retTask);
+                    ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, retTask);
                     return;
                 }
 
@@ -671,7 +671,7 @@ namespace Shark
             TransportToUserTask sendTask = new TransportToUserTask();
             sendTask.m_Guid.m_lGuid = ret.UserGuid;
             sendTask.m_Task = ret;
-            ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, sendTask);
+            ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, sendTask);
         }
 
         void BuySuper(BuyYunGouTask vTask)
@@ -702,7 +702,7 @@ namespace Shark
             TransportToUserTask sendTask = new TransportToUserTask();
             sendTask.m_Guid.m_lGuid = retTask.UserGuid;
             sendTask.m_Task = retTask;
-            ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, sendTask);
+            ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, sendTask);
             return;
         }
 
@@ -777,7 +777,7 @@ namespace Shark
                         TransportToUserTask sendTask = new TransportToUserTask();
                         sendTask.m_Guid.m_lGuid = retTask.UserGuid;
                         sendTask.m_Task = retTask;
-                        ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, sendTask);
+                        ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, sendTask);
 
                     }
 
@@ -857,7 +857,7 @@ namespace Shark
             TransportToUserTask sendTask = new TransportToUserTask();
             sendTask.m_Guid.m_lGuid = retTask.UserGuid;
             sendTask.m_Task = retTask;
-            ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, sendTask);
+            ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, sendTask);
         }
 
         override public void HandleTask(GetLastYunGouGiftDataTask vTask)
@@ -873,7 +873,7 @@ namespace Shark
             TransportToUserTask sendTask = new TransportToUserTask();
             sendTask.m_Guid.m_lGuid = retTask.UserGuid;
             sendTask.m_Task = retTask;
-            ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, sendTask);
+            ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, sendTask);
         }
 
         override public void HandleTask(ClearYunGouDataTask vTask)
@@ -885,7 +885,7 @@ namespace Shark
             TransportToUserTask sendTask = new TransportToUserTask();
             sendTask.m_Guid.m_lGuid = retTask.UserGuid;
             sendTask.m_Task = retTask;
-            ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, sendTask);
+            ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, sendTask);
         }
 
         void ClearYunGouData()
@@ -946,7 +946,7 @@ namespace Shark
                 {
                     m_lGuid = sendItemTask.charGuid
                 };
-                ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, new TransportToUserTask()
+                ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, new TransportToUserTask()
                 {
                     m_Guid = guid,
                     m_Task = sendItemTask
@@ -1020,7 +1020,7 @@ namespace Shark
                     m_lGuid = banTask.Guid
                 };
                 LogSystem.BeHavior.Info("[BanOrLiftBanUser]: GuidId: {0}   push to PullUncompletedBanAuction", vTask.Charguid);
-                ServiceManager.Instance.ReceiveTask((ServiceType)ServiceType.PERSIST_BASE_SERVICE, new TransportToUserTask()
+                ServiceManager.Instance.ReceiveTask(ServiceType.PERSIST_BASE_SERVICE, new TransportToUserTask()
                 {
                     m_Guid = guid,
                     m_Task = banTask
