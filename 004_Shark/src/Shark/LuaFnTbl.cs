@@ -924,7 +924,7 @@ namespace Shark
                 // Reads the buffer that BeginEvent cleared and AddText/AddNumText filled, so
                 // scripts must call BeginEvent, then the Add calls, then this method, all on the
                 // same scene.
-                for (int i = 0; i < (int)(scene.GetMisBufList().Count); i++)
+                for (int i = 0; i < scene.GetMisBufList().Count; i++)
                 {
                     MisBuf buf = scene.GetMisBufList().Get(i);
                     switch (buf.Type)
@@ -1370,7 +1370,7 @@ namespace Shark
                     // Packs scene id, x and z into one int as sceneId*1000000 + x*1000 + z, so x
                     // and z must each stay in 0..999 to decode cleanly; e.g. scene 12, x 345, z
                     // 678 gives 12345678. Scene ids above 2147 overflow int.
-                    return (int)(nSceneId * 1000000 + x * 1000 + z);
+                    return nSceneId * 1000000 + x * 1000 + z;
                 }
             }
             catch (Exception ex)

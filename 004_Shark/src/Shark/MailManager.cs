@@ -164,7 +164,7 @@ namespace Shark
         public void RecordMail(long ReceiverId, SHMMailData MailData)
         {
             MarkDirty();
-            MailData.Data.MailGuid = (long)m_Mailid.m_Serial++;
+            MailData.Data.MailGuid = m_Mailid.m_Serial++;
             if (m_Mails.ContainsKey(ReceiverId))
             {
                 m_Mails[ReceiverId].Add(MailData);
