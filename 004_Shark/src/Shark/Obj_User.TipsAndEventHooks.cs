@@ -23,36 +23,36 @@ namespace Shark
 
 		public void SendServerTips(string strTips, ETipsType type = ETipsType.eSystem, int nChannalId = -1)
 		{
-			GC_Tips gC_Tips = new GC_Tips();
-			gC_Tips.StrContent = strTips;
+			GC_Tips tipsMsg = new GC_Tips();
+			tipsMsg.StrContent = strTips;
 			// Only a positive channel id is written, and only a type other than eSystem. Otherwise
 			// the message fields are left unset.
 			if (nChannalId > 0)
 			{
-				gC_Tips.ChannelId = nChannalId;
+				tipsMsg.ChannelId = nChannalId;
 			}
 			if (type != ETipsType.eSystem)
 			{
-				gC_Tips.TipsType = (int)type;
+				tipsMsg.TipsType = (int)type;
 			}
-			this.GetPlayer().SendMessage(gC_Tips);
+			this.GetPlayer().SendMessage(tipsMsg);
 		}
 
 		public void SendOtherWorldServerTip()
 		{
-			Tab_SceneClass dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(this.CurSceneClassId);
-			if (dataById == null)
+			Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(this.CurSceneClassId);
+			if (sceneClass == null)
 			{
 			}
 			else
 			{
-				if (dataById.Type == 7)
+				if (sceneClass.Type == 7)
 				{
 					this.SendServerTips("#{99115}", ETipsType.eSystem, -1);
 				}
 				else
 				{
-					if (dataById.Type == 9)
+					if (sceneClass.Type == 9)
 					{
 						this.SendServerTips("#{99244}", ETipsType.eSystem, -1);
 					}
@@ -62,7 +62,7 @@ namespace Shark
 
 		public void OnBianShenChange()
 		{
-			GC_BroadCastAttr gC_BroadCastAttr = new GC_BroadCastAttr();
+			GC_BroadCastAttr attrMsg = new GC_BroadCastAttr();
 			LogSystem.Default.Error("account:{0}, obj_id:{1}, m_guild:{2}, SceneClassId:{3},  SceneInstId:{4}, Name:{5} ", new object[]
 			{
 				base.GetPlayer().GetObjLogin().Account,
@@ -72,9 +72,9 @@ namespace Shark
 				base.GetScene().SceneInstId,
 				this.UserName
 			});
-			gC_BroadCastAttr.ObjId = this.ObjId;
-			gC_BroadCastAttr.BianShenId = this.GetBianShenId();
-			base.GetScene().BroadCast(gC_BroadCastAttr, this.ZoneID);
+			attrMsg.ObjId = this.ObjId;
+			attrMsg.BianShenId = this.GetBianShenId();
+			base.GetScene().BroadCast(attrMsg, this.ZoneID);
 		}
 
 		public override void OnDimensionIdChange(int nNewId, int missionEventId = -1)
@@ -126,10 +126,10 @@ namespace Shark
 			{
 				if (comItemLst[i].DeletTime != -1L && comItemLst[i].DeletTime < ServerHelper.GetServerTime())
 				{
-					GC_Delet_ITEM gC_Delet_ITEM = new GC_Delet_ITEM();
-					gC_Delet_ITEM.m_nItemGuid = comItemLst[i].ItemGuid;
-					gC_Delet_ITEM.m_nItemCount = comItemLst[i].ItemCount;
-					this.GetPlayer().SendMessage(gC_Delet_ITEM);
+					GC_Delet_ITEM deleteMsg = new GC_Delet_ITEM();
+					deleteMsg.m_nItemGuid = comItemLst[i].ItemGuid;
+					deleteMsg.m_nItemCount = comItemLst[i].ItemCount;
+					this.GetPlayer().SendMessage(deleteMsg);
 					// The client is told about the deletion first, with the stack count it had,
 					// and the item then leaves the list returned by the bag, which the bag holds
 					// by reference. MarkImmediateSave runs once per removed item, so the save is
@@ -147,9 +147,9 @@ namespace Shark
 			{
 				if (comTmpItemList[j].DeletTime != -1L && comTmpItemList[j].DeletTime < ServerHelper.GetServerTime())
 				{
-					GC_DeleteTmpItem gC_DeleteTmpItem = new GC_DeleteTmpItem();
-					gC_DeleteTmpItem.ItemGuid = comTmpItemList[j].ItemGuid;
-					this.GetPlayer().SendMessage(gC_DeleteTmpItem);
+					GC_DeleteTmpItem deleteTmpMsg = new GC_DeleteTmpItem();
+					deleteTmpMsg.ItemGuid = comTmpItemList[j].ItemGuid;
+					this.GetPlayer().SendMessage(deleteTmpMsg);
 					comTmpItemList.RemoveAt(j);
 					this.GetItemBag().MarkImmediateSave();
 				}
@@ -158,11 +158,11 @@ namespace Shark
 
 		public void GoToGroup(Obj_GroupPoint point, int nSerchObjType)
 		{
-			GC_TellAutoSearch gC_TellAutoSearch = new GC_TellAutoSearch();
+			GC_TellAutoSearch searchMsg = new GC_TellAutoSearch();
 			if (point == null)
 			{
-				gC_TellAutoSearch.SceneId = -1;
-				this.GetPlayer().SendMessage(gC_TellAutoSearch);
+				searchMsg.SceneId = -1;
+				this.GetPlayer().SendMessage(searchMsg);
 			}
 			else
 			{
@@ -170,12 +170,12 @@ namespace Shark
 				{
 					return;
 				}
-				gC_TellAutoSearch.SearchObjType = nSerchObjType;
-				gC_TellAutoSearch.SceneId = this.GetSceneClassID();
-				gC_TellAutoSearch.Posx = point.Posx;
-				gC_TellAutoSearch.Posz = point.Posz;
-				gC_TellAutoSearch.ServerId = point.ObjId;
-				this.GetPlayer().SendMessage(gC_TellAutoSearch);
+				searchMsg.SearchObjType = nSerchObjType;
+				searchMsg.SceneId = this.GetSceneClassID();
+				searchMsg.Posx = point.Posx;
+				searchMsg.Posz = point.Posz;
+				searchMsg.ServerId = point.ObjId;
+				this.GetPlayer().SendMessage(searchMsg);
 			}
 		}
 
@@ -227,62 +227,62 @@ namespace Shark
 				// in the zone, and the client is sent the message that closes that mode.
 				case 55:
 				{
-					GC_BroadCastAttr gC_BroadCastAttr = new GC_BroadCastAttr();
-					gC_BroadCastAttr.ObjId = this.ObjId;
-					gC_BroadCastAttr.CombatState = 0;
+					GC_BroadCastAttr attrMsg = new GC_BroadCastAttr();
+					attrMsg.ObjId = this.ObjId;
+					attrMsg.CombatState = 0;
 					if (base.GetScene() != null)
 					{
-						base.GetScene().BroadCast(gC_BroadCastAttr, this.ZoneID);
+						base.GetScene().BroadCast(attrMsg, this.ZoneID);
 					}
 					this.SyncLingGang();
-					GC_LadderMatch_Ret gC_LadderMatch_Ret = new GC_LadderMatch_Ret();
-					gC_LadderMatch_Ret.OptType = 9;
-					this.GetPlayer().SendMessage(gC_LadderMatch_Ret);
+					GC_LadderMatch_Ret ladderRet = new GC_LadderMatch_Ret();
+					ladderRet.OptType = 9;
+					this.GetPlayer().SendMessage(ladderRet);
 					break;
 				}
 				case 57:
 				{
-					GC_BroadCastAttr gC_BroadCastAttr2 = new GC_BroadCastAttr();
-					gC_BroadCastAttr2.ObjId = this.ObjId;
-					gC_BroadCastAttr2.CombatState = 0;
+					GC_BroadCastAttr attrMsg = new GC_BroadCastAttr();
+					attrMsg.ObjId = this.ObjId;
+					attrMsg.CombatState = 0;
 					if (base.GetScene() != null)
 					{
-						base.GetScene().BroadCast(gC_BroadCastAttr2, this.ZoneID);
+						base.GetScene().BroadCast(attrMsg, this.ZoneID);
 					}
 					this.SyncLingGang();
-					GC_ArenaPKEnd_Ret gC_ArenaPKEnd_Ret = new GC_ArenaPKEnd_Ret();
-					this.GetPlayer().SendMessage(gC_ArenaPKEnd_Ret);
+					GC_ArenaPKEnd_Ret arenaEndRet = new GC_ArenaPKEnd_Ret();
+					this.GetPlayer().SendMessage(arenaEndRet);
 					break;
 				}
 				}
-				PlayerLoginToMarry_AskTask playerLoginToMarry_AskTask = new PlayerLoginToMarry_AskTask();
-				playerLoginToMarry_AskTask.Guid = this.GetGuid().m_lGuid;
-				CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.Guild, playerLoginToMarry_AskTask);
+				PlayerLoginToMarry_AskTask marryAskTask = new PlayerLoginToMarry_AskTask();
+				marryAskTask.Guid = this.GetGuid().m_lGuid;
+				CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.Guild, marryAskTask);
 			}
 
-			GC_ReconnectSyncData gC_ReconnectSyncData = new GC_ReconnectSyncData();
-			gC_ReconnectSyncData.IsDie = (!this.IsAlive);
-			gC_ReconnectSyncData.MountId = this.MountId;
-			gC_ReconnectSyncData.PosX = this.GetScenePos().x;
-			gC_ReconnectSyncData.PosZ = this.GetScenePos().z;
-			gC_ReconnectSyncData.PosY = this.GetScenePos().y;
+			GC_ReconnectSyncData syncMsg = new GC_ReconnectSyncData();
+			syncMsg.IsDie = (!this.IsAlive);
+			syncMsg.MountId = this.MountId;
+			syncMsg.PosX = this.GetScenePos().x;
+			syncMsg.PosZ = this.GetScenePos().z;
+			syncMsg.PosY = this.GetScenePos().y;
 			if (this.IsMoving())
 			{
-				gC_ReconnectSyncData.isMoving = true;
+				syncMsg.isMoving = true;
 			}
-			gC_ReconnectSyncData.FaceDir = this.FaceDir;
-			gC_ReconnectSyncData.IsFlying = this.IsFlying;
-			gC_ReconnectSyncData.Hp = this.Hp;
+			syncMsg.FaceDir = this.FaceDir;
+			syncMsg.IsFlying = this.IsFlying;
+			syncMsg.Hp = this.Hp;
 			if (this.ActiveBloodAwakenId > 0)
 			{
-				gC_ReconnectSyncData.isBloodAwake = true;
+				syncMsg.isBloodAwake = true;
 			}
-			gC_ReconnectSyncData.MissionData = this.GetMissionData().Data;
-			this.GetPlayer().SendMessage(gC_ReconnectSyncData);
+			syncMsg.MissionData = this.GetMissionData().Data;
+			this.GetPlayer().SendMessage(syncMsg);
 			
-			GC_ItemList gC_ItemList = new GC_ItemList();
-			this.FillItemLstMsg(gC_ItemList);
-			this.GetPlayer().SendMessage(gC_ItemList);
+			GC_ItemList itemListMsg = new GC_ItemList();
+			this.FillItemLstMsg(itemListMsg);
+			this.GetPlayer().SendMessage(itemListMsg);
 			this.OnClientReconnectSyncBossData();
 			this.RefreshMails();
 			this.FriendOnEnterScene();
@@ -306,17 +306,17 @@ namespace Shark
 			}
 			for (int i = 0; i < this.nTriggerActIdList.Count; i++)
 			{
-				Tab_TriggerActivity dataById = DataInstance<Tab_TriggerActivity>.Instance.GetDataById(this.nTriggerActIdList[i]);
-				if (dataById == null)
+				Tab_TriggerActivity triggerActivity = DataInstance<Tab_TriggerActivity>.Instance.GetDataById(this.nTriggerActIdList[i]);
+				if (triggerActivity == null)
 				{
 				}
 				else
 				{
-					int id = dataById.Id;
+					int id = triggerActivity.Id;
 					// Only the first parameter picks the handler. A table row with an empty
 					// ParamList throws here. Values 200 to 299 are caught by the /100 test before
 					// any of the range checks.
-					int param = dataById.ParamList[0];
+					int param = triggerActivity.ParamList[0];
 					if (param / 100 == 2)
 					{
 						this.CardActivityOpenClearData(id);
@@ -390,13 +390,13 @@ namespace Shark
 			// if its CopySceneLimit row is missing.
 			if (base.GetGuid().m_lGuid > 0L)
 			{
-				Tab_CopySceneLimit dataById = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(310);
-				if (dataById == null)
+				Tab_CopySceneLimit copySceneLimit = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(310);
+				if (copySceneLimit == null)
 				{
 					return;
 				}
-				this.SetMissionMD((EMissionDataId)dataById.MDId, (int)this.GetMissionMD((EMissionDataId)dataById.MDId));
-				this.SetMissionMD(EMissionDataId.eMD_ChiJiLevel, (int)this.GetMissionMD(EMissionDataId.eMD_ChiJiLevel));
+				this.SetMissionMD((EMissionDataId)copySceneLimit.MDId, this.GetMissionMD((EMissionDataId)copySceneLimit.MDId));
+				this.SetMissionMD(EMissionDataId.eMD_ChiJiLevel, this.GetMissionMD(EMissionDataId.eMD_ChiJiLevel));
 				this.Achievement_OnLogin();
 			}
 		}
@@ -405,12 +405,12 @@ namespace Shark
 		{
 			if (base.GetGuid().m_lGuid > 0L)
 			{
-				Tab_CopySceneLimit dataById = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(1350);
-				if (dataById == null)
+				Tab_CopySceneLimit copySceneLimit = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(1350);
+				if (copySceneLimit == null)
 				{
 					return;
 				}
-				this.SetMissionMD((EMissionDataId)dataById.MDId, (int)this.GetMissionMD((EMissionDataId)dataById.MDId));
+				this.SetMissionMD((EMissionDataId)copySceneLimit.MDId, this.GetMissionMD((EMissionDataId)copySceneLimit.MDId));
 				// An exception from OnBianShenEnd is logged and swallowed, so the rest of the
 				// reconnect sync still runs.
 				try
@@ -468,33 +468,33 @@ namespace Shark
 				return;
 			}
 			int itemId = vEquipItem.ItemId;
-			Tab_EquipAttr dataById = DataInstance<Tab_EquipAttr>.Instance.GetDataById(itemId);
-			if (dataById != null)
+			Tab_EquipAttr equipAttr = DataInstance<Tab_EquipAttr>.Instance.GetDataById(itemId);
+			if (equipAttr != null)
 			{
 				// Only equipment whose Component equals this constant gets the ShouHu handling.
 				// The mission flag is set even when there is no ShouHu row.
-				if (dataById.Component == TEN_TIMES_PRATISE_COUNT)
+				if (equipAttr.Component == TEN_TIMES_PRATISE_COUNT)
 				{
 					Tab_ShouHuBase shouHuBase = DataInstance<Tab_ShouHuBase>.Instance.GetDataById(itemId);
 					if (shouHuBase != null)
 					{
 						this.RefreshProperty(ERefeshAttrType.RefeshAll);
-						GC_ShowShouHu gC_ShowShouHu = new GC_ShowShouHu();
-						gC_ShowShouHu.ShouHuId = itemId;
-						gC_ShowShouHu.ObjId = this.ObjId;
-						this.GetPlayer().SendMessage(gC_ShowShouHu);
+						GC_ShowShouHu showMsg = new GC_ShowShouHu();
+						showMsg.ShouHuId = itemId;
+						showMsg.ObjId = this.ObjId;
+						this.GetPlayer().SendMessage(showMsg);
 					}
 					this.SetMissionMF(EMissionFlagId.eMF_TX_ShowShouHu, true);
 				}
 				// Negative ids in PassiveSkillIdList are skipped. On dress and favourite, skills
 				// are added with true; on undress and unfavourite, the same ids are removed with
 				// false.
-				for (int i = 0; i < dataById.PassiveSkillIdList.Count; i++)
+				for (int i = 0; i < equipAttr.PassiveSkillIdList.Count; i++)
 				{
-					int num = dataById.PassiveSkillIdList[i];
-					if (num >= 0)
+					int passiveSkillId = equipAttr.PassiveSkillIdList[i];
+					if (passiveSkillId >= 0)
 					{
-						this.AddNewPassiveSkill(num, true);
+						this.AddNewPassiveSkill(passiveSkillId, true);
 					}
 				}
 			}
@@ -507,26 +507,26 @@ namespace Shark
 				return;
 			}
 			int itemId = vEquipItem.ItemId;
-			Tab_EquipAttr dataById = DataInstance<Tab_EquipAttr>.Instance.GetDataById(itemId);
-			if (dataById != null)
+			Tab_EquipAttr equipAttr = DataInstance<Tab_EquipAttr>.Instance.GetDataById(itemId);
+			if (equipAttr != null)
 			{
-				if (dataById.Component == TEN_TIMES_PRATISE_COUNT)
+				if (equipAttr.Component == TEN_TIMES_PRATISE_COUNT)
 				{
 					Tab_ShouHuBase shouHuBase = DataInstance<Tab_ShouHuBase>.Instance.GetDataById(itemId);
 					if (shouHuBase != null)
 					{
-						GC_EndShouHu gC_EndShouHu = new GC_EndShouHu();
-						gC_EndShouHu.ShouHuId = itemId;
-						gC_EndShouHu.ObjId = this.ObjId;
-						this.GetPlayer().SendMessage(gC_EndShouHu);
+						GC_EndShouHu endMsg = new GC_EndShouHu();
+						endMsg.ShouHuId = itemId;
+						endMsg.ObjId = this.ObjId;
+						this.GetPlayer().SendMessage(endMsg);
 					}
 				}
-				for (int i = 0; i < dataById.PassiveSkillIdList.Count; i++)
+				for (int i = 0; i < equipAttr.PassiveSkillIdList.Count; i++)
 				{
-					int num = dataById.PassiveSkillIdList[i];
-					if (num >= 0)
+					int passiveSkillId = equipAttr.PassiveSkillIdList[i];
+					if (passiveSkillId >= 0)
 					{
-						this.RemovePassiveSkill(num, false);
+						this.RemovePassiveSkill(passiveSkillId, false);
 					}
 				}
 			}
@@ -537,10 +537,10 @@ namespace Shark
 			// CheckRefreshTime returns a different value once a daily refresh boundary has passed.
 			// Only then are the monitoring counters cleared, so repeated ticks within the same day
 			// leave them alone.
-			int num = TimeCheck.CheckRefreshTime(this.MonitorTime, ERefreshType.Day);
-			if (num != this.MonitorTime)
+			int refreshTime = TimeCheck.CheckRefreshTime(this.MonitorTime, ERefreshType.Day);
+			if (refreshTime != this.MonitorTime)
 			{
-				this.MonitorTime = num;
+				this.MonitorTime = refreshTime;
 				// -1 and null put the level and the exp monitor back into their unset state for
 				// the new day, and each entry in MonitorList restarts from zero.
 				this.MonitorLevel = -1;
@@ -574,15 +574,15 @@ namespace Shark
 				return;
 			}
 			int itemId = vEquipItem.ItemId;
-			Tab_EquipAttr dataById = DataInstance<Tab_EquipAttr>.Instance.GetDataById(itemId);
-			if (dataById != null)
+			Tab_EquipAttr equipAttr = DataInstance<Tab_EquipAttr>.Instance.GetDataById(itemId);
+			if (equipAttr != null)
 			{
-				for (int i = 0; i < dataById.PassiveSkillIdList.Count; i++)
+				for (int i = 0; i < equipAttr.PassiveSkillIdList.Count; i++)
 				{
-					int num = dataById.PassiveSkillIdList[i];
-					if (num >= 0)
+					int passiveSkillId = equipAttr.PassiveSkillIdList[i];
+					if (passiveSkillId >= 0)
 					{
-						this.AddNewPassiveSkill(num, true);
+						this.AddNewPassiveSkill(passiveSkillId, true);
 					}
 				}
 			}
@@ -595,15 +595,15 @@ namespace Shark
 				return;
 			}
 			int itemId = vEquipItem.ItemId;
-			Tab_EquipAttr dataById = DataInstance<Tab_EquipAttr>.Instance.GetDataById(itemId);
-			if (dataById != null)
+			Tab_EquipAttr equipAttr = DataInstance<Tab_EquipAttr>.Instance.GetDataById(itemId);
+			if (equipAttr != null)
 			{
-				for (int i = 0; i < dataById.PassiveSkillIdList.Count; i++)
+				for (int i = 0; i < equipAttr.PassiveSkillIdList.Count; i++)
 				{
-					int num = dataById.PassiveSkillIdList[i];
-					if (num >= 0)
+					int passiveSkillId = equipAttr.PassiveSkillIdList[i];
+					if (passiveSkillId >= 0)
 					{
-						this.RemovePassiveSkill(num, false);
+						this.RemovePassiveSkill(passiveSkillId, false);
 					}
 				}
 			}
@@ -642,15 +642,14 @@ namespace Shark
 
 		public static string GetDateNowStr()
 		{
-			string result = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-			return result;
+			return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 		}
 
 		public void SendToMeMail(int idMail, List<int> ItemIdList, List<int> ItemCountList, List<bool> ItemBindList = null)
 		{
-			Tab_Mail dataById = DataInstance<Tab_Mail>.Instance.GetDataById(idMail);
+			Tab_Mail mailData = DataInstance<Tab_Mail>.Instance.GetDataById(idMail);
 			// A missing mail id gives a null row here, and reading Title from it throws.
-			MailOperator.SendMailByData(this.GetGuid().m_lGuid, dataById.Title, dataById.Content, ItemIdList, ItemCountList, ItemBindList, null, null, 0, -1, 0L);
+			MailOperator.SendMailByData(this.GetGuid().m_lGuid, mailData.Title, mailData.Content, ItemIdList, ItemCountList, ItemBindList, null, null, 0, -1, 0L);
 		}
 	}
 }
