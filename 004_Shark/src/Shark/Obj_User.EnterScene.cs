@@ -244,19 +244,19 @@ namespace Shark
                 for (int i = 0; i < GetItemBag().GetComItemLst().Count; i++)
                 {
                     SMDComItem comItem = GetItemBag().GetComItemLst()[i];
-                    Tab_CommonItem data_Unsafe = DataInstance<Tab_CommonItem>.Instance.GetDataById(comItem.ItemId);
-                    if (data_Unsafe != null)
+                    Tab_CommonItem commonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(comItem.ItemId);
+                    if (commonItem != null)
                     {
                         // Only items with an ExistTime below -1 get past this check; -1 and every
                         // value from zero up are skipped.
-                        if (!(data_Unsafe.ExistTime == -1 || data_Unsafe.ExistTime >= 0))
+                        if (!(commonItem.ExistTime == -1 || commonItem.ExistTime >= 0))
                         {
-                            Tab_BagTreasure data_Unsafe2 = DataInstance<Tab_BagTreasure>.Instance.GetDataById(comItem.ItemId);
-                            if (data_Unsafe2 != null)
+                            Tab_BagTreasure bagTreasure = DataInstance<Tab_BagTreasure>.Instance.GetDataById(comItem.ItemId);
+                            if (bagTreasure != null)
                             {
                                 // ParamList[0] is the day's consumption threshold; an empty
                                 // ParamList for a matching item would throw here.
-                                if (todayConsumption < data_Unsafe2.ParamList[0])
+                                if (todayConsumption < bagTreasure.ParamList[0])
                                 {
                                     // The last decimal digit of ItemAttr holds a consumption flag;
                                     // dividing and multiplying by 10 clears it while keeping the
@@ -296,13 +296,13 @@ namespace Shark
                     // item that moves into the freed slot may be skipped until the next check.
                     ItemOperator.UnDressEquipToUser(this, GetEquipedEquipLst()[i].ItemGuid);
                     OperateResult optResult = OperateResult.OR_Shouhu_ActvieTimeout;
-                    GC_EQUIP_ITEM_RET gc_EQUIP_ITEM_RET = new GC_EQUIP_ITEM_RET();
+                    GC_EQUIP_ITEM_RET equipRetMsg = new GC_EQUIP_ITEM_RET();
                     // -1 tells the client that nothing was equipped in its place; only the unequip
                     // is reported.
-                    gc_EQUIP_ITEM_RET.EquipGuid = -1L;
-                    gc_EQUIP_ITEM_RET.UnEquipGuid = itemGuid;
-                    gc_EQUIP_ITEM_RET.OptResult = (int)optResult;
-                    GetPlayer().SendMessage(gc_EQUIP_ITEM_RET);
+                    equipRetMsg.EquipGuid = -1L;
+                    equipRetMsg.UnEquipGuid = itemGuid;
+                    equipRetMsg.OptResult = (int)optResult;
+                    GetPlayer().SendMessage(equipRetMsg);
                     Mission_OnAttributeChange(EMALogic.EMALogic_EquipCount);
                     ReCalculateProperty(ERefeshAttrType.RAT_Equip);
                 }
@@ -335,8 +335,7 @@ namespace Shark
             // logic.
             CheckDropLimit();
             base.OnEnterScene();
-            bool isLeaveToLadder = IsLeaveToLadder;
-            if (isLeaveToLadder)
+            if (IsLeaveToLadder)
             {
                 // A character leaving to the ladder gets its own dimension keyed by its object ID,
                 // which keeps it apart from others in the scene.
@@ -348,67 +347,65 @@ namespace Shark
             Impact_Core.Instance.SendImpactToUnit(this, ServerConfig.Instance.InvBuffIdForEnterScene, -1, -1, -1, 0);
             // The previous scene class is kept so that the passive skill for scenes 1600 to 1610
             // is only removed when leaving that range.
-            int curSceneClassId = CurSceneClassId;
+            int prevSceneClassId = CurSceneClassId;
             CurSceneClassId = GetScene().SceneClassId;
             CurSceneInstId = GetScene().SceneInstId;
             OnObjIdChange();
-            Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(CurSceneClassId);
-            if (data_Unsafe != null)
+            Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(CurSceneClassId);
+            if (sceneClass != null)
             {
-                CanChangePkMode = (data_Unsafe.PkAllowChange > 0);
-                PkValueMode = data_Unsafe.PkValue;
+                CanChangePkMode = (sceneClass.PkAllowChange > 0);
+                PkValueMode = sceneClass.PkValue;
                 float x = GetScenePos().x;
                 float y = GetScenePos().y;
                 float z = GetScenePos().z;
-                bool isFlying = IsFlying;
-                if (isFlying)
+                if (IsFlying)
                 {
                     // The box check compares x and z with OffX/Length and OffZ/Width as absolute
                     // limits. A position outside it resets fully to the scene entry.
-                    if (x < data_Unsafe.OffX || x > data_Unsafe.Length || z < data_Unsafe.OffZ || z > data_Unsafe.Width)
+                    if (x < sceneClass.OffX || x > sceneClass.Length || z < sceneClass.OffZ || z > sceneClass.Width)
                     {
                         LogSystem.Default.Error(string.Format("Flying Error Enter Scene Pos, Name: {0} Pos: {1}", UserName, GetScenePos()));
-                        SetScenePos(data_Unsafe.Entry_x, data_Unsafe.Entry_z, data_Unsafe.Entry_y, data_Unsafe.Entry_Rotation);
+                        SetScenePos(sceneClass.Entry_x, sceneClass.Entry_z, sceneClass.Entry_y, sceneClass.Entry_Rotation);
                     }
                     else
                     {
                         // Inside the box but outside the fly-height band: only the height is
                         // reset, and x and z are kept.
-                        if (y < data_Unsafe.FlyHeightMin || y > data_Unsafe.FlyHeightMax)
+                        if (y < sceneClass.FlyHeightMin || y > sceneClass.FlyHeightMax)
                         {
                             LogSystem.Default.Warn("Flying Error Enter Scene Pos only y" + GetScenePos());
                             // The 100f passed for rotation is used as a plain value and not taken
                             // from the scene entry.
-                            SetScenePos(x, z, data_Unsafe.Entry_y, 100f);
+                            SetScenePos(x, z, sceneClass.Entry_y, 100f);
                         }
                     }
                 }
                 else
                 {
-                    if (x < data_Unsafe.OffX || x > data_Unsafe.Length || z < data_Unsafe.OffZ || z > data_Unsafe.Width)
+                    if (x < sceneClass.OffX || x > sceneClass.Length || z < sceneClass.OffZ || z > sceneClass.Width)
                     {
                         LogSystem.Default.Warn("Error Enter Scene Pos" + GetScenePos());
                         // Robots keep an out-of-bounds position; only real players are moved back
                         // to the entry.
                         if (!IsRobot())
                         {
-                            SetScenePos(data_Unsafe.Entry_x, data_Unsafe.Entry_z, 0f, data_Unsafe.Entry_Rotation);
+                            SetScenePos(sceneClass.Entry_x, sceneClass.Entry_z, 0f, sceneClass.Entry_Rotation);
                         }
                     }
                 }
                 FlyOnEnterScene();
-                bool isAutoPickup = data_Unsafe.IsAutoPickup;
-                if (isAutoPickup)
+                if (sceneClass.IsAutoPickup)
                 {
                     AddAutoPickupBuff();
                 }
-                int worldServerBySceneId = WorldServerTool.GetWorldServerBySceneId(data_Unsafe.SceneID);
+                int worldServerBySceneId = WorldServerTool.GetWorldServerBySceneId(sceneClass.SceneID);
                 // A world-server scene reached while not on a world server sends the player on to
                 // that server instead of keeping them here.
                 if (WorldServerTool.IsWorldServerScene(CurSceneClassId) && !WorldServerTool.IsWorldServer(worldServerBySceneId))
                 {
                     LogSystem.OtherWorld.Debug<long, int>("player {0} enter scene {1} but not in main server", GetGuid().m_lGuid, CurSceneClassId);
-                    GoOtherWorldScene(data_Unsafe.SceneID);
+                    GoOtherWorldScene(sceneClass.SceneID);
                 }
             }
 			// Ladder guests and world servers skip the hand-off, so they receive the normal
@@ -437,8 +434,7 @@ namespace Shark
             // Daily resets run on every scene entry, not only at login; the refresh stamps make
             // sure each period is handled once.
             CheckDailyFirstLogin();
-            bool missionMF = GetMissionMF(EMissionFlagId.EMDF_Vip);
-            if (missionMF)
+            if (GetMissionMF(EMissionFlagId.EMDF_Vip))
             {
                 // VipTime is in seconds and the server time is in milliseconds, hence the division
                 // by 1000.
@@ -449,8 +445,7 @@ namespace Shark
             }
             // Login-only work. The flag is cleared further down, so everything before that runs
             // once per session; a scene change instead runs OnChangeDeleteImpact.
-            bool firstEnterScene = m_FirstEnterScene;
-            if (firstEnterScene)
+            if (m_FirstEnterScene)
             {
                 TickTriggerActivity();
                 MarryPerfectLoverActOnLogin(false);
@@ -471,10 +466,10 @@ namespace Shark
                 CheckLevelReward(false, true);
                 if (Level2PwdForceCancelTime != 0L)
                 {
-                    GC_Level2Pwd_Ret gc_Level2Pwd_Ret = new GC_Level2Pwd_Ret();
-                    gc_Level2Pwd_Ret.ForceCancelTime = Level2PwdForceCancelTime;
-                    gc_Level2Pwd_Ret.ShowPanel = true;
-                    GetPlayer().SendMessage(gc_Level2Pwd_Ret);
+                    GC_Level2Pwd_Ret pwdRetMsg = new GC_Level2Pwd_Ret();
+                    pwdRetMsg.ForceCancelTime = Level2PwdForceCancelTime;
+                    pwdRetMsg.ShowPanel = true;
+                    GetPlayer().SendMessage(pwdRetMsg);
                 }
                 CheckServerExpRate();
                 CheckMergeServerExpRate();
@@ -501,8 +496,7 @@ namespace Shark
                 // still sees the first-entry state.
                 m_FirstEnterScene = false;
                 this.Wing_InitMaxLevel();
-                bool missionMF2 = GetMissionMF(EMissionFlagId.EMDF_NewbieAutoPickup);
-                if (!missionMF2)
+                if (!GetMissionMF(EMissionFlagId.EMDF_NewbieAutoPickup))
                 {
                     AddNewbieAutoPickupBuff();
                 }
@@ -520,8 +514,8 @@ namespace Shark
             {
                 OnChangeDeleteImpact();
             }
-            Tab_SceneClass data_Unsafe2 = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetScene().SceneClassId);
-            if (data_Unsafe2 != null && data_Unsafe2.Type == 2)
+            Tab_SceneClass enteredSceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetScene().SceneClassId);
+            if (enteredSceneClass != null && enteredSceneClass.Type == 2)
             {
                 int friendCount = 0;
                 // Assumes exactly three team slots; this counts the friends in the team other than
@@ -581,7 +575,7 @@ namespace Shark
             }
             else
             {
-                if (curSceneClassId >= 1600 && curSceneClassId <= 1610)
+                if (prevSceneClassId >= 1600 && prevSceneClassId <= 1610)
                 {
                     RemovePassiveSkill(100004, false);
                 }
@@ -590,81 +584,81 @@ namespace Shark
 
         private void SendRebateRate()
         {
-            GC_RebateRate gc_RebateRate = new GC_RebateRate();
-            gc_RebateRate.RebateRate = (float)ServerConfig.Instance.RebateRate;
-            GetPlayer().SendMessage(gc_RebateRate);
+            GC_RebateRate rebateMsg = new GC_RebateRate();
+            rebateMsg.RebateRate = (float)ServerConfig.Instance.RebateRate;
+            GetPlayer().SendMessage(rebateMsg);
         }
 
         public void YiLuoZhanJingSceneRefTuTengOccupyState()
         {
             if (CurSceneClassId == 500 || CurSceneClassId == 501 || CurSceneClassId == 502)
             {
-                GC_RefTuTengOccupyState gc_RefTuTengOccupyState = new GC_RefTuTengOccupyState();
-                GetScene().GetTuTengOccupyStateList(gc_RefTuTengOccupyState.TuTengDataList);
-                GetPlayer().SendMessage(gc_RefTuTengOccupyState);
+                GC_RefTuTengOccupyState occupyMsg = new GC_RefTuTengOccupyState();
+                GetScene().GetTuTengOccupyStateList(occupyMsg.TuTengDataList);
+                GetPlayer().SendMessage(occupyMsg);
             }
         }
 
         public void SendEnterSceneMsgToClient()
         {
-            Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(CurSceneClassId);
-            if (data_Unsafe != null)
+            Tab_SceneClass curSceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(CurSceneClassId);
+            if (curSceneClass != null)
             {
-                GC_ENTER_SCENE gc_ENTER_SCENE = new GC_ENTER_SCENE();
-                gc_ENTER_SCENE.Hp = Hp;
-                gc_ENTER_SCENE.sceneclass = GetSceneClassID();
-                gc_ENTER_SCENE.sceneinst = GetSceneInstId();
+                GC_ENTER_SCENE enterSceneMsg = new GC_ENTER_SCENE();
+                enterSceneMsg.Hp = Hp;
+                enterSceneMsg.sceneclass = GetSceneClassID();
+                enterSceneMsg.sceneinst = GetSceneInstId();
                 if (IsSceneValid())
                 {
-                    gc_ENTER_SCENE.posX = GetScenePos().x;
-                    gc_ENTER_SCENE.posZ = GetScenePos().z;
-                    gc_ENTER_SCENE.posY = GetScenePos().y;
+                    enterSceneMsg.posX = GetScenePos().x;
+                    enterSceneMsg.posZ = GetScenePos().z;
+                    enterSceneMsg.posY = GetScenePos().y;
                 }
                 CopyScene copyScene = GetScene() as CopyScene;
                 if (copyScene != null)
                 {
-                    gc_ENTER_SCENE.CopySceneId = copyScene.CopySceneId;
-                    gc_ENTER_SCENE.CopySceneParam.AddRange(copyScene.CopySceneEnterParam);
+                    enterSceneMsg.CopySceneId = copyScene.CopySceneId;
+                    enterSceneMsg.CopySceneParam.AddRange(copyScene.CopySceneEnterParam);
                 }
-                ESceneEffectType esceneEffectType = ESceneEffectType.ESE_None;
+                ESceneEffectType effectType = ESceneEffectType.ESE_None;
                 // The fly transition effect is used only on scene changes by a living player,
                 // never on the first entry.
                 if (!m_FirstEnterScene && IsAlive)
                 {
-                    Tab_SceneClass data_Unsafe2 = DataInstance<Tab_SceneClass>.Instance.GetDataById(SceneEffectFlag);
-                    if (data_Unsafe2 != null && CurSceneClassId != SceneEffectFlag)
+                    Tab_SceneClass lastSceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(SceneEffectFlag);
+                    if (lastSceneClass != null && CurSceneClassId != SceneEffectFlag)
                     {
                         // Both the new scene and the previous one must be of type 0 or 1, and the
                         // previous scene must allow the fly effect.
-                        if ((data_Unsafe.Type == 0 || data_Unsafe.Type == 1) && (data_Unsafe2.Type == 0 || data_Unsafe2.Type == 1) && data_Unsafe2.ChangeSceneFlyEffect)
+                        if ((curSceneClass.Type == 0 || curSceneClass.Type == 1) && (lastSceneClass.Type == 0 || lastSceneClass.Type == 1) && lastSceneClass.ChangeSceneFlyEffect)
                         {
-                            esceneEffectType = ESceneEffectType.ESE_FlyToNewScene;
+                            effectType = ESceneEffectType.ESE_FlyToNewScene;
                         }
                     }
                 }
                 // Stores the current scene so the next entry can compare against it; this happens
                 // even when no effect is chosen.
                 SceneEffectFlag = CurSceneClassId;
-                gc_ENTER_SCENE.sceneeffecttype = (int)esceneEffectType;
-                gc_ENTER_SCENE.mainplayerserverid = ObjId;
-                gc_ENTER_SCENE.defaultpkmode = PkModeMask;
-                gc_ENTER_SCENE.allowpkchange = CanChangePkMode;
-                gc_ENTER_SCENE.pkvalue = PkValueMode;
-                gc_ENTER_SCENE.isFlying = IsFlying;
+                enterSceneMsg.sceneeffecttype = (int)effectType;
+                enterSceneMsg.mainplayerserverid = ObjId;
+                enterSceneMsg.defaultpkmode = PkModeMask;
+                enterSceneMsg.allowpkchange = CanChangePkMode;
+                enterSceneMsg.pkvalue = PkValueMode;
+                enterSceneMsg.isFlying = IsFlying;
                 if (m_Player != null)
                 {
                     // SyncPlayer is only called when a player connection exists, because it sends
                     // on m_Player without checking.
-                    m_Player.SendMessage(gc_ENTER_SCENE);
+                    m_Player.SendMessage(enterSceneMsg);
                     SyncPlayer(this);
                 }
                 if (m_Player != null)
                 {
-                    GC_ChangePkModel gc_ChangePkModel = new GC_ChangePkModel();
-                    gc_ChangePkModel.IsNoTips = true;
-                    gc_ChangePkModel.PkModelId = PkModeMask;
-                    gc_ChangePkModel.Result = 0;
-                    m_Player.SendMessage(gc_ChangePkModel);
+                    GC_ChangePkModel pkModelMsg = new GC_ChangePkModel();
+                    pkModelMsg.IsNoTips = true;
+                    pkModelMsg.PkModelId = PkModeMask;
+                    pkModelMsg.Result = 0;
+                    m_Player.SendMessage(pkModelMsg);
                 }
                 OnEnterOtherServer();
             }
@@ -692,94 +686,92 @@ namespace Shark
 
         public void SyncPlayer(Obj_User vObjUser)
         {
-            GC_CREATE_PLAYER gc_CREATE_PLAYER = new GC_CREATE_PLAYER();
-			gc_CREATE_PLAYER.serverId = ObjId;
-			gc_CREATE_PLAYER.guid = GetGuid().m_lGuid;
-			gc_CREATE_PLAYER.sceneInst = GetSceneInstId();
-			gc_CREATE_PLAYER.sceneClass = GetSceneClassID();
-			gc_CREATE_PLAYER.dataId = DataId;
-			gc_CREATE_PLAYER.nLevel = GetLevel();
-			gc_CREATE_PLAYER.posX = GetScenePos().x;
-			gc_CREATE_PLAYER.posZ = GetScenePos().z;
-			gc_CREATE_PLAYER.name = UserName;
-			gc_CREATE_PLAYER.nMenPai = MenPai;
-			gc_CREATE_PLAYER.Sex = Sex;
-			gc_CREATE_PLAYER.facedir = FaceDir;
-			gc_CREATE_PLAYER.isDie = !IsAlive;
-			gc_CREATE_PLAYER.ReliveTime = 0;
-			gc_CREATE_PLAYER.PKModle = 0;
+            GC_CREATE_PLAYER createPlayerMsg = new GC_CREATE_PLAYER();
+			createPlayerMsg.serverId = ObjId;
+			createPlayerMsg.guid = GetGuid().m_lGuid;
+			createPlayerMsg.sceneInst = GetSceneInstId();
+			createPlayerMsg.sceneClass = GetSceneClassID();
+			createPlayerMsg.dataId = DataId;
+			createPlayerMsg.nLevel = GetLevel();
+			createPlayerMsg.posX = GetScenePos().x;
+			createPlayerMsg.posZ = GetScenePos().z;
+			createPlayerMsg.name = UserName;
+			createPlayerMsg.nMenPai = MenPai;
+			createPlayerMsg.Sex = Sex;
+			createPlayerMsg.facedir = FaceDir;
+			createPlayerMsg.isDie = !IsAlive;
+			createPlayerMsg.ReliveTime = 0;
+			createPlayerMsg.PKModle = 0;
 			// -1 means not mounted, and then MountID keeps its default.
             if (MountId != -1)
             {
-                gc_CREATE_PLAYER.MountID = MountId;
+                createPlayerMsg.MountID = MountId;
             }
-            gc_CREATE_PLAYER.MoveSpeed = ActualProperty.MoveSpeed;
-            gc_CREATE_PLAYER.ClothModelID = GetClothModelId();
-            gc_CREATE_PLAYER.WeaponModelID = GetWeaponModelId();
-            gc_CREATE_PLAYER.HairModelID = GetHairModelId();
-            gc_CREATE_PLAYER.AvatarColorInfo.AddRange(GetAvatarColorInfo());
-            gc_CREATE_PLAYER.CurTitleID = -1;
-            gc_CREATE_PLAYER.VipCost = 0;
-            gc_CREATE_PLAYER.nCamp = (int)CampId;
-            gc_CREATE_PLAYER.CombatState = (int)CombatState;
-            gc_CREATE_PLAYER.ShowStarSoulModelIndex = ShowStarSoulId;
-            gc_CREATE_PLAYER.ShowWarPetGuid = GetCurrGoToWarId();
-            gc_CREATE_PLAYER.ShowWarPetId = GetWarPetTabId();
-            gc_CREATE_PLAYER.realmBigLevel = (int)Realm_GetBigLevel();
-            gc_CREATE_PLAYER.realmSmallLevel = (int)Realm_GetSmallLevel();
-            gc_CREATE_PLAYER.TitleId = CurrentTitle;
-            gc_CREATE_PLAYER.WingId = Wing_GetWingId();
-            gc_CREATE_PLAYER.isFlying = IsFlying;
-            bool isFlying = IsFlying;
-            if (isFlying)
+            createPlayerMsg.MoveSpeed = ActualProperty.MoveSpeed;
+            createPlayerMsg.ClothModelID = GetClothModelId();
+            createPlayerMsg.WeaponModelID = GetWeaponModelId();
+            createPlayerMsg.HairModelID = GetHairModelId();
+            createPlayerMsg.AvatarColorInfo.AddRange(GetAvatarColorInfo());
+            createPlayerMsg.CurTitleID = -1;
+            createPlayerMsg.VipCost = 0;
+            createPlayerMsg.nCamp = (int)CampId;
+            createPlayerMsg.CombatState = (int)CombatState;
+            createPlayerMsg.ShowStarSoulModelIndex = ShowStarSoulId;
+            createPlayerMsg.ShowWarPetGuid = GetCurrGoToWarId();
+            createPlayerMsg.ShowWarPetId = GetWarPetTabId();
+            createPlayerMsg.realmBigLevel = (int)Realm_GetBigLevel();
+            createPlayerMsg.realmSmallLevel = (int)Realm_GetSmallLevel();
+            createPlayerMsg.TitleId = CurrentTitle;
+            createPlayerMsg.WingId = Wing_GetWingId();
+            createPlayerMsg.isFlying = IsFlying;
+            if (IsFlying)
             {
-                gc_CREATE_PLAYER.posY = CurFlyPos.y;
-                bool isFlyMoving = IsFlyMoving;
-                if (isFlyMoving)
+                createPlayerMsg.posY = CurFlyPos.y;
+                if (IsFlyMoving)
                 {
-                    gc_CREATE_PLAYER.horDirX = HorDir.x;
-                    gc_CREATE_PLAYER.horDirY = HorDir.y;
-                    gc_CREATE_PLAYER.horDirZ = HorDir.z;
-                    gc_CREATE_PLAYER.vertDirX = VertDir.x;
-                    gc_CREATE_PLAYER.vertDirY = VertDir.y;
-                    gc_CREATE_PLAYER.vertDirZ = VertDir.z;
-                    gc_CREATE_PLAYER.needFaceTo = IsNeedFaceTo;
-                    gc_CREATE_PLAYER.animId = AnimId;
-                    gc_CREATE_PLAYER.flySpeed = CurFlySpeed;
+                    createPlayerMsg.horDirX = HorDir.x;
+                    createPlayerMsg.horDirY = HorDir.y;
+                    createPlayerMsg.horDirZ = HorDir.z;
+                    createPlayerMsg.vertDirX = VertDir.x;
+                    createPlayerMsg.vertDirY = VertDir.y;
+                    createPlayerMsg.vertDirZ = VertDir.z;
+                    createPlayerMsg.needFaceTo = IsNeedFaceTo;
+                    createPlayerMsg.animId = AnimId;
+                    createPlayerMsg.flySpeed = CurFlySpeed;
                 }
             }
             if (IsMoving())
             {
-                gc_CREATE_PLAYER.MoveTargetPosX = GetTargetPos().x;
-                gc_CREATE_PLAYER.MoveTargetPosZ = GetTargetPos().z;
+                createPlayerMsg.MoveTargetPosX = GetTargetPos().x;
+                createPlayerMsg.MoveTargetPosZ = GetTargetPos().z;
             }
-            gc_CREATE_PLAYER.bindparent = BindParent.BindObjId;
+            createPlayerMsg.bindparent = BindParent.BindObjId;
             if (BindParent.BindObjId > 0)
             {
-                gc_CREATE_PLAYER.bindType = (int)ObjBindType;
+                createPlayerMsg.bindType = (int)ObjBindType;
             }
             if (BindChildren.Count > 0)
             {
-                gc_CREATE_PLAYER.bindchildren.AddRange(GetBindChildrenOBj());
+                createPlayerMsg.bindchildren.AddRange(GetBindChildrenOBj());
             }
-            gc_CREATE_PLAYER.BianShenId = GetBianShenId();
-            gc_CREATE_PLAYER.GuildGuid = GetGuildId();
-            gc_CREATE_PLAYER.GuildName = GetGuildName();
-            gc_CREATE_PLAYER.GuildPosition = GetGuildPosition();
-            gc_CREATE_PLAYER.PvpCamp = GetMissionMD(EMissionDataId.EMD_BattleMockCamp);
-            gc_CREATE_PLAYER.ActiveBloodAwakenId = ActiveBloodAwakenId;
-            gc_CREATE_PLAYER.PartnerName = GetPartnerName();
-            gc_CREATE_PLAYER.PartnerGuid = GetPartnerGuid();
-            gc_CREATE_PLAYER.PartnerDate = GetPartnerDate();
-            gc_CREATE_PLAYER.PartnerMenpai = GetPartnerMenPai();
-            gc_CREATE_PLAYER.ChangeJobLevel = ChangeJobLevel;
-            gc_CREATE_PLAYER.ShouHuId = GetShouHuId();
-            gc_CREATE_PLAYER.ActivityAvatarId = GetActivityAvatarCurActiveID();
-            gc_CREATE_PLAYER.ServerName = MyServerName;
-            gc_CREATE_PLAYER.IsInOtherWorld = IsInOtherWorld();
+            createPlayerMsg.BianShenId = GetBianShenId();
+            createPlayerMsg.GuildGuid = GetGuildId();
+            createPlayerMsg.GuildName = GetGuildName();
+            createPlayerMsg.GuildPosition = GetGuildPosition();
+            createPlayerMsg.PvpCamp = GetMissionMD(EMissionDataId.EMD_BattleMockCamp);
+            createPlayerMsg.ActiveBloodAwakenId = ActiveBloodAwakenId;
+            createPlayerMsg.PartnerName = GetPartnerName();
+            createPlayerMsg.PartnerGuid = GetPartnerGuid();
+            createPlayerMsg.PartnerDate = GetPartnerDate();
+            createPlayerMsg.PartnerMenpai = GetPartnerMenPai();
+            createPlayerMsg.ChangeJobLevel = ChangeJobLevel;
+            createPlayerMsg.ShouHuId = GetShouHuId();
+            createPlayerMsg.ActivityAvatarId = GetActivityAvatarCurActiveID();
+            createPlayerMsg.ServerName = MyServerName;
+            createPlayerMsg.IsInOtherWorld = IsInOtherWorld();
             if (XingHunSelectId > 0)
             {
-                gc_CREATE_PLAYER.XingHunSelectId = XingHunSelectId;
+                createPlayerMsg.XingHunSelectId = XingHunSelectId;
             }
             // The scene is taken from vObjUser while every other field comes from this object; a
             // null scene here would throw.
@@ -788,43 +780,40 @@ namespace Shark
             // Scene class 1350 tells the client to use the skill list sent below.
             if (scene.SceneClassId == 1350)
             {
-                gc_CREATE_PLAYER.isUseSkillList = true;
+                createPlayerMsg.isUseSkillList = true;
             }
-			gc_CREATE_PLAYER.OwnSkills.AddRange(RefreshChickenSkillList());
+			createPlayerMsg.OwnSkills.AddRange(RefreshChickenSkillList());
 			// Only the highest lucky-VIP flag set is sent: 3 beats 2, and 2 beats 1.
-			bool missionMF = GetMissionMF(EMissionFlagId.EMDF_LuckVIP3);
-            if(missionMF)
+            if(GetMissionMF(EMissionFlagId.EMDF_LuckVIP3))
             {
-				gc_CREATE_PLAYER.FreeVipLevel =3;
+				createPlayerMsg.FreeVipLevel =3;
             }
             else 
             {
-				bool missionMF2 = GetMissionMF(EMissionFlagId.EMDF_LuckVIP2);
-				if (missionMF2)
+				if (GetMissionMF(EMissionFlagId.EMDF_LuckVIP2))
 				{
-					gc_CREATE_PLAYER.FreeVipLevel = 2;
+					createPlayerMsg.FreeVipLevel = 2;
 				}
 				else
 				{
-					bool missionMF3 = GetMissionMF(EMissionFlagId.EMDF_LuckVIP1);
-					if (missionMF3)
+					if (GetMissionMF(EMissionFlagId.EMDF_LuckVIP1))
 					{
-						gc_CREATE_PLAYER.FreeVipLevel = 1;
+						createPlayerMsg.FreeVipLevel = 1;
 					}
 					else
 					{
-						gc_CREATE_PLAYER.FreeVipLevel = 0;
+						createPlayerMsg.FreeVipLevel = 0;
 					}
                 }
             }
-            gc_CREATE_PLAYER.LingGangStepLevel = LingGangStepLevel;
-            gc_CREATE_PLAYER.IsLingGangValueCD = IsLingGangValueCD;
-            gc_CREATE_PLAYER.BattleCamp = (int)m_BattleCamp;
-            gc_CREATE_PLAYER.SubmitType = GetSubmitType();
-            gc_CREATE_PLAYER.RuleAura = GetMaiDianActiveSuit(601);
-            gc_CREATE_PLAYER.LingJiang.AddRange(GetMaiDianData(602).ActiveSuit);
-            gc_CREATE_PLAYER.LongHun = GetMaiDianActiveSuit(605);
-            m_Player.SendMessage(gc_CREATE_PLAYER);
+            createPlayerMsg.LingGangStepLevel = LingGangStepLevel;
+            createPlayerMsg.IsLingGangValueCD = IsLingGangValueCD;
+            createPlayerMsg.BattleCamp = (int)m_BattleCamp;
+            createPlayerMsg.SubmitType = GetSubmitType();
+            createPlayerMsg.RuleAura = GetMaiDianActiveSuit(601);
+            createPlayerMsg.LingJiang.AddRange(GetMaiDianData(602).ActiveSuit);
+            createPlayerMsg.LongHun = GetMaiDianActiveSuit(605);
+            m_Player.SendMessage(createPlayerMsg);
         }
 
         public void SerializeToDB(DBFullUserData vData)
@@ -868,10 +857,10 @@ namespace Shark
             Strengthen_InitRealmAddAttributeID(m_UserData.m_DBFullUserData.m_UserBinaryData.StrengthenGetAllRealmAddAttributeIDs());
             CalcActualProperty();
             SetHp(Hp);
-            Tab_SceneClass data_Unsafe = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetSceneClassID());
-            if (data_Unsafe != null)
+            Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetSceneClassID());
+            if (sceneClass != null)
             {
-                SetFaceDir(data_Unsafe.Entry_Rotation);
+                SetFaceDir(sceneClass.Entry_Rotation);
             }
             InitOwnSkills(m_OwnSkills);
         }
@@ -926,17 +915,17 @@ namespace Shark
             }
             // SetScenePos takes x, z, y in that order, matching the calls in OnEnterScene.
             SetScenePos(vector.x, vector.z, vector.y, sceneAngle);
-            Tab_OccupationBase data_Unsafe = DataInstance<Tab_OccupationBase>.Instance.GetDataById(MenPai);
-            if (data_Unsafe != null)
+            Tab_OccupationBase occupationBase = DataInstance<Tab_OccupationBase>.Instance.GetDataById(MenPai);
+            if (occupationBase != null)
             {
-                DataId = data_Unsafe.RoleBaseId;
-                Tab_RoleBaseAttr data_Unsafe2 = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(data_Unsafe.RoleBaseId);
-                if (data_Unsafe2 != null)
+                DataId = occupationBase.RoleBaseId;
+                Tab_RoleBaseAttr roleBaseAttr = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(occupationBase.RoleBaseId);
+                if (roleBaseAttr != null)
                 {
-                    InitBaseProperty(data_Unsafe2.Id, data_Unsafe2.AttackType);
-                    ModelId = data_Unsafe.DefaultModel;
-                    CurWeaponModelId = data_Unsafe.DefaultWeapon;
-                    m_ApMax = data_Unsafe2.MaxAP;
+                    InitBaseProperty(roleBaseAttr.Id, roleBaseAttr.AttackType);
+                    ModelId = occupationBase.DefaultModel;
+                    CurWeaponModelId = occupationBase.DefaultWeapon;
+                    m_ApMax = roleBaseAttr.MaxAP;
                 }
             }
             CalcActualProperty();
