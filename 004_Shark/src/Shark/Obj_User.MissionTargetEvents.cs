@@ -19,12 +19,12 @@ namespace Shark
 
                 if (!GetMissionData().IsFlags_Attribute(unit)) continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
 
-                if (dataById.LogicType == (int) EMission_Logic_Type.CheckPropetry)
+                if (missionBase.LogicType == (int) EMission_Logic_Type.CheckPropetry)
                 {
-                    Tab_MissionGuide missionGuide = DataInstance<Tab_MissionGuide>.Instance.GetDataById(dataById.LogicID);
+                    Tab_MissionGuide missionGuide = DataInstance<Tab_MissionGuide>.Instance.GetDataById(missionBase.LogicID);
                     if (missionGuide != null)
                     {
                         int type = (int) eMALogic;
@@ -39,7 +39,7 @@ namespace Shark
                                 // reached, so the client sees current progress.
                                 if (missionAtrributeLogic.IsAttributeReach(this, missionGuide.AttrParam, out nParam))
                                 {
-                                    SetMissionState(dataById.Id, EMission_State.EMS_Completed);
+                                    SetMissionState(missionBase.Id, EMission_State.EMS_Completed);
                                     // GuideTypeID is cast straight to a mission flag id, so the
                                     // table values must match that enum.
                                     SetMissionMF((EMissionFlagId)missionGuide.GuideTypeID, true);
@@ -59,20 +59,20 @@ namespace Shark
             {
                 var unit = GetCurMissionList()[nIndex];
                 if (!GetMissionData().IsActiveMission(unit) || !GetMissionData().IsFlags_KillObject(unit) || GetMissionData().IsMissionFailed(unit)) continue;
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
 
                 // MissionType 0 missions of kill or collect type give participation exp while they
                 // are still incomplete. Both branches can match the same slot only if the types
                 // overlap, which they do not.
-                if (dataById.LogicType == (int) EMission_Logic_Type.KillMonster && dataById.MissionType == 0)
+                if (missionBase.LogicType == (int) EMission_Logic_Type.KillMonster && missionBase.MissionType == 0)
                 {
                     if (!GetMissionData().IsMissionCompleted(unit))
                     {
                         GainExp(nExp, EExpType.EET_Participate);
                     }
                 }
-                if (dataById.LogicType == (int) EMission_Logic_Type.CollectItem && dataById.MissionType == 0)
+                if (missionBase.LogicType == (int) EMission_Logic_Type.CollectItem && missionBase.MissionType == 0)
                 {
                     if (!GetMissionData().IsMissionCompleted(unit))
                     {
@@ -90,10 +90,10 @@ namespace Shark
                 var unit = GetCurMissionList()[nIndex];
                 if (!GetMissionData().IsActiveMission(unit) || !GetMissionData().IsFlags_KillObject(unit) || GetMissionData().IsMissionFailed(unit)) continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
 
-                switch ((EMission_Logic_Type) dataById.LogicType)
+                switch ((EMission_Logic_Type) missionBase.LogicType)
                 {
                     case EMission_Logic_Type.KillMonster:
                         if (!GetMissionData().IsMissionCompleted(unit))
@@ -143,10 +143,10 @@ namespace Shark
 
                 if (!GetMissionData().IsFlags_Attacks(unit)) continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
 
-                switch ((EMission_Logic_Type) dataById.LogicType)
+                switch ((EMission_Logic_Type) missionBase.LogicType)
                 {
                     case EMission_Logic_Type.AttackNum:
                         OnMissionAttacksNum_OnAttacks(unit.MissionId);
@@ -165,14 +165,14 @@ namespace Shark
                 if (!GetMissionData().IsActiveMission(unit) || GetMissionData().IsMissionCompleted(unit) ||
                     !GetMissionData().IsFlags_TeamKillMonster(unit) || GetMissionData().IsMissionFailed(unit)) continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
                 
-                switch ((EMission_Logic_Type) dataById.LogicType)
+                switch ((EMission_Logic_Type) missionBase.LogicType)
                 {
                     case EMission_Logic_Type.KillMonster:
                         Tab_MissionKillMonster dtCollectItem =
-                            DataInstance<Tab_MissionKillMonster>.Instance.GetDataById(dataById.LogicID);
+                            DataInstance<Tab_MissionKillMonster>.Instance.GetDataById(missionBase.LogicID);
                         // Team kills count only for kill missions whose table row allows team
                         // kills.
                         if (dtCollectItem != null && dtCollectItem.IsTeamKill)
@@ -200,13 +200,13 @@ namespace Shark
                     !GetMissionData().IsFlags_Puzzle(unit))
                     continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
 
-                switch ((EMission_Logic_Type) dataById.LogicType)
+                switch ((EMission_Logic_Type) missionBase.LogicType)
                 {
                     case EMission_Logic_Type.PractiseNum:
-                        OnMissonPuzzle_OnAnswerPuzzle(dataById.Id, nAnswerId);
+                        OnMissonPuzzle_OnAnswerPuzzle(missionBase.Id, nAnswerId);
                         break;
                     case EMission_Logic_Type.ScriptMission:
                         GetScene().GetLuaInterface().ExeScript(GetMissionScriptId(unit.MissionId),"OnAnswerPuzzle",GetScene(),ObjId,nAnswerId);
@@ -268,14 +268,14 @@ namespace Shark
                 if (!GetMissionData().IsActiveMission(unit) || GetMissionData().IsMissionCompleted(unit) ||
                     !GetMissionData().IsFlags_UseItem(unit)) continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
 
-                switch ((EMission_Logic_Type) dataById.LogicType)
+                switch ((EMission_Logic_Type) missionBase.LogicType)
                 {
                     //任务类型：使用完指定物品后
                     case EMission_Logic_Type.KillMonster_UseItem:
-                        OnMissionUseItem_OnUseItem(dataById.Id, nItemId);
+                        OnMissionUseItem_OnUseItem(missionBase.Id, nItemId);
                         break;
                 }
             }
@@ -290,10 +290,10 @@ namespace Shark
                 if (GetMissionData().IsActiveMission(unit) == false ||
                     GetMissionData().IsFlags_ItemChange(unit) == false) continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
 
-                switch ((EMission_Logic_Type) dataById.LogicType)
+                switch ((EMission_Logic_Type) missionBase.LogicType)
                 {
                     case EMission_Logic_Type.CollectItem:
                         OnMissionLootItem_OnItemChanged(unit.MissionId);
@@ -318,10 +318,10 @@ namespace Shark
                 // area entry.
                 if (unit.MissionId == nMissionId)
                 {
-                    Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                    if (dataById == null) continue;
+                    Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                    if (missionBase == null) continue;
 
-                    if (dataById.LogicType==(int)EMission_Logic_Type.ScriptMission) 
+                    if (missionBase.LogicType==(int)EMission_Logic_Type.ScriptMission) 
                     {
                         GetScene().GetLuaInterface().ExeScript(GetMissionScriptId(unit.MissionId),"OnEnterArea",GetScene(),ObjId);
                     }
@@ -345,10 +345,10 @@ namespace Shark
                 if (GetMissionData().IsActiveMission(unit) == false || GetMissionData().IsMissionCompleted(unit) ||
                     GetMissionData().IsFlags_CopyScene(unit) == false) continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+                if (missionBase == null) continue;
 
-                if (dataById.LogicType == (int) EMission_Logic_Type.ScriptMission)
+                if (missionBase.LogicType == (int) EMission_Logic_Type.ScriptMission)
                 {
                     GetScene().GetLuaInterface().ExeScript(GetMissionScriptId(unit.MissionId),"OnCopySceneFinish",GetScene(),ObjId,nCopyId);
                 }
@@ -366,8 +366,8 @@ namespace Shark
             if (nSceneClassId == GetSceneClassID())
                 return;
 
-            Tab_SceneClass dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(nSceneClassId);
-            if (dataById == null)
+            Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(nSceneClassId);
+            if (sceneClass == null)
                 return;
 
             if (CanTransformByOtherWorld() == false)
@@ -395,8 +395,7 @@ namespace Shark
                 if (flyShoeRst != null)
                 {
                     //判断是否可以传送
-                    bool bBefore = BeforeUseFlyShoe();
-                    if (bBefore)
+                    if (BeforeUseFlyShoe())
                     {
                         IsFlying = false;
                         //可以传送，直接传送
@@ -410,7 +409,7 @@ namespace Shark
             // class's default entry point.
             if(bUsed == false)
             {
-                ChangeScene(new SceneID(nSceneClassId, nInstId), new UnityEngine.Vector3(dataById.Entry_x, 0.0f, dataById.Entry_z), dataById.Entry_Rotation, true);
+                ChangeScene(new SceneID(nSceneClassId, nInstId), new UnityEngine.Vector3(sceneClass.Entry_x, 0.0f, sceneClass.Entry_z), sceneClass.Entry_Rotation, true);
             }
         }
 
@@ -420,13 +419,13 @@ namespace Shark
             if (nSceneClassId == GetSceneClassID())
                 return;
 
-            Tab_SceneClass dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(nSceneClassId);
-            if (dataById == null)
+            Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(nSceneClassId);
+            if (sceneClass == null)
                 return;
          
             // The instance is always 0 here. nInstId only chooses the last flag, which is true
             // when it is -1.
-            ChangeScene(new SceneID(nSceneClassId,0), new UnityEngine.Vector3(dataById.Entry_x, 0.0f, dataById.Entry_z), dataById.Entry_Rotation, nInstId == -1);
+            ChangeScene(new SceneID(nSceneClassId,0), new UnityEngine.Vector3(sceneClass.Entry_x, 0.0f, sceneClass.Entry_z), sceneClass.Entry_Rotation, nInstId == -1);
         }
 
         public void Guild_ChangeScene(int nSceneInstId, int nSceneClassId)
@@ -437,14 +436,14 @@ namespace Shark
             if (CanTransformByOtherWorld() == false)
                 return;
 
-            Tab_SceneClass dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(nSceneClassId);
-            if (dataById == null)
+            Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(nSceneClassId);
+            if (sceneClass == null)
                 return;
             // The scene id comes from the table row, and the instance is the guild's. nSceneInstId
             // is not used.
-            SceneID sceneId = new SceneID(dataById.SceneID, GetGuildSceneInstId());
-            UnityEngine.Vector3 pos = new UnityEngine.Vector3(dataById.Entry_x, 0.0f, dataById.Entry_z);
-            float rotation = dataById.Entry_Rotation;
+            SceneID sceneId = new SceneID(sceneClass.SceneID, GetGuildSceneInstId());
+            UnityEngine.Vector3 pos = new UnityEngine.Vector3(sceneClass.Entry_x, 0.0f, sceneClass.Entry_z);
+            float rotation = sceneClass.Entry_Rotation;
             //强制换地图
             ChangeScene(sceneId, pos, rotation, false);
         }
@@ -496,12 +495,12 @@ namespace Shark
                 var pMissioin = GetCurMissionList()[nIndex];
                 if (!GetMissionData().IsActiveMission(pMissioin) || GetMissionData().IsMissionCompleted(pMissioin) || !GetMissionData().IsFlags_CollectItem(pMissioin)) continue;
 
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(pMissioin.MissionId);
-                if (dataById == null) continue;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(pMissioin.MissionId);
+                if (missionBase == null) continue;
 
-                if (dataById.LogicType == (int)EMission_Logic_Type.ScriptMission)
+                if (missionBase.LogicType == (int)EMission_Logic_Type.ScriptMission)
                 {
-                    if (CheckInCollectItemArea(dataById.Id, nGroupPointId, nSceneGroupPointId))
+                    if (CheckInCollectItemArea(missionBase.Id, nGroupPointId, nSceneGroupPointId))
                     {
                         GetScene().GetLuaInterface().ExeScript(GetMissionScriptId(pMissioin.MissionId),"OnCollectItem",GetScene(),ObjId,nGroupPointId,nSceneGroupPointId);
                     }
@@ -533,58 +532,58 @@ namespace Shark
         //任务类型：等级变化
         void OnMissionLevelUp(int nMissionId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(missionBase.LogicID);
             if (missionLevelUp == null) return;
 
             if (Level >= missionLevelUp.Level && missionLevelUp.Type == 0)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                OnMissStateCompleted(dataById);
+                OnMissStateCompleted(missionBase);
             }
         }
 
         //任务类型：境界
         void OnMissionRealmUp(int nMissionId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(missionBase.LogicID);
             if (missionLevelUp == null) return;
 
             if (GetRealmLvl() >= missionLevelUp.Level && missionLevelUp.Type == 1)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                OnMissStateCompleted(dataById);
+                OnMissStateCompleted(missionBase);
             }
         }
 
         //任务类型：化神
         void OnMissionHuaShenUp(int nMissionId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionLevelUp missionLevelUp = DataInstance<Tab_MissionLevelUp>.Instance.GetDataById(missionBase.LogicID);
             if (missionLevelUp == null) return;
 
             if (YuanShenLevel >= missionLevelUp.Level && missionLevelUp.Type == 2)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                OnMissStateCompleted(dataById);
+                OnMissStateCompleted(missionBase);
             }
         }
 
         //任务类型：进入指定区域
         void OnMissionEnterArea(int nMissionId, int nAreaId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionEnterArea missionEnterArea = DataInstance<Tab_MissionEnterArea>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionEnterArea missionEnterArea = DataInstance<Tab_MissionEnterArea>.Instance.GetDataById(missionBase.LogicID);
             if (missionEnterArea == null) return;
 
             // The area id and the scene class must both match before distance is tested.
@@ -598,14 +597,14 @@ namespace Shark
                         new Vector3(GetScenePos().x, 0f, GetScenePos().z)) <= missionEnterArea.TargetPosRadius)
                     {
                         SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                        OnMissStateCompleted(dataById);
+                        OnMissStateCompleted(missionBase);
                     }
                 }
                 else if (Vector3.Distance(new Vector3(missionEnterArea.TargetPosX, missionEnterArea.TargetPosY, missionEnterArea.TargetPosZ),
                     GetScenePos()) <= missionEnterArea.TargetPosRadius)
                 {
                     SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                    OnMissStateCompleted(dataById);
+                    OnMissStateCompleted(missionBase);
                 }
             }
         }
@@ -613,17 +612,17 @@ namespace Shark
         //任务类型:通关指定的副本
         void OnMissionCompleteScene(int nMissionId, int nCopyId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionCopyScene missionCopyScene = DataInstance<Tab_MissionCopyScene>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionCopyScene missionCopyScene = DataInstance<Tab_MissionCopyScene>.Instance.GetDataById(missionBase.LogicID);
             if (missionCopyScene == null) return;
 
             //主副本ID相同认为副本完成(原来副本要选择难度才可以完成，此处IsMainScene为FALSE)
             if (nCopyId == missionCopyScene.CopySceneID)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                OnMissStateCompleted(dataById);
+                OnMissStateCompleted(missionBase);
             }
         }
 
@@ -633,12 +632,12 @@ namespace Shark
         //nCollectGroupPointId nCollectSceneGroupPointId为零的情况 （nCollectGroupPointId=0）说明是在指定区域触发的条件判定。
         bool CheckInCollectItemArea(int nMissionId, int nCollectGroupPointId = -1, int nCollectSceneGroupPointId = -1)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return false;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return false;
             //目标采集点id
             int groupPointId = -1;
             bool randomPos = false;
-            if (dataById.LogicType == (int)EMission_Logic_Type.ScriptMission)
+            if (missionBase.LogicType == (int)EMission_Logic_Type.ScriptMission)
             {
                 // Script missions pick where the collect point comes from using param 11. With
                 // 109, param 12 is a group point id and the position is random. With 103, param 12
@@ -660,7 +659,7 @@ namespace Shark
             }
             else
             {
-                Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
+                Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(missionBase.LogicID);
                 if (missionCollectItem != null)
                 {
                     groupPointId = missionCollectItem.GroupPointID;
@@ -719,10 +718,10 @@ namespace Shark
         {
             if(CheckInCollectItemArea(nMissionId, nGroupPointId, nSceneGroupPointId))
             {
-                Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-                if (dataById == null) return;
+                Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+                if (missionBase == null) return;
 
-                Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
+                Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(missionBase.LogicID);
                 // dtSC is loaded but never read.
                 Tab_SceneClass dtSC = DataInstance<Tab_SceneClass>.Instance.GetDataById(GetSceneClassID());
                 if (missionCollectItem == null) return;
@@ -769,13 +768,13 @@ namespace Shark
                         // mission done.
                         SetMissionParam(nMissionId, 1, missionCollectItem.GroupPointCount, true);
                         SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                        OnMissStateCompleted(dataById);
+                        OnMissStateCompleted(missionBase);
                     }
                     
                     //调查完成触发事件  转移中
-                    if (dataById.EventIdOnCollection != -1)
+                    if (missionBase.EventIdOnCollection != -1)
                     { 
-                        Tab_MissionEvent dtMissionEvent = DataInstance<Tab_MissionEvent>.Instance.GetDataById(dataById.EventIdOnCollection);
+                        Tab_MissionEvent dtMissionEvent = DataInstance<Tab_MissionEvent>.Instance.GetDataById(missionBase.EventIdOnCollection);
                         if (dtMissionEvent != null)
                         {
                             MissionEventLogic me = MisEventLogicManager.Instance.TryGetLogic(dtMissionEvent.EventLogicId);
@@ -800,33 +799,33 @@ namespace Shark
         //任务类型：收集指定道具
         void OnMissionLootItem_OnItemChanged(int nMissionId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionLootItem missionLootItem = DataInstance<Tab_MissionLootItem>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionLootItem missionLootItem = DataInstance<Tab_MissionLootItem>.Instance.GetDataById(missionBase.LogicID);
             if (missionLootItem == null) return;
 
-            int num = 0;
+            int itemCount = 0;
             // IsSearchClass counts every item in the class and subclass instead of a single item
             // id.
             if (missionLootItem.IsSearchClass)
             {
-                num = GetItemBag().GetItemCountByClass(missionLootItem.ClassID, missionLootItem.SubClassID);
+                itemCount = GetItemBag().GetItemCountByClass(missionLootItem.ClassID, missionLootItem.SubClassID);
             }
             else
             {
-                num = GetItemBag().GetItemCountById(missionLootItem.ItemDataID);
+                itemCount = GetItemBag().GetItemCountById(missionLootItem.ItemDataID);
             }
 
             // Progress is the current bag count, not a running total, so dropping items can lower
             // it. The mission can also return to Processing, because this loop does not skip
             // completed missions.
-            SetMissionParam(nMissionId, 1, num, true);
+            SetMissionParam(nMissionId, 1, itemCount, true);
             
-            if (num >= missionLootItem.ItemCount)
+            if (itemCount >= missionLootItem.ItemCount)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                OnMissStateCompleted(dataById);
+                OnMissStateCompleted(missionBase);
             }
             else
             {
@@ -840,10 +839,10 @@ namespace Shark
         //任务类型: 收集物品___杀死怪获取道具 增幅点  //旧击败和收集
         void OnMissionCollectItem_OnKillObject(int nMissionId, int nMonsterId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionCollectItem missionCollectItem = DataInstance<Tab_MissionCollectItem>.Instance.GetDataById(missionBase.LogicID);
             if (missionCollectItem == null) return;
 
             if (missionCollectItem.MonsterID == nMonsterId)
@@ -858,7 +857,7 @@ namespace Shark
                 {
                     SetMissionParam(nMissionId, 4, 0, true);
                     SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                    OnMissStateCompleted(dataById);
+                    OnMissStateCompleted(missionBase);
                 }
             }
         }
@@ -866,32 +865,32 @@ namespace Shark
         //任务类型：伸手可及(次数累积)
         void OnMissionAttacksNum_OnAttacks(int nMissionId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionOperationNum missionOperationNum = DataInstance<Tab_MissionOperationNum>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionOperationNum missionOperationNum = DataInstance<Tab_MissionOperationNum>.Instance.GetDataById(missionBase.LogicID);
             if (missionOperationNum == null || missionOperationNum.OperationType != 0) return;
 
             // The operation count is kept in param 8 and is read back after the write for the
             // threshold test. Only OperationType 0 is handled here.
-            int num = GetMissionParam(nMissionId, 8);
+            int operationCount = GetMissionParam(nMissionId, 8);
 
-            SetMissionParam(nMissionId, 8, num + 1, true);
+            SetMissionParam(nMissionId, 8, operationCount + 1, true);
             
             if (GetMissionParam(nMissionId, 8) >= missionOperationNum.OperationCount)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                OnMissStateCompleted(dataById);
+                OnMissStateCompleted(missionBase);
             }
         }
 
         //任务类型：击败指定坐标的怪物(个人)   型怪物  部分符合
         void OnMissionKillMonster_OnKillObject(int nMissionId, int nMonsterId, bool IsArtifact = false)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionKillMonster missionKillMonster = DataInstance<Tab_MissionKillMonster>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionKillMonster missionKillMonster = DataInstance<Tab_MissionKillMonster>.Instance.GetDataById(missionBase.LogicID);
             if (missionKillMonster == null) return;
 
             //根据join、种族击败怪物；
@@ -940,7 +939,7 @@ namespace Shark
             if (bComp)
             {
                 SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                OnMissStateCompleted(dataById);
+                OnMissStateCompleted(missionBase);
             }
 
         }
@@ -977,25 +976,25 @@ namespace Shark
         //任务类型：击败指定坐标的怪物(使用物品)
         void OnMissionKillMonster_OnUseItem(int nMissionId, int nMonsterId)
         {
-            Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (dataById == null) return;
+            Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (missionBase == null) return;
 
-            Tab_MissionUseItem missionUseItem = DataInstance<Tab_MissionUseItem>.Instance.GetDataById(dataById.LogicID);
+            Tab_MissionUseItem missionUseItem = DataInstance<Tab_MissionUseItem>.Instance.GetDataById(missionBase.LogicID);
             if (missionUseItem == null) return;
 
             if (missionUseItem.RoleID == nMonsterId)
             {
                 // The kill is counted before the item is removed. If the item cannot be deleted,
                 // the count stays raised but the mission is not completed.
-                int num = GetMissionParam(nMissionId, 1) + 1;
-                SetMissionParam(nMissionId, 1, num, true);
+                int killCount = GetMissionParam(nMissionId, 1) + 1;
+                SetMissionParam(nMissionId, 1, killCount, true);
                 
-                if (num >= 1)
+                if (killCount >= 1)
                 {
                     if (ItemOperator.DeleteItemById(this, missionUseItem.ItemID, EItemDel.EID_Use))// ITEM_USE
                     {
                         SetMissionState(nMissionId, EMission_State.EMS_Completed);
-                        OnMissStateCompleted(dataById);
+                        OnMissStateCompleted(missionBase);
                     }
                 }
             }
