@@ -460,8 +460,8 @@ namespace Shark
 
         public void SetInheritStage(int stage)
         {
-            SMDInheritData SMDInheritData = GetSMDInheritData();
-            SMDInheritData.SectionId = stage;
+            SMDInheritData inheritData = GetSMDInheritData();
+            inheritData.SectionId = stage;
         }
 
         //add passive skill, record the stage and push it to the client
@@ -489,45 +489,45 @@ namespace Shark
 
         public void GetInheritRew(int stage)
         {
-            SMDInheritData SMDInheritData = GetSMDInheritData();
-            if (SMDInheritData == null)
+            SMDInheritData inheritData = GetSMDInheritData();
+            if (inheritData == null)
                 return;
 
-            Tab_TheInherit tab_TheInherit = DataInstance<Tab_TheInherit>.Instance.GetDataById(stage);
-            if (tab_TheInherit == null)
+            Tab_TheInherit inheritTab = DataInstance<Tab_TheInherit>.Instance.GetDataById(stage);
+            if (inheritTab == null)
                 return;
 
-            if (tab_TheInherit.LevelLimit > Level)
+            if (inheritTab.LevelLimit > Level)
                 return;
-            if (stage > SMDInheritData.SectionId)
+            if (stage > inheritData.SectionId)
                 return;
-            if (SMDInheritData.RewList.Contains(stage))
+            if (inheritData.RewList.Contains(stage))
                 return;
 
             int menpaiIdx = (int)MenPai / TEN_TIMES_PRATISE_COUNT - 1;//具体职业
-            if (menpaiIdx >= 0 && menpaiIdx < tab_TheInherit.InheritRewardList.Count)
+            if (menpaiIdx >= 0 && menpaiIdx < inheritTab.InheritRewardList.Count)
             {
                 //获取物品
-                Tab_CommonItem tabItemData = DataInstance<Tab_CommonItem>.Instance.GetDataById(tab_TheInherit.InheritRewardList[menpaiIdx]);
+                Tab_CommonItem tabItemData = DataInstance<Tab_CommonItem>.Instance.GetDataById(inheritTab.InheritRewardList[menpaiIdx]);
                 if (tabItemData == null) return;
                 //物品到玩家包
-                ItemOperator.CreateItemToBag(this, tab_TheInherit.InheritRewardList[menpaiIdx], tab_TheInherit.InheritRewardNumList[menpaiIdx], true, EItemSource.eNormal, false, false);
+                ItemOperator.CreateItemToBag(this, inheritTab.InheritRewardList[menpaiIdx], inheritTab.InheritRewardNumList[menpaiIdx], true, EItemSource.eNormal, false, false);
                 //add record rew ;
-                SMDInheritData.RewList.Add(stage);
+                inheritData.RewList.Add(stage);
                 //world broadcast
-                if (tab_TheInherit.InheritId < 4)
+                if (inheritTab.InheritId < 4)
                 {
-                    ChatOperator.SendSystemBroadCast((int)EBC_Type.PERFECT_PSYCHOLOGY, ESystemMessageType.ESMT_SecretRoute, false, false, GetName(), tab_TheInherit.InheritRewardList[menpaiIdx].ToString());
+                    ChatOperator.SendSystemBroadCast((int)EBC_Type.PERFECT_PSYCHOLOGY, ESystemMessageType.ESMT_SecretRoute, false, false, GetName(), inheritTab.InheritRewardList[menpaiIdx].ToString());
                 }
                 else
                 {
-                    ChatOperator.SendSystemBroadCast((int)EBC_Type.FINAL_PSYCHOLOGY, ESystemMessageType.ESMT_SecretRoute, false, false, GetName(), tab_TheInherit.InheritRewardList[menpaiIdx].ToString());
+                    ChatOperator.SendSystemBroadCast((int)EBC_Type.FINAL_PSYCHOLOGY, ESystemMessageType.ESMT_SecretRoute, false, false, GetName(), inheritTab.InheritRewardList[menpaiIdx].ToString());
                 }
             }
 
             //new log
             LogSystem.BeHavior.Info("[ShenWangChuanCheng]: Account = {0} Name = {1} MenPai = {2} Sex = {3}  Level = {4} VIP = {5} id = {6}  rewardid = {7} rewardnum = {8}",
-                GetGuid().m_lGuid, GetName(), MenPai, Sex, Level, GetVipLvl(), stage, tab_TheInherit.InheritRewardList[menpaiIdx], tab_TheInherit.InheritRewardNumList[menpaiIdx]);
+                GetGuid().m_lGuid, GetName(), MenPai, Sex, Level, GetVipLvl(), stage, inheritTab.InheritRewardList[menpaiIdx], inheritTab.InheritRewardNumList[menpaiIdx]);
             //push client message ;
             PushInheritMsg();
         }
@@ -822,7 +822,7 @@ namespace Shark
             List<string> tablIdList = new List<string>();
             tablIdList.Add(tablId + "");
 
-            int num = 1;                //完成的问题个数
+            int answeredCount = 1;                //完成的问题个数
             int nextId = tabData.NextID;//下一题的ID
 
             // 玩家选择了跳过：
@@ -848,7 +848,7 @@ namespace Shark
                         {
                             nextId = tabData.NextID;
                             tablIdList.Add(tabData.ID + "");
-                            num++;
+                            answeredCount++;
                             break;
                         }
                     }
@@ -876,7 +876,7 @@ namespace Shark
             }
 
             //玩家回答题目给与奖励
-            AddMoney(MONEYTYPE.MT_BIND_SYCEES, tabConfig.Money * num,
+            AddMoney(MONEYTYPE.MT_BIND_SYCEES, tabConfig.Money * answeredCount,
                    EMoneySource.Action_Fruits, true);
 
             //注入的TabIdList为问题的标记,同存的回答与下个题目Id
@@ -884,7 +884,7 @@ namespace Shark
             newTask.Account = GetPlayer().GetObjLogin().Account;        //账号
             newTask.TablIdList = tablIdList;        //用于写log日志    将问题的配表ID存储起来备用，考虑到玩家可能跳过问题，
                                                     //特保存可能出现的问题填写日志使用 问题：1 2 3 4 ，答案：2 3 4 5 参照表：2 3 4 5 跳题之后到表5  问题列表 1,5 回答：2,5
-            newTask.Num = num;
+            newTask.Num = answeredCount;
             newTask.AnswerList = answerList;        //当前回答数据用于参照填写日志
             newTask.InputList = inputList;          //玩家输入的内容
             newTask.NextId = nextId;
@@ -899,7 +899,7 @@ namespace Shark
             GC_RewardSurvey msg = new GC_RewardSurvey();
             msg.Type = 1;
             msg.CcurAnswerId = nextId;
-            msg.AnswerNum = num;
+            msg.AnswerNum = answeredCount;
             GetPlayer().SendMessage(msg);
         }
 
