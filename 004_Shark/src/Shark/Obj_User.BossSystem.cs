@@ -1184,25 +1184,25 @@ namespace Shark
         {
             int nLv = GlobalDataService.GongChengBossLevel;
 
-            Tab_WorldBoss tab_WorldBoss = DataInstance<Tab_WorldBoss>.Instance.GetDataById(1000);
-            if (tab_WorldBoss == null)
+            Tab_WorldBoss worldBoss = DataInstance<Tab_WorldBoss>.Instance.GetDataById(1000);
+            if (worldBoss == null)
                 return;
 
             // The attribute row advances one step per 10 levels above 370. For example, level 395
             // gives Param + 2. Integer division truncates toward zero, so level 365 gives Param +
             // 0.
-            int nResId = tab_WorldBoss.Param + (nLv - 370) / 10;
-            Tab_AttrBase tab_AttrBase = DataInstance<Tab_AttrBase>.Instance.GetDataById(nResId);
-            if (tab_AttrBase == null)
+            int nResId = worldBoss.Param + (nLv - 370) / 10;
+            Tab_AttrBase attrBase = DataInstance<Tab_AttrBase>.Instance.GetDataById(nResId);
+            if (attrBase == null)
                 return;
 
             GC_GetGongChengBossInfo_Ret ret = new GC_GetGongChengBossInfo_Ret();
             ret.Level = nLv;
-            ret.Hp = tab_AttrBase.MaxHP;
-            ret.Attack = tab_AttrBase.PAttack;
-            ret.Defence = tab_AttrBase.PMDefense;
-            ret.Hit = tab_AttrBase.Hit;
-            ret.Miss = tab_AttrBase.Dodge;
+            ret.Hp = attrBase.MaxHP;
+            ret.Attack = attrBase.PAttack;
+            ret.Defence = attrBase.PMDefense;
+            ret.Hit = attrBase.Hit;
+            ret.Miss = attrBase.Dodge;
 
             GetPlayer().SendMessage(ret);
         }

@@ -681,11 +681,11 @@ namespace Shark
 
             if (null != GetScene())
             {
-                GC_BroadCastAttr obj = new GC_BroadCastAttr();
-                obj.ObjId = ObjId;
-                obj.IsLingGangCD = IsLingGangValueCD;
-                obj.LingGangStepLevel  = LingGangStepLevel;
-                GetScene().BroadCast(obj, ZoneID);
+                GC_BroadCastAttr attrMsg = new GC_BroadCastAttr();
+                attrMsg.ObjId = ObjId;
+                attrMsg.IsLingGangCD = IsLingGangValueCD;
+                attrMsg.LingGangStepLevel  = LingGangStepLevel;
+                GetScene().BroadCast(attrMsg, ZoneID);
             }
             PlayerDevelopment.Info("[LingGangSystemOpen] Account: {0} ,GuidId: {1}, Level: {2}, VipLvl: {3}, Level: {4}, StepLevel: {5}",
             new object[] { GetPlayer().GetObjLogin().Account, GetGuid().m_lGuid, Level, GetVipLvl() , LingGangLevel, LingGangStepLevel });
@@ -867,11 +867,11 @@ namespace Shark
 
             if (null != GetScene())
             {
-                GC_BroadCastAttr obj = new GC_BroadCastAttr();
-                obj.ObjId = ObjId;
-                obj.IsLingGangCD = IsLingGangValueCD;
-                obj.LingGangStepLevel = LingGangStepLevel;
-                GetScene().BroadCast(obj, ZoneID);
+                GC_BroadCastAttr attrMsg = new GC_BroadCastAttr();
+                attrMsg.ObjId = ObjId;
+                attrMsg.IsLingGangCD = IsLingGangValueCD;
+                attrMsg.LingGangStepLevel = LingGangStepLevel;
+                GetScene().BroadCast(attrMsg, ZoneID);
             }
             // A broadcast is sent only when the next row starts a new Step, not on every
             // sub-level.
@@ -1136,10 +1136,10 @@ namespace Shark
                 bIsBroken = true;
                 if (null != GetScene())
                 {
-                    GC_BroadCastAttr obj = new GC_BroadCastAttr();
-                    obj.ObjId = ObjId;
-                    obj.IsLingGangCD = IsLingGangValueCD;
-                    GetScene().BroadCast(obj, ZoneID);
+                    GC_BroadCastAttr attrMsg = new GC_BroadCastAttr();
+                    attrMsg.ObjId = ObjId;
+                    attrMsg.IsLingGangCD = IsLingGangValueCD;
+                    GetScene().BroadCast(attrMsg, ZoneID);
                 }
             }
             SyncLingGangToCareList();

@@ -43,9 +43,9 @@ namespace Shark
             RefreshGuildData();
             RefreshGuildCollectData();
             // The bag, the worn equipment and the warehouse, as OnClientReconnect sends them.
-            GC_ItemList gC_ItemList = new GC_ItemList();
-            FillItemLstMsg(gC_ItemList);
-            GetPlayer().SendMessage(gC_ItemList);
+            GC_ItemList itemListMsg = new GC_ItemList();
+            FillItemLstMsg(itemListMsg);
+            GetPlayer().SendMessage(itemListMsg);
         }
     }
 }

@@ -449,9 +449,9 @@ namespace Shark
                     nValue = impactBase.ParamValue_List[0];
                 }
 
-                GC_SyncAttr obj = new GC_SyncAttr();
-                obj.LevenSceneTime = NowTime + nValue;
-                GetPlayer().SendMessage(obj);
+                GC_SyncAttr syncMsg = new GC_SyncAttr();
+                syncMsg.LevenSceneTime = NowTime + nValue;
+                GetPlayer().SendMessage(syncMsg);
             }
         }
 

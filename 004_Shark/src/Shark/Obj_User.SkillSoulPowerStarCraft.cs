@@ -262,22 +262,22 @@ namespace Shark
 
         public override int GetImpactEffect(int impactId)
         {
-            Tab_Impact tab_Impact = DataInstance<Tab_Impact>.Instance.GetDataById(impactId);
-            if (tab_Impact == null)
+            Tab_Impact impactTab = DataInstance<Tab_Impact>.Instance.GetDataById(impactId);
+            if (impactTab == null)
             {
                 return -1;
             }
-            Tab_XingHunZhuanJingEffect tab_XingHunZhuanJingEffect = DataInstance<Tab_XingHunZhuanJingEffect>.Instance.GetDataById(tab_Impact.EffectId);
-            if (tab_XingHunZhuanJingEffect != null)
+            Tab_XingHunZhuanJingEffect zhuanJingEffect = DataInstance<Tab_XingHunZhuanJingEffect>.Instance.GetDataById(impactTab.EffectId);
+            if (zhuanJingEffect != null)
             {
-                Tab_XingHunUnitBase tab_XingHunUnitBase = DataInstance<Tab_XingHunUnitBase>.Instance.GetDataById(this.XingHunSelectId);
-                if (tab_XingHunUnitBase != null)
+                Tab_XingHunUnitBase xingHunUnit = DataInstance<Tab_XingHunUnitBase>.Instance.GetDataById(this.XingHunSelectId);
+                if (xingHunUnit != null)
                 {
                     // EffectIndex must lie within EffectList; the default effect is used only when
                     // the selected unit row is missing.
-                    return tab_XingHunZhuanJingEffect.EffectList[tab_XingHunUnitBase.EffectIndex];
+                    return zhuanJingEffect.EffectList[xingHunUnit.EffectIndex];
                 }
-                return tab_XingHunZhuanJingEffect.DefaultEffectId;
+                return zhuanJingEffect.DefaultEffectId;
             }
             return base.GetImpactEffect(impactId);
         }

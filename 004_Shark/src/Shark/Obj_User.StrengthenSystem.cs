@@ -514,19 +514,19 @@ namespace Shark
         // 更新解析等级子节点完成数
         private void Strengthen_UpdateRealmFinishNum(int curMissionId)
         {
-            Tab_StrengthenSubClass tab_StrengthenSubClass = DataInstance<Tab_StrengthenSubClass>.Instance.GetDataById(curMissionId);
-            if (tab_StrengthenSubClass == null)
+            Tab_StrengthenSubClass subClass = DataInstance<Tab_StrengthenSubClass>.Instance.GetDataById(curMissionId);
+            if (subClass == null)
             {
                 return;
             }
             int finishedNum = 0;
-            for (int i = 0; i < tab_StrengthenSubClass.MissionIDList.Count; i++)
+            for (int i = 0; i < subClass.MissionIDList.Count; i++)
             {
                 // 到达这里说明前面的等级已经完成，接下来数据可能会出现错误
-                if (tab_StrengthenSubClass.MissionIDList[i] == -1)
+                if (subClass.MissionIDList[i] == -1)
                     continue;
 
-                int tableId = tab_StrengthenSubClass.MissionIDList[i];
+                int tableId = subClass.MissionIDList[i];
                 // This method counts every id that is not -1, including ids with no table row,
                 // unlike Strengthen_UpdateTarget.
                 if (FinishTargetID.Contains(tableId))

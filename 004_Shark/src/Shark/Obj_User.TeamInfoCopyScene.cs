@@ -106,10 +106,10 @@ namespace Shark
                     Dictionary<long, int>.Enumerator it = m_dicTeamMemInSameScene.GetEnumerator();
                     while (it.MoveNext())
                     {
-                        Obj_User obj = scene.GetObjById(it.Current.Value, true) as Obj_User;
-                        if (obj != null)
+                        Obj_User member = scene.GetObjById(it.Current.Value, true) as Obj_User;
+                        if (member != null)
                         {
-                            obj.GetPlayer().SendMessage(task.vMsg);
+                            member.GetPlayer().SendMessage(task.vMsg);
                         }
                     }
                 }
