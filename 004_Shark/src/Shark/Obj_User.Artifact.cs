@@ -1029,7 +1029,7 @@ namespace Shark
         /// </summary>
         public int GetDiamondInlayNums(int equipPoint)
         {
-            int num = 0;
+            int inlaidCount = 0;
             SMDEquipInlayUnit InlayUnit = this.GetEquipInlayUnit(equipPoint);
             if (InlayUnit == null)
             {
@@ -1047,10 +1047,10 @@ namespace Shark
                 int cuilianLv = InlayUnit.CuiLianArray[i];
                 if (id_damond > 0 && cuilianLv > 0)
                 {
-                    num += 1;
+                    inlaidCount += 1;
                 }
             }
-            return num;
+            return inlaidCount;
         }
 
         /// <summary>
@@ -1077,12 +1077,12 @@ namespace Shark
                 int cuilianLv = inlayUnit.CuiLianArray[i];
                 if (id_damond > 0 && cuilianLv > 0)
                 {
-                    GC_DiamondObj obj = new GC_DiamondObj();
-                    obj.idDamond = id_damond;
-                    obj.level = cuilianLv;
-                    obj.indexBase = i;
-                    obj.equipPoint = equipPoint;
-                    temp.Add(obj);
+                    GC_DiamondObj diamond = new GC_DiamondObj();
+                    diamond.idDamond = id_damond;
+                    diamond.level = cuilianLv;
+                    diamond.indexBase = i;
+                    diamond.equipPoint = equipPoint;
+                    temp.Add(diamond);
                 }
             }
 

@@ -929,15 +929,15 @@ namespace Shark
                 {
                     continue;
                 }
-                // Class-bound items sit at 103300000 + menpai*10 + slot. num keeps the part after
-                // the base, and num % 100 keeps the last two digits when the item is rebuilt under
+                // Class-bound items sit at 103300000 + menpai*10 + slot. idOffset keeps the part after
+                // the base, and idOffset % 100 keeps the last two digits when the item is rebuilt under
                 // nMenPai.
-                int num = ItemData.Id % 103300000;
-                if (num < 101 || num > 899)
+                int idOffset = ItemData.Id % 103300000;
+                if (idOffset < 101 || idOffset > 899)
                 {
                     continue;
                 }
-                ItemData = DataInstance<Tab_CommonItem>.Instance.GetDataById(103300000 + nMenPai * 10 + num % 100);
+                ItemData = DataInstance<Tab_CommonItem>.Instance.GetDataById(103300000 + nMenPai * 10 + idOffset % 100);
                 if (null == ItemData)
                 {
                     continue;

@@ -876,16 +876,16 @@ namespace Shark
             // consumed.
             int nGuildHornNum = GetItemBag().GetItemCountById(102500000);
             int nRet;
-            bool flag = true;
+            bool hasHorn = true;
 
             if (nGuildHornNum <= 0)
             {
-                flag = ShopOperator.BuyItemFromShop(this, 1000001, out nRet, 1);
+                hasHorn = ShopOperator.BuyItemFromShop(this, 1000001, out nRet, 1);
             }
 
             GC_GuildHorn_Ret vMsg = new GC_GuildHorn_Ret();
 
-            if (flag == true)
+            if (hasHorn == true)
             {
                 // A failed deletion returns without any reply to the client.
                 if (ItemOperator.DeleteItemById(this, 102500000, EItemDel.SHARK_JOIN_NOTICE, 1) == false)

@@ -948,9 +948,9 @@ namespace Shark
             }
 
             //重置星期
-            DateTime v1 = DateTime.Now.AddHours(-4);
-            v1 = v1.AddMinutes(-58);
-            int nReFlag = TimeCheck.CalcWeekData(v1) % 4;
+            DateTime shiftedNow = DateTime.Now.AddHours(-4);
+            shiftedNow = shiftedNow.AddMinutes(-58);
+            int nReFlag = TimeCheck.CalcWeekData(shiftedNow) % 4;
             SetMissionMF(EMissionFlagId.EMFID_Sacrifice_Double, false);
             SetMissionMD(Shark.EMissionDataId.EMDID_EternalTreasure_Re, nReFlag);
             SetMissionMD(Shark.EMissionDataId.EMDID_EternalTreasure, 0);

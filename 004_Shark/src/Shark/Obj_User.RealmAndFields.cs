@@ -233,14 +233,14 @@ namespace Shark
                 SetCuiLianLevel(nEquipPoint, nSlotIndex, 0);
             }
         
-            var obj = itemIdCountDic.GetEnumerator();
-            while (obj.MoveNext())
+            var it = itemIdCountDic.GetEnumerator();
+            while (it.MoveNext())
             {
-                int cuilianItemId = obj.Current.Key;
-                int cuilianItemNum = obj.Current.Value;
+                int cuilianItemId = it.Current.Key;
+                int cuilianItemNum = it.Current.Value;
                 ItemOperator.CreateItemToBag(this, cuilianItemId, cuilianItemNum, true, EItemSource.EITEM_SRC_ROLLBACK_SYNTHESIS);
             }
-            obj.Dispose();
+            it.Dispose();
         
             MarkImmediateSave();
             ReCalculateProperty();

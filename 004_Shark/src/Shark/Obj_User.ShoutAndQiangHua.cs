@@ -52,8 +52,8 @@ namespace Shark
             {
                 return;
             }
-            int num = ItemOperator.GetItemCount(this, tabData.CostItemId);
-            if (num < tabData.CostItemCount)
+            int ownedCount = ItemOperator.GetItemCount(this, tabData.CostItemId);
+            if (ownedCount < tabData.CostItemCount)
             {
                 return;
             }

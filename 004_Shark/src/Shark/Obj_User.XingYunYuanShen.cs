@@ -1429,8 +1429,7 @@ public partial class Obj_User : Obj_Character
             return;
         }
 
-        bool newValue = ItemOperator.DeleteItemById(this, curWingBase.PayItemID, EItemDel.IDEL_WING_PRACTISE, curWingBase.PayItem, true, true, 0);
-        if (!newValue)
+        if (!ItemOperator.DeleteItemById(this, curWingBase.PayItemID, EItemDel.IDEL_WING_PRACTISE, curWingBase.PayItem, true, true, 0))
             return;
 
         Wing_FillSuccessPromoteMsg((int)eType);
