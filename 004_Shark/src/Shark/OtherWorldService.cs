@@ -2342,8 +2342,8 @@ namespace Shark
             get
             {
                 // An empty host or loopback address means no hub is configured.
-                bool flag = string.IsNullOrEmpty(ServerConfig.WorldServerHost) || ServerConfig.WorldServerHost.Equals("127.0.0.1");
-                return !flag;
+                bool noWorldHost = string.IsNullOrEmpty(ServerConfig.WorldServerHost) || ServerConfig.WorldServerHost.Equals("127.0.0.1");
+                return !noWorldHost;
             }
         }
 
@@ -2519,23 +2519,23 @@ namespace Shark
                                 new object[] { status, reason, im.SenderEndPoint });
                             break;
                         case NetIncomingMessageType.Data:
-                            object obj = null;
+                            object decoded = null;
                             try
                             {
                                 // Serialize.GetBuffer may hand back a shared buffer larger than
                                 // the message, so the explicit length is passed to Decodes.
                                 byte[] pBuffer = Serialize.GetBuffer(im.LengthBytes);
                                 im.ReadBytes(pBuffer, 0, im.LengthBytes);
-                                obj = Serialize.Decodes(pBuffer, im.LengthBytes);
+                                decoded = Serialize.Decodes(pBuffer, im.LengthBytes);
                             }
                             catch (Exception e)
                             {
                                 LogSystem.Default.Warn("OtherWorldService decode message error !!! , reason: {0})", e.ToString());
                             }
 
-                            if (null != obj)
+                            if (null != decoded)
                             {
-                                HandleWorldMsg(obj);
+                                HandleWorldMsg(decoded);
                             }
                             else
                             {
@@ -2589,21 +2589,21 @@ namespace Shark
                             }
                             break;
                         case NetIncomingMessageType.Data:
-                            object obj = null;
+                            object decoded = null;
                             try
                             {
                                 byte[] pBuffer = Serialize.GetBuffer(im.LengthBytes);
                                 im.ReadBytes(pBuffer, 0, im.LengthBytes);
-                                obj = Serialize.Decodes(pBuffer, im.LengthBytes); 
+                                decoded = Serialize.Decodes(pBuffer, im.LengthBytes); 
                             }
                             catch (Exception e)
                             {
                                 LogSystem.Default.Warn("OtherWorldService decode message error !!! , reason: {0})", e.ToString());
                             }
 
-                            if (null != obj)
+                            if (null != decoded)
                             {
-                                HandleWorldMsg(obj);
+                                HandleWorldMsg(decoded);
                             }
                             else
                             {
