@@ -333,16 +333,16 @@ namespace Shark
             // score.
             for (int i = 30; i < 41; i++)
             {
-                RankContainer value = null;
-                if (!m_dictRankContainers.TryGetValue((ERankId)i, out value))
+                RankContainer container = null;
+                if (!m_dictRankContainers.TryGetValue((ERankId)i, out container))
                     continue;
 
-                if (null == value)
+                if (null == container)
                 {
                     continue;
                 }
 
-                List<SMDRankUnit> RankList = value.GetRankList();
+                List<SMDRankUnit> RankList = container.GetRankList();
                 if (RankList == null)
                 {
                     return;
@@ -368,11 +368,11 @@ namespace Shark
 
         public override void HandleTask(ReceiveRewardRankTask vTask)
         {
-            RankContainer value = null;
-            if (!m_dictRankContainers.TryGetValue(vTask.RankId, out value))
+            RankContainer container = null;
+            if (!m_dictRankContainers.TryGetValue(vTask.RankId, out container))
                 return;
 
-            List<SMDRankUnit> RankList = value.GetRankList();
+            List<SMDRankUnit> RankList = container.GetRankList();
             if (RankList == null)
             {
                 return;
@@ -411,11 +411,11 @@ namespace Shark
             List<SMDRankUnit> list = new List<SMDRankUnit>();
             List<SMDRankUnit> list_old = new List<SMDRankUnit>();
 
-            RankContainer value = null;
-            if (!m_dictRankContainers.TryGetValue(vTask.RankId, out value))
+            RankContainer container = null;
+            if (!m_dictRankContainers.TryGetValue(vTask.RankId, out container))
                 return;
 
-            List<SMDRankUnit> RankList = value.GetRankList();
+            List<SMDRankUnit> RankList = container.GetRankList();
             if (RankList == null)
             {
                 return;
@@ -457,11 +457,11 @@ namespace Shark
                 vIdOld = ERankId.ERI_CQJITANG_MONSTERFLOOR;
             }
 
-            value = null;
-            if (!m_dictRankContainers.TryGetValue(vIdOld, out value))
+            container = null;
+            if (!m_dictRankContainers.TryGetValue(vIdOld, out container))
                 return;
 
-            RankList = value.GetRankList();
+            RankList = container.GetRankList();
             if (RankList == null)
             {
                 return;
@@ -521,11 +521,11 @@ namespace Shark
 
                 SMDKaiFuPaiHangRankData data = new SMDKaiFuPaiHangRankData();
 
-                RankContainer value = null;
-                if (!m_dictRankContainers.TryGetValue((ERankId)table.RankId, out value))
+                RankContainer container = null;
+                if (!m_dictRankContainers.TryGetValue((ERankId)table.RankId, out container))
                     return;
 
-                List<SMDRankUnit> RankList = value.GetRankList();
+                List<SMDRankUnit> RankList = container.GetRankList();
                 if (RankList == null)
                 {
                     return;
@@ -764,7 +764,7 @@ namespace Shark
                 return false;
             }
 
-            int num = 0;
+            int levelSum = 0;
             int personCount = 0;
             for (int i = 0; i < list.Count; i++)
             {
@@ -772,7 +772,7 @@ namespace Shark
                 {
                     break;
                 }
-                num += list[i].IntParam1;
+                levelSum += list[i].IntParam1;
                 personCount++;
             }
             if (personCount <= 0)
@@ -781,7 +781,7 @@ namespace Shark
             }
             else
             {
-                newNum = (int)(num * 1.0f / personCount);
+                newNum = (int)(levelSum * 1.0f / personCount);
             }
             newNum = Math.Max(newNum, 100);
             DBConfig.ServerLevel = newNum;
@@ -816,7 +816,7 @@ namespace Shark
                 return false;
             }
 
-            int num = 0;
+            int levelSum = 0;
             int personCount = 0;
             for (int i = 0; i < list.Count; i++)
             {
@@ -824,7 +824,7 @@ namespace Shark
                 {
                     break;
                 }
-                num += list[i].IntParam1;
+                levelSum += list[i].IntParam1;
                 personCount++;
             }
             if (personCount <= 0)
@@ -833,7 +833,7 @@ namespace Shark
             }
             else
             {
-                newNum = (int)(num * 1.0f / personCount);
+                newNum = (int)(levelSum * 1.0f / personCount);
             }
             newNum = Math.Max(newNum, 1);
             DBConfig.ServerHuaShenLevel = newNum;
@@ -891,11 +891,11 @@ namespace Shark
 
         public override void HandleTask(GetCardRankDataTask vTask)
         {
-            RankContainer value = null;
-            if (!m_dictRankContainers.TryGetValue(ERankId.CardActivity, out value))
+            RankContainer container = null;
+            if (!m_dictRankContainers.TryGetValue(ERankId.CardActivity, out container))
                 return;
 
-            List<SMDRankUnit> RankList = value.GetRankList();
+            List<SMDRankUnit> RankList = container.GetRankList();
             if (RankList == null)
             {
                 return;
@@ -938,11 +938,11 @@ namespace Shark
 
         public override void HandleTask(GetRewardCardRankTask vTask)
         {
-            RankContainer value = null;
-            if (!m_dictRankContainers.TryGetValue(ERankId.CardActivity, out value))
+            RankContainer container = null;
+            if (!m_dictRankContainers.TryGetValue(ERankId.CardActivity, out container))
                 return;
 
-            List<SMDRankUnit> RankList = value.GetRankList();
+            List<SMDRankUnit> RankList = container.GetRankList();
             if (RankList == null)
             {
                 return;
@@ -977,31 +977,31 @@ namespace Shark
 
         public override void HandleTask(GetRewardMarryRankRankTask vTask)
         {
-            RankContainer value = null;
-            bool flag = true;
+            RankContainer container = null;
+            bool isRanked = true;
             // Sex 1 reads the Marry rank and sex 2 reads the Marry2 rank. A reply is always sent,
             // and IsRankMail is true only when the caller was found in the rank.
             if (vTask.Sex == 1)
             {
-                if (!m_dictRankContainers.TryGetValue(ERankId.Marry, out value))
-                    flag = false;
+                if (!m_dictRankContainers.TryGetValue(ERankId.Marry, out container))
+                    isRanked = false;
             }
             else if (vTask.Sex == 2)
             {
-                if (!m_dictRankContainers.TryGetValue(ERankId.Marry2, out value))
-                    flag = false;
+                if (!m_dictRankContainers.TryGetValue(ERankId.Marry2, out container))
+                    isRanked = false;
             }
             GetRewardMarryRetRankTask retTask = new GetRewardMarryRetRankTask();
-            if (flag && flag)
+            if (isRanked)
             {
-                List<SMDRankUnit> RankList = value.GetRankList();
+                List<SMDRankUnit> RankList = container.GetRankList();
                 if (RankList == null)
                 {
                     retTask.UserGuid = vTask.UserGuid;
-                    flag = false;
+                    isRanked = false;
                     retTask.nIndex = 0;
                     retTask.vUnit = null;
-                    retTask.IsRankMail = flag;
+                    retTask.IsRankMail = isRanked;
                     retTask.IsSendMail = vTask.IsSendMail;
                 }
 
@@ -1035,19 +1035,19 @@ namespace Shark
                 if (RankUnit == null)
                 {
                     retTask.UserGuid = vTask.UserGuid;
-                    flag = false;
+                    isRanked = false;
                     retTask.nIndex = 0;
                     retTask.vUnit = null;
-                    retTask.IsRankMail = flag;
+                    retTask.IsRankMail = isRanked;
                     retTask.IsSendMail = vTask.IsSendMail;
                 }
 
-                if (flag)
+                if (isRanked)
                 {
                     retTask.UserGuid = vTask.UserGuid;
                     retTask.nIndex = nIndex;
                     retTask.vUnit = RankTool.CloneRankUnit(RankUnit);
-                    retTask.IsRankMail = flag;
+                    retTask.IsRankMail = isRanked;
                     retTask.IsSendMail = vTask.IsSendMail;
                 }
             }
@@ -1056,7 +1056,7 @@ namespace Shark
                 retTask.UserGuid = vTask.UserGuid;
                 retTask.nIndex = 0;
                 retTask.vUnit = null;
-                retTask.IsRankMail = flag;
+                retTask.IsRankMail = isRanked;
                 retTask.IsSendMail = vTask.IsSendMail;
             }
             retTask.ActivityType = vTask.ActivityType;
