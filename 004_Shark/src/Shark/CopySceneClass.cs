@@ -78,7 +78,7 @@ namespace Shark
 
         public override bool ChangeToCheck(SceneID vSceneId,Guid64 vGuid,bool bNoCareInstId)
         {
-            bool flag = false;
+            bool canEnter = false;
             if (vSceneId.SceneClassId == this.m_nSceneClassId)
             {
                 if (vSceneId.SceneInstId > -1)
@@ -88,12 +88,12 @@ namespace Shark
                         if (this.m_lstScene[vSceneId.SceneInstId].GetActive()
                             && this.m_lstScene[vSceneId.SceneInstId].IsCanEnterByGuid(vGuid))
                         {
-                            flag = true;
+                            canEnter = true;
                         }
                     }
                 }
             }
-            return flag;
+            return canEnter;
         }
 
         //找一个被释放掉的放进来

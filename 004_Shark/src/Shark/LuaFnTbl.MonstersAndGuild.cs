@@ -766,9 +766,8 @@ namespace Shark
 		public int LuaFnGetCopySceneBindMoney(Scene scene)
 		{
 			CopyScene copyScene = scene as CopyScene;
-			bool flag = copyScene != null;
 			int result;
-			if (flag)
+			if (copyScene != null)
 			{
 				result = copyScene.GetCopySceneBindMoneyNum();
 			}

@@ -407,9 +407,9 @@ namespace Shark
         /// </summary>
         public bool SetFunctionOpenByIndex(int nIndex, bool bFlag = true)
         {
-            bool flag = BitOperator.SetBitFlag(m_Data.FunctionOpen, nIndex, bFlag);
+            bool wasSet = BitOperator.SetBitFlag(m_Data.FunctionOpen, nIndex, bFlag);
             MarkImmediateSave();
-            return flag;
+            return wasSet;
         }
 
         public bool GetMissionSectionRewardFlagByIndex(int nIndex)
@@ -419,9 +419,9 @@ namespace Shark
 
         public bool SetMissionSectionRewardFlagIndex(int nIndex, bool bFlag = true)
         {
-            bool flag = BitOperator.SetBitFlag(m_Data.MissionSectionReward, nIndex, bFlag);
+            bool wasSet = BitOperator.SetBitFlag(m_Data.MissionSectionReward, nIndex, bFlag);
             MarkImmediateSave();
-            return flag;
+            return wasSet;
         }
 
         public byte[] FunctionOpen
