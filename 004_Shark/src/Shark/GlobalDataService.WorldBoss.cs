@@ -1041,9 +1041,9 @@ namespace Shark
                                     // upper bound of (500/50)*2 = 20. The upper bound is truncated
                                     // to int, and it can fall to 1 or below once the remainder
                                     // runs low.
-                                    int num = RandomHelper.Instance.Range(1, (int)(((float)myNum / (luckyPacketCount - n)) * 2));
-                                    copyMoneyNum.Add(num);
-                                    myNum -= num;
+                                    int share = RandomHelper.Instance.Range(1, (int)(((float)myNum / (luckyPacketCount - n)) * 2));
+                                    copyMoneyNum.Add(share);
+                                    myNum -= share;
                                 }
                                 // The loop takes luckyPacketCount - 1 shares and this line adds the
                                 // whatever-is-left remainder as the last entry, so the list holds

@@ -398,11 +398,11 @@ namespace Shark
                 // 不清楚被募中 的请求 
                 for (int i = (int)EGuildGroupId.EGI_Corps; i < m_Guilds[GuildIndex].GetGuildGroups().Count; ++i)
                 {
-                    for (int num = 0; num < m_Guilds[GuildIndex].GetGuildGroups()[i].GroupProposers.Count; ++num)
+                    for (int j = 0; j < m_Guilds[GuildIndex].GetGuildGroups()[i].GroupProposers.Count; ++j)
                     {
-                        if (PlayerId == m_Guilds[GuildIndex].GetGuildGroups()[i].GroupProposers[num].CharGuid)
+                        if (PlayerId == m_Guilds[GuildIndex].GetGuildGroups()[i].GroupProposers[j].CharGuid)
                         {
-                            m_Guilds[GuildIndex].GetGuildGroups()[i].GroupProposers.RemoveAt(num);
+                            m_Guilds[GuildIndex].GetGuildGroups()[i].GroupProposers.RemoveAt(j);
                         }
                     }
                 }

@@ -1011,7 +1011,7 @@ namespace Shark
                 if (vTask.Result == OperateResult.OperateResult_Success)
                 {
                     int Level = 0;
-                    int num = 0;
+                    int activeCount = 0;
                     int total = 0;
                     for (int i = 0; i < vTask.GuildData.Members.Count; i++)
                     {
@@ -1027,13 +1027,13 @@ namespace Shark
                         if (ts.TotalDays > 7)
                             continue;
                         total += member.CharLevel;
-                        ++num;
+                        ++activeCount;
                     }
                     // With no active members the chairman's level is used, and the server level if
                     // that is 0 or less.
-                    if (num > 0)
+                    if (activeCount > 0)
                     {
-                        Level = total / num;
+                        Level = total / activeCount;
                     }
                     else if(Level <= 0)
                     {

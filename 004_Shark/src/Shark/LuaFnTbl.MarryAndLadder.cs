@@ -638,7 +638,7 @@ namespace Shark
                 }
                 if (scene.SceneClassId == 116)           //白堂
                 {
-                    int num = 0;
+                    int placedCount = 0;
                     List<Tab_PostionRandom> vList = new List<Tab_PostionRandom>();
                     foreach (KeyValuePair<int, Tab_PostionRandom> kvp in DataInstance<Tab_PostionRandom>.Instance.GetData())
                     {
@@ -684,13 +684,13 @@ namespace Shark
                                 {
                                     scene.CreateGroupPoint(301 + Id, POstv12.SceneID, POstv12.PosXList[selectPos], POstv12.PosZList[selectPos], RandomHelper.Instance.Range(0, 360), -1);
                                     isfillstone[(selectLst * 20) + selectPos] = true;
-                                    num += 1;
+                                    placedCount += 1;
                                 }
 
-                                // num is checked after each placement, so the loop stops once 21
+                                // placedCount is checked after each placement, so the loop stops once 21
                                 // points exist; if fewer free positions exist, the 1000-draw cap
                                 // ends it instead.
-                                if (num > 20)        //20个石柱
+                                if (placedCount > 20)        //20个石柱
                                 {
                                     break;
                                 }

@@ -1103,7 +1103,7 @@ public partial class LuaFnTbl
     {
         try
         {
-            int num = 0;
+            int count = 0;
             List<Obj_Monster> monList = scene.GetMonsterLstByRBId(nRoleBaseId);
             for (int i = 0; i < monList.Count; i++)
             {
@@ -1115,7 +1115,7 @@ public partial class LuaFnTbl
                 // like its absolute value.
                 if (MyUtility.GetDistance2DSquare(mon.GetScenePos(), new Vector3(posX, 0, posZ)) < range * range)
                 {
-                    num++;
+                    count++;
                     // Counting has a side effect: every monster found inside the circle is also
                     // deactivated with SetActiveFlag(false). A script that only wants the number
                     // will still switch those monsters off. Monsters outside the circle are left
@@ -1123,7 +1123,7 @@ public partial class LuaFnTbl
                     mon.SetActiveFlag(false);
                 }
             }
-            return num;
+            return count;
         }
         catch (System.Exception error)
         {
@@ -1137,7 +1137,7 @@ public partial class LuaFnTbl
     {
         try
         {
-            int num = 0;
+            int count = 0;
             // Only copy scenes are counted. Any other scene returns 0 even when players stand
             // inside the circle.
             if (!(scene is CopyScene))
@@ -1151,10 +1151,10 @@ public partial class LuaFnTbl
                 // exactly on the edge are excluded.
                 if (MyUtility.GetDistance2DSquare(user.GetScenePos(), new Vector3(posX, 0, posZ)) < range * range)
                 {
-                    num++;
+                    count++;
                 }
             }
-            return num;
+            return count;
         }
         catch (System.Exception error)
         {

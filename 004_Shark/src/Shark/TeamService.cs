@@ -233,7 +233,7 @@ namespace Shark
         //获取决定id队伍数量
         private int GetAutoMatchTeamCount(int nTargetId)
         {
-            int num = 0;
+            int count = 0;
             if (m_dicTeamPlatformInfo.ContainsKey(nTargetId))
             {
                 Team vTeam = null;
@@ -245,44 +245,44 @@ namespace Shark
                     }
                     if(vTeam.AutoMatch)
                     {
-                        num++;
+                        count++;
                     }
                 }
             }
-            return num;
+            return count;
         }
         //全部自动匹配队伍数量
         private int GetAllAutoMatchTeamCount()
         {
-            int num = 0;
+            int count = 0;
             //遍历队伍配置接
             foreach(var vValue in m_dicTeamPlatformInfo.Keys)
             {
-                num += GetAutoMatchTeamCount(vValue);
+                count += GetAutoMatchTeamCount(vValue);
             }
-            return num;
+            return count;
         }
         //获取玩家数量
         private int GetAutoMatchUserCount(int nTargetId)
         {
-            int num = 0;
+            int count = 0;
             //遍历队伍配置接
             if (m_dicAutoMatchUserInfo.ContainsKey(nTargetId))
             {
-                num = m_dicAutoMatchUserInfo[nTargetId].Count;
+                count = m_dicAutoMatchUserInfo[nTargetId].Count;
             }
-            return num;
+            return count;
         }
         //全部自动匹配玩家数量
         private int GetAllAutoMatchUserCount()
         {
-            int num = 0;
+            int count = 0;
             //遍历队伍配置接
             foreach (var vValue in m_dicAutoMatchUserInfo.Keys)
             {
-                num += GetAutoMatchUserCount(vValue);
+                count += GetAutoMatchUserCount(vValue);
             }
-            return num;
+            return count;
         }
 
         //添加自动接取玩家的队伍
