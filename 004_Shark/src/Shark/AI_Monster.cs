@@ -1092,10 +1092,10 @@ using System.Linq;
             // The offset is within plus or minus (RandMoveRange-1), then pushed one unit away from
             // zero. A zero result becomes -1, so the monster never lands exactly on the spawn
             // point. RandMoveRange must be non-zero.
-            int num = RandomHelper.Instance.Range(-1000, 1000) % m_AIParam.RandMoveRange;
-            vec.x += (num > 0 ? num + 1 : num - 1);
-            num = RandomHelper.Instance.Range(-1000, 1000) % m_AIParam.RandMoveRange;
-            vec.z += (num > 0 ? num + 1 : num - 1);
+            int offset = RandomHelper.Instance.Range(-1000, 1000) % m_AIParam.RandMoveRange;
+            vec.x += (offset > 0 ? offset + 1 : offset - 1);
+            offset = RandomHelper.Instance.Range(-1000, 1000) % m_AIParam.RandMoveRange;
+            vec.z += (offset > 0 ? offset + 1 : offset - 1);
             GetCharacter().CommandMoveTo(vec);
         }
 

@@ -14,10 +14,10 @@ namespace Shark
 			else
 			{
 				Obj_User objUser = vPlayer.GetObjUser();
-				int num = objUser.UpgradeSkillLevel(cg_UpgradeSkillLevel_Ask.SkillId);
+				int result = objUser.UpgradeSkillLevel(cg_UpgradeSkillLevel_Ask.SkillId);
 				GC_UpgradeSkillLevel_Ret gc_UpgradeSkillLevel_Ret = new GC_UpgradeSkillLevel_Ret();
 				gc_UpgradeSkillLevel_Ret.SkillId = cg_UpgradeSkillLevel_Ask.SkillId;
-				gc_UpgradeSkillLevel_Ret.Ret = num;
+				gc_UpgradeSkillLevel_Ret.Ret = result;
 				vPlayer.SendMessage(gc_UpgradeSkillLevel_Ret);
 			}
 		}

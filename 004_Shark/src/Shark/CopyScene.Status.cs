@@ -458,14 +458,14 @@ namespace Shark
 		//他们都求通知
 		public void SyncCsCountDown(int nObjId, bool OpenCountDown = false)
 		{
-			int num = m_nLogicTime;
+			int logicTime = m_nLogicTime;
 			Obj_User User = GetObjById(nObjId, true) as Obj_User;
 			if (User != null)
 			{
 				GC_SynCsData_Ask gc = new GC_SynCsData_Ask();
 				// One TimeSpan tick is 100 ns, so multiplying by 10000 treats m_nLogicTime as
 				// milliseconds. For example, 60000 becomes 600000000 ticks, which is 60 s.
-				long nTicks = (long)num * 10000;
+				long nTicks = (long)logicTime * 10000;
 				TimeSpan newdateTime = new TimeSpan(nTicks);
 				// The end time is an absolute local DateTime in ticks, so the client can count
 				// down to it without further syncing.

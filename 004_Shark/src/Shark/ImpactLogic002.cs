@@ -69,10 +69,10 @@ namespace Shark
             }
 
             //获得目标
-            int num = me.GetTargetNum(ImpactData.ImpactID, OriginSkillId);
+            int extraTargetNum = me.GetTargetNum(ImpactData.ImpactID, OriginSkillId);
             List<Obj_Character> targets = Impact_Core.Instance.CalcAOETarget(sender, m_AOEType,
                 m_param1, m_param2, m_param3, m_targetMask,
-                m_targetNumMax + num, me.GetScenePos(), me.FaceDir, target);
+                m_targetNumMax + extraTargetNum, me.GetScenePos(), me.FaceDir, target);
 
             // Picks up to m_RandomCount distinct targets without repeats; fewer targets means all
             // are kept.

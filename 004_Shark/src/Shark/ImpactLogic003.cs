@@ -81,10 +81,10 @@ namespace Shark
                 m_Dir = ((m_TabDir / 100) + (m_TabDir % 100) / 100.0f);
            
             //获得目标
-            int num = me.GetTargetNum(ImpactData.ImpactID, OriginSkillId);
+            int extraTargetNum = me.GetTargetNum(ImpactData.ImpactID, OriginSkillId);
             List<Obj_Character> targets = Impact_Core.Instance.CalcAOETarget(sender, m_AOEType,
                 m_param1, m_param2, m_param3, m_targetMask,
-                m_targetNumMax + num, m_Pos, m_Dir, me);
+                m_targetNumMax + extraTargetNum, m_Pos, m_Dir, me);
 
             foreach (Obj_Character target in targets)
             {

@@ -153,12 +153,12 @@ namespace Shark
                     Tab_CommonItem com = DataInstance<Tab_CommonItem>.Instance.GetDataById(nItemId);
                     // Count after the add, so "NowItemCount" in the audit line includes the new
                     // items.
-                    int num = GetItemCount(vUser, nItemId);
+                    int nowCount = GetItemCount(vUser, nItemId);
                     if (com != null && com.LogType == 1)
                     {
                         //在德语服区分打印出所有的物品数值
-                        LogSystem.ItemMoney.Info("[getItem]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, Count: {4}, NowItemCount: {5}, ClassID: {6}, Name: {7}, Source: {8}, Level: {9}, ItemId: {10}, Star: -1, Quality: {11}", vUser.GetPlayer().GetObjLogin().Account, vUser.GetGuid().m_lGuid, vUser.GetName(), DBConfig.WorldId, nCount, num, com.ClassID, com.Name, eSource, vUser.Level, nItemId, com.Quality);
-                        MTAManager.Mta_GamePropertyChangedEvent(vUser, eSource.ToString(), com.Id, com.Name, nCount, num, false);
+                        LogSystem.ItemMoney.Info("[getItem]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, Count: {4}, NowItemCount: {5}, ClassID: {6}, Name: {7}, Source: {8}, Level: {9}, ItemId: {10}, Star: -1, Quality: {11}", vUser.GetPlayer().GetObjLogin().Account, vUser.GetGuid().m_lGuid, vUser.GetName(), DBConfig.WorldId, nCount, nowCount, com.ClassID, com.Name, eSource, vUser.Level, nItemId, com.Quality);
+                        MTAManager.Mta_GamePropertyChangedEvent(vUser, eSource.ToString(), com.Id, com.Name, nCount, nowCount, false);
                     }
                 }
                 // The hooks below run only after a successful creation and see the updated counts.
@@ -2609,21 +2609,21 @@ namespace Shark
                     continue;
                 }
 
-                int num = vItem.ItemCount;
-                if (num < 0)
+                int stackCount = vItem.ItemCount;
+                if (stackCount < 0)
                 {
                     count++;
                     continue;
                 }
 
-                if (!DeleteItemByGuid(vUser, list[count], EItemDel.IL_ITEM_DECOMPOSE, num))
+                if (!DeleteItemByGuid(vUser, list[count], EItemDel.IL_ITEM_DECOMPOSE, stackCount))
                 {
                     count++;
                     continue;
                 }
 
                 // Points are UseParam per unit, added only for stacks that were actually deleted.
-                totalPoints += (comItemInfo.UseParam * num);
+                totalPoints += (comItemInfo.UseParam * stackCount);
                 count++;
             }
 

@@ -401,10 +401,10 @@ namespace Shark
 
             // top 10 packet print
             var topn = IOManager.Instance.GetTopNPacket(10);
-            int num = 1;
+            int rank = 1;
             foreach (var p in topn)
             {
-                LogSystem.Config.Info("top {0} packet, type: {1}, number: {2}, totalbytes: {3}", num ++, p.PacketType, p.Number, p.TotalBytes);
+                LogSystem.Config.Info("top {0} packet, type: {1}, number: {2}, totalbytes: {3}", rank ++, p.PacketType, p.Number, p.TotalBytes);
             }
 
             // hq

@@ -1154,12 +1154,12 @@ namespace Shark
         /// </summary>
         private static int GetEquipAttrTypeNum(int id, Tab_EquipStrengthen equipES)
         {
-            int num = 0;
+            int attrValue = 0;
             if (equipES == null)
-                return num;
+                return attrValue;
             if (id >= 0 && id < equipES.AttrValueList.Count)
-                num = equipES.AttrValueList[id];
-            return num;
+                attrValue = equipES.AttrValueList[id];
+            return attrValue;
         }
 
         private static void SetEquipAttribute(int attrID, int AttrValue, ObjProperty vProperty)

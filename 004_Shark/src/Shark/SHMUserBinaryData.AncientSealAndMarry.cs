@@ -900,19 +900,19 @@ namespace Shark
         //list随机打乱
         private List<Tab_ActivityChickenMission> ListRandom(List<Tab_ActivityChickenMission> myList)
         {
-            int num = 0;
+            int swapIndex = 0;
             Tab_ActivityChickenMission temp = null;
             Random rad = new Random();
             for (int i = 0; i < myList.Count; i++)
             {
                 // Each element is swapped with a randomly chosen position in turn. The list is
                 // shuffled in place and the same list object is returned.
-                num = rad.Next(0, myList.Count - 1);//数组是从0开始算的  
-                if (num != i)
+                swapIndex = rad.Next(0, myList.Count - 1);//数组是从0开始算的  
+                if (swapIndex != i)
                 {
                     temp = myList[i];
-                    myList[i] = myList[num];
-                    myList[num] = temp;
+                    myList[i] = myList[swapIndex];
+                    myList[swapIndex] = temp;
                 }
             }
             return myList;

@@ -1148,8 +1148,8 @@ namespace Shark
             if (vShopPriceInfo.PriceType == (int) MONEYTYPE.MONEY_BIND_YUANBAO)
             {
                 long nmoney = vUser.GetMoneyByType((MONEYTYPE) vShopPriceInfo.PriceType);
-                long num = nmoney + vUser.GetMoneyByType(MONEYTYPE.MONEY_YUANBAO);
-                if (num < nMoneyNum)//元宝总数小于
+                long totalYuanbao = nmoney + vUser.GetMoneyByType(MONEYTYPE.MONEY_YUANBAO);
+                if (totalYuanbao < nMoneyNum)//元宝总数小于
                     return;
                 // The bind balance is used first and the shortfall is taken from MONEY_YUANBAO. A
                 // price of 30 against 20 bind debits 20 bind and 10 yuanbao.
