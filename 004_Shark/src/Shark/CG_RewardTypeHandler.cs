@@ -50,11 +50,11 @@ namespace Shark
 				break;
 			case 13:
 			{
-				Tab_RMB dataById = DataInstance<Tab_RMB>.Instance.GetDataById(0);
-				if (dataById != null)
+				Tab_RMB rmbGift = DataInstance<Tab_RMB>.Instance.GetDataById(0);
+				if (rmbGift != null)
 				{
-					bool flag;
-					objUser.BuyRMBGift(dataById, out flag);
+					bool sendSuccessful;
+					objUser.BuyRMBGift(rmbGift, out sendSuccessful);
 				}
 				break;
 			}

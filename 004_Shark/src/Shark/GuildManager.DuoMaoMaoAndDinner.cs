@@ -521,25 +521,25 @@ namespace Shark
 
                         // The notice template depends on how many guilds were named. If none were
                         // named, the text stays null and is still sent to every guild channel.
-                        string text = null;
+                        string noticeText = null;
                         if (guildNames.Count == 3)
                         {
-                            text = ServerHelper.GetServerTipsStr("#{10262}", guildNames[0], answerCounts[0].ToString(), guildNames[1], answerCounts[1].ToString(), guildNames[2], answerCounts[2].ToString());
+                            noticeText = ServerHelper.GetServerTipsStr("#{10262}", guildNames[0], answerCounts[0].ToString(), guildNames[1], answerCounts[1].ToString(), guildNames[2], answerCounts[2].ToString());
                         }
                         else if (guildNames.Count == 2)
                         {
-                            text = ServerHelper.GetServerTipsStr("#{10265}", guildNames[0], answerCounts[0].ToString(), guildNames[1], answerCounts[1].ToString());
+                            noticeText = ServerHelper.GetServerTipsStr("#{10265}", guildNames[0], answerCounts[0].ToString(), guildNames[1], answerCounts[1].ToString());
                         }
                         else if (guildNames.Count == 1)
                         {
-                            text = ServerHelper.GetServerTipsStr("#{10264}", guildNames[0], answerCounts[0].ToString());
+                            noticeText = ServerHelper.GetServerTipsStr("#{10264}", guildNames[0], answerCounts[0].ToString());
                         }
 
                         // The result is announced to every guild, not only the winners.
                         // BroadcastDinnerQuestion is called with -1 and null for each guild.
                         for (int m = 0; m < m_Guilds.Count; m++)
                         {
-                            ChatOperator.SendChatChannalMsgTask(text, EChannalType.Guild, -1, -1, (UrlData)null, m_Guilds[m].GetGuildId(), default(SceneID), 0);
+                            ChatOperator.SendChatChannalMsgTask(noticeText, EChannalType.Guild, -1, -1, (UrlData)null, m_Guilds[m].GetGuildId(), default(SceneID), 0);
                             int ItemIndex = 0;
                             BroadcastDinnerQuestion(m_Guilds[m].GetGuildId(), -1, null, ref ItemIndex, false);
                         }

@@ -524,7 +524,7 @@ namespace Shark
         }
 
 
-        public void QueueMessage(object obj)
+        public void QueueMessage(object msg)
         {
             // Uses > rather than >=, so up to 51 messages can be queued before new ones are
             // dropped silently.
@@ -533,15 +533,15 @@ namespace Shark
                 return;
             }
 
-            m_msgQueue.Enqueue(obj);
+            m_msgQueue.Enqueue(msg);
         }
 
         public void ClearMsgQueue()
         {
             while (!m_msgQueue.IsEmpty)
             {
-                object obj = null;
-                m_msgQueue.TryDequeue(out obj);
+                object msg = null;
+                m_msgQueue.TryDequeue(out msg);
             }
         }
 
@@ -641,16 +641,16 @@ namespace Shark
         //这个是玩家正常断开连接时回调（当正常下线和被顶号时），并非网络断开时的回调（网络断开时的回调参见ClientDisconnect）
         public void OnDisconnect()
         {
-            var obj = GetObjUser();
-            if (obj != null && obj.GetGuid().m_lGuid > 0)
+            var user = GetObjUser();
+            if (user != null && user.GetGuid().m_lGuid > 0)
             {
                 //目前大逃杀穿越的玩家在onDisConnect之前已经完成所有数据写回动作，因此不需要重复写回数据。
-                if (!obj.IsLeaveToLadder)
+                if (!user.IsLeaveToLadder)
                 {
-                    obj.SaveAll();
+                    user.SaveAll();
                 }
-                obj.PlayerLeaveChiJiScene();
-                obj.PlayerLeaveChickenScene();
+                user.PlayerLeaveChiJiScene();
+                user.PlayerLeaveChickenScene();
             }
             // Only the transport selected by IsTcp is unmapped and cleared. The other field is
             // left untouched.

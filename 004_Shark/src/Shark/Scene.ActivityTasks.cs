@@ -261,27 +261,27 @@ namespace Shark
         {
             var player = GetPlayerByGuid(vTask.Charguid);
             if (player == null) return;
-            var obj = player.GetObjUser();
-            if (obj == null) return;
+            var user = player.GetObjUser();
+            if (user == null) return;
 
             //switch to oldworld
-            if (obj.IsLeaveToLadder)
+            if (user.IsLeaveToLadder)
             {                
-                obj.IsLeaveToLadder = false;
-                obj.LeaveServerType = 0;
+                user.IsLeaveToLadder = false;
+                user.LeaveServerType = 0;
                 player.SetLastPingTime(ServerHelper.GetServerTime());
-                obj.OnDimensionIdChange(0);
+                user.OnDimensionIdChange(0);
             }
 
             var copySceneCfg = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(310);
             if (copySceneCfg == null) return;
 
-            LogSystem.PlayerDevelopment.Info($"[BeforeOnChiJiEndUpdate] : Account = {vTask.Charguid}, JoinMD = {obj.GetMissionMD((EMissionDataId)copySceneCfg.MDId)}, RankMD = {obj.GetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank)}");
+            LogSystem.PlayerDevelopment.Info($"[BeforeOnChiJiEndUpdate] : Account = {vTask.Charguid}, JoinMD = {user.GetMissionMD((EMissionDataId)copySceneCfg.MDId)}, RankMD = {user.GetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank)}");
 
             // The MD value packs two fields into one number: refresh time × 100 + count. Example:
             // 1234502 is time 12345 with 2 joins. A count of 100 or more would spill into the time
             // field.
-            int times = obj.GetMissionMD((EMissionDataId)copySceneCfg.MDId);
+            int times = user.GetMissionMD((EMissionDataId)copySceneCfg.MDId);
             int lastTime = times / 100;
             int joinTimes = times % 100;
             int nowTime = TimeCheck.CheckRefreshTime(lastTime);
@@ -292,13 +292,13 @@ namespace Shark
             // achievement or kill credit is recorded for that match.
             if (joinTimes > copySceneCfg.AttendTimes) 
                 return;
-            obj.SetMissionMD((EMissionDataId)copySceneCfg.MDId, nowTime * 100 + joinTimes);
+            user.SetMissionMD((EMissionDataId)copySceneCfg.MDId, nowTime * 100 + joinTimes);
 
             // A rank of 0 or below means the player left the match without a placement, so the
             // event is only logged.
             if (vTask.Rank > 0)
             {
-                times = obj.GetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank);
+                times = user.GetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank);
                 lastTime = times / 100;
                 int rank = times % 100;
                 nowTime = TimeCheck.CheckRefreshTime(lastTime);
@@ -306,30 +306,30 @@ namespace Shark
                 // overwrites it unconditionally; within the same period it is replaced only by a
                 // strictly better rank.
                 if (lastTime != nowTime)
-                    obj.SetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank, nowTime * 100 + vTask.Rank);
+                    user.SetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank, nowTime * 100 + vTask.Rank);
                 else
                 {
                     if (vTask.Rank < rank)
                     {
-                        obj.SetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank, nowTime * 100 + vTask.Rank);                                               
+                        user.SetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank, nowTime * 100 + vTask.Rank);                                               
                     }
                 }
             }
             else
             {
-                LogSystem.PlayerDevelopment.Info($"[ChiJiQuitUnexpected] : Account = {vTask.Charguid}, Rank = {vTask.Rank}, KillCount = {vTask.KillCount}, JoinMD = {obj.GetMissionMD((EMissionDataId)copySceneCfg.MDId)}, RankMD = {obj.GetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank)}");
+                LogSystem.PlayerDevelopment.Info($"[ChiJiQuitUnexpected] : Account = {vTask.Charguid}, Rank = {vTask.Rank}, KillCount = {vTask.KillCount}, JoinMD = {user.GetMissionMD((EMissionDataId)copySceneCfg.MDId)}, RankMD = {user.GetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank)}");
             }
 
-            LogSystem.PlayerDevelopment.Info($"[AfterOnChiJiEndUpdate] : Account = {vTask.Charguid}, JoinMD = {obj.GetMissionMD((EMissionDataId)copySceneCfg.MDId)}, RankMD = {obj.GetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank)}");
+            LogSystem.PlayerDevelopment.Info($"[AfterOnChiJiEndUpdate] : Account = {vTask.Charguid}, JoinMD = {user.GetMissionMD((EMissionDataId)copySceneCfg.MDId)}, RankMD = {user.GetMissionMD((EMissionDataId)EMissionDataId.MDI_ChiJiRank)}");
 
             if (vTask.Rank == 1)
             {
-                obj.Achievement_ChiJi_Win();
+                user.Achievement_ChiJi_Win();
             }
 
-            obj.Achievement_ChiJi_Join();
+            user.Achievement_ChiJi_Join();
 
-            obj.Achievement_ChiJi_Kill(vTask.KillCount);
+            user.Achievement_ChiJi_Kill(vTask.KillCount);
 
         }
 
@@ -337,89 +337,89 @@ namespace Shark
         {
             var player = GetPlayerByGuid(vTask.Charguid);
             if (player == null) return;
-            var obj = player.GetObjUser();
-            if (obj == null) return;
+            var user = player.GetObjUser();
+            if (user == null) return;
 
             //switch to oldworld
-            if (obj.IsLeaveToLadder)
+            if (user.IsLeaveToLadder)
             {                
-                obj.IsLeaveToLadder = false;
-                obj.LeaveServerType = 0;
+                user.IsLeaveToLadder = false;
+                user.LeaveServerType = 0;
                 player.SetLastPingTime(ServerHelper.GetServerTime());
-                obj.OnDimensionIdChange(0);
+                user.OnDimensionIdChange(0);
             }
 
              var copySceneCfg = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(1350);
             if (copySceneCfg == null) return;
 
-            var lastRefshTime = obj.GetMissionMD((EMissionDataId)copySceneCfg.MDId);
+            var lastRefshTime = user.GetMissionMD((EMissionDataId)copySceneCfg.MDId);
             // lastRefshTime still holds the packed time × 100 + count value here. The comparison
             // below divides it by 100 to get the stored time.
             int nowTime = TimeCheck.CheckRefreshTime(lastRefshTime / 100);
-            int yetAttendTimes = obj.GetMissionMD((EMissionDataId)copySceneCfg.MDId) % 100;
+            int yetAttendTimes = user.GetMissionMD((EMissionDataId)copySceneCfg.MDId) % 100;
             int attendtimes = copySceneCfg.AttendTimes - yetAttendTimes;
             if ((lastRefshTime / 100) != nowTime)
             {
-                obj.SetCopySceneMD(copySceneCfg.MDId, nowTime * 100 + 1);
+                user.SetCopySceneMD(copySceneCfg.MDId, nowTime * 100 + 1);
             }
             else
             {
                 // In the same refresh period, adding 1 to the packed value raises only the count
                 // field.
-                obj.SetCopySceneMD(copySceneCfg.MDId, lastRefshTime + 1);
+                user.SetCopySceneMD(copySceneCfg.MDId, lastRefshTime + 1);
             }
 
             // Identity 102 takes the RetChickenLittleTime path, and every other identity adds one
             // instead.
             if (vTask.Identity ==102)
-            	obj.RetChickenLittleTime();
+            	user.RetChickenLittleTime();
             else
-            	obj.AddChickenLittleTime(1);
+            	user.AddChickenLittleTime(1);
             // The player's camp and PK mode are set back to their values from before the match:
             // peace camp and the saved PK mode.
-            obj.GuildBattleCamp = EGuildBattleCamp.None;
-            obj.OnCampChange(CampIdEnum.Peace);
-            obj.PkModeMask = obj.LastPKModeMask;
-            obj.AddChickenFightProess(vTask.Integral);
+            user.GuildBattleCamp = EGuildBattleCamp.None;
+            user.OnCampChange(CampIdEnum.Peace);
+            user.PkModeMask = user.LastPKModeMask;
+            user.AddChickenFightProess(vTask.Integral);
             if(vTask.ResultType == 0)
-              obj.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenVictoryTimes, 1);
-            obj.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenDamageNum, vTask.HurtNum);
-              obj.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenLiveTime, vTask.LiveTime);
-              obj.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenKill, vTask.KillCount);
-            obj.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenTimes, 1);
-             obj.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenPickBuffTimes, vTask.PickBuffTimes);
-            obj.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenSetEnergyChickenTimes, vTask.SetEnergyChickenTimes);
+              user.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenVictoryTimes, 1);
+            user.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenDamageNum, vTask.HurtNum);
+              user.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenLiveTime, vTask.LiveTime);
+              user.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenKill, vTask.KillCount);
+            user.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenTimes, 1);
+             user.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenPickBuffTimes, vTask.PickBuffTimes);
+            user.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenSetEnergyChickenTimes, vTask.SetEnergyChickenTimes);
 
-            LogSystem.PlayerDevelopment.Info($"[EagleAndChookExit] : Account = {vTask.Charguid}, Name = {obj.Name}, MenPai = {obj.MenPai}, Sex = {obj.Sex}, Level = {obj.Level}, " + $"RemainingTimes = {attendtimes}, Camp = {vTask.Identity}, LiveTime = {vTask.LiveTime}, KillNum = {vTask.KillCount}, HurtNum = {vTask.HurtNum}, Integral = {vTask.Integral}");
+            LogSystem.PlayerDevelopment.Info($"[EagleAndChookExit] : Account = {vTask.Charguid}, Name = {user.Name}, MenPai = {user.MenPai}, Sex = {user.Sex}, Level = {user.Level}, " + $"RemainingTimes = {attendtimes}, Camp = {vTask.Identity}, LiveTime = {vTask.LiveTime}, KillNum = {vTask.KillCount}, HurtNum = {vTask.HurtNum}, Integral = {vTask.Integral}");
         }
         public override void HandleTask(OnChickenFightEndUpdateVistoryTask vTask)
         {
             var player = GetPlayerByGuid(vTask.Charguid);
             if (player == null) return;
-            var obj = player.GetObjUser();
-            if (obj == null) return;
+            var user = player.GetObjUser();
+            if (user == null) return;
             if (vTask.ResultType == 0)
             {
-                obj.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenVictoryTimes, 1);
+                user.AddChickenFightMissionProess(EMarryActivityChickenMissionType.ChickenVictoryTimes, 1);
             }
         }
         public override void HandleTask(OnChickenFightTimeOutTask vTask)
         {
             var player = GetPlayerByGuid(vTask.Charguid);
             if (player == null) return;
-            var obj = player.GetObjUser();
-            if (obj == null) return;
+            var user = player.GetObjUser();
+            if (user == null) return;
 
             //switch to oldworld
-            if (obj.IsLeaveToLadder)
+            if (user.IsLeaveToLadder)
             {                
-                obj.IsLeaveToLadder = false;
-                obj.LeaveServerType = 0;
+                user.IsLeaveToLadder = false;
+                user.LeaveServerType = 0;
                 player.SetLastPingTime(ServerHelper.GetServerTime());
-                obj.OnDimensionIdChange(0);
+                user.OnDimensionIdChange(0);
             }
            
-            obj.RemoveImpactById(35500001);
+            user.RemoveImpactById(35500001);
         }
         
         public override void HandleTask(ReceiveLadderArtifactTask vTask)
@@ -537,13 +537,13 @@ namespace Shark
                 return;
             }
             
-            var obj = player.GetObjUser();
-            if (obj == null)
+            var user = player.GetObjUser();
+            if (user == null)
             {
                 return;
             }
             var msg = new GC_WitCompete();
-            msg.WitComData = obj.GetSMDWitCompeteData();
+            msg.WitComData = user.GetSMDWitCompeteData();
             msg.topicList.AddRange(vTask.AnswerArry);
             msg.type = 1;
             player.SendMessage(msg);
@@ -558,8 +558,8 @@ namespace Shark
                 return;
             }
             
-            var obj = player.GetObjUser();
-            if (obj == null)
+            var user = player.GetObjUser();
+            if (user == null)
             {
                 return;
             }
@@ -586,7 +586,7 @@ namespace Shark
                 }
             });
             msg.RankActWitData.AddRange(_RankDataList);
-            msg.Value = obj.GetSMDWitCompeteData().Value;
+            msg.Value = user.GetSMDWitCompeteData().Value;
             player.SendMessage(msg);
         }
 
@@ -931,8 +931,8 @@ namespace Shark
             
             if (player != null)
             {
-                var obj = player.GetObjUser();
-                if (obj != null)
+                var user = player.GetObjUser();
+                if (user != null)
                 {
                     var info = new GC_BattlefieldCampData();
                     info.BattleCamp = vTask.BattleCamp;
