@@ -19,8 +19,8 @@ namespace Shark
 			{
 				return;
 			}
-			Tab_Vehicle dataById = DataInstance<Tab_Vehicle>.Instance.GetDataById(bianShenId);
-			if (dataById == null || !dataById.CanQuit)
+			Tab_Vehicle vehicle = DataInstance<Tab_Vehicle>.Instance.GetDataById(bianShenId);
+			if (vehicle == null || !vehicle.CanQuit)
 			{
 				return;
 			}

@@ -25,8 +25,8 @@ namespace Shark
 			{
 				return;
 			}
-			Tab_CreatePlayer dataById = DataInstance<Tab_CreatePlayer>.Instance.GetDataById(cg_CreateChar.CreateId);
-			if (dataById == null)
+			Tab_CreatePlayer createPlayer = DataInstance<Tab_CreatePlayer>.Instance.GetDataById(cg_CreateChar.CreateId);
+			if (createPlayer == null)
 			{
 				LogSystem.Default.Warn("Create Player is null at Index : " + cg_CreateChar.CreateId.ToString());
 				return;
@@ -45,7 +45,7 @@ namespace Shark
 				ServiceManager.Instance.ReceiveTask(ServiceType.ASYNC_SERVICES, message);
 				return;
 			}
-			vPlayer.GetObjLogin().RequestCreateChar(cg_CreateChar.CharName, dataById.MenPai, dataById.Sex, cg_CreateChar.platformId, cg_CreateChar.platformName, cg_CreateChar.channelId, cg_CreateChar.channelName, vPlayer.IMEI, vPlayer.deviceName, cg_CreateChar.MacAddress, cg_CreateChar.KneadFaceFinalData, cg_CreateChar.Juhesdkuserid, cg_CreateChar.armType);
+			vPlayer.GetObjLogin().RequestCreateChar(cg_CreateChar.CharName, createPlayer.MenPai, createPlayer.Sex, cg_CreateChar.platformId, cg_CreateChar.platformName, cg_CreateChar.channelId, cg_CreateChar.channelName, vPlayer.IMEI, vPlayer.deviceName, cg_CreateChar.MacAddress, cg_CreateChar.KneadFaceFinalData, cg_CreateChar.Juhesdkuserid, cg_CreateChar.armType);
 		}
 	}
 }

@@ -7,21 +7,21 @@ namespace Shark
 		public static void Execute(object msg, Player vPlayer)
 		{
 			CG_WorldTrans cg_WorldTrans = msg as CG_WorldTrans;
-			Tab_SceneClass dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(cg_WorldTrans.SceneId);
+			Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(cg_WorldTrans.SceneId);
 			Obj_User objUser = vPlayer.GetObjUser();
-			if (dataById != null)
+			if (sceneClass != null)
 			{
 				if (!objUser.CanTransformByOtherWorld())
 				{
 					objUser.SendServerTips("传送失败", ETipsType.TIPS_NULL, -1);
 					return;
 				}
-				if (dataById.Type != 0)
+				if (sceneClass.Type != 0)
 				{
 					objUser.SendServerTips("传送失败", ETipsType.TIPS_NULL, -1);
 					return;
 				}
-				objUser.ChangeScene(new SceneID(cg_WorldTrans.SceneId, 0), new Vector3(dataById.Entry_x, 0f, dataById.Entry_z), dataById.Entry_Rotation, true, false);
+				objUser.ChangeScene(new SceneID(cg_WorldTrans.SceneId, 0), new Vector3(sceneClass.Entry_x, 0f, sceneClass.Entry_z), sceneClass.Entry_Rotation, true, false);
 			}
 			GC_WorldTrans msg2 = new GC_WorldTrans
 			{

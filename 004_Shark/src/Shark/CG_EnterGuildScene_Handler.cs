@@ -22,9 +22,9 @@ namespace Shark
 				vPlayer.SendMessage(gc_EnterGuildScene_Ret);
 				return;
 			}
-			Tab_SceneClass dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(100);
-			SceneID neiSceneID = new SceneID(dataById.SceneID, vPlayer.GetObjUser().GetGuildSceneInstId());
-			Vector3 neiPos = new Vector3(dataById.Entry_x, 0f, dataById.Entry_z);
+			Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(100);
+			SceneID neiSceneID = new SceneID(sceneClass.SceneID, vPlayer.GetObjUser().GetGuildSceneInstId());
+			Vector3 neiPos = new Vector3(sceneClass.Entry_x, 0f, sceneClass.Entry_z);
 			if (!vPlayer.GetObjUser().CanTransformByOtherWorld())
 			{
 				return;
@@ -33,7 +33,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().ChangeScene(neiSceneID, neiPos, dataById.Entry_Rotation, false, false);
+			vPlayer.GetObjUser().ChangeScene(neiSceneID, neiPos, sceneClass.Entry_Rotation, false, false);
 			gc_EnterGuildScene_Ret.Result = 0;
 			vPlayer.SendMessage(gc_EnterGuildScene_Ret);
 		}

@@ -14,15 +14,15 @@ namespace Shark
 			{
 				return;
 			}
-			Tab_SkillEx dataById = DataInstance<Tab_SkillEx>.Instance.GetDataById(cg_UpgradeShenTongLevel_Ask.ShenTongId);
-			if (dataById == null)
+			Tab_SkillEx skillEx = DataInstance<Tab_SkillEx>.Instance.GetDataById(cg_UpgradeShenTongLevel_Ask.ShenTongId);
+			if (skillEx == null)
 			{
 				return;
 			}
 			int upgradeSkillId = cg_UpgradeShenTongLevel_Ask.ShenTongId;
-			if (!dataById.IsShenTong)
+			if (!skillEx.IsShenTong)
 			{
-				if (dataById.IsPuGong)
+				if (skillEx.IsPuGong)
 				{
 					upgradeSkillId = cg_UpgradeShenTongLevel_Ask.ShenTongId - 3;
 				}

@@ -570,17 +570,17 @@ namespace Shark
             ChickenLittleData chickenLittleData = null;
 
             long logicTime = m_nLogicTime;
-            Tab_ActivityChickenBase dataById;
+            Tab_ActivityChickenBase chickenBase;
             if (m_KuaFuActivityId == 1)
             {
-                dataById = DataInstance<Tab_ActivityChickenBase>.Instance.GetDataById(m_KuaFuActivityId);
-                if (dataById != null && dataById.OpenType == 0)
+                chickenBase = DataInstance<Tab_ActivityChickenBase>.Instance.GetDataById(m_KuaFuActivityId);
+                if (chickenBase != null && chickenBase.OpenType == 0)
                 {
                     // This builds today's midnight plus DurationTime/60 minutes, then adds one
                     // more minute as the deadline. If that deadline has passed, esx is not
                     // positive and the table LogicTime is kept. For example, DurationTime 1200
                     // gives 00:21 today.
-                    DateTime setTimeSpan = new DateTime(DateTime.Now.Year,DateTime.Now.Month,DateTime.Now.Day).AddMinutes(dataById.DurationTime/60);//需要转换迅速的某个时间段
+                    DateTime setTimeSpan = new DateTime(DateTime.Now.Year,DateTime.Now.Month,DateTime.Now.Day).AddMinutes(chickenBase.DurationTime/60);//需要转换迅速的某个时间段
                     DateTime newTimeSpan = setTimeSpan.AddMinutes(1);//再延时1分钟
                     TimeSpan end = newTimeSpan - DateTime.Now;//截至时间与现在的时间差
                     double esx = end.TotalMilliseconds;

@@ -416,8 +416,8 @@ namespace Shark
             }
 
             data.warPetArrayLevel = vMsg.Param1;
-            var dataById = DataInstance<Tab_WarPetArrayTechniqueLevelUp>.Instance.GetDataById(data.warPetArrayLevel);
-            if (dataById == null)
+            var techniqueLevelUp = DataInstance<Tab_WarPetArrayTechniqueLevelUp>.Instance.GetDataById(data.warPetArrayLevel);
+            if (techniqueLevelUp == null)
             {
                 return;
             }
@@ -951,17 +951,17 @@ namespace Shark
         {
             if (vMsg.Param1Specified)
             {
-                var dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(vMsg.Param1);
-                if (dataById != null)
+                var sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(vMsg.Param1);
+                if (sceneClass != null)
                 {
-                    if (dataById.Type == 2)
-                        vUser.GotoCopyScene(dataById.CopySceneID);
+                    if (sceneClass.Type == 2)
+                        vUser.GotoCopyScene(sceneClass.CopySceneID);
                     else
                     {
                         SceneID l_SceneID = new SceneID(vMsg.Param1,0);
                         Vector3 l_Pos = Vector3.zero;
-                        l_Pos.x = dataById.Entry_x;
-                        l_Pos.z = dataById.Entry_z;
+                        l_Pos.x = sceneClass.Entry_x;
+                        l_Pos.z = sceneClass.Entry_z;
                         vUser.ChangeScene(l_SceneID,l_Pos,vUser.FaceDir);   
                     }
                 }

@@ -210,10 +210,10 @@ namespace Shark
                 AvatarData.WingId = dbTask.FullUserData.basedata.WingId;
                 AvatarData.MenPai = dbTask.FullUserData.basedata.MenPai;
                 AvatarData.RealmLvl = dbTask.FullUserData.basedata.m_RealmBigLevel;
-                Tab_PlayerSkinBase dataById = DataInstance<Tab_PlayerSkinBase>.Instance.GetDataById(dbTask.FullUserData.binarydata.AvatarData.SelectHairId);
-                if (dataById != null)
+                Tab_PlayerSkinBase skinBase = DataInstance<Tab_PlayerSkinBase>.Instance.GetDataById(dbTask.FullUserData.binarydata.AvatarData.SelectHairId);
+                if (skinBase != null)
                 {
-                    AvatarData.HairId = dataById.ModelID;
+                    AvatarData.HairId = skinBase.ModelID;
                 }
                 AvatarData.KneadFaceFinalData = dbTask.FullUserData.binarydata.KneadFaceFinalData;
                 List<SMDEquipItem> equips = dbTask.FullUserData.bag.m_lstEquipItemEquiped;

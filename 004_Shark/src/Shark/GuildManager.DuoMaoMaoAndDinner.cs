@@ -232,8 +232,8 @@ namespace Shark
                     continue;
                 }
 
-                var dataById = DataInstance<Tab_PostionRandom>.Instance.GetDataById(7001 + index);
-                if (dataById == null)
+                var randomPosition = DataInstance<Tab_PostionRandom>.Instance.GetDataById(7001 + index);
+                if (randomPosition == null)
                 {
                     return null;
                 }
@@ -324,8 +324,8 @@ namespace Shark
                     continue;
                 }
 
-                var dataById = DataInstance<Tab_PostionRandom>.Instance.GetDataById(7001 + index);
-                if (dataById == null)
+                var randomPosition = DataInstance<Tab_PostionRandom>.Instance.GetDataById(7001 + index);
+                if (randomPosition == null)
                 {
                     return null;
                 }
@@ -363,12 +363,12 @@ namespace Shark
 
             // Activity row 28 gives the end times. When it is missing, the round never ends here
             // and only new questions are processed.
-            var dataById = DataInstance<Tab_ActivityBase>.Instance.GetDataById(28);
-            if (dataById != null)
+            var activityBase = DataInstance<Tab_ActivityBase>.Instance.GetDataById(28);
+            if (activityBase != null)
             {
-                for (int i = 0; i < dataById.EndTimeList.Count; i++)
+                for (int i = 0; i < activityBase.EndTimeList.Count; i++)
                 {
-                    if (TimeCheck.IsTrigger((ETriggerType)dataById.OpenTimeType, dataById.EndTimeList[i]))
+                    if (TimeCheck.IsTrigger((ETriggerType)activityBase.OpenTimeType, activityBase.EndTimeList[i]))
                     {
                         // Before ranking, each guild's trailing question with no answerer is
                         // dropped, so an open question does not count toward the total.

@@ -313,11 +313,11 @@ namespace Shark
 			int result;
 			try
 			{
-				Tab_RoleBaseAttr dataById = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(nIdRoleBase);
+				Tab_RoleBaseAttr roleBaseAttr = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(nIdRoleBase);
 				int monsterObjId = -1;
-				if (dataById != null)
+				if (roleBaseAttr != null)
 				{
-					Obj_Monster obj_Monster = scene.CreateMonster(dataById, fFaceDir, fPosX, fPosZ, 0f, null, nShowLevel, nAdaptedExpType, nAttrRoleBaseId, -1, false);
+					Obj_Monster obj_Monster = scene.CreateMonster(roleBaseAttr, fFaceDir, fPosX, fPosZ, 0f, null, nShowLevel, nAdaptedExpType, nAttrRoleBaseId, -1, false);
 					if (obj_Monster != null)
 					{
 						if (!IsRelieve)
@@ -359,9 +359,9 @@ namespace Shark
 					// Example: base 1000 and power 120,000,000 give 1002. The division is done on
 					// long before the cast to int.
 					int offsetRoleBaseId = nBaseRoleBaseId + Math.Min((int)(obj_User.m_nCombatPower / 50000000L), 9);
-					Tab_RoleBaseAttr dataById = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(offsetRoleBaseId);
+					Tab_RoleBaseAttr roleBaseAttr = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(offsetRoleBaseId);
 					// If the offset id has no table row, the base id is returned unchanged.
-					if (dataById == null)
+					if (roleBaseAttr == null)
 					{
 						result = nBaseRoleBaseId;
 					}
@@ -793,10 +793,10 @@ namespace Shark
 					{
 						// The card box table is looked up by the copy scene's MinLvl, not by its
 						// id.
-						Tab_CopySceneLimit dataById = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(copyScene.CopySceneId);
-						if (dataById != null)
+						Tab_CopySceneLimit copySceneLimit = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(copyScene.CopySceneId);
+						if (copySceneLimit != null)
 						{
-							Tab_XueShiBaoKu baoKu = DataInstance<Tab_XueShiBaoKu>.Instance.GetDataById(dataById.MinLvl);
+							Tab_XueShiBaoKu baoKu = DataInstance<Tab_XueShiBaoKu>.Instance.GetDataById(copySceneLimit.MinLvl);
 							if (baoKu != null)
 							{
 								int cardBoxDropId = IsKill ? baoKu.CardBossKill : baoKu.CardBossCom;
@@ -841,15 +841,15 @@ namespace Shark
 						result = false;
 						return result;
 					}
-					Tab_ShiLianBoss dataById = DataInstance<Tab_ShiLianBoss>.Instance.GetDataById(copyScene.CopySceneId);
-					if (dataById != null)
+					Tab_ShiLianBoss shiLianBoss = DataInstance<Tab_ShiLianBoss>.Instance.GetDataById(copyScene.CopySceneId);
+					if (shiLianBoss != null)
 					{
 						int menPai = obj_User.MenPai;
 						if (isDic)
 						{
 							// The box id is offset by the user's MenPai. The -1 check applies
 							// after that offset, so it only skips when the sum is -1.
-							int dropBoxId = IsBig ? (dataById.BigBoxId + menPai) : (dataById.SmallBoxId + menPai);
+							int dropBoxId = IsBig ? (shiLianBoss.BigBoxId + menPai) : (shiLianBoss.SmallBoxId + menPai);
 							if (-1 != dropBoxId)
 							{
 								DropBoxOperator.CaculateDropBox(obj_User, dropBoxId, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
@@ -857,7 +857,7 @@ namespace Shark
 						}
 						else
 						{
-							int dropBoxId = IsBig ? (dataById.BloodBigBoxDropId + menPai) : (dataById.BloodSmallBoxDropId + menPai);
+							int dropBoxId = IsBig ? (shiLianBoss.BloodBigBoxDropId + menPai) : (shiLianBoss.BloodSmallBoxDropId + menPai);
 							if (-1 != dropBoxId)
 							{
 								DropBoxOperator.CaculateDropBox(obj_User, dropBoxId, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
@@ -936,16 +936,16 @@ namespace Shark
 					}
 					int cSEvaluation = (int)copyScene.GetCSEvaluation();
 					obj_User.Achievement_ShilianEvaluation(copyScene.CopySceneId, cSEvaluation);
-					Tab_ShiLianBoss dataById = DataInstance<Tab_ShiLianBoss>.Instance.GetDataById(copyScene.CopySceneId);
-					if (dataById != null)
+					Tab_ShiLianBoss shiLianBoss = DataInstance<Tab_ShiLianBoss>.Instance.GetDataById(copyScene.CopySceneId);
+					if (shiLianBoss != null)
 					{
 						int menPai = obj_User.MenPai;
 						// The evaluation value is used directly as an index into DropBoxIDList. A
 						// value outside the list throws into the catch. The achievement is
 						// recorded before that lookup.
-						if (-1 != dataById.DropBoxIDList[cSEvaluation])
+						if (-1 != shiLianBoss.DropBoxIDList[cSEvaluation])
 						{
-							DropBoxOperator.CaculateDropBox(obj_User, dataById.DropBoxIDList[cSEvaluation] + menPai, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
+							DropBoxOperator.CaculateDropBox(obj_User, shiLianBoss.DropBoxIDList[cSEvaluation] + menPai, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
 							result = false;
 							return result;
 						}

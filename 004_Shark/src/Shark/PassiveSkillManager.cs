@@ -47,16 +47,16 @@ namespace Shark
         /// </summary>
         public void AddPassiveSkill(int nId, Obj_Character me, int triggerType = -1)
         {
-            Tab_PassiveSkillBase dataById = DataInstance<Tab_PassiveSkillBase>.Instance.GetDataById(nId);
-            if (dataById != null)
+            Tab_PassiveSkillBase passiveSkillBase = DataInstance<Tab_PassiveSkillBase>.Instance.GetDataById(nId);
+            if (passiveSkillBase != null)
             {
                 // A positive triggerType that equals the skill's own trigger type rejects the add;
                 // the default of -1 never rejects.
-                if (triggerType > 0 && triggerType == dataById.TriggerType)
+                if (triggerType > 0 && triggerType == passiveSkillBase.TriggerType)
                 {
                     return;
                 }
-                EPassiveSkillTriggerType key = (EPassiveSkillTriggerType)dataById.TriggerType;
+                EPassiveSkillTriggerType key = (EPassiveSkillTriggerType)passiveSkillBase.TriggerType;
                 List<int> list = null;
                 if (this.m_PassiveSkillTypeDic.TryGetValue(key, out list))
                 {
@@ -71,7 +71,7 @@ namespace Shark
                     while (index >= 0)
                     {
                         Tab_PassiveSkillBase skill = DataInstance<Tab_PassiveSkillBase>.Instance.GetDataById(list[index]);
-                        if (skill != null && (skill.ClassId == dataById.ClassId))
+                        if (skill != null && (skill.ClassId == passiveSkillBase.ClassId))
                         {
                             if (skill.ID > nId)
                             {
@@ -104,7 +104,7 @@ namespace Shark
                 PassiveSkillLogic skillLogic = CreateSkillLogic(key);
                 if (skillLogic == null)
                 {
-                    LogSystem.Default.Error("Passive Skill Logic Type {0} is not Found , logic is null !", dataById.TriggerType);
+                    LogSystem.Default.Error("Passive Skill Logic Type {0} is not Found , logic is null !", passiveSkillBase.TriggerType);
                 }
                 else
                 {
@@ -112,7 +112,7 @@ namespace Shark
                     // trigger type leaves both maps unchanged.
                     list.Add(nId);
                     this.m_PassiveSkillLogicDic[nId] = skillLogic;
-                    skillLogic.Init(dataById, me, false);
+                    skillLogic.Init(passiveSkillBase, me, false);
                 }
             }
         }
@@ -123,8 +123,8 @@ namespace Shark
         /// </summary>
         public void DeletePassiveSkill(int nId, Obj_Character me)
         {
-            Tab_PassiveSkillBase dataById = DataInstance<Tab_PassiveSkillBase>.Instance.GetDataById(nId);
-            if (dataById != null)
+            Tab_PassiveSkillBase passiveSkillBase = DataInstance<Tab_PassiveSkillBase>.Instance.GetDataById(nId);
+            if (passiveSkillBase != null)
             {
                 PassiveSkillLogic Logic = null;
                 if(m_PassiveSkillLogicDic.TryGetValue(nId, out Logic))
@@ -136,7 +136,7 @@ namespace Shark
                     }
                 }
 
-                EPassiveSkillTriggerType key = (EPassiveSkillTriggerType)dataById.TriggerType;
+                EPassiveSkillTriggerType key = (EPassiveSkillTriggerType)passiveSkillBase.TriggerType;
                 List<int> list = null;
                 if (this.m_PassiveSkillTypeDic.TryGetValue(key, out list))
                 {

@@ -814,12 +814,12 @@ namespace Shark
             activityTitme.WorldLevel = DBConfig.ServerLevel;
             // If the trigger activity row is missing, RewardRate keeps its default and the message
             // is still sent.
-            Tab_TriggerActivity dataById = DataInstance<Tab_TriggerActivity>.Instance.GetDataById(activityTitme.TAId);
-            if (dataById != null)
+            Tab_TriggerActivity triggerActivity = DataInstance<Tab_TriggerActivity>.Instance.GetDataById(activityTitme.TAId);
+            if (triggerActivity != null)
             { 
                 // ParamList must hold at least three entries or the index throws; a value of zero
                 // or below is sent as 1.
-                activityTitme.RewardRate = dataById.ParamList[2] > 0 ? dataById.ParamList[2]  : 1;
+                activityTitme.RewardRate = triggerActivity.ParamList[2] > 0 ? triggerActivity.ParamList[2]  : 1;
             }
             vPlayer.SendMessage(activityTitme);
         }
