@@ -88,8 +88,8 @@ namespace Shark
                     // Every user in the scene gets the same extra wait time.
                     for (int i = 0; i < scene.GetSceneUserCount(); i++)
                     {
-                        Obj_User obj_User = scene.GetUserByIdx(i);
-                        cs.ExtendTime(obj_User.ObjId, nWaitTime);
+                        Obj_User user = scene.GetUserByIdx(i);
+                        cs.ExtendTime(user.ObjId, nWaitTime);
                     }
                 }
             }
@@ -159,9 +159,9 @@ namespace Shark
                 }
                 for (int i = 0; i < scene.GetSceneUserCount(); i++)
                 {
-                    Obj_User obj_User = scene.GetUserByIdx(i);
+                    Obj_User user = scene.GetUserByIdx(i);
                     // Sends the data to every user with the event-running flag set to false.
-                    cs.SendKuaFuActivityData(obj_User.ObjId, EnergyMushroomTime, false);
+                    cs.SendKuaFuActivityData(user.ObjId, EnergyMushroomTime, false);
                 }
             }
             catch (Exception e)
@@ -181,15 +181,15 @@ namespace Shark
                 }
                 for (int i = 0; i < scene.GetSceneUserCount(); i++)
                 {
-                    GC_ChickLittleSynchronization gC_ChickLittleSynchronization = new GC_ChickLittleSynchronization();
-                    Obj_User obj_User = scene.GetUserByIdx(i);
-                    gC_ChickLittleSynchronization.IsOverTime = true;
+                    GC_ChickLittleSynchronization msg = new GC_ChickLittleSynchronization();
+                    Obj_User user = scene.GetUserByIdx(i);
+                    msg.IsOverTime = true;
                     // The event impact is removed before the return tip and the overtime sync are
                     // sent to each user.
-                    obj_User.RemoveImpactById(35500001);
+                    user.RemoveImpactById(35500001);
                     //添加返回原大厅提示
-                    obj_User.SendServerTips("#{152044}", unchecked((ETipsType)(-1)), -1);
-                    obj_User.GetPlayer().SendMessage(gC_ChickLittleSynchronization);
+                    user.SendServerTips("#{152044}", unchecked((ETipsType)(-1)), -1);
+                    user.GetPlayer().SendMessage(msg);
                 }
             }
             catch (Exception e)
@@ -203,44 +203,44 @@ namespace Shark
             try
             {
                 CopyScene cs = scene as CopyScene;
-                List<Obj_User> obj_UserList = new List<Obj_User>();
+                List<Obj_User> users = new List<Obj_User>();
                 for (int i = 0; i < scene.GetSceneUserCount(); i++)
                 {
-                    Obj_User obj_User = scene.GetUserByIdx(i);
-                    obj_UserList.Add(obj_User);
-                    cs.SetKuaFuHurtData(obj_User);
+                    Obj_User user = scene.GetUserByIdx(i);
+                    users.Add(user);
+                    cs.SetKuaFuHurtData(user);
                 }
                 //外卖小鸡活动的数据
                 Tab_ActivityChickenBase xActivityChickenBase = DataInstance<Tab_ActivityChickenBase>.Instance.GetDataById(1);
                 
                 // Users are ordered by TransformedChickenTime, highest first. The front of this
                 // list is handed the eagle role below.
-                obj_UserList.Sort((Obj_User a, Obj_User b) 
+                users.Sort((Obj_User a, Obj_User b) 
                     => a.GetChickenLittleData().TransformedChickenTime > b.GetChickenLittleData().TransformedChickenTime ? -1 : 1);
                 //把雄鹰分配出去
-                for (int i = 0; i < xActivityChickenBase.EagleNum && i < obj_UserList.Count; i++)
+                for (int i = 0; i < xActivityChickenBase.EagleNum && i < users.Count; i++)
                 {
-                    obj_UserList[i].CleanUpPassiveSkill();
-                    obj_UserList[i].OnBianShen(102, true, false);
-                    cs.SetChickenFight(obj_UserList[i], 102);
+                    users[i].CleanUpPassiveSkill();
+                    users[i].OnBianShen(102, true, false);
+                    cs.SetChickenFight(users[i], 102);
                     // Both roles get the same PK mask. The camp set just after it is what
                     // separates the two sides.
-                    obj_UserList[i].PkModeMask = 8;
-                    obj_UserList[i].GuildBattleCamp = EGuildBattleCamp.GBC_RedCamp;
-                    obj_UserList[i].OnCampChange(CampIdEnum.CI_CamIdChickLittleEagle);
+                    users[i].PkModeMask = 8;
+                    users[i].GuildBattleCamp = EGuildBattleCamp.GBC_RedCamp;
+                    users[i].OnCampChange(CampIdEnum.CI_CamIdChickLittleEagle);
                 }
                 //剩下的是小鸡
-                for (int i = xActivityChickenBase.EagleNum; i < xActivityChickenBase.EagleNum + xActivityChickenBase.ChickenNum && i < obj_UserList.Count; i++)
+                for (int i = xActivityChickenBase.EagleNum; i < xActivityChickenBase.EagleNum + xActivityChickenBase.ChickenNum && i < users.Count; i++)
                 {
-                    obj_UserList[i].CleanUpPassiveSkill();
-                    obj_UserList[i].PkModeMask = 8;
-                    obj_UserList[i].GuildBattleCamp = EGuildBattleCamp.GBC_BlueCamp;
-                    obj_UserList[i].OnCampChange(CampIdEnum.CI_CamIdChickLittleChicken);
-                    obj_UserList[i].OnBianShen(100, true, false);
+                    users[i].CleanUpPassiveSkill();
+                    users[i].PkModeMask = 8;
+                    users[i].GuildBattleCamp = EGuildBattleCamp.GBC_BlueCamp;
+                    users[i].OnCampChange(CampIdEnum.CI_CamIdChickLittleChicken);
+                    users[i].OnBianShen(100, true, false);
                     //小鸡加霸体
-                    obj_UserList[i].AddNewPassiveSkill(1210001);
+                    users[i].AddNewPassiveSkill(1210001);
                     
-                    cs.SetChickenFight(obj_UserList[i], 100);
+                    cs.SetChickenFight(users[i], 100);
                 }
                 // The status packet goes to every user in the scene, not only those given a role
                 // above.
@@ -355,11 +355,11 @@ namespace Shark
                 {
                     // Camp and guild battle camp are cleared before the leave handling runs for
                     // each user.
-                    Obj_User obj_User = scene.GetUserByIdx(i);
-                    obj_User.OnCampChange(CampIdEnum.CI_NO);
-                    obj_User.GuildBattleCamp = EGuildBattleCamp.NONE;
+                    Obj_User user = scene.GetUserByIdx(i);
+                    user.OnCampChange(CampIdEnum.CI_NO);
+                    user.GuildBattleCamp = EGuildBattleCamp.NONE;
                     // The leave-all path always passes true for both flags.
-                    cs.KuaFuActivityPlayerLeaveScene(obj_User.ObjId, true, nChickenCoefficient_1, nChickenCoefficient_2, nChickenCoefficient_3,
+                    cs.KuaFuActivityPlayerLeaveScene(user.ObjId, true, nChickenCoefficient_1, nChickenCoefficient_2, nChickenCoefficient_3,
                          EagleCoefficient_1, nBaseChickenPoint, nBaseEaglePoint, scene, true);
                 }
             }
@@ -396,10 +396,10 @@ namespace Shark
                 }
                 for (int i = 0; i < scene.GetSceneUserCount(); i++)
                 {
-                    Obj_User obj_User = scene.GetUserByIdx(i);
+                    Obj_User user = scene.GetUserByIdx(i);
                     // Each user is checked for eagle skill level-up with the same experience and
                     // the same three skill and condition pairs.
-                    cs.CheckEagleSkillLevelUp(scene, obj_User, nSkillAddExp, nSkillId_1, nSkillId_2, nSkillId_3, nSkillConditions_1, nSkillConditions_2, nSkillConditions_3);
+                    cs.CheckEagleSkillLevelUp(scene, user, nSkillAddExp, nSkillId_1, nSkillId_2, nSkillId_3, nSkillConditions_1, nSkillConditions_2, nSkillConditions_3);
                 }
             }
             catch (Exception e)
@@ -473,8 +473,8 @@ namespace Shark
                 }
                 for (int i = 0; i < scene.GetSceneUserCount(); i++)
                 {
-                    Obj_User obj_User = scene.GetUserByIdx(i);
-                    cs.NoticChickenFight(obj_User);
+                    Obj_User user = scene.GetUserByIdx(i);
+                    cs.NoticChickenFight(user);
                 }
             }
             catch (Exception e)
@@ -496,19 +496,19 @@ namespace Shark
                 copyScene.SetMatchTime();
                 for (int i = 0; i < scene.GetSceneUserCount(); i++)
                 {
-                    GC_ChickLittleSynchronization gC_ChickLittle = new GC_ChickLittleSynchronization();
-                    Obj_User obj_User = scene.GetUserByIdx(i);
-                    gC_ChickLittle.IsMatchSuccess = false;
+                    GC_ChickLittleSynchronization msg = new GC_ChickLittleSynchronization();
+                    Obj_User user = scene.GetUserByIdx(i);
+                    msg.IsMatchSuccess = false;
                     // The match counts as successful once nPlayNum reaches nMaxPlayer. For
                     // example, 10 of 10 gives true and 9 of 10 gives false.
                     if (nMaxPlayer <= nPlayNum)
                     {
-                        gC_ChickLittle.IsMatchSuccess = true;
+                        msg.IsMatchSuccess = true;
                     }
-                    gC_ChickLittle.MaxNum = nMaxPlayer;
-                    gC_ChickLittle.MatchTime = copyScene.GetMatchTime();
-                    gC_ChickLittle.PlayerNum = nPlayNum;
-                    obj_User.GetPlayer().SendMessage(gC_ChickLittle);
+                    msg.MaxNum = nMaxPlayer;
+                    msg.MatchTime = copyScene.GetMatchTime();
+                    msg.PlayerNum = nPlayNum;
+                    user.GetPlayer().SendMessage(msg);
                 }
             }
             catch (Exception e)
@@ -553,10 +553,10 @@ namespace Shark
                 
                 for (int i = 0; i < scene.GetSceneUserCount(); i++)
                 {
-                    Obj_User obj_User = scene.GetUserByIdx(i);
+                    Obj_User user = scene.GetUserByIdx(i);
                     if (tips != "")
                     {
-                        obj_User.SendServerTips(tips, unchecked((ETipsType)(-1)), -1);
+                        user.SendServerTips(tips, unchecked((ETipsType)(-1)), -1);
                     }
                 }
             }
@@ -693,21 +693,21 @@ namespace Shark
             CopyScene cs = scene as CopyScene;
             if (cs != null)
             {
-                Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-                if (obj_User != null)
+                Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+                if (user != null)
                 {
-                    obj_User.CombatPetCreateMonster(Stage);
+                    user.CombatPetCreateMonster(Stage);
                 }
             }
         }
 
         public bool LuaFnCheckCombatPetCSEnd(Scene scene, int Stage, int ObjId)
         {
-            Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-            if (obj_User != null)
+            Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+            if (user != null)
             {
 
-                int nIdCombatPetCs = obj_User.GetMissionMD(EMissionDataId.MD_COMBATPETCSCOUNTID);
+                int nIdCombatPetCs = user.GetMissionMD(EMissionDataId.MD_COMBATPETCSCOUNTID);
                 Tab_CombatPetBase combatPetBaseData = DataInstance<Tab_CombatPetBase>.Instance.GetDataById(nIdCombatPetCs);
                 if (combatPetBaseData != null)
                 {                  
@@ -747,10 +747,10 @@ namespace Shark
                 CopyScene cs = scene as CopyScene;
                 if (cs != null)
                 {
-                    Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-                    if (obj_User != null)
+                    Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+                    if (user != null)
                     {
-                        result = obj_User.GetCombatPetCSBossType();
+                        result = user.GetCombatPetCSBossType();
                         return result;
                     }
                 }
@@ -765,10 +765,10 @@ namespace Shark
         //战甲车间相关
         public bool LuaFnCheckZhanJiaCSEnd(Scene scene, int Stage, int ObjId)
         {
-            Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-            if (obj_User != null)
+            Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+            if (user != null)
             {
-                int nIdZhanJiaCs = obj_User.GetMissionMD(EMissionDataId.MD_ZHANJIACSCOUNTID);
+                int nIdZhanJiaCs = user.GetMissionMD(EMissionDataId.MD_ZHANJIACSCOUNTID);
                 Tab_ShenWangZhanJiaCsBase xZhanjiaCsData = DataInstance<Tab_ShenWangZhanJiaCsBase>.Instance.GetDataById(nIdZhanJiaCs);
                 if (xZhanjiaCsData != null)
                 {
@@ -803,10 +803,10 @@ namespace Shark
             CopyScene cs = scene as CopyScene;
             if (cs != null)
             {
-                Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-                if (obj_User != null)
+                Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+                if (user != null)
                 {
-                    obj_User.ZhanJiaCreateMonster(Stage);
+                    user.ZhanJiaCreateMonster(Stage);
                 }
             }
         }
@@ -816,10 +816,10 @@ namespace Shark
             CopyScene cs = scene as CopyScene;
             if (cs != null)
             {
-                Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-                if (obj_User != null)
+                Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+                if (user != null)
                 {
-                    obj_User.PushZhanJiaCs();
+                    user.PushZhanJiaCs();
                 }
             }
         }
@@ -831,10 +831,10 @@ namespace Shark
                 CopyScene cs = scene as CopyScene;
                 if (cs != null)
                 {
-                    Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-                    if (obj_User != null)
+                    Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+                    if (user != null)
                     {
-                        int nComBatPetChallengeId = obj_User.GetMissionMD(EMissionDataId.MD_COMBATPETCSCOUNTID);
+                        int nComBatPetChallengeId = user.GetMissionMD(EMissionDataId.MD_COMBATPETCSCOUNTID);
                         return nComBatPetChallengeId;
                     }
                 }
@@ -939,17 +939,17 @@ namespace Shark
                 // Any existing monster with this role id is removed first, so the camp NPC exists
                 // once per role id.
                 scene.DeleMonsterByRoleId(nIdRoleBase);
-                Obj_Monster obj_Monster = scene.CreateMonster(xRoleBase, fFaceDir, fPosX, fPosZ, 0, null,(int)DBConfig.ServerLevel);
-                if (obj_Monster == null)
+                Obj_Monster monster = scene.CreateMonster(xRoleBase, fFaceDir, fPosX, fPosZ, 0, null,(int)DBConfig.ServerLevel);
+                if (monster == null)
                 {
                     return nObjId;
                 }
-                nObjId = obj_Monster.ObjId;
+                nObjId = monster.ObjId;
                 //DB和XML属性调整
                 Tab_AttrBase xAttrBase = DataInstance<Tab_AttrBase>.Instance.GetDataById(nIdRoleBase);
                 
                 // The passive skill is added whatever the server level, before any stat scaling.
-                obj_Monster.AddPassiveSkill(nPassiveSkillId);
+                monster.AddPassiveSkill(nPassiveSkillId);
 
                 if (xAttrBase != null)
                 {
@@ -959,14 +959,14 @@ namespace Shark
                     float fPara = DBConfig.ServerLevel / 100f;
                     if (fPara > 1)
                     {
-                        obj_Monster.BaseProperty.SetHpMax(Operate_Type.OT_ABS, (long)((xAttrBase.MaxHP * fPara)));
-                        obj_Monster.BaseProperty.SetPMAttack(Operate_Type.OT_ABS, (int)(xAttrBase.PAttack * fPara));
-                        obj_Monster.BaseProperty.SetPMDefence(Operate_Type.OT_ABS, (int)(xAttrBase.PMDefense * fPara));
+                        monster.BaseProperty.SetHpMax(Operate_Type.OT_ABS, (long)((xAttrBase.MaxHP * fPara)));
+                        monster.BaseProperty.SetPMAttack(Operate_Type.OT_ABS, (int)(xAttrBase.PAttack * fPara));
+                        monster.BaseProperty.SetPMDefence(Operate_Type.OT_ABS, (int)(xAttrBase.PMDefense * fPara));
                         
                         // Base properties are reset before filling HP, so current HP matches the
                         // new maximum.
-                        obj_Monster.ResetBaseProperty();
-                        obj_Monster.FullHp();
+                        monster.ResetBaseProperty();
+                        monster.FullHp();
                     }
                 }
 
@@ -975,7 +975,7 @@ namespace Shark
                 OnRefreshCampNpcTask t = new OnRefreshCampNpcTask();
                 t.Type = 1;
                 t.RoleBaseId = nIdRoleBase;
-                t.ObjId = obj_Monster.ObjId;
+                t.ObjId = monster.ObjId;
                 t.BattleCamp = nCamp;
                 ServiceManager.Instance.ReceiveTask(ServiceType.BATTLEFIELD_SERVICE, t);
             }
@@ -997,9 +997,9 @@ namespace Shark
                     // The respawning monster of this role is removed when the siege activity
                     // starts. The boss icon is then shown to all users.
                     ows.DeleRespawnMonsterByRoleId(526004);
-                    GC_BattlefieldBossIcon gC_BattlefieldBossIcon = new GC_BattlefieldBossIcon();
-                    gC_BattlefieldBossIcon.IconState = true;
-                    ows.BroadCastToAllUser(gC_BattlefieldBossIcon);
+                    GC_BattlefieldBossIcon msg = new GC_BattlefieldBossIcon();
+                    msg.IconState = true;
+                    ows.BroadCastToAllUser(msg);
                 }
             }
             catch (Exception e)
@@ -1018,16 +1018,16 @@ namespace Shark
                 {
                     return nObjId;
                 }
-                Obj_Monster obj_Monster = scene.CreateMonster(xRoleBase, fFaceDir, fPosX, fPosZ, 0, null, (int)DBConfig.ServerLevel);
-                if (obj_Monster == null)
+                Obj_Monster monster = scene.CreateMonster(xRoleBase, fFaceDir, fPosX, fPosZ, 0, null, (int)DBConfig.ServerLevel);
+                if (monster == null)
                 {
                     return nObjId;
                 }
-                nObjId = obj_Monster.ObjId;
+                nObjId = monster.ObjId;
                 // Only nType 1 marks the boss with IsResistIncrement.
                 if (nType == 1)
                 {
-                    obj_Monster.IsResistIncrement = true;
+                    monster.IsResistIncrement = true;
                 }
                 //DB和XML属性调整
                 Tab_AttrBase xAttrBase = DataInstance<Tab_AttrBase>.Instance.GetDataById(nIdRoleBase);
@@ -1042,13 +1042,13 @@ namespace Shark
                 {
                     return nObjId;
                 }
-                obj_Monster.BaseProperty.SetHpMax(Operate_Type.OT_ABS, (long)((xAttrBase.MaxHP * fPara)));
-                obj_Monster.BaseProperty.SetPMAttack(Operate_Type.OT_ABS, (int)(xAttrBase.PAttack * fPara));
-                obj_Monster.BaseProperty.SetPMDefence(Operate_Type.OT_ABS, (int)(xAttrBase.PMDefense * fPara));
+                monster.BaseProperty.SetHpMax(Operate_Type.OT_ABS, (long)((xAttrBase.MaxHP * fPara)));
+                monster.BaseProperty.SetPMAttack(Operate_Type.OT_ABS, (int)(xAttrBase.PAttack * fPara));
+                monster.BaseProperty.SetPMDefence(Operate_Type.OT_ABS, (int)(xAttrBase.PMDefense * fPara));
 
-                obj_Monster.ResetBaseProperty();
-                obj_Monster.FullHp();
-                nObjId = obj_Monster.ObjId;
+                monster.ResetBaseProperty();
+                monster.FullHp();
+                nObjId = monster.ObjId;
             }
             catch (Exception e)
             {
@@ -1108,9 +1108,9 @@ namespace Shark
                     // still in the scene.
                     if (nBossObjId > 0 && scene.GetObjById(nBossObjId, true) != null)
                     {
-                        GC_BattlefieldBossIcon gC_BattlefieldBossIcon = new GC_BattlefieldBossIcon();
-                        gC_BattlefieldBossIcon.IconState = true;
-                        user_obj.GetPlayer().SendMessage(gC_BattlefieldBossIcon);
+                        GC_BattlefieldBossIcon msg = new GC_BattlefieldBossIcon();
+                        msg.IconState = true;
+                        user_obj.GetPlayer().SendMessage(msg);
                     }
                 }
             }
@@ -1127,12 +1127,12 @@ namespace Shark
                 var user_obj = scene.GetObjById(nObjId, true) as Obj_User;
                 if (user_obj != null)
                 {
-                    GC_ChangePkModel gC_ChangePkModel = new GC_ChangePkModel();
-                    gC_ChangePkModel.IsNoTips = true;
+                    GC_ChangePkModel msg = new GC_ChangePkModel();
+                    msg.IsNoTips = true;
                     // The client is told to switch to PK model 4 without a tip.
-                    gC_ChangePkModel.PkModelId = 4;
-                    gC_ChangePkModel.Result = 0;
-                    user_obj.GetPlayer().SendMessage(gC_ChangePkModel);
+                    msg.PkModelId = 4;
+                    msg.Result = 0;
+                    user_obj.GetPlayer().SendMessage(msg);
                     UnityEngine.Vector3 xRandDir = MyUtility.GetBattlefieldRandomPos(user_obj.m_BattleCamp);
                     // The user moves to a random point for their camp. Blue faces pi/2, and any
                     // other camp faces the fixed angle. Height is passed as 0.

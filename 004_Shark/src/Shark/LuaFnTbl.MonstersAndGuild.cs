@@ -21,10 +21,10 @@ namespace Shark
 			bool result;
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					result = obj_User.IsPuzzleAnswerRight(nPuzzleId, nAnswerId);
+					result = user.IsPuzzleAnswerRight(nPuzzleId, nAnswerId);
 				}
 				else
 				{
@@ -47,10 +47,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.SavePuzzle(nRoundId, nBindMoney, nExp);
+					user.SavePuzzle(nRoundId, nBindMoney, nExp);
 				}
 			}
 			catch (Exception arg)
@@ -67,10 +67,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.ClearPuzzle(nRoundId);
+					user.ClearPuzzle(nRoundId);
 				}
 			}
 			catch (Exception arg)
@@ -87,10 +87,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.ShowPuzzleNext(nRoundId);
+					user.ShowPuzzleNext(nRoundId);
 				}
 			}
 			catch (Exception arg)
@@ -107,10 +107,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.ShowPuzzleEnd(nRoundId, nMissionId);
+					user.ShowPuzzleEnd(nRoundId, nMissionId);
 				}
 			}
 			catch (Exception arg)
@@ -127,10 +127,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.SetPuzzleResult(nRoundId, nResult);
+					user.SetPuzzleResult(nRoundId, nResult);
 				}
 			}
 			catch (Exception arg)
@@ -151,10 +151,10 @@ namespace Shark
 			int result;
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					result = obj_User.GetPuzzleResult(nRoundId);
+					result = user.GetPuzzleResult(nRoundId);
 				}
 				else
 				{
@@ -177,10 +177,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.TreasureCreateMonster(nMissionId, nMonsterId, nMonsterLifeTime, nStrId);
+					user.TreasureCreateMonster(nMissionId, nMonsterId, nMonsterLifeTime, nStrId);
 				}
 			}
 			catch (Exception arg)
@@ -197,10 +197,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.TreasureCreateBuff(nImpactId, nStrId);
+					user.TreasureCreateBuff(nImpactId, nStrId);
 				}
 			}
 			catch (Exception arg)
@@ -217,10 +217,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.TreasureCreateItem(nItemId, nCount, nStrId);
+					user.TreasureCreateItem(nItemId, nCount, nStrId);
 				}
 			}
 			catch (Exception arg)
@@ -237,10 +237,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					obj_User.TreasureAddMoney(nMoney, nStrId);
+					user.TreasureAddMoney(nMoney, nStrId);
 				}
 			}
 			catch (Exception arg)
@@ -257,8 +257,8 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
 				}
 			}
@@ -276,18 +276,18 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = vScene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = vScene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
 					// Only the first bag equipment with this item id has its ActiveTime set, to
 					// server time plus 7200000 ms (two hours), and the client is notified once.
-					for (int i = 0; i < obj_User.GetItemBag().GetEquipLstInBag().Count; i++)
+					for (int i = 0; i < user.GetItemBag().GetEquipLstInBag().Count; i++)
 					{
-						if (obj_User.GetItemBag().GetEquipLstInBag()[i].ItemId == 110010043)
+						if (user.GetItemBag().GetEquipLstInBag()[i].ItemId == 110010043)
 						{
-							obj_User.GetItemBag().GetEquipLstInBag()[i].ActiveTime = ServerHelper.GetServerTime() + 7200000L;
+							user.GetItemBag().GetEquipLstInBag()[i].ActiveTime = ServerHelper.GetServerTime() + 7200000L;
 							GC_ChangeShouHu msg = new GC_ChangeShouHu();
-							obj_User.GetPlayer().SendMessage(msg);
+							user.GetPlayer().SendMessage(msg);
 							break;
 						}
 					}
@@ -317,14 +317,14 @@ namespace Shark
 				int monsterObjId = -1;
 				if (roleBaseAttr != null)
 				{
-					Obj_Monster obj_Monster = scene.CreateMonster(roleBaseAttr, fFaceDir, fPosX, fPosZ, 0f, null, nShowLevel, nAdaptedExpType, nAttrRoleBaseId, -1, false);
-					if (obj_Monster != null)
+					Obj_Monster monster = scene.CreateMonster(roleBaseAttr, fFaceDir, fPosX, fPosZ, 0f, null, nShowLevel, nAdaptedExpType, nAttrRoleBaseId, -1, false);
+					if (monster != null)
 					{
 						if (!IsRelieve)
 						{
-							obj_Monster.SetNoRelieve();
+							monster.SetNoRelieve();
 						}
-						monsterObjId = obj_Monster.ObjId;
+						monsterObjId = monster.ObjId;
 					}
 				}
 				result = monsterObjId;
@@ -346,8 +346,8 @@ namespace Shark
 			int result;
 			try
 			{
-				Obj_User obj_User = scene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User == null)
+				Obj_User user = scene.GetObjById(nObjId, true) as Obj_User;
+				if (user == null)
 				{
 					// With no user, the base id is returned so the script can still spawn
 					// something.
@@ -358,7 +358,7 @@ namespace Shark
 					// The id is offset by one step per 50,000,000 combat power, capped at 9.
 					// Example: base 1000 and power 120,000,000 give 1002. The division is done on
 					// long before the cast to int.
-					int offsetRoleBaseId = nBaseRoleBaseId + Math.Min((int)(obj_User.m_nCombatPower / 50000000L), 9);
+					int offsetRoleBaseId = nBaseRoleBaseId + Math.Min((int)(user.m_nCombatPower / 50000000L), 9);
 					Tab_RoleBaseAttr roleBaseAttr = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(offsetRoleBaseId);
 					// If the offset id has no table row, the base id is returned unchanged.
 					if (roleBaseAttr == null)
@@ -387,16 +387,16 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = scene.GetObjById(nObjId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = scene.GetObjById(nObjId, true) as Obj_User;
+				if (user != null)
 				{
-					int teamId = obj_User.TeamId;
+					int teamId = user.TeamId;
 					// In the same scene class the monster is created here directly. Otherwise a
 					// task is sent through the DB service to be carried to the target scene, with
 					// instance 0 passed to SetSceneId.
 					if (scene.SceneClassId == nSceneClassId)
 					{
-						scene.CreateTeamMissionRoundMonster(nRoleBaseId, 0f, PosX, PosZ, nDuration, teamId, obj_User.GetGuid().m_lGuid, obj_User.UserName, 0f);
+						scene.CreateTeamMissionRoundMonster(nRoleBaseId, 0f, PosX, PosZ, nDuration, teamId, user.GetGuid().m_lGuid, user.UserName, 0f);
 					}
 					else
 					{
@@ -406,8 +406,8 @@ namespace Shark
 						createMonsterTask.RoleBaseId = nRoleBaseId;
 						createMonsterTask.Duration = nDuration;
 						createMonsterTask.TeamId = teamId;
-						createMonsterTask.UserGuid = obj_User.GetGuid().m_lGuid;
-						createMonsterTask.UserName = obj_User.UserName;
+						createMonsterTask.UserGuid = user.GetGuid().m_lGuid;
+						createMonsterTask.UserName = user.UserName;
 						TransportToSceneTask transportToSceneTask = new TransportToSceneTask();
 						transportToSceneTask.sceneId.SetSceneId(nSceneClassId, 0);
 						transportToSceneTask.vTask = createMonsterTask;
@@ -573,17 +573,17 @@ namespace Shark
 			bool result;
 			try
 			{
-				Obj_User obj_User = scene.GetObjById(selfId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = scene.GetObjById(selfId, true) as Obj_User;
+				if (user != null)
 				{
 					// With IsOnlyJugle set, only the entry check is run and no move is requested.
 					// The result is true only when the check returns OK.
 					if (IsOnlyJugle)
 					{
-						result = (obj_User.CheckCSComCnd(nCopySceneId) == ECSCheckResult.OK);
+						result = (user.CheckCSComCnd(nCopySceneId) == ECSCheckResult.OK);
 						return result;
 					}
-					obj_User.RequestGoToCopyScene(nCopySceneId, false, null);
+					user.RequestGoToCopyScene(nCopySceneId, false, null);
 					// Without IsOnlyJugle, the result is true whenever the user exists. It does
 					// not report whether the move succeeded.
 					result = true;
@@ -685,16 +685,16 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = scene.GetObjById(objId, true) as Obj_User;
+				Obj_User user = scene.GetObjById(objId, true) as Obj_User;
 				CopyScene copyScene = scene as CopyScene;
-				if (obj_User != null)
+				if (user != null)
 				{
 					if (copyScene != null)
 					{
 						copyScene.EndCSEvaluetion();
 						GC_Sync_CSEvaluation msg = new GC_Sync_CSEvaluation();
 						msg.IsEndCopy = IsEnd;
-						obj_User.GetPlayer().SendMessage(msg);
+						user.GetPlayer().SendMessage(msg);
 					}
 				}
 			}
@@ -712,13 +712,13 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = scene.GetObjById(objId, true) as Obj_User;
-				if (obj_User != null)
+				Obj_User user = scene.GetObjById(objId, true) as Obj_User;
+				if (user != null)
 				{
 					GC_SLBossBoxTime gc_SLBossBoxTime = new GC_SLBossBoxTime();
 					gc_SLBossBoxTime.RemainTime = RemainTime;
 					gc_SLBossBoxTime.AllTime = AllTime;
-					obj_User.GetPlayer().SendMessage(gc_SLBossBoxTime);
+					user.GetPlayer().SendMessage(gc_SLBossBoxTime);
 				}
 			}
 			catch (Exception arg)
@@ -784,10 +784,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-				Obj_Monster obj_Monster = scene.GetObjById(nMonObjId, true) as Obj_Monster;
+				Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+				Obj_Monster monster = scene.GetObjById(nMonObjId, true) as Obj_Monster;
 				CopyScene copyScene = scene as CopyScene;
-				if (obj_User != null)
+				if (user != null)
 				{
 					if (copyScene != null)
 					{
@@ -801,16 +801,16 @@ namespace Shark
 							{
 								int cardBoxDropId = IsKill ? baoKu.CardBossKill : baoKu.CardBossCom;
 								// A drop id of -1 means no drop, but the drop effect message is
-								// still sent. obj_Monster is not null-checked, so a missing
+								// still sent. monster is not null-checked, so a missing
 								// monster throws into the catch before any message is sent.
 								if (-1 != cardBoxDropId)
 								{
-									DropBoxOperator.CaculateDropBox(obj_User, cardBoxDropId, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
+									DropBoxOperator.CaculateDropBox(user, cardBoxDropId, monster.GetScenePos(), monster.Name, nMonObjId, false);
 								}
 								GC_PlayDropEff gc_PlayDropEff = new GC_PlayDropEff();
 								gc_PlayDropEff.MonObjId = nMonObjId;
 								gc_PlayDropEff.EffId = 40000;
-								obj_User.GetPlayer().SendMessage(gc_PlayDropEff);
+								user.GetPlayer().SendMessage(gc_PlayDropEff);
 							}
 						}
 					}
@@ -831,10 +831,10 @@ namespace Shark
 			bool result;
 			try
 			{
-				Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-				Obj_Monster obj_Monster = scene.GetObjById(nMonObjId, true) as Obj_Monster;
+				Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+				Obj_Monster monster = scene.GetObjById(nMonObjId, true) as Obj_Monster;
 				CopyScene copyScene = scene as CopyScene;
-				if (obj_User != null)
+				if (user != null)
 				{
 					if (copyScene == null)
 					{
@@ -844,7 +844,7 @@ namespace Shark
 					Tab_ShiLianBoss shiLianBoss = DataInstance<Tab_ShiLianBoss>.Instance.GetDataById(copyScene.CopySceneId);
 					if (shiLianBoss != null)
 					{
-						int menPai = obj_User.MenPai;
+						int menPai = user.MenPai;
 						if (isDic)
 						{
 							// The box id is offset by the user's MenPai. The -1 check applies
@@ -852,7 +852,7 @@ namespace Shark
 							int dropBoxId = IsBig ? (shiLianBoss.BigBoxId + menPai) : (shiLianBoss.SmallBoxId + menPai);
 							if (-1 != dropBoxId)
 							{
-								DropBoxOperator.CaculateDropBox(obj_User, dropBoxId, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
+								DropBoxOperator.CaculateDropBox(user, dropBoxId, monster.GetScenePos(), monster.Name, nMonObjId, false);
 							}
 						}
 						else
@@ -860,7 +860,7 @@ namespace Shark
 							int dropBoxId = IsBig ? (shiLianBoss.BloodBigBoxDropId + menPai) : (shiLianBoss.BloodSmallBoxDropId + menPai);
 							if (-1 != dropBoxId)
 							{
-								DropBoxOperator.CaculateDropBox(obj_User, dropBoxId, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
+								DropBoxOperator.CaculateDropBox(user, dropBoxId, monster.GetScenePos(), monster.Name, nMonObjId, false);
 							}
 						}
 					}
@@ -884,8 +884,8 @@ namespace Shark
 		{
 			try
 			{
-				Obj_Monster obj_Monster = scene.GetObjById(MonObjId, true) as Obj_Monster;
-				if (obj_Monster != null)
+				Obj_Monster monster = scene.GetObjById(MonObjId, true) as Obj_Monster;
+				if (monster != null)
 				{
 				}
 			}
@@ -903,10 +903,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_Monster obj_Monster = scene.GetObjById(MonObjId, true) as Obj_Monster;
-				if (obj_Monster != null)
+				Obj_Monster monster = scene.GetObjById(MonObjId, true) as Obj_Monster;
+				if (monster != null)
 				{
-					obj_Monster.MonsterDropEff();
+					monster.MonsterDropEff();
 				}
 			}
 			catch (Exception arg)
@@ -924,10 +924,10 @@ namespace Shark
 			bool result;
 			try
 			{
-				Obj_User obj_User = scene.GetObjById(ObjId, true) as Obj_User;
-				Obj_Monster obj_Monster = scene.GetObjById(nMonObjId, true) as Obj_Monster;
+				Obj_User user = scene.GetObjById(ObjId, true) as Obj_User;
+				Obj_Monster monster = scene.GetObjById(nMonObjId, true) as Obj_Monster;
 				CopyScene copyScene = scene as CopyScene;
-				if (obj_User != null && obj_Monster != null)
+				if (user != null && monster != null)
 				{
 					if (copyScene == null)
 					{
@@ -935,17 +935,17 @@ namespace Shark
 						return result;
 					}
 					int cSEvaluation = (int)copyScene.GetCSEvaluation();
-					obj_User.Achievement_ShilianEvaluation(copyScene.CopySceneId, cSEvaluation);
+					user.Achievement_ShilianEvaluation(copyScene.CopySceneId, cSEvaluation);
 					Tab_ShiLianBoss shiLianBoss = DataInstance<Tab_ShiLianBoss>.Instance.GetDataById(copyScene.CopySceneId);
 					if (shiLianBoss != null)
 					{
-						int menPai = obj_User.MenPai;
+						int menPai = user.MenPai;
 						// The evaluation value is used directly as an index into DropBoxIDList. A
 						// value outside the list throws into the catch. The achievement is
 						// recorded before that lookup.
 						if (-1 != shiLianBoss.DropBoxIDList[cSEvaluation])
 						{
-							DropBoxOperator.CaculateDropBox(obj_User, shiLianBoss.DropBoxIDList[cSEvaluation] + menPai, obj_Monster.GetScenePos(), obj_Monster.Name, nMonObjId, false);
+							DropBoxOperator.CaculateDropBox(user, shiLianBoss.DropBoxIDList[cSEvaluation] + menPai, monster.GetScenePos(), monster.Name, nMonObjId, false);
 							result = false;
 							return result;
 						}
@@ -969,10 +969,10 @@ namespace Shark
 		{
 			try
 			{
-				Obj_Monster obj_Monster = scene.GetObjById(MonobjId, true) as Obj_Monster;
-				if (obj_Monster != null)
+				Obj_Monster monster = scene.GetObjById(MonobjId, true) as Obj_Monster;
+				if (monster != null)
 				{
-					obj_Monster.m_CopysceneId = nCopySceneId;
+					monster.m_CopysceneId = nCopySceneId;
 				}
 			}
 			catch (Exception arg)
@@ -1351,8 +1351,8 @@ namespace Shark
 					GuildScene guildScene = scene as GuildScene;
 					if (guildScene != null)
 					{
-						Obj_User obj_User = guildScene.GetObjById(nObjId, true) as Obj_User;
-						if (obj_User != null)
+						Obj_User user = guildScene.GetObjById(nObjId, true) as Obj_User;
+						if (user != null)
 						{
 							GC_GuildDefenceState gc_GuildDefenceState = new GC_GuildDefenceState();
 							gc_GuildDefenceState.NeedOpenUI = true;
@@ -1414,9 +1414,9 @@ namespace Shark
 								}
 							}
 							gc_GuildDefenceState.KillCount = nKillCount;
-							gc_GuildDefenceState.AddExp = guildScene.GetAddExp(obj_User.GetGuid().m_lGuid);
-							gc_GuildDefenceState.YuanShenExp = guildScene.GetAddYuanShenExp(obj_User.GetGuid().m_lGuid);
-							obj_User.GetPlayer().SendMessage(gc_GuildDefenceState);
+							gc_GuildDefenceState.AddExp = guildScene.GetAddExp(user.GetGuid().m_lGuid);
+							gc_GuildDefenceState.YuanShenExp = guildScene.GetAddYuanShenExp(user.GetGuid().m_lGuid);
+							user.GetPlayer().SendMessage(gc_GuildDefenceState);
 						}
 					}
 				}
