@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_AskCancleBianShen cg_AskCancleBianShen = msg as CG_AskCancleBianShen;
-			if (cg_AskCancleBianShen == null)
+			CG_AskCancleBianShen message = msg as CG_AskCancleBianShen;
+			if (message == null)
 			{
 				return;
 			}

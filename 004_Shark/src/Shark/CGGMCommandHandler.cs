@@ -4,12 +4,12 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_GMCommand cg_GMCommand = msg as CG_GMCommand;
-			if (cg_GMCommand == null)
+			CG_GMCommand message = msg as CG_GMCommand;
+			if (message == null)
 			{
 				return;
 			}
-			GMManager.Instance.ProcessGMCommand(cg_GMCommand, vPlayer.GetObjUser());
+			GMManager.Instance.ProcessGMCommand(message, vPlayer.GetObjUser());
 		}
 	}
 }

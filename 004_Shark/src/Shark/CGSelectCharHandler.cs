@@ -4,22 +4,22 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_SelectChar cg_SelectChar = msg as CG_SelectChar;
-			if (cg_SelectChar == null)
+			CG_SelectChar message = msg as CG_SelectChar;
+			if (message == null)
 			{
 				return;
 			}
 			if (vPlayer.Fatigue != null)
 			{
-				FatigueSystem.Login(vPlayer, cg_SelectChar.SelectCharGuid);
+				FatigueSystem.Login(vPlayer, message.SelectCharGuid);
 			}
-			if (vPlayer.GetObjUser().GetGuid().m_lGuid == cg_SelectChar.SelectCharGuid)
+			if (vPlayer.GetObjUser().GetGuid().m_lGuid == message.SelectCharGuid)
 			{
 				vPlayer.PlayerStatus = EPlayerStatus.Login_Ready_Enter_World;
 			}
 			else
 			{
-				vPlayer.GetObjLogin().RequestSelectChar(cg_SelectChar.SelectCharGuid);
+				vPlayer.GetObjLogin().RequestSelectChar(message.SelectCharGuid);
 			}
 		}
 	}

@@ -4,12 +4,12 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_TransPoint cg_TransPoint = msg as CG_TransPoint;
-			if (cg_TransPoint == null)
+			CG_TransPoint message = msg as CG_TransPoint;
+			if (message == null)
 			{
 				return;
 			}
-			vPlayer.GetObjUser().Transmit(cg_TransPoint.TransPointId);
+			vPlayer.GetObjUser().Transmit(message.TransPointId);
 		}
 	}
 }

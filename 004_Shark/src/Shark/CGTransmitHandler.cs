@@ -4,12 +4,12 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_TRANSMIT cg_TRANSMIT = msg as CG_TRANSMIT;
-			if (cg_TRANSMIT == null)
+			CG_TRANSMIT message = msg as CG_TRANSMIT;
+			if (message == null)
 			{
 				return;
 			}
-			vPlayer.GetObjUser().Transmit(cg_TRANSMIT.transmitId);
+			vPlayer.GetObjUser().Transmit(message.transmitId);
 		}
 	}
 }

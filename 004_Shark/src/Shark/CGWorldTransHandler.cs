@@ -6,8 +6,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_WorldTrans cg_WorldTrans = msg as CG_WorldTrans;
-			Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(cg_WorldTrans.SceneId);
+			CG_WorldTrans message = msg as CG_WorldTrans;
+			Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(message.SceneId);
 			Obj_User objUser = vPlayer.GetObjUser();
 			if (sceneClass != null)
 			{
@@ -21,11 +21,11 @@ namespace Shark
 					objUser.SendServerTips("传送失败", ETipsType.TIPS_NULL, -1);
 					return;
 				}
-				objUser.ChangeScene(new SceneID(cg_WorldTrans.SceneId, 0), new Vector3(sceneClass.Entry_x, 0f, sceneClass.Entry_z), sceneClass.Entry_Rotation, true, false);
+				objUser.ChangeScene(new SceneID(message.SceneId, 0), new Vector3(sceneClass.Entry_x, 0f, sceneClass.Entry_z), sceneClass.Entry_Rotation, true, false);
 			}
 			GC_WorldTrans msg2 = new GC_WorldTrans
 			{
-				SceneId = cg_WorldTrans.SceneId
+				SceneId = message.SceneId
 			};
 			vPlayer.SendMessage(msg2);
 		}

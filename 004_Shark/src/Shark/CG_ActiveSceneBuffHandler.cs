@@ -8,8 +8,8 @@ namespace Shark
 		public static void Execute(object msg, Player vPlayer)
 		{
 			bool pickUp = true;
-			CG_ActiveSceneBuff cg_ActiveSceneBuff = msg as CG_ActiveSceneBuff;
-			if (cg_ActiveSceneBuff == null)
+			CG_ActiveSceneBuff message = msg as CG_ActiveSceneBuff;
+			if (message == null)
 			{
 				LogSystem.Default.Debug("warning: convert to CG_ActiveSceneBuff message failed!");
 				return;
@@ -21,7 +21,7 @@ namespace Shark
 			{
 				return;
 			}
-			Obj_GroupPoint obj_GroupPoint = objUser.GetScene().GetObjById(cg_ActiveSceneBuff.SceneBuffId, true) as Obj_GroupPoint;
+			Obj_GroupPoint obj_GroupPoint = objUser.GetScene().GetObjById(message.SceneBuffId, true) as Obj_GroupPoint;
 			if (obj_GroupPoint != null && obj_GroupPoint.Active && objUser.IsCanPickUpBuff(obj_GroupPoint.GetScene().SceneClassId, obj_GroupPoint.GroupPoint.Id) && obj_GroupPoint.GetScene().SceneClassId == objUser.GetScene().SceneClassId && MyUtility.GetDistance2D(obj_GroupPoint.GetScenePos(), objUser.GetScenePos()) <= obj_GroupPoint.GroupPoint.Area)
 			{
 				Tab_GroupPoint groupPoint = obj_GroupPoint.GroupPoint;

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_AppointLeader_Ask cG_AppointLeader_Ask = msg as CG_AppointLeader_Ask;
-			if (cG_AppointLeader_Ask == null)
+			CG_AppointLeader_Ask message = msg as CG_AppointLeader_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.RequestAppointLeader(cG_AppointLeader_Ask.NewLeaderGuid);
+			objUser.RequestAppointLeader(message.NewLeaderGuid);
 		}
 	}
 }

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_BoardTeamShip_Ask cG_BoardTeamShip_Ask = msg as CG_BoardTeamShip_Ask;
-			if (cG_BoardTeamShip_Ask == null)
+			CG_BoardTeamShip_Ask message = msg as CG_BoardTeamShip_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.RequestBoardTeamShip(cG_BoardTeamShip_Ask.Result);
+			objUser.RequestBoardTeamShip(message.Result);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_BuildTeam_Ask cG_BuildTeam_Ask = msg as CG_BuildTeam_Ask;
-			if (cG_BuildTeam_Ask == null)
+			CG_BuildTeam_Ask message = msg as CG_BuildTeam_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -16,9 +16,9 @@ namespace Shark
 			}
 			// -1 stands for "no target" when the client leaves TargetId unset.
 			int targetId = -1;
-			if (cG_BuildTeam_Ask.TargetIdSpecified)
+			if (message.TargetIdSpecified)
 			{
-				targetId = cG_BuildTeam_Ask.TargetId;
+				targetId = message.TargetId;
 			}
 			objUser.RequestBuildTeam(targetId);
 		}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_BuyXHLevelUpCount cG_BuyXHLevelUpCount = msg as CG_BuyXHLevelUpCount;
-			if (cG_BuyXHLevelUpCount == null)
+			CG_BuyXHLevelUpCount message = msg as CG_BuyXHLevelUpCount;
+			if (message == null)
 			{
 				return;
 			}

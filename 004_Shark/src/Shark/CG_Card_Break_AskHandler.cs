@@ -6,8 +6,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_Card_Break_Ask cg_Card_Break_Ask = msg as CG_Card_Break_Ask;
-			if (cg_Card_Break_Ask == null)
+			CG_Card_Break_Ask message = msg as CG_Card_Break_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -15,27 +15,27 @@ namespace Shark
 			{
 				return;
 			}
-			for (int i = 0; i < cg_Card_Break_Ask.cardsAmount.Count; i++)
+			for (int i = 0; i < message.cardsAmount.Count; i++)
 			{
-				if (cg_Card_Break_Ask.cardsAmount[i] <= 0)
+				if (message.cardsAmount[i] <= 0)
 				{
 					return;
 				}
 			}
-			if (cg_Card_Break_Ask.isCardCompoundSpecified)
+			if (message.isCardCompoundSpecified)
 			{
-				if (cg_Card_Break_Ask.isCardCompound)
+				if (message.isCardCompound)
 				{
-					vPlayer.GetObjUser().CG_CompoundCard(cg_Card_Break_Ask.cardsId, cg_Card_Break_Ask.cardsAmount);
+					vPlayer.GetObjUser().CG_CompoundCard(message.cardsId, message.cardsAmount);
 				}
 				else
 				{
-					vPlayer.GetObjUser().CG_BreakCard(cg_Card_Break_Ask.cardsId, cg_Card_Break_Ask.cardsAmount);
+					vPlayer.GetObjUser().CG_BreakCard(message.cardsId, message.cardsAmount);
 				}
 			}
 			else
 			{
-				vPlayer.GetObjUser().CG_BreakCard(cg_Card_Break_Ask.cardsId, cg_Card_Break_Ask.cardsAmount);
+				vPlayer.GetObjUser().CG_BreakCard(message.cardsId, message.cardsAmount);
 			}
 		}
 	}

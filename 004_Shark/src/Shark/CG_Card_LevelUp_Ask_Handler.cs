@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_Card_LevelUp_Ask cg_Card_LevelUp_Ask = msg as CG_Card_LevelUp_Ask;
-			if (cg_Card_LevelUp_Ask == null)
+			CG_Card_LevelUp_Ask message = msg as CG_Card_LevelUp_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -13,7 +13,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().CG_CardLevelUp(cg_Card_LevelUp_Ask.cardsId, cg_Card_LevelUp_Ask.cardId);
+			vPlayer.GetObjUser().CG_CardLevelUp(message.cardsId, message.cardId);
 			vPlayer.GetObjUser().ReCalculateProperty(ERefeshAttrType.EREFRESH_ADD_ALL);
 		}
 	}

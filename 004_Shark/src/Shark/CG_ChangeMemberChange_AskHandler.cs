@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ChangeMemberPosition_Ask cG_ChangeMemberPosition_Ask = msg as CG_ChangeMemberPosition_Ask;
-			if (cG_ChangeMemberPosition_Ask == null)
+			CG_ChangeMemberPosition_Ask message = msg as CG_ChangeMemberPosition_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.RequestChangeMemberPos(cG_ChangeMemberPosition_Ask.UserGuid, cG_ChangeMemberPosition_Ask.Position);
+			objUser.RequestChangeMemberPos(message.UserGuid, message.Position);
 		}
 	}
 }

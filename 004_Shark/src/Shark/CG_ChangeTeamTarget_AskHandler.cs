@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ChangeTeamTarget_Ask cG_ChangeTeamTarget_Ask = msg as CG_ChangeTeamTarget_Ask;
-			if (cG_ChangeTeamTarget_Ask == null)
+			CG_ChangeTeamTarget_Ask message = msg as CG_ChangeTeamTarget_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,7 +14,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.RequestChangeTeamTarget(cG_ChangeTeamTarget_Ask);
+			objUser.RequestChangeTeamTarget(message);
 			// Logged after the change request whatever its outcome; the "[teamplatSet]" tag
 			// identifies these entries in the log.
 			LogSystem.SocialIntercourse.Info("[teamplatSet]:Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, TargetId: {4}", new object[]
@@ -23,7 +23,7 @@ namespace Shark
 				objUser.GetGuid().m_lGuid,
 				objUser.Level,
 				objUser.GetVipLvl(),
-				cG_ChangeTeamTarget_Ask.TargetId
+				message.TargetId
 			});
 		}
 	}

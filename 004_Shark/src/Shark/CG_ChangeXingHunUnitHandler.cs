@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ChangeXingHunUnit cG_ChangeXingHunUnit = msg as CG_ChangeXingHunUnit;
-			if (cG_ChangeXingHunUnit == null)
+			CG_ChangeXingHunUnit message = msg as CG_ChangeXingHunUnit;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,14 +14,14 @@ namespace Shark
 			{
 				// OptType 1 unlocks by item, 2 changes the selected unit; anything else does
 				// nothing.
-				if (cG_ChangeXingHunUnit.OptType == 1)
+				if (message.OptType == 1)
 				{
-					objUser.UnLockXingHunByItem(cG_ChangeXingHunUnit.nId);
+					objUser.UnLockXingHunByItem(message.nId);
 					return;
 				}
-				if (cG_ChangeXingHunUnit.OptType == 2)
+				if (message.OptType == 2)
 				{
-					objUser.ChangeSelectXingHunUnit(cG_ChangeXingHunUnit.nId);
+					objUser.ChangeSelectXingHunUnit(message.nId);
 				}
 			}
 		}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ClearApplicant cG_ClearApplicant = msg as CG_ClearApplicant;
-			if (cG_ClearApplicant == null)
+			CG_ClearApplicant message = msg as CG_ClearApplicant;
+			if (message == null)
 			{
 				return;
 			}

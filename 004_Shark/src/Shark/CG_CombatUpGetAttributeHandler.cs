@@ -4,12 +4,12 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_CombatUpGetAttribute_Ask cg_CombatUpGetAttribute_Ask = msg as CG_CombatUpGetAttribute_Ask;
-			if (cg_CombatUpGetAttribute_Ask == null)
+			CG_CombatUpGetAttribute_Ask message = msg as CG_CombatUpGetAttribute_Ask;
+			if (message == null)
 			{
 				return;
 			}
-			vPlayer.GetObjUser().CombatUpGetAttribute(cg_CombatUpGetAttribute_Ask.ID);
+			vPlayer.GetObjUser().CombatUpGetAttribute(message.ID);
 		}
 	}
 }

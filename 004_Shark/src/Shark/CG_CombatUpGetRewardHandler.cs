@@ -4,18 +4,18 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_CombatUpGetReward_Ask cg_CombatUpGetReward_Ask = msg as CG_CombatUpGetReward_Ask;
-			if (cg_CombatUpGetReward_Ask == null)
+			CG_CombatUpGetReward_Ask message = msg as CG_CombatUpGetReward_Ask;
+			if (message == null)
 			{
 				return;
 			}
-			if (cg_CombatUpGetReward_Ask.typeSpecified && cg_CombatUpGetReward_Ask.type == 1)
+			if (message.typeSpecified && message.type == 1)
 			{
-				vPlayer.GetObjUser().LevelUpGetReward(cg_CombatUpGetReward_Ask.CurSectionID);
+				vPlayer.GetObjUser().LevelUpGetReward(message.CurSectionID);
 			}
 			else
 			{
-				vPlayer.GetObjUser().CombatUpGetReward(cg_CombatUpGetReward_Ask.CurSectionID);
+				vPlayer.GetObjUser().CombatUpGetReward(message.CurSectionID);
 			}
 		}
 	}

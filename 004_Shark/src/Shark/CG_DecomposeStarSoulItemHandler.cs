@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_DecomposeStarSoulItem cG_DecomposeStarSoulItem = msg as CG_DecomposeStarSoulItem;
-			if (cG_DecomposeStarSoulItem == null)
+			CG_DecomposeStarSoulItem message = msg as CG_DecomposeStarSoulItem;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			ItemOperator.DecomposeStarSoulItem(objUser, cG_DecomposeStarSoulItem.List);
+			ItemOperator.DecomposeStarSoulItem(objUser, message.List);
 		}
 	}
 }

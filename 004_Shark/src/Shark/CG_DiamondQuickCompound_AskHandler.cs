@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_DiamondQuickCompound_Ask cg_DiamondQuickCompound_Ask = msg as CG_DiamondQuickCompound_Ask;
-			if (cg_DiamondQuickCompound_Ask == null)
+			CG_DiamondQuickCompound_Ask message = msg as CG_DiamondQuickCompound_Ask;
+			if (message == null)
 			{
 				return;
 			}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_DismissTeam_Ask cG_DismissTeam_Ask = msg as CG_DismissTeam_Ask;
-			if (cG_DismissTeam_Ask == null)
+			CG_DismissTeam_Ask message = msg as CG_DismissTeam_Ask;
+			if (message == null)
 			{
 				return;
 			}

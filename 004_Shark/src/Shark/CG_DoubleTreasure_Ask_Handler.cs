@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_DoubleTreasure_Ask cg_DoubleTreasure_Ask = msg as CG_DoubleTreasure_Ask;
-			if (cg_DoubleTreasure_Ask == null)
+			CG_DoubleTreasure_Ask message = msg as CG_DoubleTreasure_Ask;
+			if (message == null)
 			{
 				return;
 			}

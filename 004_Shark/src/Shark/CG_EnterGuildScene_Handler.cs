@@ -6,20 +6,20 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_EnterGuildScene cg_EnterGuildScene = msg as CG_EnterGuildScene;
-			if (cg_EnterGuildScene == null)
+			CG_EnterGuildScene message = msg as CG_EnterGuildScene;
+			if (message == null)
 			{
 				return;
 			}
-			GC_EnterGuildScene_Ret gc_EnterGuildScene_Ret = new GC_EnterGuildScene_Ret();
+			GC_EnterGuildScene_Ret ret = new GC_EnterGuildScene_Ret();
 			if (!vPlayer.GetObjUser().IsAlive)
 			{
 				return;
 			}
 			if (vPlayer.GetObjUser().GetSceneClassID() == 100)
 			{
-				gc_EnterGuildScene_Ret.Result = 105;
-				vPlayer.SendMessage(gc_EnterGuildScene_Ret);
+				ret.Result = 105;
+				vPlayer.SendMessage(ret);
 				return;
 			}
 			Tab_SceneClass sceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(100);
@@ -34,8 +34,8 @@ namespace Shark
 				return;
 			}
 			vPlayer.GetObjUser().ChangeScene(neiSceneID, neiPos, sceneClass.Entry_Rotation, false, false);
-			gc_EnterGuildScene_Ret.Result = 0;
-			vPlayer.SendMessage(gc_EnterGuildScene_Ret);
+			ret.Result = 0;
+			vPlayer.SendMessage(ret);
 		}
 	}
 }

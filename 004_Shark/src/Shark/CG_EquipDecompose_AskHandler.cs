@@ -4,12 +4,12 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_EquipDecompose_Ask cg_EquipDecompose_Ask = msg as CG_EquipDecompose_Ask;
-			if (cg_EquipDecompose_Ask == null)
+			CG_EquipDecompose_Ask message = msg as CG_EquipDecompose_Ask;
+			if (message == null)
 			{
 				return;
 			}
-			vPlayer.GetObjUser().EquipDecompse(cg_EquipDecompose_Ask.EquipGuid, cg_EquipDecompose_Ask.IsHight);
+			vPlayer.GetObjUser().EquipDecompse(message.EquipGuid, message.IsHight);
 		}
 	}
 }

@@ -8,8 +8,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_EquipExchange_Ask cG_EquipExchange_Ask = msg as CG_EquipExchange_Ask;
-			if (cG_EquipExchange_Ask == null)
+			CG_EquipExchange_Ask message = msg as CG_EquipExchange_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -18,7 +18,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.EquipExchange(cG_EquipExchange_Ask.GuidList, cG_EquipExchange_Ask.SelfMenPai);
+			objUser.EquipExchange(message.GuidList, message.SelfMenPai);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_EquipTunShi_Ask cG_EquipTunShi_Ask = msg as CG_EquipTunShi_Ask;
-			if (cG_EquipTunShi_Ask == null)
+			CG_EquipTunShi_Ask message = msg as CG_EquipTunShi_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,7 +14,7 @@ namespace Shark
 			// nothing happens.
 			if (objUser != null && BitOperator.GetBitFlag(objUser.GetFunctionOpen(), 1))
 			{
-				objUser.EquipTunShi(cG_EquipTunShi_Ask.ItemGuid);
+				objUser.EquipTunShi(message.ItemGuid);
 			}
 		}
 	}

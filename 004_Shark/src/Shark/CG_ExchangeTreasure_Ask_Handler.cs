@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ExchangeTreasure_Ask cg_ExchangeTreasure_Ask = msg as CG_ExchangeTreasure_Ask;
-			if (cg_ExchangeTreasure_Ask == null)
+			CG_ExchangeTreasure_Ask message = msg as CG_ExchangeTreasure_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -13,7 +13,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().EternalTreasureReward(cg_ExchangeTreasure_Ask.ExchangeIndex);
+			vPlayer.GetObjUser().EternalTreasureReward(message.ExchangeIndex);
 		}
 	}
 }

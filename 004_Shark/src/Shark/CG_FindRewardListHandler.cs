@@ -4,15 +4,15 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_FindRewardList cg_FindRewardList = msg as CG_FindRewardList;
-			if (cg_FindRewardList == null)
+			CG_FindRewardList message = msg as CG_FindRewardList;
+			if (message == null)
 			{
 				return;
 			}
 			Obj_User objUser = vPlayer.GetObjUser();
-			for (int i = 0; i < cg_FindRewardList.FindList.Count; i++)
+			for (int i = 0; i < message.FindList.Count; i++)
 			{
-				objUser.FindOperationReward(cg_FindRewardList.FindType, cg_FindRewardList.FindList[i].TabId, cg_FindRewardList.FindList[i].FindCount, true);
+				objUser.FindOperationReward(message.FindType, message.FindList[i].TabId, message.FindList[i].FindCount, true);
 			}
 		}
 	}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_GatherTeamMem cG_GatherTeamMem = msg as CG_GatherTeamMem;
-			if (cG_GatherTeamMem == null)
+			CG_GatherTeamMem message = msg as CG_GatherTeamMem;
+			if (message == null)
 			{
 				return;
 			}

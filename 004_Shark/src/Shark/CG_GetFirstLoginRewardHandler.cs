@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_GetFirstLoginReward cg_GetFirstLoginReward = msg as CG_GetFirstLoginReward;
-			if (cg_GetFirstLoginReward == null)
+			CG_GetFirstLoginReward message = msg as CG_GetFirstLoginReward;
+			if (message == null)
 			{
 				return;
 			}

@@ -8,8 +8,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_HongMengStepUpChaiJie_Ask cG_HongMengStepUpChaiJie_Ask = msg as CG_HongMengStepUpChaiJie_Ask;
-			if (cG_HongMengStepUpChaiJie_Ask == null)
+			CG_HongMengStepUpChaiJie_Ask message = msg as CG_HongMengStepUpChaiJie_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -22,7 +22,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.HongMengStepUpChaiJie(cG_HongMengStepUpChaiJie_Ask.Guid);
+			objUser.HongMengStepUpChaiJie(message.Guid);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_InviteJoinTeam_Ask cG_InviteJoinTeam_Ask = msg as CG_InviteJoinTeam_Ask;
-			if (cG_InviteJoinTeam_Ask == null)
+			CG_InviteJoinTeam_Ask message = msg as CG_InviteJoinTeam_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -15,12 +15,12 @@ namespace Shark
 				return;
 			}
 			// A target of 0 or less is replaced with -1, the "no target" value.
-			if (cG_InviteJoinTeam_Ask.InviteeTargetid > 0)
+			if (message.InviteeTargetid > 0)
 			{
-				objUser.InviteJoinTeam(cG_InviteJoinTeam_Ask.InviteeGuid, cG_InviteJoinTeam_Ask.InviteeName, cG_InviteJoinTeam_Ask.InviteeTargetid);
+				objUser.InviteJoinTeam(message.InviteeGuid, message.InviteeName, message.InviteeTargetid);
 				return;
 			}
-			objUser.InviteJoinTeam(cG_InviteJoinTeam_Ask.InviteeGuid, cG_InviteJoinTeam_Ask.InviteeName, -1);
+			objUser.InviteJoinTeam(message.InviteeGuid, message.InviteeName, -1);
 		}
 	}
 }

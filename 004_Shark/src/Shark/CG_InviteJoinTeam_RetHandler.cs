@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_InviteJoinTeam_Ret cG_InviteJoinTeam_Ret = msg as CG_InviteJoinTeam_Ret;
-			if (cG_InviteJoinTeam_Ret == null)
+			CG_InviteJoinTeam_Ret message = msg as CG_InviteJoinTeam_Ret;
+			if (message == null)
 			{
 				return;
 			}
@@ -16,12 +16,12 @@ namespace Shark
 			}
 			// A refusal also passes SenderGuid so the inviter can be told; an acceptance needs
 			// only TeamId.
-			if (cG_InviteJoinTeam_Ret.InviteResult)
+			if (message.InviteResult)
 			{
-				objUser.AcceptTeamInvite(cG_InviteJoinTeam_Ret.TeamId);
+				objUser.AcceptTeamInvite(message.TeamId);
 				return;
 			}
-			objUser.RefuseTeamInvite(cG_InviteJoinTeam_Ret.TeamId, cG_InviteJoinTeam_Ret.SenderGuid);
+			objUser.RefuseTeamInvite(message.TeamId, message.SenderGuid);
 		}
 	}
 }

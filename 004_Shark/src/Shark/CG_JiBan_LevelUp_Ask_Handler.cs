@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_JiBan_LevelUp_Ask cg_JiBan_LevelUp_Ask = msg as CG_JiBan_LevelUp_Ask;
-			if (cg_JiBan_LevelUp_Ask == null)
+			CG_JiBan_LevelUp_Ask message = msg as CG_JiBan_LevelUp_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -13,7 +13,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().CG_JiBanLevelUp(cg_JiBan_LevelUp_Ask.jiBanId);
+			vPlayer.GetObjUser().CG_JiBanLevelUp(message.jiBanId);
 			vPlayer.GetObjUser().ReCalculateProperty(ERefeshAttrType.EREFRESH_ADD_ALL);
 		}
 	}

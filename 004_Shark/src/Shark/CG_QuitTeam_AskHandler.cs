@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_QuitTeam_Ask cG_QuitTeam_Ask = msg as CG_QuitTeam_Ask;
-			if (cG_QuitTeam_Ask == null)
+			CG_QuitTeam_Ask message = msg as CG_QuitTeam_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -16,12 +16,12 @@ namespace Shark
 			}
 			// Own guid means leave the team; any other guid is treated as a request to kick that
 			// member.
-			if (objUser.GetGuid().m_lGuid == cG_QuitTeam_Ask.UserGuid)
+			if (objUser.GetGuid().m_lGuid == message.UserGuid)
 			{
 				objUser.RequestQuitTeam(false);
 				return;
 			}
-			objUser.RequestKickUser(cG_QuitTeam_Ask.UserGuid);
+			objUser.RequestKickUser(message.UserGuid);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RealmPromote_Ask cg_RealmPromote_Ask = msg as CG_RealmPromote_Ask;
-			if (cg_RealmPromote_Ask == null)
+			CG_RealmPromote_Ask message = msg as CG_RealmPromote_Ask;
+			if (message == null)
 			{
 				return;
 			}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestBecomeLeader_Ask cG_RequestBecomeLeader_Ask = msg as CG_RequestBecomeLeader_Ask;
-			if (cG_RequestBecomeLeader_Ask == null)
+			CG_RequestBecomeLeader_Ask message = msg as CG_RequestBecomeLeader_Ask;
+			if (message == null)
 			{
 				return;
 			}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestBecomeLeader_Ret cG_RequestBecomeLeader_Ret = msg as CG_RequestBecomeLeader_Ret;
-			if (cG_RequestBecomeLeader_Ret == null)
+			CG_RequestBecomeLeader_Ret message = msg as CG_RequestBecomeLeader_Ret;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.ReturnBecomeUser(cG_RequestBecomeLeader_Ret.UserGuid, cG_RequestBecomeLeader_Ret.Result);
+			objUser.ReturnBecomeUser(message.UserGuid, message.Result);
 		}
 	}
 }

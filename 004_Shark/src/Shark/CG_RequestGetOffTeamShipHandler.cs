@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestGetOffTeamShip cG_RequestGetOffTeamShip = msg as CG_RequestGetOffTeamShip;
-			if (cG_RequestGetOffTeamShip == null)
+			CG_RequestGetOffTeamShip message = msg as CG_RequestGetOffTeamShip;
+			if (message == null)
 			{
 				return;
 			}

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestJoinTeam_Ask cG_RequestJoinTeam_Ask = msg as CG_RequestJoinTeam_Ask;
-			if (cG_RequestJoinTeam_Ask == null)
+			CG_RequestJoinTeam_Ask message = msg as CG_RequestJoinTeam_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -15,14 +15,14 @@ namespace Shark
 				return;
 			}
 			// UserGuid takes precedence over TeamId; if neither is set the request is dropped.
-			if (cG_RequestJoinTeam_Ask.UserGuidSpecified)
+			if (message.UserGuidSpecified)
 			{
-				objUser.RequestJoinTeam(cG_RequestJoinTeam_Ask.UserGuid, true, false);
+				objUser.RequestJoinTeam(message.UserGuid, true, false);
 				return;
 			}
-			if (cG_RequestJoinTeam_Ask.TeamIdSpecified)
+			if (message.TeamIdSpecified)
 			{
-				objUser.RequestJoinTeam(cG_RequestJoinTeam_Ask.TeamId, true, false);
+				objUser.RequestJoinTeam(message.TeamId, true, false);
 			}
 		}
 	}

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestJoinTeam_Ret cG_RequestJoinTeam_Ret = msg as CG_RequestJoinTeam_Ret;
-			if (cG_RequestJoinTeam_Ret == null)
+			CG_RequestJoinTeam_Ret message = msg as CG_RequestJoinTeam_Ret;
+			if (message == null)
 			{
 				return;
 			}
@@ -15,7 +15,7 @@ namespace Shark
 				return;
 			}
 			// An unset IsRefuse counts as accepting the applicant.
-			objUser.TeamApplicantReturn(cG_RequestJoinTeam_Ret.UserGuid, cG_RequestJoinTeam_Ret.IsRefuseSpecified && cG_RequestJoinTeam_Ret.IsRefuse);
+			objUser.TeamApplicantReturn(message.UserGuid, message.IsRefuseSpecified && message.IsRefuse);
 		}
 	}
 }

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestSameSceneUserInfo cG_RequestSameSceneUserInfo = msg as CG_RequestSameSceneUserInfo;
-			if (cG_RequestSameSceneUserInfo == null)
+			CG_RequestSameSceneUserInfo message = msg as CG_RequestSameSceneUserInfo;
+			if (message == null)
 			{
 				return;
 			}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestTeamCountInfo_Ask cG_RequestTeamCountInfo_Ask = msg as CG_RequestTeamCountInfo_Ask;
-			if (cG_RequestTeamCountInfo_Ask == null)
+			CG_RequestTeamCountInfo_Ask message = msg as CG_RequestTeamCountInfo_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.RequestAutoMatchTeamInfo(cG_RequestTeamCountInfo_Ask.TargetId);
+			objUser.RequestAutoMatchTeamInfo(message.TargetId);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestTeamPlatformData_Ask cG_RequestTeamPlatformData_Ask = msg as CG_RequestTeamPlatformData_Ask;
-			if (cG_RequestTeamPlatformData_Ask == null)
+			CG_RequestTeamPlatformData_Ask message = msg as CG_RequestTeamPlatformData_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,7 +14,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.RequestTeamInfo(cG_RequestTeamPlatformData_Ask.TargetId);
+			objUser.RequestTeamInfo(message.TargetId);
 			// Logged after the request whatever its outcome; the "[teamplatApply]" tag identifies
 			// these entries in the log.
 			LogSystem.SocialIntercourse.Info("[teamplatApply]: Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, TargetId: {4}", new object[]
@@ -23,7 +23,7 @@ namespace Shark
 				objUser.GetGuid().m_lGuid,
 				objUser.Level,
 				objUser.GetVipLvl(),
-				cG_RequestTeamPlatformData_Ask.TargetId
+				message.TargetId
 			});
 		}
 	}

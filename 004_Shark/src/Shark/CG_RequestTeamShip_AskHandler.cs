@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestTeamShip_Ask cG_RequestTeamShip_Ask = msg as CG_RequestTeamShip_Ask;
-			if (cG_RequestTeamShip_Ask == null)
+			CG_RequestTeamShip_Ask message = msg as CG_RequestTeamShip_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,9 +14,9 @@ namespace Shark
 			{
 				return;
 			}
-			bool isBoard = cG_RequestTeamShip_Ask.IsBoard;
+			bool isBoard = message.IsBoard;
 			// An unset IsAutoAccept counts as false; IsBoard is read as sent.
-			bool isAutoAccept = cG_RequestTeamShip_Ask.IsAutoAcceptSpecified && cG_RequestTeamShip_Ask.IsAutoAccept;
+			bool isAutoAccept = message.IsAutoAcceptSpecified && message.IsAutoAccept;
 			objUser.AskTeamShip(isBoard, isAutoAccept);
 		}
 	}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestTeamerPosits cG_RequestTeamerPosits = msg as CG_RequestTeamerPosits;
-			if (cG_RequestTeamerPosits == null)
+			CG_RequestTeamerPosits message = msg as CG_RequestTeamerPosits;
+			if (message == null)
 			{
 				return;
 			}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ReturnGoToCopyScene cG_ReturnGoToCopyScene = msg as CG_ReturnGoToCopyScene;
-			if (cG_ReturnGoToCopyScene == null)
+			CG_ReturnGoToCopyScene message = msg as CG_ReturnGoToCopyScene;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.ReturnGoToCopyScene(cG_ReturnGoToCopyScene.Result);
+			objUser.ReturnGoToCopyScene(message.Result);
 		}
 	}
 }

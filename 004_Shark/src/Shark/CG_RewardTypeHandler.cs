@@ -7,44 +7,44 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RewardType cg_RewardType = msg as CG_RewardType;
-			if (cg_RewardType == null)
+			CG_RewardType message = msg as CG_RewardType;
+			if (message == null)
 			{
 				return;
 			}
 			Obj_User objUser = vPlayer.GetObjUser();
-			switch (cg_RewardType.Type)
+			switch (message.Type)
 			{
 			case 1:
-				if (cg_RewardType.nParam1 == 1)
+				if (message.nParam1 == 1)
 				{
 					objUser.Signin();
 				}
-				else if (cg_RewardType.nParam1 == 0)
+				else if (message.nParam1 == 0)
 				{
 					objUser.Retroactive();
 				}
 				break;
 			case 2:
-				objUser.OnlineReward(cg_RewardType.nParam1);
+				objUser.OnlineReward(message.nParam1);
 				break;
 			case 3:
-				objUser.GradeReward(cg_RewardType.nParam1);
+				objUser.GradeReward(message.nParam1);
 				break;
 			case 5:
-				objUser.SevenGifts(cg_RewardType.nParam1);
+				objUser.SevenGifts(message.nParam1);
 				break;
 			case 6:
-				objUser.FirstPunch(cg_RewardType.nParam1);
+				objUser.FirstPunch(message.nParam1);
 				break;
 			case 9:
-				objUser.ConsumeReward(cg_RewardType.nParam1);
+				objUser.ConsumeReward(message.nParam1);
 				break;
 			case 10:
 				objUser.CheckTodayIsClickFirstPay();
 				break;
 			case 11:
-				objUser.FindOperationReward(cg_RewardType.nParam1, cg_RewardType.nParam2, cg_RewardType.nParam3, false);
+				objUser.FindOperationReward(message.nParam1, message.nParam2, message.nParam3, false);
 				break;
 			case 12:
 				break;
@@ -62,10 +62,10 @@ namespace Shark
 				objUser.FirstPunch2();
 				break;
 			case 15:
-				objUser.RewardDirectBuyFreeGift(cg_RewardType.nParam1);
+				objUser.RewardDirectBuyFreeGift(message.nParam1);
 				break;
 			case 16:
-				objUser.FirstRechargeNew(cg_RewardType.nParam1);
+				objUser.FirstRechargeNew(message.nParam1);
 				break;
 			}
 		}

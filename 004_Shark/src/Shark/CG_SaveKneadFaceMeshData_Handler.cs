@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_SaveKneadFaceMeshData cg_SaveKneadFaceMeshData = msg as CG_SaveKneadFaceMeshData;
-			if (cg_SaveKneadFaceMeshData == null)
+			CG_SaveKneadFaceMeshData message = msg as CG_SaveKneadFaceMeshData;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,12 +14,12 @@ namespace Shark
 			{
 				return;
 			}
-			if (cg_SaveKneadFaceMeshData.IsChange)
+			if (message.IsChange)
 			{
 				int itemCountById = objUser.GetItemBag().GetItemCountById(103003258);
 				if (itemCountById > 0 && ItemOperator.DeleteItemById(objUser, 103003258, EItemDel.ProcessType_KNEADFACE, 1, true, true, 0))
 				{
-					objUser.SaveKneadFaceFinalData(cg_SaveKneadFaceMeshData.KneadFaceFinalData, false);
+					objUser.SaveKneadFaceFinalData(message.KneadFaceFinalData, false);
 					if (objUser.GetPartnerGuid() > 0L)
 					{
 						objUser.GetOnlineUserTask(EFriendOptType.UpdataPartenMenPai, objUser.GetPartnerGuid(), new object[]

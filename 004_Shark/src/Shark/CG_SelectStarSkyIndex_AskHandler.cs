@@ -5,8 +5,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_SelectStarSkyIndex_Ask cG_SelectStarSkyIndex_Ask = msg as CG_SelectStarSkyIndex_Ask;
-			if (cG_SelectStarSkyIndex_Ask == null)
+			CG_SelectStarSkyIndex_Ask message = msg as CG_SelectStarSkyIndex_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,10 +17,10 @@ namespace Shark
 			}
 			// The reply echoes the requested Index whatever SelectStarSkyIndex did, so the client
 			// cannot tell whether the selection succeeded.
-			objUser.SelectStarSkyIndex(cG_SelectStarSkyIndex_Ask.Index);
-			GC_SelectStarSkyIndex_Ret gC_SelectStarSkyIndex_Ret = new GC_SelectStarSkyIndex_Ret();
-			gC_SelectStarSkyIndex_Ret.Index = cG_SelectStarSkyIndex_Ask.Index;
-			vPlayer.SendMessage(gC_SelectStarSkyIndex_Ret);
+			objUser.SelectStarSkyIndex(message.Index);
+			GC_SelectStarSkyIndex_Ret ret = new GC_SelectStarSkyIndex_Ret();
+			ret.Index = message.Index;
+			vPlayer.SendMessage(ret);
 		}
 	}
 }

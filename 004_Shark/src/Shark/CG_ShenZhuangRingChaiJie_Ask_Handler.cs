@@ -9,8 +9,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ShenZhuangRingChaiJie_Ask cG_ShenZhuangRingChaiJie_Ask = msg as CG_ShenZhuangRingChaiJie_Ask;
-			if (cG_ShenZhuangRingChaiJie_Ask == null)
+			CG_ShenZhuangRingChaiJie_Ask message = msg as CG_ShenZhuangRingChaiJie_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -23,7 +23,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.HongMengStepUpChaiJie(cG_ShenZhuangRingChaiJie_Ask.Guid);
+			objUser.HongMengStepUpChaiJie(message.Guid);
 		}
 	}
 }

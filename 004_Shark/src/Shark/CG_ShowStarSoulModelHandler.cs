@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ShowStarSoulModel cG_ShowStarSoulModel = msg as CG_ShowStarSoulModel;
-			if (cG_ShowStarSoulModel == null)
+			CG_ShowStarSoulModel message = msg as CG_ShowStarSoulModel;
+			if (message == null)
 			{
 				return;
 			}
@@ -19,7 +19,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.SetStarSoulShowMode(cG_ShowStarSoulModel.m_Index);
+			objUser.SetStarSoulShowMode(message.m_Index);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_StarCraftOccupyNotice_Ask cG_StarCraftOccupyNotice_Ask = msg as CG_StarCraftOccupyNotice_Ask;
-			if (cG_StarCraftOccupyNotice_Ask == null)
+			CG_StarCraftOccupyNotice_Ask message = msg as CG_StarCraftOccupyNotice_Ask;
+			if (message == null)
 			{
 				return;
 			}

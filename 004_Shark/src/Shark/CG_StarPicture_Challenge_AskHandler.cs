@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_StarPicture_Challenge_Ask cg_StarPicture_Challenge_Ask = msg as CG_StarPicture_Challenge_Ask;
-			if (cg_StarPicture_Challenge_Ask == null)
+			CG_StarPicture_Challenge_Ask message = msg as CG_StarPicture_Challenge_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -13,7 +13,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().CG_ChallengeCopyMap(cg_StarPicture_Challenge_Ask.starPictureId);
+			vPlayer.GetObjUser().CG_ChallengeCopyMap(message.starPictureId);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_StarPicture_GetChallengeResult_Ask cg_StarPicture_GetChallengeResult_Ask = msg as CG_StarPicture_GetChallengeResult_Ask;
-			if (cg_StarPicture_GetChallengeResult_Ask == null)
+			CG_StarPicture_GetChallengeResult_Ask message = msg as CG_StarPicture_GetChallengeResult_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -13,7 +13,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().CG_GetChallengeResult(cg_StarPicture_GetChallengeResult_Ask.starPictureId, cg_StarPicture_GetChallengeResult_Ask.isSuccess);
+			vPlayer.GetObjUser().CG_GetChallengeResult(message.starPictureId, message.isSuccess);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_StarPicture_Lighten_Ask cg_StarPicture_Lighten_Ask = msg as CG_StarPicture_Lighten_Ask;
-			if (cg_StarPicture_Lighten_Ask == null)
+			CG_StarPicture_Lighten_Ask message = msg as CG_StarPicture_Lighten_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -13,7 +13,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().CG_Lighten(cg_StarPicture_Lighten_Ask.starPictureId);
+			vPlayer.GetObjUser().CG_Lighten(message.starPictureId);
 		}
 	}
 }

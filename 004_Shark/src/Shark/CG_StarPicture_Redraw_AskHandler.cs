@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_StarPicture_Redraw_Ask cg_StarPicture_Redraw_Ask = msg as CG_StarPicture_Redraw_Ask;
-			if (cg_StarPicture_Redraw_Ask == null)
+			CG_StarPicture_Redraw_Ask message = msg as CG_StarPicture_Redraw_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -13,7 +13,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().CG_Redraw(cg_StarPicture_Redraw_Ask.starPictureId);
+			vPlayer.GetObjUser().CG_Redraw(message.starPictureId);
 		}
 	}
 }

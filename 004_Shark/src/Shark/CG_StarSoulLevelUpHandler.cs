@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_StarSoulLevelUp cG_StarSoulLevelUp = msg as CG_StarSoulLevelUp;
-			if (cG_StarSoulLevelUp == null)
+			CG_StarSoulLevelUp message = msg as CG_StarSoulLevelUp;
+			if (message == null)
 			{
 				return;
 			}
@@ -19,7 +19,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.StarSoulUnitLevelUp(cG_StarSoulLevelUp.Id);
+			objUser.StarSoulUnitLevelUp(message.Id);
 		}
 	}
 }

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_TeZhiFenJie cG_TeZhiFenJie = msg as CG_TeZhiFenJie;
-			if (cG_TeZhiFenJie == null)
+			CG_TeZhiFenJie message = msg as CG_TeZhiFenJie;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.DecomposeTeZhiItem(cG_TeZhiFenJie.ItemGuids);
+			objUser.DecomposeTeZhiItem(message.ItemGuids);
 		}
 	}
 }

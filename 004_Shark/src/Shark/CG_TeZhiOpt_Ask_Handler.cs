@@ -5,8 +5,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_TeZhiOpt_Ask cG_TeZhiOpt_Ask = msg as CG_TeZhiOpt_Ask;
-			if (cG_TeZhiOpt_Ask == null)
+			CG_TeZhiOpt_Ask message = msg as CG_TeZhiOpt_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -16,16 +16,16 @@ namespace Shark
 				return;
 			}
 			// Type 0 equips, 1 unequips, 2 strengthens the given item; any other Type is ignored.
-			switch (cG_TeZhiOpt_Ask.Type)
+			switch (message.Type)
 			{
 			case 0:
-				objUser.EquipTeZhiItem(cG_TeZhiOpt_Ask.ItemGuid);
+				objUser.EquipTeZhiItem(message.ItemGuid);
 				break;
 			case 1:
-				objUser.UnEquipTeZhiItem(cG_TeZhiOpt_Ask.ItemGuid);
+				objUser.UnEquipTeZhiItem(message.ItemGuid);
 				break;
 			case 2:
-				objUser.StrengthenTeZhiItem(cG_TeZhiOpt_Ask.ItemGuid);
+				objUser.StrengthenTeZhiItem(message.ItemGuid);
 				break;
 			}
 		}

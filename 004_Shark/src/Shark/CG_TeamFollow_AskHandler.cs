@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_TeamFollow_Ask cG_TeamFollow_Ask = msg as CG_TeamFollow_Ask;
-			if (cG_TeamFollow_Ask == null)
+			CG_TeamFollow_Ask message = msg as CG_TeamFollow_Ask;
+			if (message == null)
 			{
 				return;
 			}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_TeamJoinRobot cG_TeamJoinRobot = msg as CG_TeamJoinRobot;
-			if (cG_TeamJoinRobot == null)
+			CG_TeamJoinRobot message = msg as CG_TeamJoinRobot;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.TeamJoinRobot(cG_TeamJoinRobot.TeamMemDataList);
+			objUser.TeamJoinRobot(message.TeamMemDataList);
 		}
 	}
 }

@@ -9,8 +9,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_UnLockFavEquipPos_Ask cG_UnLockFavEquipPos_Ask = msg as CG_UnLockFavEquipPos_Ask;
-			if (cG_UnLockFavEquipPos_Ask == null)
+			CG_UnLockFavEquipPos_Ask message = msg as CG_UnLockFavEquipPos_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -23,7 +23,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.UnLockFavEquipPos(cG_UnLockFavEquipPos_Ask.Index);
+			objUser.UnLockFavEquipPos(message.Index);
 		}
 	}
 }

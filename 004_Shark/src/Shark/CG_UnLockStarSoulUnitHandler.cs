@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_UnLockStarSoulUnit cG_UnLockStarSoulUnit = msg as CG_UnLockStarSoulUnit;
-			if (cG_UnLockStarSoulUnit == null)
+			CG_UnLockStarSoulUnit message = msg as CG_UnLockStarSoulUnit;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.UnLockStarSoulUnit(cG_UnLockStarSoulUnit.Id);
+			objUser.UnLockStarSoulUnit(message.Id);
 		}
 	}
 }

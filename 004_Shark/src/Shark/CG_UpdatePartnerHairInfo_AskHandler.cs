@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_UpdatePartnerHairInfo_Ask cg_UpdatePartnerHairInfo_Ask = msg as CG_UpdatePartnerHairInfo_Ask;
-			if (cg_UpdatePartnerHairInfo_Ask == null)
+			CG_UpdatePartnerHairInfo_Ask message = msg as CG_UpdatePartnerHairInfo_Ask;
+			if (message == null)
 			{
 				return;
 			}

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_UpgradeShenTongLevel_Ask cg_UpgradeShenTongLevel_Ask = msg as CG_UpgradeShenTongLevel_Ask;
-			if (cg_UpgradeShenTongLevel_Ask == null)
+			CG_UpgradeShenTongLevel_Ask message = msg as CG_UpgradeShenTongLevel_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,28 +14,28 @@ namespace Shark
 			{
 				return;
 			}
-			Tab_SkillEx skillEx = DataInstance<Tab_SkillEx>.Instance.GetDataById(cg_UpgradeShenTongLevel_Ask.ShenTongId);
+			Tab_SkillEx skillEx = DataInstance<Tab_SkillEx>.Instance.GetDataById(message.ShenTongId);
 			if (skillEx == null)
 			{
 				return;
 			}
-			int upgradeSkillId = cg_UpgradeShenTongLevel_Ask.ShenTongId;
+			int upgradeSkillId = message.ShenTongId;
 			if (!skillEx.IsShenTong)
 			{
 				if (skillEx.IsPuGong)
 				{
-					upgradeSkillId = cg_UpgradeShenTongLevel_Ask.ShenTongId - 3;
+					upgradeSkillId = message.ShenTongId - 3;
 				}
 				else
 				{
-					upgradeSkillId = cg_UpgradeShenTongLevel_Ask.ShenTongId + 1;
+					upgradeSkillId = message.ShenTongId + 1;
 				}
 			}
 			int upgradeResult = objUser.UpgradeSkillLevel(upgradeSkillId);
-			GC_UpgradeShenTongLevel_Ret gc_UpgradeShenTongLevel_Ret = new GC_UpgradeShenTongLevel_Ret();
-			gc_UpgradeShenTongLevel_Ret.ShenTongId = cg_UpgradeShenTongLevel_Ask.ShenTongId;
-			gc_UpgradeShenTongLevel_Ret.Ret = upgradeResult;
-			vPlayer.SendMessage(gc_UpgradeShenTongLevel_Ret);
+			GC_UpgradeShenTongLevel_Ret ret = new GC_UpgradeShenTongLevel_Ret();
+			ret.ShenTongId = message.ShenTongId;
+			ret.Ret = upgradeResult;
+			vPlayer.SendMessage(ret);
 			if (upgradeResult != -1)
 			{
 				LogSystem.PlayerDevelopment.Info("[skillPlusLevelup]:Account: {0}, GuidId: {1}, Level: {2}, VipLvl: {3}, SkillID: {4}, SkillLevel: {5}", new object[]
@@ -44,8 +44,8 @@ namespace Shark
 					objUser.GetGuid().m_lGuid,
 					objUser.Level,
 					objUser.GetVipLvl(),
-					gc_UpgradeShenTongLevel_Ret.ShenTongId,
-					gc_UpgradeShenTongLevel_Ret.Ret
+					ret.ShenTongId,
+					ret.Ret
 				});
 			}
 		}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_UrgeTeamLeader cG_UrgeTeamLeader = msg as CG_UrgeTeamLeader;
-			if (cG_UrgeTeamLeader == null)
+			CG_UrgeTeamLeader message = msg as CG_UrgeTeamLeader;
+			if (message == null)
 			{
 				return;
 			}

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_UserAutoMatch cG_UserAutoMatch = msg as CG_UserAutoMatch;
-			if (cG_UserAutoMatch == null)
+			CG_UserAutoMatch message = msg as CG_UserAutoMatch;
+			if (message == null)
 			{
 				return;
 			}
@@ -15,7 +15,7 @@ namespace Shark
 				return;
 			}
 			// Always passes true as the second argument for client-started matching.
-			objUser.RequestUserAutoMatch(cG_UserAutoMatch.TargetId, true);
+			objUser.RequestUserAutoMatch(message.TargetId, true);
 		}
 	}
 }

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_WingChange_Ask cg_WingChange_Ask = msg as CG_WingChange_Ask;
-			if (cg_WingChange_Ask == null)
+			CG_WingChange_Ask message = msg as CG_WingChange_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -13,7 +13,7 @@ namespace Shark
 			{
 				return;
 			}
-			vPlayer.GetObjUser().Wing_Change(cg_WingChange_Ask.wingId, cg_WingChange_Ask.type, cg_WingChange_Ask.ItemGuid);
+			vPlayer.GetObjUser().Wing_Change(message.wingId, message.type, message.ItemGuid);
 		}
 	}
 }

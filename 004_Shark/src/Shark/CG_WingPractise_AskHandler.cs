@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_WingPractise_Ask cg_WingPractise_Ask = msg as CG_WingPractise_Ask;
-			if (cg_WingPractise_Ask == null)
+			CG_WingPractise_Ask message = msg as CG_WingPractise_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,13 +14,13 @@ namespace Shark
 			{
 				return;
 			}
-			if (cg_WingPractise_Ask.type == 3)
+			if (message.type == 3)
 			{
 				vPlayer.GetObjUser().Wing_Break();
 			}
 			else
 			{
-				vPlayer.GetObjUser().Wing_Practise((CG_WingPractise_Ask.OprType)cg_WingPractise_Ask.type);
+				vPlayer.GetObjUser().Wing_Practise((CG_WingPractise_Ask.OprType)message.type);
 			}
 		}
 	}

@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingHunLevelUp cG_XingHunLevelUp = msg as CG_XingHunLevelUp;
-			if (cG_XingHunLevelUp == null)
+			CG_XingHunLevelUp message = msg as CG_XingHunLevelUp;
+			if (message == null)
 			{
 				return;
 			}
@@ -14,12 +14,12 @@ namespace Shark
 			{
 				// When Exp is absent the call passes 0, so an omitted value and an explicit 0
 				// behave alike.
-				if (cG_XingHunLevelUp.ExpSpecified)
+				if (message.ExpSpecified)
 				{
-					objUser.XingHunLevelUp(cG_XingHunLevelUp.OptType, cG_XingHunLevelUp.Exp);
+					objUser.XingHunLevelUp(message.OptType, message.Exp);
 					return;
 				}
-				objUser.XingHunLevelUp(cG_XingHunLevelUp.OptType, 0);
+				objUser.XingHunLevelUp(message.OptType, 0);
 			}
 		}
 	}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYuData_Ask cG_XingYuData_Ask = msg as CG_XingYuData_Ask;
-			if (cG_XingYuData_Ask == null)
+			CG_XingYuData_Ask message = msg as CG_XingYuData_Ask;
+			if (message == null)
 			{
 				return;
 			}

@@ -8,8 +8,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYuEnterCopy_Ask cG_XingYuEnterCopy_Ask = msg as CG_XingYuEnterCopy_Ask;
-			if (cG_XingYuEnterCopy_Ask == null)
+			CG_XingYuEnterCopy_Ask message = msg as CG_XingYuEnterCopy_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -18,7 +18,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.RequestCSStarCraft(cG_XingYuEnterCopy_Ask.StarID);
+			objUser.RequestCSStarCraft(message.StarID);
 		}
 	}
 }

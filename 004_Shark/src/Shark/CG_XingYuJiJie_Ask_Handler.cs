@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYuJiJie_Ask cG_XingYuJiJie_Ask = msg as CG_XingYuJiJie_Ask;
-			if (cG_XingYuJiJie_Ask == null)
+			CG_XingYuJiJie_Ask message = msg as CG_XingYuJiJie_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -20,7 +20,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.ReqStarCraftJiJie(cG_XingYuJiJie_Ask.StarID);
+			objUser.ReqStarCraftJiJie(message.StarID);
 		}
 	}
 }

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYuRank_Ask cG_XingYuRank_Ask = msg as CG_XingYuRank_Ask;
-			if (cG_XingYuRank_Ask == null)
+			CG_XingYuRank_Ask message = msg as CG_XingYuRank_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.ReqStarCraftRank(cG_XingYuRank_Ask.XingYuRankType);
+			objUser.ReqStarCraftRank(message.XingYuRankType);
 		}
 	}
 }

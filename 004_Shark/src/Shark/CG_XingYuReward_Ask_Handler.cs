@@ -4,8 +4,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYuReward_Ask cG_XingYuReward_Ask = msg as CG_XingYuReward_Ask;
-			if (cG_XingYuReward_Ask == null)
+			CG_XingYuReward_Ask message = msg as CG_XingYuReward_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -29,24 +29,24 @@ namespace Shark
 			}
 			// RewardType chooses the claim: 1 mission, 2 ticket, 3 occupy, 4 FanPai; any other
 			// value is ignored.
-			if (cG_XingYuReward_Ask.RewardType == 1)
+			if (message.RewardType == 1)
 			{
-				objUser.ReqStarCraftMissionReward(cG_XingYuReward_Ask.Id);
+				objUser.ReqStarCraftMissionReward(message.Id);
 				return;
 			}
-			if (cG_XingYuReward_Ask.RewardType == 2)
+			if (message.RewardType == 2)
 			{
-				objUser.ReqStarCraftTicketReward(cG_XingYuReward_Ask.Id);
+				objUser.ReqStarCraftTicketReward(message.Id);
 				return;
 			}
-			if (cG_XingYuReward_Ask.RewardType == 3)
+			if (message.RewardType == 3)
 			{
-				objUser.ReqStarCraftOccupyReward(cG_XingYuReward_Ask.Id);
+				objUser.ReqStarCraftOccupyReward(message.Id);
 				return;
 			}
-			if (cG_XingYuReward_Ask.RewardType == 4)
+			if (message.RewardType == 4)
 			{
-				objUser.ReqStarCraftFanPaiReward(cG_XingYuReward_Ask.Id);
+				objUser.ReqStarCraftFanPaiReward(message.Id);
 			}
 		}
 	}

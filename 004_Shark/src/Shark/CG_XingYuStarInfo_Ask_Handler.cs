@@ -8,8 +8,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYuStarInfo_Ask cG_XingYuStarInfo_Ask = msg as CG_XingYuStarInfo_Ask;
-			if (cG_XingYuStarInfo_Ask == null)
+			CG_XingYuStarInfo_Ask message = msg as CG_XingYuStarInfo_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -18,7 +18,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.ReqStarCraftStarInfo(cG_XingYuStarInfo_Ask.StarID);
+			objUser.ReqStarCraftStarInfo(message.StarID);
 		}
 	}
 }

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYunAcceptGuideEvent_Ask cG_XingYunAcceptGuideEvent_Ask = msg as CG_XingYunAcceptGuideEvent_Ask;
-			if (cG_XingYunAcceptGuideEvent_Ask == null)
+			CG_XingYunAcceptGuideEvent_Ask message = msg as CG_XingYunAcceptGuideEvent_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.AcceptXingYunGuideEvent(cG_XingYunAcceptGuideEvent_Ask.GuideEventId);
+			objUser.AcceptXingYunGuideEvent(message.GuideEventId);
 		}
 	}
 }

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYunExtra_Ask cG_XingYunExtra_Ask = msg as CG_XingYunExtra_Ask;
-			if (cG_XingYunExtra_Ask == null)
+			CG_XingYunExtra_Ask message = msg as CG_XingYunExtra_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.ExtraXingYun(cG_XingYunExtra_Ask.RepleaceGuideEventId);
+			objUser.ExtraXingYun(message.RepleaceGuideEventId);
 		}
 	}
 }

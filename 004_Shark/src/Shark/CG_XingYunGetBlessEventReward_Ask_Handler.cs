@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYunGetBlessEventReward_Ask cG_XingYunGetBlessEventReward_Ask = msg as CG_XingYunGetBlessEventReward_Ask;
-			if (cG_XingYunGetBlessEventReward_Ask == null)
+			CG_XingYunGetBlessEventReward_Ask message = msg as CG_XingYunGetBlessEventReward_Ask;
+			if (message == null)
 			{
 				return;
 			}

@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_XingYunUserData_Ask cG_XingYunUserData_Ask = msg as CG_XingYunUserData_Ask;
-			if (cG_XingYunUserData_Ask == null)
+			CG_XingYunUserData_Ask message = msg as CG_XingYunUserData_Ask;
+			if (message == null)
 			{
 				return;
 			}

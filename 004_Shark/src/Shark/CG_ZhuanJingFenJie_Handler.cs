@@ -7,8 +7,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ZhuanJingFenJie cG_ZhuanJingFenJie = msg as CG_ZhuanJingFenJie;
-			if (cG_ZhuanJingFenJie == null)
+			CG_ZhuanJingFenJie message = msg as CG_ZhuanJingFenJie;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,7 +17,7 @@ namespace Shark
 			{
 				return;
 			}
-			objUser.DecomposeZhuanJingItem(cG_ZhuanJingFenJie.ItemGuids);
+			objUser.DecomposeZhuanJingItem(message.ItemGuids);
 		}
 	}
 }

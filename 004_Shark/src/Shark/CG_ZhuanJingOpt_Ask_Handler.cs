@@ -5,8 +5,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_ZhuanJingOpt_Ask cG_ZhuanJingOpt_Ask = msg as CG_ZhuanJingOpt_Ask;
-			if (cG_ZhuanJingOpt_Ask == null)
+			CG_ZhuanJingOpt_Ask message = msg as CG_ZhuanJingOpt_Ask;
+			if (message == null)
 			{
 				return;
 			}
@@ -17,10 +17,10 @@ namespace Shark
 			}
 			// Type 0 levels up the given ZhuanJingId, type 1 resets everything and ignores the id;
 			// other values do nothing.
-			switch (cG_ZhuanJingOpt_Ask.Type)
+			switch (message.Type)
 			{
 			case 0:
-				objUser.XingHunZhuanJingLevelUp(cG_ZhuanJingOpt_Ask.ZhuanJingId);
+				objUser.XingHunZhuanJingLevelUp(message.ZhuanJingId);
 				break;
 			case 1:
 				objUser.RequestResetXingHunZhuanJing();
