@@ -74,10 +74,10 @@ namespace Shark
 							}
 							foreach (int objID in objUser.DicTeamMemInSameScene.Values)
 							{
-								Obj_User obj_User = objUser.GetScene().GetObjById(objID, true) as Obj_User;
-								if (obj_User != null && obj_User.IsAlive)
+								Obj_User teamMember = objUser.GetScene().GetObjById(objID, true) as Obj_User;
+								if (teamMember != null && teamMember.IsAlive)
 								{
-									obj_User.TeleMoveTo(posX, posZ, 0f, 0f, false);
+									teamMember.TeleMoveTo(posX, posZ, 0f, 0f, false);
 								}
 							}
 						}
@@ -86,14 +86,14 @@ namespace Shark
 							int missionId = groupPoint.ParamList[4];
 							pickUp = false;
 							Tab_MissionBase missionBase = DataInstance<Tab_MissionBase>.Instance.GetDataById(missionId);
-							Tab_MissionEnterArea tab_MissionEnterArea = null;
+							Tab_MissionEnterArea enterArea = null;
 							if (missionBase != null)
 							{
-								tab_MissionEnterArea = DataInstance<Tab_MissionEnterArea>.Instance.GetDataById(missionBase.LogicID);
+								enterArea = DataInstance<Tab_MissionEnterArea>.Instance.GetDataById(missionBase.LogicID);
 							}
-							if (objUser.IsHaveMission(missionId) && tab_MissionEnterArea != null)
+							if (objUser.IsHaveMission(missionId) && enterArea != null)
 							{
-								objUser.Mission_EnterArea(missionId, tab_MissionEnterArea.TargetAreaId);
+								objUser.Mission_EnterArea(missionId, enterArea.TargetAreaId);
 							}
 							objUser.TeleMoveTo(posX, posZ, 0f, faceDir, false);
 							CopyScene userCopyScene = objUser.GetScene() as CopyScene;
@@ -108,9 +108,9 @@ namespace Shark
 										Obj_User userByIdx = userCopyScene.GetUserByIdx(i);
 										if (userByIdx != null && userByIdx != objUser && userByIdx.IsHaveMission(missionId))
 										{
-											if (tab_MissionEnterArea != null)
+											if (enterArea != null)
 											{
-												userByIdx.Mission_EnterArea(missionId, tab_MissionEnterArea.TargetAreaId);
+												userByIdx.Mission_EnterArea(missionId, enterArea.TargetAreaId);
 												userByIdx.SetMissionState(missionId, EMission_State.MTS_Completed, 1);
 												userByIdx.OnMissStateCompleted(missionBase);
 											}

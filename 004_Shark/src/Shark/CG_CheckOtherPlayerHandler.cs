@@ -6,8 +6,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_CheckOtherPlayerInfo cg_CheckOtherPlayerInfo = msg as CG_CheckOtherPlayerInfo;
-			if (cg_CheckOtherPlayerInfo == null)
+			CG_CheckOtherPlayerInfo request = msg as CG_CheckOtherPlayerInfo;
+			if (request == null)
 			{
 				return;
 			}
@@ -19,21 +19,21 @@ namespace Shark
 			LookOtherPlayerInfoTask task = new LookOtherPlayerInfoTask
 			{
 				m_SenderGuid = objUser.GetGuid().m_lGuid,
-				m_lGuid = cg_CheckOtherPlayerInfo.Guid
+				m_lGuid = request.Guid
 			};
-			if (cg_CheckOtherPlayerInfo.GuildRequestSpecified)
+			if (request.GuildRequestSpecified)
 			{
-				task.m_GuildRequest = cg_CheckOtherPlayerInfo.GuildRequest;
+				task.m_GuildRequest = request.GuildRequest;
 			}
-			if (cg_CheckOtherPlayerInfo.isRightSpecified)
+			if (request.isRightSpecified)
 			{
-				task.m_isRight = cg_CheckOtherPlayerInfo.isRight;
+				task.m_isRight = request.isRight;
 			}
 			FindPlayerInfoTask message = new FindPlayerInfoTask
 			{
 				m_FindGuid = 
 				{
-					m_lGuid = cg_CheckOtherPlayerInfo.Guid
+					m_lGuid = request.Guid
 				},
 				m_SenderGuid = objUser.GetGuid(),
 				m_Result = OperateResult.RE_GAMELOGICSERVER_DOSOMETHING_SUCCESS,

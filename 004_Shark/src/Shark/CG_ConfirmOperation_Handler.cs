@@ -13,8 +13,8 @@ namespace Shark
             if (confirmMsg == null)
                 return;
 
-            Obj_User obj_user = vPlayer.GetObjUser();
-            if (obj_user == null)
+            Obj_User user = vPlayer.GetObjUser();
+            if (user == null)
                 return;
         }
     }

@@ -18,44 +18,44 @@ namespace Shark
                 return;
             }
 
-            Obj_User obj_user = vPlayer.GetObjUser();
+            Obj_User user = vPlayer.GetObjUser();
             // A guid of zero or below means no character is bound yet, so there is nothing to
             // restore.
-            if (obj_user.GetGuid().m_lGuid <= 0)
+            if (user.GetGuid().m_lGuid <= 0)
             {
                 return;
             }
 
-            obj_user.OnClientReconnect(CGMsg);
-            Shark.Scene scene = obj_user.GetScene();
+            user.OnClientReconnect(CGMsg);
+            Shark.Scene scene = user.GetScene();
             if (null != scene)
             {
                 // Others in the scene must be sent the create message again, since the
                 // reconnecting client's object is rebuilt.
-                scene.BroadCastCreateMsg(obj_user, obj_user.ZoneID);
+                scene.BroadCastCreateMsg(user, user.ZoneID);
                 if (scene.IsCopyScene())
                 {
                     CopyScene copyScene = scene as CopyScene;
                     if (null != copyScene)
                     {
-                        copyScene.OnUserReconnect(obj_user);
+                        copyScene.OnUserReconnect(user);
                     }
                 }
             }
             // Recharges that were not finished while the client was away are pulled on the MySQL
             // service queue.
-            PullUncompletedRechargeTask pullRecharge = new PullUncompletedRechargeTask() { Charguid = obj_user.GetGuid().m_lGuid };
+            PullUncompletedRechargeTask pullRecharge = new PullUncompletedRechargeTask() { Charguid = user.GetGuid().m_lGuid };
             ServiceManager.Instance.ReceiveTask(ServiceType.Service_MySqlService, pullRecharge);
 
-            obj_user.SyncFriends();
+            user.SyncFriends();
 
             UpateFriendOnLineByChangeWorldStatusTask updateStatus = new UpateFriendOnLineByChangeWorldStatusTask();
-            updateStatus.Guid = obj_user.GetGuid().m_lGuid;
+            updateStatus.Guid = user.GetGuid().m_lGuid;
             // False tells the relationship service the player is on this world, not another one.
             updateStatus.OtherWorldStatus = false;
             ServiceManager.Instance.ReceiveTask(ServiceType.Service_Relationship, updateStatus);
 
-            obj_user.TeamOnLogin(true);
+            user.TeamOnLogin(true);
         }
     }
 }

@@ -6,8 +6,8 @@ namespace Shark
 	{
 		public static void Execute(object msg, Player vPlayer)
 		{
-			CG_RequestPlayerFaceInfo cg_RequestPlayerFaceInfo = msg as CG_RequestPlayerFaceInfo;
-			if (cg_RequestPlayerFaceInfo == null)
+			CG_RequestPlayerFaceInfo request = msg as CG_RequestPlayerFaceInfo;
+			if (request == null)
 			{
 				return;
 			}
@@ -19,14 +19,14 @@ namespace Shark
 			LookOtherPlayerInfoTask task = new LookOtherPlayerInfoTask
 			{
 				m_SenderGuid = objUser.GetGuid().m_lGuid,
-				m_lGuid = cg_RequestPlayerFaceInfo.Guid,
+				m_lGuid = request.Guid,
 				m_OnlyFaceInfo = true
 			};
 			FindPlayerInfoTask message = new FindPlayerInfoTask
 			{
 				m_FindGuid = 
 				{
-					m_lGuid = cg_RequestPlayerFaceInfo.Guid
+					m_lGuid = request.Guid
 				},
 				m_SenderGuid = objUser.GetGuid(),
 				m_Result = OperateResult.RE_GAMELOGICSERVER_DOSOMETHING_SUCCESS,

@@ -225,9 +225,9 @@ namespace Shark
                     continue;
                 }
 
-                Tab_PostionRandom tab_PostionRandom = positionRows[index];
-                int posIndex = RandomHelper.Instance.Range(0, tab_PostionRandom.PosXList.Count);
-                if (posIndex < 0 || posIndex >= tab_PostionRandom.PosXList.Count)
+                Tab_PostionRandom positionRow = positionRows[index];
+                int posIndex = RandomHelper.Instance.Range(0, positionRow.PosXList.Count);
+                if (posIndex < 0 || posIndex >= positionRow.PosXList.Count)
                 {
                     continue;
                 }
@@ -317,9 +317,9 @@ namespace Shark
                     continue;
                 }
 
-                Tab_PostionRandom tab_PostionRandom = positionRows[index];
-                int posIndex = RandomHelper.Instance.Range(0, tab_PostionRandom.PosXList.Count);
-                if (posIndex < 0 || posIndex >= tab_PostionRandom.PosXList.Count)
+                Tab_PostionRandom positionRow = positionRows[index];
+                int posIndex = RandomHelper.Instance.Range(0, positionRow.PosXList.Count);
+                if (posIndex < 0 || posIndex >= positionRow.PosXList.Count)
                 {
                     continue;
                 }

@@ -715,10 +715,10 @@ namespace Shark
 				Obj_User user = scene.GetObjById(objId, true) as Obj_User;
 				if (user != null)
 				{
-					GC_SLBossBoxTime gc_SLBossBoxTime = new GC_SLBossBoxTime();
-					gc_SLBossBoxTime.RemainTime = RemainTime;
-					gc_SLBossBoxTime.AllTime = AllTime;
-					user.GetPlayer().SendMessage(gc_SLBossBoxTime);
+					GC_SLBossBoxTime msg = new GC_SLBossBoxTime();
+					msg.RemainTime = RemainTime;
+					msg.AllTime = AllTime;
+					user.GetPlayer().SendMessage(msg);
 				}
 			}
 			catch (Exception arg)
@@ -807,10 +807,10 @@ namespace Shark
 								{
 									DropBoxOperator.CaculateDropBox(user, cardBoxDropId, monster.GetScenePos(), monster.Name, nMonObjId, false);
 								}
-								GC_PlayDropEff gc_PlayDropEff = new GC_PlayDropEff();
-								gc_PlayDropEff.MonObjId = nMonObjId;
-								gc_PlayDropEff.EffId = 40000;
-								user.GetPlayer().SendMessage(gc_PlayDropEff);
+								GC_PlayDropEff msg = new GC_PlayDropEff();
+								msg.MonObjId = nMonObjId;
+								msg.EffId = 40000;
+								user.GetPlayer().SendMessage(msg);
 							}
 						}
 					}
@@ -1323,12 +1323,12 @@ namespace Shark
 		{
 			try
 			{
-				GC_GuildGasRefiningState gc_GuildGasRefiningState = new GC_GuildGasRefiningState();
+				GC_GuildGasRefiningState msg = new GC_GuildGasRefiningState();
 				if (nNeedOpenUI > 0)
 				{
-					gc_GuildGasRefiningState.NeedOpenUI = true;
+					msg.NeedOpenUI = true;
 				}
-				scene.BroadCastToAllUser(gc_GuildGasRefiningState, -1, null);
+				scene.BroadCastToAllUser(msg, -1, null);
 			}
 			catch (Exception arg)
 			{
@@ -1354,22 +1354,22 @@ namespace Shark
 						Obj_User user = guildScene.GetObjById(nObjId, true) as Obj_User;
 						if (user != null)
 						{
-							GC_GuildDefenceState gc_GuildDefenceState = new GC_GuildDefenceState();
-							gc_GuildDefenceState.NeedOpenUI = true;
-							gc_GuildDefenceState.State = nState;
+							GC_GuildDefenceState msg = new GC_GuildDefenceState();
+							msg.NeedOpenUI = true;
+							msg.State = nState;
 							// NextTime is an absolute server time only for a positive duration;
 							// zero or a negative duration is sent as is. Example: nDuration 30
 							// gives server time plus 30000. nDuration * 1000 is int arithmetic
 							// done before the cast to long, so durations above about 2147483
 							// seconds overflow.
-							gc_GuildDefenceState.NextTime = ((nDuration > 0) ? (ServerHelper.GetServerTime() + (long)(nDuration * 1000)) : ((long)nDuration));
+							msg.NextTime = ((nDuration > 0) ? (ServerHelper.GetServerTime() + (long)(nDuration * 1000)) : ((long)nDuration));
 							// Same rule as NextTime. A positive nSpecialDuration in seconds
 							// becomes server time plus milliseconds, and zero or a negative value
 							// passes through unchanged.
-							gc_GuildDefenceState.SpecialNextTime = ((nSpecialDuration > 0) ? (ServerHelper.GetServerTime() + (long)(nSpecialDuration * 1000)) : ((long)nSpecialDuration));
-							gc_GuildDefenceState.Point = nPoint;
-							gc_GuildDefenceState.FlagHp.AddRange(guildScene.GetFlagHpList());
-							gc_GuildDefenceState.IsCheckBegin = (nIsCheckBegin == 1);
+							msg.SpecialNextTime = ((nSpecialDuration > 0) ? (ServerHelper.GetServerTime() + (long)(nSpecialDuration * 1000)) : ((long)nSpecialDuration));
+							msg.Point = nPoint;
+							msg.FlagHp.AddRange(guildScene.GetFlagHpList());
+							msg.IsCheckBegin = (nIsCheckBegin == 1);
 							// arr is expected to be a Lua table of two-element tables. Any entry
 							// that is not a table is skipped, and a null or non-table arr leaves
 							// both flag position lists empty.
@@ -1397,13 +1397,13 @@ namespace Shark
 												// Convert.ToSingle throws on a value that is not
 												// numeric. The outer catch then logs it and the
 												// message is never sent.
-												gc_GuildDefenceState.FlagPosX.Add(Convert.ToSingle(innerEnumerator.Value));
+												msg.FlagPosX.Add(Convert.ToSingle(innerEnumerator.Value));
 											}
 											else
 											{
 												if (valueIndex == 1)
 												{
-													gc_GuildDefenceState.FlagPosZ.Add(Convert.ToSingle(innerEnumerator.Value));
+													msg.FlagPosZ.Add(Convert.ToSingle(innerEnumerator.Value));
 												}
 											}
 											valueIndex++;
@@ -1413,10 +1413,10 @@ namespace Shark
 									}
 								}
 							}
-							gc_GuildDefenceState.KillCount = nKillCount;
-							gc_GuildDefenceState.AddExp = guildScene.GetAddExp(user.GetGuid().m_lGuid);
-							gc_GuildDefenceState.YuanShenExp = guildScene.GetAddYuanShenExp(user.GetGuid().m_lGuid);
-							user.GetPlayer().SendMessage(gc_GuildDefenceState);
+							msg.KillCount = nKillCount;
+							msg.AddExp = guildScene.GetAddExp(user.GetGuid().m_lGuid);
+							msg.YuanShenExp = guildScene.GetAddYuanShenExp(user.GetGuid().m_lGuid);
+							user.GetPlayer().SendMessage(msg);
 						}
 					}
 				}
@@ -1439,10 +1439,10 @@ namespace Shark
 				GuildScene guildScene = scene as GuildScene;
 				if (guildScene != null)
 				{
-					GC_GuildDefenceState gc_GuildDefenceState = new GC_GuildDefenceState();
+					GC_GuildDefenceState msg = new GC_GuildDefenceState();
 					// Only a value of exactly 1 turns the check on; any other value sends false.
-					gc_GuildDefenceState.IsCheckBegin = (nCheck == 1);
-					guildScene.BroadCastToAllUser(gc_GuildDefenceState, -1, null);
+					msg.IsCheckBegin = (nCheck == 1);
+					guildScene.BroadCastToAllUser(msg, -1, null);
 				}
 			}
 			catch (Exception arg)
@@ -1460,17 +1460,17 @@ namespace Shark
 		{
 			try
 			{
-				GC_GuildDefenceState gc_GuildDefenceState = new GC_GuildDefenceState();
+				GC_GuildDefenceState msg = new GC_GuildDefenceState();
 				if (nNeedOpenUI > 0)
 				{
-					gc_GuildDefenceState.NeedOpenUI = true;
+					msg.NeedOpenUI = true;
 				}
-				gc_GuildDefenceState.State = nState;
+				msg.State = nState;
 				// Same conversion as the per-user message. A positive duration in seconds becomes
 				// an absolute server time in milliseconds, a non-positive one passes through, and
 				// int overflow is possible above about 2147483 seconds.
-				gc_GuildDefenceState.NextTime = ((nDuration > 0) ? (ServerHelper.GetServerTime() + (long)(nDuration * 1000)) : ((long)nDuration));
-				gc_GuildDefenceState.Point = nPoint;
+				msg.NextTime = ((nDuration > 0) ? (ServerHelper.GetServerTime() + (long)(nDuration * 1000)) : ((long)nDuration));
+				msg.Point = nPoint;
 				if (arr != null)
 				{
 					LuaTable luaTable = arr as LuaTable;
@@ -1491,13 +1491,13 @@ namespace Shark
 								{
 									if (valueIndex == 0)
 									{
-										gc_GuildDefenceState.FlagPosX.Add(Convert.ToSingle(innerEnumerator.Value));
+										msg.FlagPosX.Add(Convert.ToSingle(innerEnumerator.Value));
 									}
 									else
 									{
 										if (valueIndex == 1)
 										{
-											gc_GuildDefenceState.FlagPosZ.Add(Convert.ToSingle(innerEnumerator.Value));
+											msg.FlagPosZ.Add(Convert.ToSingle(innerEnumerator.Value));
 										}
 									}
 									valueIndex++;
@@ -1510,7 +1510,7 @@ namespace Shark
 				// This goes to every user in the scene, whether or not the scene is a GuildScene.
 				// Unlike LuaFnSetUserGuildDefenceState, it carries no flag HP, kill count or exp
 				// fields.
-				scene.BroadCastToAllUser(gc_GuildDefenceState, -1, null);
+				scene.BroadCastToAllUser(msg, -1, null);
 			}
 			catch (Exception arg)
 			{

@@ -51,8 +51,8 @@ namespace Shark
             {
                 return;
             }
-            Obj_User obj_user = player.GetObjUser();
-            if (obj_user == null)
+            Obj_User user = player.GetObjUser();
+            if (user == null)
             {
                 return;
             }
