@@ -1400,8 +1400,7 @@ namespace Shark
                 equipedGuid = vEquip2.ItemGuid;
 
                 // The old piece has to leave its slot before the new one is equipped there.
-                bool bRet = UnDressEquipToUser(vUser, equipedGuid);
-                if (!bRet)
+                if (!UnDressEquipToUser(vUser, equipedGuid))
                 {
                     vUser.SendOperateResult(OperateResult.OR_EQUIP_UNDRESS_FAILED);
                     return or;

@@ -53,8 +53,7 @@ namespace Shark
                     if (vTask.TemporaryIncantation == 2)
                     {
                         // 使用集气令
-                        bool b = ItemOperator.DeleteItemById(vSenderPlayer.GetObjUser(), vTask.ItemID, EItemDel.EID_TemporaryIncantationDonation);
-                        if (!b)
+                        if (!ItemOperator.DeleteItemById(vSenderPlayer.GetObjUser(), vTask.ItemID, EItemDel.EID_TemporaryIncantationDonation))
                         {
                             return;
                         }

@@ -673,8 +673,7 @@ namespace Shark
                         break;
                     }
 
-                    bool bStatus = CheckLimit(vUser, vShopItem);
-                    if (!bStatus)
+                    if (!CheckLimit(vUser, vShopItem))
                     {
                         continue;
                     }
