@@ -62,10 +62,10 @@ public class CG_GetVipDailyGift_Handler
             {
                 // 背包满，提示
                 objUser.SendServerTips("#{11325}");
-                GC_BackPackFullRet gcBackPackFullRet = new GC_BackPackFullRet();
-                gcBackPackFullRet.AwardStatus = 0;
-                gcBackPackFullRet.FunctionType = 1;
-                objUser.GetPlayer().SendMessage(gcBackPackFullRet);
+                GC_BackPackFullRet ret = new GC_BackPackFullRet();
+                ret.AwardStatus = 0;
+                ret.FunctionType = 1;
+                objUser.GetPlayer().SendMessage(ret);
             }
             else
             {
@@ -83,10 +83,10 @@ public class CG_GetVipDailyGift_Handler
 
                 // AwardStatus 1 reports a successful grant and 0 reports a full bag. FunctionType
                 // 1 identifies this VIP daily gift in the shared reply.
-                GC_BackPackFullRet gcBackPackFullRet = new GC_BackPackFullRet();
-                gcBackPackFullRet.AwardStatus = 1;
-                gcBackPackFullRet.FunctionType = 1;
-                objUser.GetPlayer().SendMessage(gcBackPackFullRet);
+                GC_BackPackFullRet ret = new GC_BackPackFullRet();
+                ret.AwardStatus = 1;
+                ret.FunctionType = 1;
+                objUser.GetPlayer().SendMessage(ret);
 
                 LogSystem.BeHavior.Debug("user {0} get VipDailyGift successed. userMD: {1}, newMD: {2}", objUser.UserName, oldMDValue, newMDValue);
             }
@@ -192,8 +192,8 @@ public class CG_GetVipEnjoyGift_Handler
             LogSystem.BeHavior.Debug("user {0} get VipEnjoyGift level {1} successed. ", objUser.UserName, rCg.VipLvl);
         }
         
-        GC_GetVipEnjoyGift gcGetVipEnjoyGift = new GC_GetVipEnjoyGift();
-        objUser.GetPlayer().SendMessage(gcGetVipEnjoyGift);
+        GC_GetVipEnjoyGift ret = new GC_GetVipEnjoyGift();
+        objUser.GetPlayer().SendMessage(ret);
     }
 }
 
@@ -295,15 +295,15 @@ public class CG_PlayJump_Ask_Handler
         }
         // Dismounts the player before the jump is shown to others.
         objUser.GetOffMount(true);
-        GC_BroadCastAttr gCBroadCastAttr = new GC_BroadCastAttr();
-        gCBroadCastAttr.ObjId = objUser.ObjId;
-        gCBroadCastAttr.IsJump = true;
+        GC_BroadCastAttr jumpBroadcast = new GC_BroadCastAttr();
+        jumpBroadcast.ObjId = objUser.ObjId;
+        jumpBroadcast.IsJump = true;
         Scene scene = objUser.GetScene();
         if (null != scene)
         {
             // Broadcast is limited to the player's zone. Without a scene, the jump is applied but
             // not shown.
-            scene.BroadCast(gCBroadCastAttr, objUser.ZoneID);
+            scene.BroadCast(jumpBroadcast, objUser.ZoneID);
         }
     }
 

@@ -16,12 +16,12 @@ public class CG_XingYunGetMissionReward_Ask_Handler
 	        return;
 	    }
 
-	    Shark.Obj_User obj_user = vPlayer.GetObjUser();
-	    if (obj_user == null)
+	    Shark.Obj_User user = vPlayer.GetObjUser();
+	    if (user == null)
 	    {
 	        return;
 	    }
 
-	    obj_user.GetXingYunMissionReward(cg_msg.MissionId);
+	    user.GetXingYunMissionReward(cg_msg.MissionId);
 	}
 }

@@ -11,8 +11,8 @@ namespace Shark
     {
         public static void Execute(object msg, Player vPlayer)
         {
-            CG_MOVE cgMove = msg as CG_MOVE;
-            if (cgMove == null)
+            CG_MOVE message = msg as CG_MOVE;
+            if (message == null)
             {
                 LogSystem.Default.Debug("warning: convert to CG_MOVE message failed!");
                 return;
@@ -20,7 +20,7 @@ namespace Shark
 
             // The count must match both coordinate lists and be at least 2, a start point plus one
             // destination. Otherwise indexing posx and posz could go out of range.
-            if (cgMove.poscount != cgMove.posx.Count || cgMove.poscount != cgMove.posz.Count || cgMove.poscount < 2)
+            if (message.poscount != message.posx.Count || message.poscount != message.posz.Count || message.poscount < 2)
             {
                 return;
             }
@@ -38,14 +38,14 @@ namespace Shark
                 return;
 
             // 当前玩家位置是否在场景中
-            if (cgMove.SceneId != owner.CurSceneClassId ||
-                cgMove.SceneInstId != owner.CurSceneInstId)
+            if (message.SceneId != owner.CurSceneClassId ||
+                message.SceneInstId != owner.CurSceneInstId)
             {
                 return;
             }
 
             // The first point is the position the client claims the owner is at.
-            Vector3 ownerCurPos = new Vector3(cgMove.posx[0], 0, cgMove.posz[0]);
+            Vector3 ownerCurPos = new Vector3(message.posx[0], 0, message.posz[0]);
 
             // Within 10 units the server accepts the client's position. Beyond that it snaps the
             // owner back to the server's own position instead.
@@ -62,12 +62,12 @@ namespace Shark
 
             List<Vector3> destPos = new List<Vector3>();
             // The loop includes index 0, so the path begins at the start point.
-            for (int idx = 0; idx < cgMove.poscount; ++idx)
+            for (int idx = 0; idx < message.poscount; ++idx)
             {
-                destPos.Add(new Vector3(cgMove.posx[idx], 0, cgMove.posz[idx]));
+                destPos.Add(new Vector3(message.posx[idx], 0, message.posz[idx]));
             }
 
-            owner.CommandMoveTo(destPos, (float)cgMove.stoprange);
+            owner.CommandMoveTo(destPos, (float)message.stoprange);
 
 
             // 移动跟随子物体

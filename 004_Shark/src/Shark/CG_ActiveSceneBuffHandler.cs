@@ -21,17 +21,17 @@ namespace Shark
 			{
 				return;
 			}
-			Obj_GroupPoint obj_GroupPoint = objUser.GetScene().GetObjById(message.SceneBuffId, true) as Obj_GroupPoint;
-			if (obj_GroupPoint != null && obj_GroupPoint.Active && objUser.IsCanPickUpBuff(obj_GroupPoint.GetScene().SceneClassId, obj_GroupPoint.GroupPoint.Id) && obj_GroupPoint.GetScene().SceneClassId == objUser.GetScene().SceneClassId && MyUtility.GetDistance2D(obj_GroupPoint.GetScenePos(), objUser.GetScenePos()) <= obj_GroupPoint.GroupPoint.Area)
+			Obj_GroupPoint buffPoint = objUser.GetScene().GetObjById(message.SceneBuffId, true) as Obj_GroupPoint;
+			if (buffPoint != null && buffPoint.Active && objUser.IsCanPickUpBuff(buffPoint.GetScene().SceneClassId, buffPoint.GroupPoint.Id) && buffPoint.GetScene().SceneClassId == objUser.GetScene().SceneClassId && MyUtility.GetDistance2D(buffPoint.GetScenePos(), objUser.GetScenePos()) <= buffPoint.GroupPoint.Area)
 			{
-				Tab_GroupPoint groupPoint = obj_GroupPoint.GroupPoint;
+				Tab_GroupPoint groupPoint = buffPoint.GroupPoint;
 				if (groupPoint != null)
 				{
 					if (groupPoint.subtype == 0)
 					{
-						if (obj_GroupPoint.GetScene().SceneClassId == 1350)
+						if (buffPoint.GetScene().SceneClassId == 1350)
 						{
-							if (obj_GroupPoint.GroupPoint.Id == 8007)
+							if (buffPoint.GroupPoint.Id == 8007)
 							{
 								objUser.SendEnergyChickenTime();
 								objUser.OnBianShen(101, true, false);
@@ -143,7 +143,7 @@ namespace Shark
 				}
 				if (pickUp)
 				{
-					obj_GroupPoint.PickupGroupPoint();
+					buffPoint.PickupGroupPoint();
 				}
 			}
 		}

@@ -21,18 +21,18 @@ namespace Shark
             {
                 return;
             }
-            List<SMDEquipItem> list = player.GetItemBag().GetEquipLstInBag();
+            List<SMDEquipItem> bagEquips = player.GetItemBag().GetEquipLstInBag();
              SMDEquipItem equipItem = null;
             // With duplicate items the last expired match in the bag is the one renewed.
-            for (int i = 0; i < list.Count; ++i)
+            for (int i = 0; i < bagEquips.Count; ++i)
             {
-                if (CGMsg.ItemId == list[i].ItemId)
+                if (CGMsg.ItemId == bagEquips[i].ItemId)
                 {
                     // Only an item whose ActiveTime has passed may be renewed; one still active is
                     // skipped.
-                    if (list[i].ActiveTime < ServerHelper.GetServerTime())
+                    if (bagEquips[i].ActiveTime < ServerHelper.GetServerTime())
                     {
-                        equipItem = list[i];
+                        equipItem = bagEquips[i];
                     }
                 }
             }

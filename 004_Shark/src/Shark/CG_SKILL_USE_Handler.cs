@@ -64,13 +64,13 @@ namespace Shark
             // them and goes straight to the queue.
             if (skillUseMsg.targetId > 0 )
             {
-                Obj obj = player.GetScene().GetObjById(skillUseMsg.targetId);
-                if (obj != null)
+                Obj targetObj = player.GetScene().GetObjById(skillUseMsg.targetId);
+                if (targetObj != null)
                 {
                     // Fail types sent here: 3 for a scene with PkDefault 0, 7 for a target in a
                     // safe zone, 1 when the caster is below level 60, 2 when the target is below
                     // level 60, 6 for an invincible target, 4 for a dead target.
-                    if (obj.GetObjType() == ObjType.Type_Player || obj.GetObjType() == ObjType.Type_Robot)
+                    if (targetObj.GetObjType() == ObjType.Type_Player || targetObj.GetObjType() == ObjType.Type_Robot)
                     {
                         Tab_SceneClass sceneInfo = DataInstance<Tab_SceneClass>.Instance.GetDataById(vPlayer.GetObjUser().CurSceneClassId);
                         if (null != sceneInfo && sceneInfo.PkDefault == 0)
@@ -82,7 +82,7 @@ namespace Shark
                             return;
                         }
 
-                        Obj_User targetUser = obj as Obj_User;
+                        Obj_User targetUser = targetObj as Obj_User;
                         if (PkModeHelper.IsInSafeZone(targetUser))
                         {
                             GC_RET_USE_SKILL result = new GC_RET_USE_SKILL();
@@ -128,9 +128,9 @@ namespace Shark
                             }
                         }
                     }
-                    if (obj.GetObjType() == ObjType.Type_Monster)
+                    if (targetObj.GetObjType() == ObjType.Type_Monster)
                     {
-                        Obj_Monster targetMonster = obj as Obj_Monster;
+                        Obj_Monster targetMonster = targetObj as Obj_Monster;
                         if (targetMonster != null)
                         {
                             if (!player.IsMonsterOwnMe(targetMonster))

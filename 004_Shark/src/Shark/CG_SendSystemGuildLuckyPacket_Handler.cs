@@ -56,9 +56,9 @@ namespace Shark
 
                 ServiceManager.Instance.ReceiveTask(ServiceType.GLOBAL_SERVICE, vTask);
 
-                List<string> list = new List<string>();
-                list.Add(vUser.GetName());
-                ChatOperator.SendSystemBroadCast(122, ESystemMessageType.ESMT_BigRedPacketBroadcast, false, false, null, -1, null, list.ToArray());
+                List<string> broadcastArgs = new List<string>();
+                broadcastArgs.Add(vUser.GetName());
+                ChatOperator.SendSystemBroadCast(122, ESystemMessageType.ESMT_BigRedPacketBroadcast, false, false, null, -1, null, broadcastArgs.ToArray());
             }
         }
     }

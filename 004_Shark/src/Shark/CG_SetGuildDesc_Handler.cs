@@ -78,13 +78,13 @@ namespace Shark
             }
             else
             {
-                ChangeGuildTipTask changeGuildTipTask = new ChangeGuildTipTask
+                ChangeGuildTipTask tipTask = new ChangeGuildTipTask
                 {
                     lGuildGuid = vUser.GetGuildId(),
                     lUserGuid = vUser.GetGuid().m_lGuid,
                     message = vMsg.Desc
                 };
-                changeGuildTipTask.Commit(0, null);
+                tipTask.Commit(0, null);
             }
         }
     }

@@ -16,9 +16,9 @@ namespace Shark
 			}
 			// Nothing is answered directly; a task keyed by the user's guid is queued on the
 			// GS_CS_HANDLER service.
-			GetStarCraftOccupyNoticeTask getStarCraftOccupyNoticeTask = new GetStarCraftOccupyNoticeTask();
-			getStarCraftOccupyNoticeTask.UserGuid = objUser.GetGuid().m_lGuid;
-			CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.GS_CS_HANDLER, getStarCraftOccupyNoticeTask);
+			GetStarCraftOccupyNoticeTask task = new GetStarCraftOccupyNoticeTask();
+			task.UserGuid = objUser.GetGuid().m_lGuid;
+			CoreLib.ServiceManager.Instance.ReceiveTask(CoreLib.ServiceType.GS_CS_HANDLER, task);
 		}
 	}
 }
