@@ -101,20 +101,20 @@ namespace Shark
                 return -1;
             }
             Tab_ChapterCardLevelUp nextLvData = DataInstance<Tab_ChapterCardLevelUp>.Instance.GetDataById(id + 1);
-            bool flag = false;
+            bool isMaxLevel = false;
             if (nextLvData == null)
             {
-                flag = true;
+                isMaxLevel = true;
             }
             else
             {
                 if (nextLvData.CardID != lvData.CardID)
                 {
-                    flag = true;
+                    isMaxLevel = true;
                 }
             }
 
-            if (flag)
+            if (isMaxLevel)
             {
                 return -1;
             }

@@ -1038,8 +1038,7 @@ namespace Shark
 
                 // The cost items are deleted before the count is stored and the goods are granted.
                 // A failed delete leaves everything unchanged.
-                bool bRet =  ItemOperator.DeleteItemById(this, iBuyItem, EItemDel.itemdel_Action, vShop.ConsumNum * num);
-                if(!bRet)
+                if(!ItemOperator.DeleteItemById(this, iBuyItem, EItemDel.itemdel_Action, vShop.ConsumNum * num))
                 {
                     return;
                 }

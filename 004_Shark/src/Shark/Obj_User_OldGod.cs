@@ -955,8 +955,7 @@ namespace Shark
             if (bUnit != null)
             {
                 //如果选择的背包符文等级低于镶嵌的装备等级 则服务器返回错误号
-                bool b = CheckOldGodDiamondBetterStep(bUnit, dUnit);
-                if (b)
+                if (CheckOldGodDiamondBetterStep(bUnit, dUnit))
                 {
                     SendServerTips("#{26660}", ETipsType.ETT_SCRIPT_ERROR_BEGIN, -1);
                     return;

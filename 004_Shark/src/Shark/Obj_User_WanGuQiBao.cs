@@ -211,8 +211,7 @@ namespace Shark
 
             // Money is checked first but only taken once the unlock flag is set. If the unlock
             // returns false, nothing is charged or broadcast.
-            bool bRet = m_UserData.m_DBFullUserData.m_UserBinaryData.WanGuPropUnlockHighReward();
-            if (bRet)
+            if (m_UserData.m_DBFullUserData.m_UserBinaryData.WanGuPropUnlockHighReward())
             {
                 DelMoney(vMoneyType, nMoney, EMoneySource.WanGuQiBao_UnlockHighRewardCost);
 

@@ -220,9 +220,7 @@ namespace Shark
                             if (!bCostRet) return;
                         }
 
-                        bool bRet = ItemOperator.DeleteItemById(this, tabMopUpBase.ItemID, EItemDel.ITEM_DELETE_MOPUP, nBuyAddCount, true, true);
-
-                        if (!bRet) return;
+                        if (!ItemOperator.DeleteItemById(this, tabMopUpBase.ItemID, EItemDel.ITEM_DELETE_MOPUP, nBuyAddCount, true, true)) return;
 
                         GC_MopUpCopyScene_Ret msg = new GC_MopUpCopyScene_Ret();
                         //增加经验
@@ -641,8 +639,7 @@ namespace Shark
                             if (!CanDelMoneyByPwdStage((MONEYTYPE)tabMopUpBase.ItemID, nCost))
                                 return;
 
-                            bool bRet = CanDelMoney((MONEYTYPE)tabMopUpBase.ItemID, nCost);
-                            if (bRet)
+                            if (CanDelMoney((MONEYTYPE)tabMopUpBase.ItemID, nCost))
                             {
                                 msg.IsSuccess = true;
                                 EMoneySource emoney = EMoneySource.EMS_MOPUPCOPYSCENE;
@@ -739,8 +736,7 @@ namespace Shark
 
                 if (!CanDelMoneyByPwdStage(MONEYTYPE.MONEY_BIND_YUANBAO, 50L))
                     return;
-                bool bRet = CanDelMoney(MONEYTYPE.MONEY_BIND_YUANBAO, 50L);
-                if (bRet)
+                if (CanDelMoney(MONEYTYPE.MONEY_BIND_YUANBAO, 50L))
                 {
                     DelMoney(MONEYTYPE.MONEY_BIND_YUANBAO, 50L, EMoneySource.EMS_CLEARCOPYSCENECD) ;
                     SetCopySceneCDMD(tabCopyScene.CoolDownTimeMDID, 0, tabCopyScene);
