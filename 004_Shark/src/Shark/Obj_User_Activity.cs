@@ -14,9 +14,9 @@ namespace Shark
         {
             if (this.IsArcheanRelicsEnd() && GetMissionMD(EMissionDataId.MD_End_Ancient_Seal_Mail) == 0)
             {
-                Tab_Mail tab_Mail = null;
-                tab_Mail = DataInstance<Tab_Mail>.Instance.GetDataById(1701);
-                if (tab_Mail == null)
+                Tab_Mail mailTab = null;
+                mailTab = DataInstance<Tab_Mail>.Instance.GetDataById(1701);
+                if (mailTab == null)
                 {
                     return;
                 }
@@ -33,31 +33,31 @@ namespace Shark
                 for (int i = 0; i < ancientSealData.AncientSealUnits.Count; i++)
                 {
                     SMDAncientSealUnit sealUnit = ancientSealData.AncientSealUnits[i];
-                    List<int> list = new List<int>();
+                    List<int> rewardStates = new List<int>();
                     List<int> bonusIndexLst = new List<int>();
-                    foreach (KeyValuePair<int, Tab_ActivityAncientSealProessReward> keyValuePair in DataInstance<Tab_ActivityAncientSealProessReward>.Instance.GetData())
+                    foreach (KeyValuePair<int, Tab_ActivityAncientSealProessReward> rewardEntry in DataInstance<Tab_ActivityAncientSealProessReward>.Instance.GetData())
                     {
-                        if (keyValuePair.Value.ScoreLimit <= sealUnit.TreasureProgress && keyValuePair.Key / 10000 == i + 1 && keyValuePair.Key / TEN_TIMES_PRATISE_COUNT % Level_Max == ancientSealUserLevel)
+                        if (rewardEntry.Value.ScoreLimit <= sealUnit.TreasureProgress && rewardEntry.Key / 10000 == i + 1 && rewardEntry.Key / TEN_TIMES_PRATISE_COUNT % Level_Max == ancientSealUserLevel)
                         {
-                            list.Add(1);
+                            rewardStates.Add(1);
                         }
                     }
-                    int reachedCount = list.Count;
-                    if (list.Count < sealUnit.TreasureRewardState.Count)
+                    int reachedCount = rewardStates.Count;
+                    if (rewardStates.Count < sealUnit.TreasureRewardState.Count)
                     {
                         for (int j = 0; j < sealUnit.TreasureRewardState.Count - reachedCount; j++)
                         {
-                            list.Add(0);
+                            rewardStates.Add(0);
                         }
                     }
-                    for (int j = 0; j < list.Count; j++)
+                    for (int j = 0; j < rewardStates.Count; j++)
                     {
-                        if (list[j] != sealUnit.TreasureRewardState[j])
+                        if (rewardStates[j] != sealUnit.TreasureRewardState[j])
                         {
-                            Tab_ActivityAncientSealProessReward dataById = DataInstance<Tab_ActivityAncientSealProessReward>.Instance.GetDataById((i + 1) * 10000 + ancientSealUserLevel * TEN_TIMES_PRATISE_COUNT + j);
-                            if (dataById != null)
+                            Tab_ActivityAncientSealProessReward progressReward = DataInstance<Tab_ActivityAncientSealProessReward>.Instance.GetDataById((i + 1) * 10000 + ancientSealUserLevel * TEN_TIMES_PRATISE_COUNT + j);
+                            if (progressReward != null)
                             {
-                                bonusIndexLst.Add(dataById.BonusIndex);
+                                bonusIndexLst.Add(progressReward.BonusIndex);
                             }
                         }
                     }
@@ -80,7 +80,7 @@ namespace Shark
                 }
                 if (itemid.Count > 0)
                 {
-                    MailOperator.SendMailByData(m_guid.m_lGuid, tab_Mail.Title, tab_Mail.Content, itemid, count, bind, null, null, 0, -1, 0L);
+                    MailOperator.SendMailByData(m_guid.m_lGuid, mailTab.Title, mailTab.Content, itemid, count, bind, null, null, 0, -1, 0L);
                 }
                 ClearAncientSealData();
                 SetMissionMD(EMissionDataId.MD_End_Ancient_Seal_Mail, 1);
@@ -135,9 +135,9 @@ namespace Shark
             if (!IsTianCiHongFuOpen())
                 return;
 
-            GC_TianCiHongFuLogin gCTianCiHongFuLogin = new GC_TianCiHongFuLogin();
-            gCTianCiHongFuLogin.TianCiHongFuDataList.AddRange(GetSMDTianCiHongFuDataList());
-            GetPlayer().SendMessage(gCTianCiHongFuLogin);
+            GC_TianCiHongFuLogin loginMsg = new GC_TianCiHongFuLogin();
+            loginMsg.TianCiHongFuDataList.AddRange(GetSMDTianCiHongFuDataList());
+            GetPlayer().SendMessage(loginMsg);
         }
 
         public void TianCiHongFuDay()
@@ -172,18 +172,18 @@ namespace Shark
             int showTime = tianCiHongFuBase.ShowTimeList[nRedPackageIndex];
             if (showTime < 0)
                 return;
-            DateTime dateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, showTime / 100, showTime % 100, 0);
-            if (DateTime.Now < dateTime || DateTime.Now > dateTime.AddMinutes(tianCiHongFuBase.ContinueTimeList[nRedPackageIndex]))
+            DateTime showStart = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, showTime / 100, showTime % 100, 0);
+            if (DateTime.Now < showStart || DateTime.Now > showStart.AddMinutes(tianCiHongFuBase.ContinueTimeList[nRedPackageIndex]))
                 return;
 
             SMDTianCiHongFuData redPackage = new SMDTianCiHongFuData();
             redPackage.GetRedPackageIndex = nRedPackageIndex;
             AddTianCiHongFuData(redPackage);
 
-            GC_AddRedPackage gCAddRedPackage = new GC_AddRedPackage();
-            gCAddRedPackage.Status = 1;
-            gCAddRedPackage.TianCiHongFuData = redPackage;
-            GetPlayer().SendMessage(gCAddRedPackage);
+            GC_AddRedPackage ret = new GC_AddRedPackage();
+            ret.Status = 1;
+            ret.TianCiHongFuData = redPackage;
+            GetPlayer().SendMessage(ret);
         }
 
         private Tab_TianCiHongFuBase GetTianCiHongFuBase()
@@ -218,12 +218,12 @@ namespace Shark
                 return;
             }
             redPackage.RedPackageStatu = 1;
-            List<SimpleItem> list = DropBoxOperator.CreateItemToUserByDropBox(this, tianCiHongFuDropId, false);
-            GC_GetRedPackage gCGetRedPackage = new GC_GetRedPackage();
-            gCGetRedPackage.RedPackageIndex = nRedPackageIndex;
-            if (list.Count > 0)
+            List<SimpleItem> drops = DropBoxOperator.CreateItemToUserByDropBox(this, tianCiHongFuDropId, false);
+            GC_GetRedPackage ret = new GC_GetRedPackage();
+            ret.RedPackageIndex = nRedPackageIndex;
+            if (drops.Count > 0)
             {
-                Tab_CommonItem commonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(list[0].ItemId);
+                Tab_CommonItem commonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(drops[0].ItemId);
                 if (commonItem != null && commonItem.Quality > 3)
                 {
                     List<UrlData> urldataList = new List<UrlData>
@@ -236,35 +236,35 @@ namespace Shark
                     commonItem.Name
                     });
                 }
-                gCGetRedPackage.ItemId = list[0].ItemId;
-                gCGetRedPackage.ItemNum = list[0].Count;
+                ret.ItemId = drops[0].ItemId;
+                ret.ItemNum = drops[0].Count;
             }
-            gCGetRedPackage.Status = 1;
-            GetPlayer().SendMessage(gCGetRedPackage);
+            ret.Status = 1;
+            GetPlayer().SendMessage(ret);
         }
 
         private int GetTianCiHongFuDropId()
         {
-            Tab_TianCiHongFuReward tab_TianCiHongFuReward = null;
-            foreach (KeyValuePair<int, Tab_TianCiHongFuReward> keyValuePair in DataInstance<Tab_TianCiHongFuReward>.Instance.GetData())
+            Tab_TianCiHongFuReward reward = null;
+            foreach (KeyValuePair<int, Tab_TianCiHongFuReward> entry in DataInstance<Tab_TianCiHongFuReward>.Instance.GetData())
             {
-                if (keyValuePair.Value.actType != ServerConfig.Instance.GetTianCiHongFuactType())
+                if (entry.Value.actType != ServerConfig.Instance.GetTianCiHongFuactType())
                 {
                     continue;
                 }
-                if (keyValuePair.Value.LevelLimit > ServerConfig.Instance.GetTianCiHongFuWordLevel())
+                if (entry.Value.LevelLimit > ServerConfig.Instance.GetTianCiHongFuWordLevel())
                 {
                     continue;
                 }
-                tab_TianCiHongFuReward = keyValuePair.Value;
+                reward = entry.Value;
             }
 
-            if (tab_TianCiHongFuReward == null) return -1;
+            if (reward == null) return -1;
 
             int dayIndex = GetDifferDays(ServerConfig.Instance.GetTianCiHongFuStartTime().AddMinutes(-1)) - 1;
-            if (dayIndex < 0 || dayIndex >= tab_TianCiHongFuReward.DropIdList.Count)
+            if (dayIndex < 0 || dayIndex >= reward.DropIdList.Count)
                 return -1;
-            return tab_TianCiHongFuReward.DropIdList[dayIndex];
+            return reward.DropIdList[dayIndex];
         }
 
         public bool IsTianCiHongFuOpen()
@@ -320,84 +320,84 @@ namespace Shark
 
         public void StarWishBottle(int nItemId, int nItemCount, int nBottleId)
         {
-            GC_StarWishGetBottleReward_Ret gCStarWishGetBottleReward_Ret = new GC_StarWishGetBottleReward_Ret();
-            Tab_StarWishItem tab_StarWishItem = FindStarWishItem(nItemId, nBottleId);
-            if (tab_StarWishItem == null)
+            GC_StarWishGetBottleReward_Ret ret = new GC_StarWishGetBottleReward_Ret();
+            Tab_StarWishItem wishItem = FindStarWishItem(nItemId, nBottleId);
+            if (wishItem == null)
                 return;
 
-            var smdstarwishotlleData = GetStarWishBottleData(tab_StarWishItem.RewardType);
+            var smdstarwishotlleData = GetStarWishBottleData(wishItem.RewardType);
             if (smdstarwishotlleData == null)
             {
-                gCStarWishGetBottleReward_Ret.RetType = 4;
+                ret.RetType = 4;
             }
             else if (nItemCount <= 0)
             {
-                gCStarWishGetBottleReward_Ret.RetType = 4;
+                ret.RetType = 4;
             }
             else if (smdstarwishotlleData.StarWishBottleRate < nItemCount * 100)
             {
-                gCStarWishGetBottleReward_Ret.RetType = 4;
+                ret.RetType = 4;
             }            
             else if (AvailableBagSize < nItemCount / 999 + 1)
             {
-                gCStarWishGetBottleReward_Ret.RetType = 2;
+                ret.RetType = 2;
             }
             else
             {
-                if (tab_StarWishItem.CountLimit != -1 && tab_StarWishItem.MDId >= 2058 && tab_StarWishItem.MDId <= 2113)
+                if (wishItem.CountLimit != -1 && wishItem.MDId >= 2058 && wishItem.MDId <= 2113)
                 {
-                    int remainCount = tab_StarWishItem.CountLimit - GetMissionMD((EMissionDataId)tab_StarWishItem.MDId);
+                    int remainCount = wishItem.CountLimit - GetMissionMD((EMissionDataId)wishItem.MDId);
                     if (remainCount < nItemCount)
                     {
-                        gCStarWishGetBottleReward_Ret.RetType = 3;
+                        ret.RetType = 3;
                     }
                     else
                     {
-                        gCStarWishGetBottleReward_Ret.RetType = 0;
-                        SetMissionMD((EMissionDataId)tab_StarWishItem.MDId, GetMissionMD((EMissionDataId)tab_StarWishItem.MDId) + nItemCount);
+                        ret.RetType = 0;
+                        SetMissionMD((EMissionDataId)wishItem.MDId, GetMissionMD((EMissionDataId)wishItem.MDId) + nItemCount);
                     }
                 }
                 else
                 {
-                    gCStarWishGetBottleReward_Ret.RetType = 0;
+                    ret.RetType = 0;
                 }
             }
-            if (gCStarWishGetBottleReward_Ret.RetType == 0)
+            if (ret.RetType == 0)
             {
                 smdstarwishotlleData.StarWishBottleRate -= 100 * nItemCount;
-                string str = "";
-                string arg = "";
+                string itemIds = "";
+                string itemCounts = "";
 
-                Tab_CommonItem tab_CommonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(nItemId);
+                Tab_CommonItem commonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(nItemId);
 
                 SMDEquipItem equipItem = new SMDEquipItem();
-                if (tab_CommonItem == null)
+                if (commonItem == null)
                 {
                     return;
                 }
 
-                if (tab_CommonItem.ClassID == 4)
+                if (commonItem.ClassID == 4)
                 {
-                    equipItem = ItemOperator.CreateEquip(this, tab_CommonItem, DataInstance<Tab_EquipAttr>.Instance.GetDataById(nItemId), false, -1, -1L);
+                    equipItem = ItemOperator.CreateEquip(this, commonItem, DataInstance<Tab_EquipAttr>.Instance.GetDataById(nItemId), false, -1, -1L);
                 }
-                ItemOperator.CreateItemToBag(this, nItemId, tab_StarWishItem.ItemCount * nItemCount, true, EItemSource.Chuangjianjiaoyi, true, false, false, -1, -1, 0, false);
-                if (tab_StarWishItem.IsBigReward)
+                ItemOperator.CreateItemToBag(this, nItemId, wishItem.ItemCount * nItemCount, true, EItemSource.Chuangjianjiaoyi, true, false, false, -1, -1, 0, false);
+                if (wishItem.IsBigReward)
                 {
-                    SendOurWorldStarWishNotice(this.GetGuid().m_lGuid, this.GetName(), tab_StarWishItem.ItemCount * nItemCount, nItemId, tab_StarWishItem.RewardType);
-                    SendSystemShoutMessage(tab_CommonItem, EItemSource.Chuangjianjiaoyi, tab_StarWishItem.ItemCount * nItemCount, null, -1, null, false);
+                    SendOurWorldStarWishNotice(this.GetGuid().m_lGuid, this.GetName(), wishItem.ItemCount * nItemCount, nItemId, wishItem.RewardType);
+                    SendSystemShoutMessage(commonItem, EItemSource.Chuangjianjiaoyi, wishItem.ItemCount * nItemCount, null, -1, null, false);
                 }
-                gCStarWishGetBottleReward_Ret.ItemId = nItemId;
-                gCStarWishGetBottleReward_Ret.ItemCount = tab_StarWishItem.ItemCount * nItemCount;
-                gCStarWishGetBottleReward_Ret.EquipItem = equipItem;
-                gCStarWishGetBottleReward_Ret.SingleStarWishBottleData = smdstarwishotlleData;
-                str = str + nItemId.ToString() + ",";
-                arg = arg + (tab_StarWishItem.ItemCount * nItemCount).ToString() + ",";
+                ret.ItemId = nItemId;
+                ret.ItemCount = wishItem.ItemCount * nItemCount;
+                ret.EquipItem = equipItem;
+                ret.SingleStarWishBottleData = smdstarwishotlleData;
+                itemIds = itemIds + nItemId.ToString() + ",";
+                itemCounts = itemCounts + (wishItem.ItemCount * nItemCount).ToString() + ",";
                 int starCount = -1;
                 if (equipItem != null)
                 {
                     starCount = equipItem.StarCount;
                 }
-                if (tab_CommonItem.LogType == 1)
+                if (commonItem.LogType == 1)
                 {
                     LogSystem.ItemMoney.Info("[getItem]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, Count: {4}, NowItemCount: {5}, ClassID: {6}, Name: {7}, Source: {8}, Level: {9}, ItemId: {10}, Star: {11}, Quality: {12}", new object[]
                     {
@@ -407,13 +407,13 @@ namespace Shark
                         DBConfig.WorldId,
                         1,
                         1,
-                        tab_CommonItem.ClassID,
-                        tab_CommonItem.Name,
+                        commonItem.ClassID,
+                        commonItem.Name,
                         EItemSource.Chuangjianjiaoyi,
                         Level,
-                        tab_CommonItem.Id,
+                        commonItem.Id,
                         starCount,
-                        tab_CommonItem.Quality
+                        commonItem.Quality
                     });
                 }
                 LogSystem.BeHavior.Info("[StarWishBottle]: Account = {0}, Name = {1}, MenPai = {2}, Sex = {3},  Level = {4} ,VIP = {5} , itemlist = {6}", new object[]
@@ -424,7 +424,7 @@ namespace Shark
                     Sex,
                     Level,
                     GetVipLvl(),
-                    str
+                    itemIds
                 });
             }
             else
@@ -437,8 +437,8 @@ namespace Shark
                     Sex,
                     Level,
                     GetVipLvl(),
-                    tab_StarWishItem.MDId,
-                    GetMissionMD((EMissionDataId)tab_StarWishItem.MDId),
+                    wishItem.MDId,
+                    GetMissionMD((EMissionDataId)wishItem.MDId),
                     nItemId,
                     nItemCount
                 });
@@ -450,10 +450,10 @@ namespace Shark
                     Sex,
                     Level,
                     GetVipLvl(),
-                    gCStarWishGetBottleReward_Ret.RetType
+                    ret.RetType
                 });
             }
-            GetPlayer().SendMessage(gCStarWishGetBottleReward_Ret);
+            GetPlayer().SendMessage(ret);
         }
 
         public void StarWishTreasure(int nType)
@@ -534,9 +534,9 @@ namespace Shark
         {
             if (AvailableBagSize < nNum)
             {
-                GC_StarWish_Ret gCStarWish_Ret = new GC_StarWish_Ret();
-                gCStarWish_Ret.RetType = 2;
-                GetPlayer().SendMessage(gCStarWish_Ret);
+                GC_StarWish_Ret ret = new GC_StarWish_Ret();
+                ret.RetType = 2;
+                GetPlayer().SendMessage(ret);
                 return false;
             }
 
@@ -564,15 +564,15 @@ namespace Shark
 
                     if (buyResult == 88)
                     {
-                        GC_StarWish_Ret gCStarWish_Ret = new GC_StarWish_Ret();
-                        gCStarWish_Ret.RetType = 1;
-                        GetPlayer().SendMessage(gCStarWish_Ret);
+                        GC_StarWish_Ret ret = new GC_StarWish_Ret();
+                        ret.RetType = 1;
+                        GetPlayer().SendMessage(ret);
                     }
                     else if (buyResult == 39)
                     {
-                        GC_StarWish_Ret gCStarWish_Ret = new GC_StarWish_Ret();
-                        gCStarWish_Ret.RetType = 2;
-                        GetPlayer().SendMessage(gCStarWish_Ret);
+                        GC_StarWish_Ret ret = new GC_StarWish_Ret();
+                        ret.RetType = 2;
+                        GetPlayer().SendMessage(ret);
                     }
                     return false;
                 }
@@ -582,10 +582,10 @@ namespace Shark
 
         public void AddStarWishItem(int nCount, int wishType = 0)
         {
-            List<SimpleItem> list = new List<SimpleItem>();
+            List<SimpleItem> drops = new List<SimpleItem>();
 
             Dictionary<int, Tab_StarWishTreasureBase>.Enumerator enumerator = DataInstance<Tab_StarWishTreasureBase>.Instance.GetData().GetEnumerator();
-            Tab_StarWishTreasureBase tab_StarWishTreasureBase = null;
+            Tab_StarWishTreasureBase treasureBase = null;
             while (enumerator.MoveNext())
             {
                 Tab_StarWishTreasureBase candidate = enumerator.Current.Value;
@@ -593,9 +593,9 @@ namespace Shark
                 {
 
                 }
-                else if (tab_StarWishTreasureBase == null)
+                else if (treasureBase == null)
                 {
-                    tab_StarWishTreasureBase = candidate;
+                    treasureBase = candidate;
                 }
                 else
                 {
@@ -603,7 +603,7 @@ namespace Shark
                     {
                         break;
                     }
-                    tab_StarWishTreasureBase = candidate;
+                    treasureBase = candidate;
                 }
             }
 
@@ -611,7 +611,7 @@ namespace Shark
             int roll = 0;
             for (int i = 0; i < nCount; i++)
             {
-                list.AddRange(GetStarWishItem(tab_StarWishTreasureBase.Id));
+                drops.AddRange(GetStarWishItem(treasureBase.Id));
                 for (int j = 0; j < bottleList.Count; j++)
                 {
                     roll = RandomHelper.Instance.Range(1, 100);
@@ -632,34 +632,34 @@ namespace Shark
                     }
                 }
             }
-            string str = "";
-            string text = "";
-            GC_StarWish_Ret gCStarWish_Ret = new GC_StarWish_Ret();
-            for (int k = 0; k < list.Count; k++)
+            string itemIds = "";
+            string itemCounts = "";
+            GC_StarWish_Ret ret = new GC_StarWish_Ret();
+            for (int k = 0; k < drops.Count; k++)
             {
-                Tab_CommonItem tab_CommonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(list[k].ItemId);
+                Tab_CommonItem commonItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(drops[k].ItemId);
                 SMDEquipItem equipItem = new SMDEquipItem();
-                if (tab_CommonItem == null)
+                if (commonItem == null)
                 {
                     return;
                 }
 
-                if (tab_CommonItem.ClassID == 4)
+                if (commonItem.ClassID == 4)
                 {
-                    equipItem = ItemOperator.CreateEquip(this, tab_CommonItem, DataInstance<Tab_EquipAttr>.Instance.GetDataById(list[k].ItemId), true, -1, -1L);
+                    equipItem = ItemOperator.CreateEquip(this, commonItem, DataInstance<Tab_EquipAttr>.Instance.GetDataById(drops[k].ItemId), true, -1, -1L);
                 }
-                ItemOperator.CreateItemToBag(this, list[k].ItemId, list[k].Count, true, EItemSource.Chuangjianjiaoyi, true, true, false, -1, -1, 0, false);
-                gCStarWish_Ret.ItemId.Add(list[k].ItemId);
-                gCStarWish_Ret.ItemCount.Add(list[k].Count);
-                gCStarWish_Ret.EquipItem.Add(equipItem);
-                str = str + list[k].ItemId.ToString() + ",";
-                text = text + list[k].Count.ToString() + ",";
+                ItemOperator.CreateItemToBag(this, drops[k].ItemId, drops[k].Count, true, EItemSource.Chuangjianjiaoyi, true, true, false, -1, -1, 0, false);
+                ret.ItemId.Add(drops[k].ItemId);
+                ret.ItemCount.Add(drops[k].Count);
+                ret.EquipItem.Add(equipItem);
+                itemIds = itemIds + drops[k].ItemId.ToString() + ",";
+                itemCounts = itemCounts + drops[k].Count.ToString() + ",";
                 int starCount = -1;
                 if (equipItem != null)
                 {
                     starCount = equipItem.StarCount;
                 }
-                if (tab_CommonItem.LogType == 1)
+                if (commonItem.LogType == 1)
                 {
                     LogSystem.ItemMoney.Info("[getItem]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, Count: {4}, NowItemCount: {5}, ClassID: {6}, Name: {7}, Source: {8}, Level: {9}, ItemId: {10}, Star: {11}, Quality: {12}", new object[]
                     {
@@ -669,16 +669,16 @@ namespace Shark
                         DBConfig.WorldId,
                         1,
                         1,
-                        tab_CommonItem.ClassID,
-                        tab_CommonItem.Name,
+                        commonItem.ClassID,
+                        commonItem.Name,
                         EItemSource.Chuangjianjiaoyi,
                         Level,
-                        tab_CommonItem.Id,
+                        commonItem.Id,
                         starCount,
-                        tab_CommonItem.Quality
+                        commonItem.Quality
                     });
                 }
-                MTAManager.Mta_GamePropertyChangedEvent(this, EItemSource.Chuangjianjiaoyi.ToString(), tab_CommonItem.Id, tab_CommonItem.Name, 1, 1, false);
+                MTAManager.Mta_GamePropertyChangedEvent(this, EItemSource.Chuangjianjiaoyi.ToString(), commonItem.Id, commonItem.Name, 1, 1, false);
             }
             LogSystem.BeHavior.Info("[StarWish]: Account = {0}, Name = {1}, MenPai = {2}, Sex = {3},  Level = {4} ,VIP = {5} , itemlist= {6}", new object[]
             {
@@ -688,18 +688,18 @@ namespace Shark
                 Sex,
                 Level,
                 GetVipLvl(),
-                str
+                itemIds
             });
-            gCStarWish_Ret.RetType = 0;
-            gCStarWish_Ret.StarWishBottleData.AddRange(GetStarWishBottleDataList());
-            GetPlayer().SendMessage(gCStarWish_Ret);
+            ret.RetType = 0;
+            ret.StarWishBottleData.AddRange(GetStarWishBottleDataList());
+            GetPlayer().SendMessage(ret);
         }
 
         public List<SimpleItem> GetStarWishItem(int TabId)
         {
 
-            Tab_StarWishTreasureBase tab_StarWishTreasureBase = DataInstance<Tab_StarWishTreasureBase>.Instance.GetDataById(TabId);
-            if (tab_StarWishTreasureBase == null)
+            Tab_StarWishTreasureBase treasureBase = DataInstance<Tab_StarWishTreasureBase>.Instance.GetDataById(TabId);
+            if (treasureBase == null)
             {
                 return null;
             }
@@ -708,37 +708,37 @@ namespace Shark
             int starWishValue = GetStarWishValue();
 
             int dropBoxId = 0;
-            if (starWishValue < tab_StarWishTreasureBase.LowTime)
+            if (starWishValue < treasureBase.LowTime)
             {
 
-                if (roll <= tab_StarWishTreasureBase.BaseRandom)
+                if (roll <= treasureBase.BaseRandom)
                 {
-                    dropBoxId = tab_StarWishTreasureBase.HighDropBox;
+                    dropBoxId = treasureBase.HighDropBox;
                     SetStarWishValue(0);
                 }
                 else
                 {
-                    dropBoxId = tab_StarWishTreasureBase.LowDropBox;
+                    dropBoxId = treasureBase.LowDropBox;
                     SetStarWishValue(starWishValue + 1);
                 }
             }
-            else if (starWishValue < tab_StarWishTreasureBase.HighTime)
+            else if (starWishValue < treasureBase.HighTime)
             {
-                if (roll <= tab_StarWishTreasureBase.BaseRandom + (starWishValue - tab_StarWishTreasureBase.LowTime) * tab_StarWishTreasureBase.AddRandom)
+                if (roll <= treasureBase.BaseRandom + (starWishValue - treasureBase.LowTime) * treasureBase.AddRandom)
                 {
-                    dropBoxId = tab_StarWishTreasureBase.HighDropBox;
+                    dropBoxId = treasureBase.HighDropBox;
                     SetStarWishValue(0);
                 }
                 else
                 {
-                    dropBoxId = tab_StarWishTreasureBase.LowDropBox;
+                    dropBoxId = treasureBase.LowDropBox;
                     SetStarWishValue(starWishValue + 1);
                 }
             }
             else
             {
                 SetStarWishValue(0);
-                dropBoxId = tab_StarWishTreasureBase.HighDropBox;
+                dropBoxId = treasureBase.HighDropBox;
             }
             return DropBoxOperator.GetSimpleItemLstFromDropBox(this, dropBoxId);
         }
@@ -789,21 +789,21 @@ namespace Shark
         private Tab_StarWishItem FindStarWishItem(int nItemId, int nBottleId)
         {
             int starWishWordLevel = ServerConfig.Instance.GetStarWishWordLevel();
-            foreach (Tab_StarWishItem tab_StarWishItem in DataInstance<Tab_StarWishItem>.Instance.ListData)
+            foreach (Tab_StarWishItem wishItem in DataInstance<Tab_StarWishItem>.Instance.ListData)
             {
-                if (ServerConfig.Instance.StarWishGroup == tab_StarWishItem.paramSec)
+                if (ServerConfig.Instance.StarWishGroup == wishItem.paramSec)
                 {
-                    if (starWishWordLevel < tab_StarWishItem.WorldMin || starWishWordLevel > tab_StarWishItem.WorldMax)
+                    if (starWishWordLevel < wishItem.WorldMin || starWishWordLevel > wishItem.WorldMax)
                     {
                         continue;
                     }
-                    if (tab_StarWishItem.RewardType != nBottleId)
+                    if (wishItem.RewardType != nBottleId)
                     {
                         continue;
                     }
-                    if (tab_StarWishItem.ItemId == nItemId)
+                    if (wishItem.ItemId == nItemId)
                     {
-                        return tab_StarWishItem;
+                        return wishItem;
                     }
                 }
             }
@@ -812,14 +812,14 @@ namespace Shark
 
         public void SendExpGlobe(int nGetExpGlobeType = 0, long nGetExp = 0L)
         {
-            GC_LoginPushExpGlobe gCLoginPushExpGlobe = new GC_LoginPushExpGlobe();
-            gCLoginPushExpGlobe.ExpGlobe = GetSMDExpGlobe();
+            GC_LoginPushExpGlobe expGlobeMsg = new GC_LoginPushExpGlobe();
+            expGlobeMsg.ExpGlobe = GetSMDExpGlobe();
             if (nGetExpGlobeType > 0)
             {
-                gCLoginPushExpGlobe.GetExpGlobeType = nGetExpGlobeType;
-                gCLoginPushExpGlobe.GetExp = nGetExp;
+                expGlobeMsg.GetExpGlobeType = nGetExpGlobeType;
+                expGlobeMsg.GetExp = nGetExp;
             }
-            GetPlayer().SendMessage(gCLoginPushExpGlobe);
+            GetPlayer().SendMessage(expGlobeMsg);
         }
 
         public void AddExpGlobeType(int nType, long nExp, int nCount = 1)
@@ -909,9 +909,9 @@ namespace Shark
                     spokesmanDataList.Add(0);
                 }
             }
-            GC_LoginSpokesmanDataList gCLoginSpokesmanDataList = new GC_LoginSpokesmanDataList();
-            gCLoginSpokesmanDataList.SpokesmanDataList.AddRange(spokesmanDataList);
-            GetPlayer().SendMessage(gCLoginSpokesmanDataList);
+            GC_LoginSpokesmanDataList spokesmanMsg = new GC_LoginSpokesmanDataList();
+            spokesmanMsg.SpokesmanDataList.AddRange(spokesmanDataList);
+            GetPlayer().SendMessage(spokesmanMsg);
         }
 
         public void SpokesmanDay()
@@ -928,15 +928,15 @@ namespace Shark
                 return;
 
             int dayIndex = GetDifferDays(ServerConfig.Instance.GetSpokesmanStartTime().AddMinutes(-1)) - 1;
-            Tab_SpokesmanReward dataById = DataInstance<Tab_SpokesmanReward>.Instance.GetDataById(dayIndex + 1);
-            if (dataById == null)
+            Tab_SpokesmanReward dayReward = DataInstance<Tab_SpokesmanReward>.Instance.GetDataById(dayIndex + 1);
+            if (dayReward == null)
                 return;
 
             List<int> spokesmanDataList = GetSpokesmanDataList();
             if (spokesmanDataList.Count - 1 >= dayIndex && spokesmanDataList[dayIndex] == 1)
             {
                 spokesmanDataList[dayIndex] = 2;
-                DropBoxOperator.CreateItemToUserByDropBox(this, dataById.DropID, false);
+                DropBoxOperator.CreateItemToUserByDropBox(this, dayReward.DropID, false);
             }
             else if (spokesmanDataList.Count - 1 < dayIndex)
             {
