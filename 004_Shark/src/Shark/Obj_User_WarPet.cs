@@ -39,8 +39,8 @@ namespace Shark
             {
                 // Instead of releasing, the client is asked to open the level-2 password prompt,
                 // so this path always ends without releasing.
-                GC_OpenLevel2Pwd gcOpenLevel2Pwd = new GC_OpenLevel2Pwd();
-                GetPlayer().SendMessage(gcOpenLevel2Pwd);
+                GC_OpenLevel2Pwd pwdPrompt = new GC_OpenLevel2Pwd();
+                GetPlayer().SendMessage(pwdPrompt);
                 return;
             }
 
@@ -69,13 +69,13 @@ namespace Shark
             {
                 // Each piece is cloned before it is added to the bag because the pet's EquipedList
                 // is cleared right after the loop.
-                SMDWarPetEquipData smdEWarPetEquipData
+                SMDWarPetEquipData equipCopy
                     = ServerHelper.CloneData(typeof(SMDWarPetEquipData), smdWarPetData.EquipedList[i]) as SMDWarPetEquipData;
-                AddWarPetEquipData(smdEWarPetEquipData);
+                AddWarPetEquipData(equipCopy);
 
-                GC_AddWarPetEquip gcAddWarPetEquip = new GC_AddWarPetEquip();
-                gcAddWarPetEquip.EquipData = smdEWarPetEquipData;
-                GetPlayer().SendMessage(gcAddWarPetEquip);
+                GC_AddWarPetEquip equipMsg = new GC_AddWarPetEquip();
+                equipMsg.EquipData = equipCopy;
+                GetPlayer().SendMessage(equipMsg);
             }
             // Clearing after the copy means the pet record no longer holds the equipment when it
             // is deleted below.
@@ -110,10 +110,10 @@ namespace Shark
             // return leaves the pet untouched.
             DelectSMDWarPetData(smdWarPetData);
 
-            GC_WarPetRelease gcWarPetRelease = new GC_WarPetRelease();
-            gcWarPetRelease.Guid = nGuid;
-            gcWarPetRelease.CurrIntegral = GetWarPetCurrIntegral();
-            GetPlayer().SendMessage(gcWarPetRelease);
+            GC_WarPetRelease ret = new GC_WarPetRelease();
+            ret.Guid = nGuid;
+            ret.CurrIntegral = GetWarPetCurrIntegral();
+            GetPlayer().SendMessage(ret);
 
             // releaseExp is logged after the 60% cut and without the ReleaseExp bonus, so it
             // differs from the integral actually granted.
@@ -234,9 +234,9 @@ namespace Shark
             // skills have changed.
             ReCalculateProperty(ERefeshAttrType.ERA_Normal);
 
-            GC_WarPetGoToWar gcWarPetGoToWar = new GC_WarPetGoToWar();
-            gcWarPetGoToWar.Guid = nGuid;
-            GetPlayer().SendMessage(gcWarPetGoToWar);
+            GC_WarPetGoToWar ret = new GC_WarPetGoToWar();
+            ret.Guid = nGuid;
+            GetPlayer().SendMessage(ret);
         }
 
         /// <summary>
@@ -528,10 +528,10 @@ namespace Shark
                     warPetSkillData.Level++;
                 }
 
-                GC_WarPetSkillLevelUp gcWarPetSkillLevelUp = new GC_WarPetSkillLevelUp();
-                gcWarPetSkillLevelUp.Guid = nGuid;
-                gcWarPetSkillLevelUp.WarPetSkillData = warPetSkillData;
-                GetPlayer().SendMessage(gcWarPetSkillLevelUp);
+                GC_WarPetSkillLevelUp ret = new GC_WarPetSkillLevelUp();
+                ret.Guid = nGuid;
+                ret.WarPetSkillData = warPetSkillData;
+                GetPlayer().SendMessage(ret);
 
                 LogSystem.PlayerDevelopment.Info("[WarPetSkillLevelUp]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, WarPetGuid: {4}, WarPetTabId: {5}, nSkillTabId: {6}, nSkillLevel: {7}",
                                                  GetPlayer().GetObjLogin().Account,
@@ -670,11 +670,11 @@ namespace Shark
             // the talents.
             smdWarPetData.WarPetSkillData.Remove(warPetSkillData);
 
-            GC_WarPetSkillForget gcWarPetSkillForget = new GC_WarPetSkillForget();
-            gcWarPetSkillForget.Guid = nGuid;
-            gcWarPetSkillForget.SkillId = nSkillTabId;
-            gcWarPetSkillForget.IsForgetAllSkill = false;
-            GetPlayer().SendMessage(gcWarPetSkillForget);
+            GC_WarPetSkillForget ret = new GC_WarPetSkillForget();
+            ret.Guid = nGuid;
+            ret.SkillId = nSkillTabId;
+            ret.IsForgetAllSkill = false;
+            GetPlayer().SendMessage(ret);
 
             LogSystem.PlayerDevelopment.Info("[WarPetSkillForget]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, WarPetGuid: {4}, WarPetTabId: {5}, nSkillTabId: {6}",
                                              GetPlayer().GetObjLogin().Account,
@@ -739,10 +739,10 @@ namespace Shark
 
             //遗忘所有技能
             warPetData.WarPetSkillData.Clear();
-            GC_WarPetSkillForget gcWarPetSkillForget = new GC_WarPetSkillForget();
-            gcWarPetSkillForget.Guid = nGuid;
-            gcWarPetSkillForget.IsForgetAllSkill = true;
-            GetPlayer().SendMessage(gcWarPetSkillForget);
+            GC_WarPetSkillForget ret = new GC_WarPetSkillForget();
+            ret.Guid = nGuid;
+            ret.IsForgetAllSkill = true;
+            GetPlayer().SendMessage(ret);
 
             LogSystem.PlayerDevelopment.Info("[WarPetSkillForget]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, WarPetGuid: {4}, WarPetTabId: {5}, nSkillTabId: {6}",
                                             GetPlayer().GetObjLogin().Account,
@@ -838,7 +838,7 @@ namespace Shark
             }
 
             SMDWarPetTalentData warPetTalentData;
-            GC_WarPetTalentLearn gcWarPetTalentLearn = new GC_WarPetTalentLearn();
+            GC_WarPetTalentLearn ret = new GC_WarPetTalentLearn();
             // An index inside the list replaces that talent; an index past the end appends a new
             // talent.
             if(nIndex < smdWarPetData.WarPetTalentData.Count)
@@ -855,7 +855,7 @@ namespace Shark
                 warPetTalentData.TalentTabId = tabWarPetTalent.ID;
                 // The client index is one less than the server index, so the client list
                 // apparently leaves out slot 0.
-                gcWarPetTalentLearn.Index = nIndex - 1;
+                ret.Index = nIndex - 1;
 
                 LogSystem.PlayerDevelopment.Info("[UpdateWarPetTalentLearn]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, WarPetGuid: {4}, WarPetTabId: {5}, OldTalentTabId: {6}, NewTalentTabId: {7} ",
                                                  GetPlayer().GetObjLogin().Account,
@@ -872,7 +872,7 @@ namespace Shark
                 warPetTalentData = new SMDWarPetTalentData();
                 warPetTalentData.TalentTabId = tabWarPetTalent.ID;
                 smdWarPetData.WarPetTalentData.Add(warPetTalentData);
-                gcWarPetTalentLearn.Index = smdWarPetData.WarPetTalentData.Count - 2;
+                ret.Index = smdWarPetData.WarPetTalentData.Count - 2;
 
                 LogSystem.PlayerDevelopment.Info("[NewWarPetTalentLearn]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, WarPetGuid: {4}, WarPetTabId: {5}, TalentTabId: {6}",
                                                  GetPlayer().GetObjLogin().Account,
@@ -890,10 +890,10 @@ namespace Shark
 
             ReCalculateProperty(ERefeshAttrType.ERA_Normal);
 
-            gcWarPetTalentLearn.Guid = nGuid;
-            gcWarPetTalentLearn.WarPetTalentData.AddRange(smdWarPetData.WarPetTalentData);
-            gcWarPetTalentLearn.WarPetSkillData.AddRange(smdWarPetData.WarPetSkillData);
-            GetPlayer().SendMessage(gcWarPetTalentLearn);
+            ret.Guid = nGuid;
+            ret.WarPetTalentData.AddRange(smdWarPetData.WarPetTalentData);
+            ret.WarPetSkillData.AddRange(smdWarPetData.WarPetSkillData);
+            GetPlayer().SendMessage(ret);
         }
 
         /// <summary>
@@ -1107,14 +1107,14 @@ namespace Shark
             }
 
 
-            GC_WarPetInherit gcWarPetInherit = new GC_WarPetInherit();
-            gcWarPetInherit.OwnGuid = nOwnGuid;
-            gcWarPetInherit.OtherGuid = nOtherGuid;
-            gcWarPetInherit.OwnWarPetTalentData.AddRange(ownWarPetData.WarPetTalentData);
-            gcWarPetInherit.OtherWarPetTalentData.AddRange(otherWarPetData.WarPetTalentData);
-            gcWarPetInherit.OwnWarPetSkillData.AddRange(ownWarPetData.WarPetSkillData);
-            gcWarPetInherit.OtherWarPetSkillData.AddRange(otherWarPetData.WarPetSkillData);
-            GetPlayer().SendMessage(gcWarPetInherit);
+            GC_WarPetInherit ret = new GC_WarPetInherit();
+            ret.OwnGuid = nOwnGuid;
+            ret.OtherGuid = nOtherGuid;
+            ret.OwnWarPetTalentData.AddRange(ownWarPetData.WarPetTalentData);
+            ret.OtherWarPetTalentData.AddRange(otherWarPetData.WarPetTalentData);
+            ret.OwnWarPetSkillData.AddRange(ownWarPetData.WarPetSkillData);
+            ret.OtherWarPetSkillData.AddRange(otherWarPetData.WarPetSkillData);
+            GetPlayer().SendMessage(ret);
 
             LogSystem.PlayerDevelopment.Info("[WarPetInherit]: Account: {0}, Guid: {1}, PlayerName: {2}, WorldId: {3}, nOwnGuid: {4}, nOtherGuid: {5}, OwnTabId: {6}, OtherTabId: {7}",
                                      GetPlayer().GetObjLogin().Account,
@@ -1231,9 +1231,9 @@ namespace Shark
             // cooldown as it was.
             long nCDEndTime = NowTime + tabCoolDownTime.CDTime;
             GetSMDWarPetBaseData().SkillCdEndTime = nCDEndTime;
-            GC_UseWarPetSkill gcUseWarPetSkill = new GC_UseWarPetSkill();
-            gcUseWarPetSkill.SkillCdEndTime = nCDEndTime;
-            GetPlayer().SendMessage(gcUseWarPetSkill);
+            GC_UseWarPetSkill ret = new GC_UseWarPetSkill();
+            ret.SkillCdEndTime = nCDEndTime;
+            GetPlayer().SendMessage(ret);
         }
 
         /// <summary>

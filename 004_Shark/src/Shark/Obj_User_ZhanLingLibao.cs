@@ -36,8 +36,8 @@ namespace Shark
             // The row count of 1001 sets how many columns there are.
             data.indexDataWuShuang = data.indexDataWuShuang + 1;
 
-            Tab_ZhanLingLibao tabTemp = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(1001);
-            if (data.indexDataWuShuang >= tabTemp.ItemIDList.Count)
+            Tab_ZhanLingLibao firstDayRow = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(1001);
+            if (data.indexDataWuShuang >= firstDayRow.ItemIDList.Count)
             {
                 data.indexDataWuShuang = 0;
             }
@@ -54,8 +54,8 @@ namespace Shark
             data.rewardShenWangBuyDate = "";
             data.rewardShenWangTakeDate = "";
             data.indexDataShenWang = data.indexDataShenWang + 1;
-            Tab_ZhanLingLibao tabTemp = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(1001);
-            if (data.indexDataShenWang >= tabTemp.ItemIDList.Count)
+            Tab_ZhanLingLibao firstDayRow = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(1001);
+            if (data.indexDataShenWang >= firstDayRow.ItemIDList.Count)
             {
                 data.indexDataShenWang = 0;
             }
@@ -72,7 +72,7 @@ namespace Shark
             SMDWuShuangZhanLingData data = GetWuShuangZhanLingData();
 
             bool isDataChange = false;
-            Tab_ZhanLingLibao tabTemp = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(1001);
+            Tab_ZhanLingLibao firstDayRow = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(1001);
             if (!string.IsNullOrEmpty(data.rewardWuShuangBuyDate))
             {
                 int daysPast = GetDateDaysPast(data.rewardWuShuangBuyDate);
@@ -91,12 +91,12 @@ namespace Shark
                         if (data.rewardStatusWuShuang[ix] != 2)
                         {
                             //补发
-                            Tab_ZhanLingLibao tabTemp1 = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(1001 + ix);
-                            if (tabTemp1 != null)
+                            Tab_ZhanLingLibao dayRow = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(1001 + ix);
+                            if (dayRow != null)
                             {
                                 // Uses the current column index for this cycle. UpdateItemNums
                                 // adds the entry to the id and count lists.
-                                ItemOperator.UpdateItemNums(mailItemList, mailItemNumList, tabTemp1.ItemIDList[data.indexDataWuShuang], tabTemp1.ItemNumList[data.indexDataWuShuang]);
+                                ItemOperator.UpdateItemNums(mailItemList, mailItemNumList, dayRow.ItemIDList[data.indexDataWuShuang], dayRow.ItemNumList[data.indexDataWuShuang]);
                             }
                         }
                     }
@@ -145,10 +145,10 @@ namespace Shark
                         if (data.rewardStatusShenWang[ix] != 2)
                         {
                             //补发
-                            Tab_ZhanLingLibao tabTemp1 = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(2001 + ix);
-                            if (tabTemp1 != null)
+                            Tab_ZhanLingLibao dayRow = DataInstance<Tab_ZhanLingLibao>.Instance.GetDataById(2001 + ix);
+                            if (dayRow != null)
                             {
-                                ItemOperator.UpdateItemNums(mailItemList, mailItemNumList, tabTemp1.ItemIDList[data.indexDataShenWang], tabTemp1.ItemNumList[data.indexDataShenWang]);
+                                ItemOperator.UpdateItemNums(mailItemList, mailItemNumList, dayRow.ItemIDList[data.indexDataShenWang], dayRow.ItemNumList[data.indexDataShenWang]);
                             }
                         }
                     }
