@@ -222,8 +222,8 @@ namespace Shark
             List<int> temperList = destinyData.DestinyTemperList;
             if (temperList.Count < temperRateTab.RandomRateList.Count)
             {
-                int num = temperRateTab.RandomRateList.Count - temperList.Count;
-                for (int i = 0; i < num; ++i)
+                int missingCount = temperRateTab.RandomRateList.Count - temperList.Count;
+                for (int i = 0; i < missingCount; ++i)
                 {
                     temperList.Add(0);
                 }

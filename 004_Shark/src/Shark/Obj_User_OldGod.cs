@@ -113,16 +113,16 @@ namespace Shark
                     for (int i = 0; i < tableTask.PassiveCountList.Count; i++)
                     {
                         //需求星数
-                        int num = tableTask.PassiveCountList[i];
+                        int needStars = tableTask.PassiveCountList[i];
                         //被动技能Id
                         int skillId = tableTask.PassiveIdList[i];
 
-                        if (num <= 0 || skillId <= 0)
+                        if (needStars <= 0 || skillId <= 0)
                             continue;
 
                         // Later entries need at least as many stars, so the scan stops at the
                         // first one not reached.
-                        if (nStarCount < num)
+                        if (nStarCount < needStars)
                             break;
 
                         //达到星级，解锁对应的被动技能
@@ -701,8 +701,8 @@ namespace Shark
             int matNum = tableTask.RequireNumList[0];
             if (matId > 0)
             {
-                int num = GetItemBag().GetItemCountById(matId);
-                if (num < matNum)
+                int ownedCount = GetItemBag().GetItemCountById(matId);
+                if (ownedCount < matNum)
                     return;
             }
 
@@ -1066,16 +1066,16 @@ namespace Shark
             // An announcement fires only when the count equals 2, 4 or 6 exactly, for the first,
             // second or third suit tier. Any other count leaves nSkillId at 0 and returns at the
             // lookup below unless the table has a row 0.
-            int num = m_OldGodDic[nId][nSuitId];
-            if (num == 2)
+            int suitCount = m_OldGodDic[nId][nSuitId];
+            if (suitCount == 2)
             {
                 nSkillId = tableTask.SuitIDList[0];
             }
-            else if (num == 4)
+            else if (suitCount == 4)
             {
                 nSkillId = tableTask.SuitIDList[1];
             }
-            else if (num == 6)
+            else if (suitCount == 6)
             {
                 nSkillId = tableTask.SuitIDList[2];
             }

@@ -894,14 +894,14 @@ namespace Shark
                     // MONEY_MIJING_ITEM at MoneyCost per item, and only for players at or above
                     // VIPLimit. For example, with CostNum 3, 1 item held and MoneyCost 50, the
                     // charge is 100.
-                    int num = GetItemBag().GetItemCountById(data.CostItemID);
-                    if (num < data.CostNum)
+                    int heldCount = GetItemBag().GetItemCountById(data.CostItemID);
+                    if (heldCount < data.CostNum)
                     {
                         if (GetVipLvl() < data.VIPLimit)
                         {
                             return;
                         }
-                        int needNum = data.CostNum - num;
+                        int needNum = data.CostNum - heldCount;
                         // Both the password-stage check and the balance check must pass before any
                         // money is deducted.
                         if (!CanDelMoneyByPwdStage(MONEYTYPE.MONEY_MIJING_ITEM, data.MoneyCost * needNum))
@@ -927,14 +927,13 @@ namespace Shark
                             TeamId,
                             data.SceneID,
                             data.CostItemID,
-                            num,
+                            heldCount,
                             data.MoneyCost * needNum);
                         // The items actually held are removed after the money is taken. A failed
                         // removal stops the entry.
-                        if (num > 0)
+                        if (heldCount > 0)
                         {
-                            bool result = ItemOperator.DeleteItemById(this, (int)data.CostItemID, EItemDel.EID_GeRenBoss, (int)num, true, true);
-                            if (!result)
+                            if (!ItemOperator.DeleteItemById(this, data.CostItemID, EItemDel.EID_GeRenBoss, heldCount, true, true))
                             {
                                 return;
                             }
@@ -944,8 +943,7 @@ namespace Shark
                     {
                         // With enough items, exactly CostNum items are removed and no money is
                         // charged.
-                        bool result = ItemOperator.DeleteItemById(this, (int)data.CostItemID, EItemDel.EID_GeRenBoss, (int)data.CostNum, true, true);
-                        if (!result)
+                        if (!ItemOperator.DeleteItemById(this, data.CostItemID, EItemDel.EID_GeRenBoss, data.CostNum, true, true))
                         {
                             return;
                         }
