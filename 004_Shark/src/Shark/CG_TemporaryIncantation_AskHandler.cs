@@ -12,31 +12,31 @@ namespace Shark
             if (message == null || user == null)
                 return;
 
-            // The member's request state comes from the guild (the list task's nState); the day's
+            // The member's request state comes from the guild (listTask.nState); the day's
             // count is the last two digits of EMDI_GuildTempTemporartIncantation.
             user.CheckGuildTempTemporartIncantation();
-            TemporaryIncantationListTask list = new TemporaryIncantationListTask
+            TemporaryIncantationListTask listTask = new TemporaryIncantationListTask
             {
                 lGuildId = user.GetGuildId(),
                 vMsg = new GC_OpenTemporaryIncantationUI_Ret(),
                 sPlayerName = user.GetName(),
                 m_lGuid = user.GetGuid().m_lGuid
             };
-            list.Commit(list.m_lGuid, () =>
+            listTask.Commit(listTask.m_lGuid, () =>
             {
-                int nNext = list.nState;
+                int nNext = listTask.nState;
                 foreach (int nType in message.ItemId)
                     nNext = BitOperator.SetBitFlag(nNext, nType - 1, true);
                 TemporaryIncantationAskTask task = new TemporaryIncantationAskTask
                 {
-                    lPlayId = list.m_lGuid,
-                    GuildId = list.lGuildId,
+                    lPlayId = listTask.m_lGuid,
+                    GuildId = listTask.lGuildId,
                     Item_Type = message.ItemId,
-                    nPlayerIsRequest = list.nState,
+                    nPlayerIsRequest = listTask.nState,
                     vMsg = new GC_TemporaryIncantation_Ret(),
                     nTimes = user.GetMissionMD(EMissionDataId.EMDI_GuildTempTemporartIncantation) % 100,
-                    nTemporaryState = list.nState,
-                    PlayerName = list.sPlayerName,
+                    nTemporaryState = listTask.nState,
+                    PlayerName = listTask.sPlayerName,
                     nTemporaryStateNext = nNext
                 };
                 task.Commit(task.lPlayId, () =>

@@ -103,26 +103,26 @@ namespace Shark
 
         private void TickTriggerActivity()
         {
-            foreach (KeyValuePair<int, Tab_LimitActivityBroadcast> keyValuePair in DataInstance<Tab_LimitActivityBroadcast>.Instance.GetData())
+            foreach (KeyValuePair<int, Tab_LimitActivityBroadcast> entry in DataInstance<Tab_LimitActivityBroadcast>.Instance.GetData())
             {
-                Tab_LimitActivityBroadcast value = keyValuePair.Value;
-                Tab_ActivityBase dataById = DataInstance<Tab_ActivityBase>.Instance.GetDataById(value.ActivityID);
-                if (dataById != null)
+                Tab_LimitActivityBroadcast broadcast = entry.Value;
+                Tab_ActivityBase activity = DataInstance<Tab_ActivityBase>.Instance.GetDataById(broadcast.ActivityID);
+                if (activity != null)
                 {
-                    long triggerTime = value.TriggerTime;
-                    long triggerEndTime = value.TriggerEndTime;
-                    if (value.TriggerType == 6)
+                    long triggerTime = broadcast.TriggerTime;
+                    long triggerEndTime = broadcast.TriggerEndTime;
+                    if (broadcast.TriggerType == 6)
                     {
-                        DateTime dateTime = DBConfig.ServerOpenTime.AddMinutes(value.TriggerTime);
-                        triggerTime = dateTime.Year * 100000000L + dateTime.Month * 1000000L + dateTime.Day * 10000L + dateTime.Hour * 100L + dateTime.Minute;
-                        DateTime dateTime2 = DBConfig.ServerOpenTime.AddMinutes(value.TriggerEndTime);
-                        triggerEndTime = dateTime2.Year * 100000000L + dateTime2.Month * 1000000L + dateTime2.Day * 10000L + dateTime2.Hour * 100L + dateTime2.Minute;
+                        DateTime startTime = DBConfig.ServerOpenTime.AddMinutes(broadcast.TriggerTime);
+                        triggerTime = startTime.Year * 100000000L + startTime.Month * 1000000L + startTime.Day * 10000L + startTime.Hour * 100L + startTime.Minute;
+                        DateTime endTime = DBConfig.ServerOpenTime.AddMinutes(broadcast.TriggerEndTime);
+                        triggerEndTime = endTime.Year * 100000000L + endTime.Month * 1000000L + endTime.Day * 10000L + endTime.Hour * 100L + endTime.Minute;
                     }
-                    if (TimeCheck.IsTriggerLimitActivity((ETriggerType)value.TriggerType, triggerTime, triggerEndTime) && CanJoinAfterSomeDayOpen(dataById))
+                    if (TimeCheck.IsTriggerLimitActivity((ETriggerType)broadcast.TriggerType, triggerTime, triggerEndTime) && CanJoinAfterSomeDayOpen(activity))
                     {
                         var msg = new GC_SystemBroadcastMsg();
                         msg.SystemType = 12;
-                        msg.ParamList.Add(value.ID.ToString());
+                        msg.ParamList.Add(broadcast.ID.ToString());
                         GetPlayer().SendMessage(msg);
                     }
                 }

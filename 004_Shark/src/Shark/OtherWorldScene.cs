@@ -550,8 +550,8 @@ namespace Shark
             {
                 rankList = rankList.GetRange(0, 100);
             }
-            GC_BossGongChengInfo gc_Msg = new GC_BossGongChengInfo();
-            gc_Msg.RankList.AddRange(rankList);
+            GC_BossGongChengInfo rankInfo = new GC_BossGongChengInfo();
+            rankInfo.RankList.AddRange(rankList);
             int nCount = m_ScenePlayerManager.GetPlayerCount();
             Player player = null;
             for (int i = 0; i < nCount; ++i)
@@ -573,33 +573,33 @@ namespace Shark
                             lDamage = rankUnit.LongParam1;
                         }
                     }
-                    gc_Msg.MyRank = nRank;
-                    gc_Msg.MyDamage = lDamage;
-                    player.SendMessage(gc_Msg);
+                    rankInfo.MyRank = nRank;
+                    rankInfo.MyDamage = lDamage;
+                    player.SendMessage(rankInfo);
                 }
             }
         }
 
         public void BossCountChange(int nSmallBossCount, int nNormalBossCount, int nCount, long lTime)
         {
-            GC_BossGongChengInfo gc_Msg = new GC_BossGongChengInfo();
+            GC_BossGongChengInfo bossInfo = new GC_BossGongChengInfo();
             if (nSmallBossCount >= 0)
             {
-                gc_Msg.SmallBossCount = nSmallBossCount;
+                bossInfo.SmallBossCount = nSmallBossCount;
             }
             if (nNormalBossCount >= 0)
             {
-                gc_Msg.NormalBossCount = nNormalBossCount;
+                bossInfo.NormalBossCount = nNormalBossCount;
             }
             if (nCount >= 0)
             {
-                gc_Msg.ImpactCount = nCount;
+                bossInfo.ImpactCount = nCount;
             }
             if (lTime > 0)
             {
-                gc_Msg.CountDownTime = lTime;
+                bossInfo.CountDownTime = lTime;
             }
-            BroadCastToAllUser(gc_Msg);
+            BroadCastToAllUser(bossInfo);
         }
 
         public void SetGongChengParam(int nIndex, int nValue)
@@ -626,7 +626,7 @@ namespace Shark
             m_ActivityState = GongChengActivityType.GCA_Ended;
             m_nTickCount = 0;
             m_UserDamageList.Sort(SortDamageRank);
-            GC_BossGongChengEnd gc_Msg = new GC_BossGongChengEnd();
+            GC_BossGongChengEnd endMsg = new GC_BossGongChengEnd();
             int nCount = m_ScenePlayerManager.GetPlayerCount();
             for (int i = 0; i < nCount; ++i)
             {
@@ -680,8 +680,8 @@ namespace Shark
                 }
                 // One message object is reused for every player, so the item lists are cleared
                 // before each player's rewards are filled in.
-                gc_Msg.ItemId.Clear();
-                gc_Msg.ItemCount.Clear();
+                endMsg.ItemId.Clear();
+                endMsg.ItemCount.Clear();
                 for (int j = 0; j < tInfo.ItemIdList.Count; ++j)
                 {
                     int nItemId = tInfo.ItemIdList[j];
@@ -697,14 +697,14 @@ namespace Shark
                     }
                     int nItemCount = tInfo.ItemCountList[j];
 
-                    gc_Msg.ItemId.Add(nItemId);
-                    gc_Msg.ItemCount.Add(nItemCount);
+                    endMsg.ItemId.Add(nItemId);
+                    endMsg.ItemCount.Add(nItemCount);
                     ItemOperator.CreateItemToBag(objUser, nItemId, nItemCount, true);
                 }
-                gc_Msg.MyRank = nRank;
-                gc_Msg.Damage = lDamage;
-                gc_Msg.IsTimeOut = isTimeOut;
-                player.SendMessage(gc_Msg);
+                endMsg.MyRank = nRank;
+                endMsg.Damage = lDamage;
+                endMsg.IsTimeOut = isTimeOut;
+                player.SendMessage(endMsg);
                 
             }
         }
@@ -739,7 +739,7 @@ namespace Shark
             }
             m_UserDamageDic.Clear();
             m_UserDamageList.Clear();
-            GC_GongChengMonsterDele gc_Msg = new GC_GongChengMonsterDele();
+            GC_GongChengMonsterDele clearMsg = new GC_GongChengMonsterDele();
             int nCount = m_ScenePlayerManager.GetPlayerCount();
             for (int i = 0; i < nCount; ++i)
             {
@@ -748,7 +748,7 @@ namespace Shark
                 {
                     continue;
                 }
-                player.SendMessage(gc_Msg);
+                player.SendMessage(clearMsg);
             }
         }
 
@@ -874,12 +874,12 @@ namespace Shark
                 }
                 m_UserDamageList.Sort(SortDamageRank);
 
-                GC_BossBattlefieldInfo gc_Msg = new GC_BossBattlefieldInfo();
-                gc_Msg.RedDamage = m_RedDamage;
-                gc_Msg.BlueDamage = m_BlueDamage;
-                gc_Msg.NormalBossMaxCount = GetGongChengParam((int)EBattlefieldBossParam.EBBP_NormalBossMaxCount);
-                gc_Msg.RedKillNormalBossCount = GetGongChengParam((int)EBattlefieldBossParam.EBBP_RedKillNormalBossCount);
-                gc_Msg.BuleKillNormalBossCount = GetGongChengParam((int)EBattlefieldBossParam.EBBP_BlueKillNormalBossCount);
+                GC_BossBattlefieldInfo rankInfo = new GC_BossBattlefieldInfo();
+                rankInfo.RedDamage = m_RedDamage;
+                rankInfo.BlueDamage = m_BlueDamage;
+                rankInfo.NormalBossMaxCount = GetGongChengParam((int)EBattlefieldBossParam.EBBP_NormalBossMaxCount);
+                rankInfo.RedKillNormalBossCount = GetGongChengParam((int)EBattlefieldBossParam.EBBP_RedKillNormalBossCount);
+                rankInfo.BuleKillNormalBossCount = GetGongChengParam((int)EBattlefieldBossParam.EBBP_BlueKillNormalBossCount);
             
                 // Only the top 5 damage entries are sent in the battlefield info.
                 for (int i = 0; i < 5; ++i)
@@ -893,15 +893,15 @@ namespace Shark
                     rankUnit.Damage = m_UserDamageList[i].LongParam1;
                     rankUnit.UserName = m_UserDamageList[i].StrParam1;
 
-                    gc_Msg.RankList.Add(rankUnit);
+                    rankInfo.RankList.Add(rankUnit);
                 }
                 int nObjId = GetGongChengParam((int)EGongChengParam.EGCP_NormalBossId);
                 Obj_Monster monster = GetObjById(nObjId) as Obj_Monster;
                 if (monster != null)
                 {
-                    gc_Msg.BossMaxHp = monster.ActualProperty.HpMax;
-                    gc_Msg.BossCcurHp = monster.Hp;
-                    gc_Msg.WorldBossId = monster.RoleBaseAttrTab.WorldBossType;
+                    rankInfo.BossMaxHp = monster.ActualProperty.HpMax;
+                    rankInfo.BossCcurHp = monster.Hp;
+                    rankInfo.WorldBossId = monster.RoleBaseAttrTab.WorldBossType;
                 }
 
                 int nCount = m_ScenePlayerManager.GetPlayerCount();
@@ -925,9 +925,9 @@ namespace Shark
                             }
 
                         }
-                        gc_Msg.MyRank = nRank;
-                        gc_Msg.MyDamage = lDamage;
-                        player.SendMessage(gc_Msg);
+                        rankInfo.MyRank = nRank;
+                        rankInfo.MyDamage = lDamage;
+                        player.SendMessage(rankInfo);
                     }
                 }
         }
@@ -976,10 +976,10 @@ namespace Shark
             }
 
             //清除活动图标
-            GC_BattlefieldBossIcon gc_MsgIcon = new GC_BattlefieldBossIcon();
-            gc_MsgIcon.IconState = false;
+            GC_BattlefieldBossIcon iconOff = new GC_BattlefieldBossIcon();
+            iconOff.IconState = false;
 
-            GC_BossBattlefieldInfo gc_MsgInfo = new GC_BossBattlefieldInfo();
+            GC_BossBattlefieldInfo emptyInfo = new GC_BossBattlefieldInfo();
 
             for (int i = 0; i < m_ScenePlayerManager.GetPlayerCount(); i++)
             {
@@ -997,8 +997,8 @@ namespace Shark
 
                 // The empty info message and the icon-off message are sent to every present user,
                 // including those with no damage entry, before the reward checks skip them.
-                player.SendMessage(gc_MsgInfo);
-                player.SendMessage(gc_MsgIcon);
+                player.SendMessage(emptyInfo);
+                player.SendMessage(iconOff);
                 int nRank = -1;
 
                 SMDRankUnit rankUnit = null;
