@@ -32,6 +32,11 @@ namespace Shark
                 SendServerTips("Tab_DiamondBaseProvider 数据不存在 " + nDiamondId);
                 return;
             }
+            if (GetInlayedDiamondId(vMsg.EquipPoint, vMsg.SlotIndex) != nDiamondId)
+            {
+                SendServerTips("这个孔没有这个宝石 id=" + nDiamondId);
+                return;
+            }
 
             int nNewDiamondLevel = 0;
             int idCuiLian = GetIDDiamondCuiLianData(nDiamondId);
@@ -175,7 +180,7 @@ namespace Shark
             if (nDiamondGuid != -1)
             {
                 var checkItem = GetItemBag().GetItemInBagByGuid(nDiamondGuid);
-                if (checkItem == null)
+                if (checkItem == null || checkItem.ItemId != nDiamondId)
                 {
                     SendServerTips("背包里没有这个宝石  " + nDiamondGuid + " id=" + nDiamondId);
                     return;
@@ -188,6 +193,11 @@ namespace Shark
                 if (level <= 0)
                 {
                     SendServerTips("这个宝石淬炼等级为0  id=" + nDiamondId);
+                    return;
+                }
+                if (GetInlayedDiamondId(vMsg.EquipPoint, vMsg.SlotIndex) != nDiamondId)
+                {
+                    SendServerTips("这个孔没有这个宝石 id=" + nDiamondId);
                     return;
                 }
                 GetDiamondChaijieBack(level, nDiamondId, itemIdCountDic);
