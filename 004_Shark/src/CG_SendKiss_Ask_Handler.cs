@@ -13,7 +13,7 @@ public class CG_SendKiss_Ask_Handler
         }
 
         SendKissTask task = new SendKissTask();
-        task.SenderName = message.MainPlayerName;
+        task.SenderName = vPlayer.GetObjUser().GetName();
         task.RetId = message.OtherPlayerId;
         ServiceManager.Instance.ReceiveTask(ServiceType.SERVICE_CHAT, task);
     }
