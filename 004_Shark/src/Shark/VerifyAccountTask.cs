@@ -154,7 +154,7 @@ namespace Shark
             parameters.Add("token", vMsg.token);
             parameters.Add("sign", strSign);
             LogSystem.Login.Debug("param={0} sign={1}", parameters.ToString(), strSign);
-            verifyUrl = vMsg.verifyUrl;
+            verifyUrl = ServerConfig.VerifyServiceHost;
             LogSystem.Login.Debug("verifyUrl={0}", verifyUrl);
             verifyUrl += @"/user/verifyAccount";
 
