@@ -39,6 +39,7 @@ namespace Shark
             m_dicState.Add(AIStateType.AIState_Patrol, AIStatePatrol.Instance);
             m_dicState.Add(AIStateType.AIState_Follow, AIStateFollow.Instance);
             m_dicState.Add(AIStateType.AIState_Born, AIStateBorn.Instance);
+            m_dicState.Add(AIStateType.AIState_Terror, AIStateTerror.Instance);
 			m_dicState.Add(AIStateType.AIState_Running,AIStateRunning.Instance);
 			m_dicState.Add(AIStateType.AIState_Gathering,AIStateGathering.Instance);
         }
