@@ -852,7 +852,7 @@ namespace Shark
                 GLG_ChiJiEnd gcige = new GLG_ChiJiEnd();
                 gcige.KillCount = vChiJiPlayers[DieGuid].KillNum;
                 gcige.PlayerGuid = DieGuid;
-                gcige.PlayerInternalIp = PlayerIpDic[DieGuid];
+                gcige.PlayerInternalIp = PlayerIpDic.GetValueOrDefault(DieGuid, string.Empty);
                 // Rank is the number of players still alive after this death plus one. If 9 remain
                 // alive, the dead player places 10th. A caller passing bFalg = false reports rank
                 // -1 to the ladder instead.
@@ -866,7 +866,7 @@ namespace Shark
                 var player = GetPlayerByGuid(DieGuid);
                 if (null != player)
                 {
-                    LogSystem.PlayerDevelopment.Info("ChijiDebug: PlayerId: {0},PlayerName: {1}, PlayerIp: {2}, DebugStage: Die, MD_1: {3}, MD_2: {4}", player.GetObjUser().GetGuid().m_lGuid, player.GetObjUser().GetName(), PlayerIpDic[player.GetObjUser().GetGuid().m_lGuid], player.GetObjUser().GetMissionMD(EMissionDataId.MDI_ChijiYunBei), player.GetObjUser().GetMissionMD(EMissionDataId.MDI_ChiJiSkipId));
+                    LogSystem.PlayerDevelopment.Info("ChijiDebug: PlayerId: {0},PlayerName: {1}, PlayerIp: {2}, DebugStage: Die, MD_1: {3}, MD_2: {4}", player.GetObjUser().GetGuid().m_lGuid, player.GetObjUser().GetName(), PlayerIpDic.GetValueOrDefault(player.GetObjUser().GetGuid().m_lGuid), player.GetObjUser().GetMissionMD(EMissionDataId.MDI_ChijiYunBei), player.GetObjUser().GetMissionMD(EMissionDataId.MDI_ChiJiSkipId));
                 }
                 else
                 {
