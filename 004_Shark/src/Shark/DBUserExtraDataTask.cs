@@ -343,8 +343,18 @@ namespace Shark
 						LogSystem.Database.Warn("Deserialize TeamShipData failed, use default value");
 					}
 				}
-				// Index 29 (PetTreasureData) is selected but never read here, so PetTreasureData
-				// is saved on every write yet not restored on load.
+				if (!reader.IsDBNull(29))
+				{
+					SMDPetTreasureData petTreasureData = ServerHelper.DeserializeProbufferMsg<SMDPetTreasureData>((byte[])reader[29]);
+					if (petTreasureData != null)
+					{
+						this.Data.PetTreasureData = petTreasureData;
+					}
+					else
+					{
+						LogSystem.Database.Warn("Deserialize PetTreasureData failed, use default value");
+					}
+				}
 				if (!reader.IsDBNull(30))
 				{
 					SMDBloodData bloodData = ServerHelper.DeserializeProbufferMsg<SMDBloodData>((byte[])reader[30]);
