@@ -87,6 +87,22 @@ namespace SharkTests
             Assert.Equal(info.vBanInfoList.Count, count.nCount);
         }
 
+        [Fact]
+        public void ExtraDataLoadsThePetTreasureItSaved()
+        {
+            long guid = CreateChar(NewAccount()).Charguid;
+            var saved = new DBUserExtraDataTask { Charguid = guid, Data = new DBFullUserData().GetSMD().binarydata };
+            saved.Data.PetTreasureData = new SMDPetTreasureData { MountId = 5, SceneId = 190 };
+            // The first save inserts the row; the pet treasure column is written from the second.
+            Assert.True(saved.SaveToDB());
+            Assert.True(saved.SaveToDB());
+
+            var loaded = new DBUserExtraDataTask { Charguid = guid, Data = new DBFullUserData().GetSMD().binarydata };
+            Assert.True(loaded.Load());
+            Assert.Equal(5, loaded.Data.PetTreasureData.MountId);
+            Assert.Equal(190, loaded.Data.PetTreasureData.SceneId);
+        }
+
         // A save whose database write throws (a lost connection, say); records what Execute reports.
         private class ThrowingSaveTask : DBBaseTask
         {

@@ -159,6 +159,40 @@ namespace SharkTests
         }
 
         [Fact]
+        public void DiamondRefiningAndDismantlingGoByTheGemTheSlotOrBagHolds()
+        {
+            Obj_User user = NewUser();
+            ItemOperator.CreateItemToBag(user, 110003001, 1, false, EItemSource.GM, true);
+            ItemOperator.DressEquipToUser(user, user.GetItemBag().GetEquipLstInBag()[0].ItemGuid, -1, out long _);
+            ItemOperator.CreateItemToBag(user, 100003003, 1, false, EItemSource.GM, true);
+            ItemOperator.CreateItemToBag(user, 100003001, 10, false, EItemSource.GM, true);
+            user.Diamond_Inlay(new CG_DiamondInlay_Ask { equipPoint = 1, slotIndex = 0, diamondId = 100003003, diamondGuid = user.GetItemBag().GetItemGuidByDataId(100003003) });
+
+            // Gem 100003002's rows cost 1 note a level; the inlaid 100003003's cost 2. Claiming the
+            // other gem is refused and costs nothing.
+            user.DiamondCuiLian(new CG_DiamondCuiLian_Ask { DiamondId = 100003002, EquipPoint = 1, SlotIndex = 0 });
+            Assert.Equal(0, user.GetCuiLianLevel(1, 0));
+            Assert.Equal(10, user.GetItemBag().GetItemCountById(100003001));
+            user.DiamondCuiLian(new CG_DiamondCuiLian_Ask { DiamondId = 100003003, EquipPoint = 1, SlotIndex = 0 });
+            Assert.Equal(1, user.GetCuiLianLevel(1, 0));
+            Assert.Equal(8, user.GetItemBag().GetItemCountById(100003001));
+
+            // Dismantling in the slot under the other gem's id refunds nothing and keeps the level.
+            user.DiamondChaiJie(new CG_DiamondChaiJie_Ask { DiamondId = 100003002, EquipPoint = 1, SlotIndex = 0, DiamondGuid = -1 });
+            Assert.Equal(1, user.GetCuiLianLevel(1, 0));
+            Assert.Equal(8, user.GetItemBag().GetItemCountById(100003001));
+
+            // Taken off, the gem keeps its level in the bag; there too only its own id dismantles it.
+            user.Diamond_TakeOff(new CG_DiamondTakeOff_Ask { equipPoint = 1, slotIndex = 0, diamondId = 100003003 });
+            long gem = user.GetItemBag().GetItemGuidByDataId(100003003);
+            user.DiamondChaiJie(new CG_DiamondChaiJie_Ask { DiamondId = 100003002, EquipPoint = -1, SlotIndex = -1, DiamondGuid = gem });
+            Assert.Equal(8, user.GetItemBag().GetItemCountById(100003001));
+            user.DiamondChaiJie(new CG_DiamondChaiJie_Ask { DiamondId = 100003003, EquipPoint = -1, SlotIndex = -1, DiamondGuid = gem });
+            Assert.Equal(10, user.GetItemBag().GetItemCountById(100003001));
+            Assert.Equal(0, user.GetItemBag().GetItemInBagByGuid(gem).CuiLianLevel);
+        }
+
+        [Fact]
         public void JuHunBagTakesUnitsUpToItsCapacityOf440()
         {
             Obj_User user = NewUser();
