@@ -77,6 +77,25 @@ namespace SharkTests
             Assert.Equal(new List<long> { user.GetGuid().m_lGuid }, box.OwnerGuidList);
             Assert.Equal(new List<int> { 100002001 }, ((GC_DROPITEM_INFO)box.CreateNewObjectMsg()).dropItemIds);
         }
+        // A character asked to change to the Terror state enters it, and its AI then runs the
+        // Terror logic rather than that of the state it was in.
+        [Fact]
+        public void MonsterAskedToChangeToTerrorIsInTheTerrorState()
+        {
+            DataProvider.Instance.Init(name => Tables.TryGetValue(name, out string text) ? text : File.ReadAllText("data/" + name), error => { });
+            MainScene scene = new MainScene(new SceneConfigInfo());
+            scene.SceneClassId = 1;
+            scene.InitZone();
+            Obj_Monster monster = scene.CreateMonster(DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(9100), 0f, 12f, 10f);
+            AI_Character ai = monster.GetAI();
+            Assert.Equal(AIStateType.AIState_Born, ai.GetAIState().GetAIStateType());
+
+            ai.ChangeState(AIStateType.AIState_Terror);
+            Assert.Equal(AIStateType.AIState_Terror, ai.GetAIState().GetAIStateType());
+            ai.Logic(0);
+            Assert.Equal(AIStateType.AIState_Terror, ai.GetAIState().GetAIStateType());
+        }
+
         [Fact]
         public void LuaFunctionReturnsWhatTheScriptComputesAndCommonEventFillsTheDialog()
         {

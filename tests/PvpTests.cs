@@ -2,12 +2,14 @@ namespace SharkTests
 {
     using System;
     using System.Collections.Concurrent;
+    using System.Linq;
     using System.Net;
     using System.Net.Http;
     using System.Net.Sockets;
     using System.Reflection;
     using System.Text;
     using CoreLib;
+    using DotNetty.Transport.Channels.Embedded;
     using LadderServer;
     using Shark;
     using SharkServer;
@@ -197,6 +199,35 @@ namespace SharkTests
             Assert.Equal(1, users[0].LadderData.WinCount);
             Assert.Equal(loserScore + 60, users[1].LadderData.Score);
             Assert.Equal(0, users[1].LadderData.WinCount);
+        }
+
+        // A battle-royale death of a player with no recorded address still shows that player the
+        // end panel, and the last one left alive is then shown the winner's panel.
+        [Fact]
+        public void ChiJiDeathOfAPlayerWithNoRecordedAddressShowsTheEndPanelAndEndsTheMatch()
+        {
+            CopyScene scene = new CopyScene(new SceneConfigInfo());
+            var inScene = (ScenePlayerManager)typeof(Scene).GetField("m_ScenePlayerManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scene);
+            var channels = new System.Collections.Generic.List<EmbeddedChannel>();
+            foreach (long guid in new long[] { 101, 102 })
+            {
+                Player player = new Player();
+                channels.Add(new EmbeddedChannel());
+                player.OnReconnectTCP(channels[channels.Count - 1]);
+                typeof(Obj_User).GetField("m_guid", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(player.GetObjUser(), new Guid64 { m_lGuid = guid });
+                inScene.Add(player, PlayerManager.EReasonForAddPlayer.Add_For_ChangeScene);
+                scene.vChiJiPlayers[guid] = new ChiJiPlayerInfo { PlayerName = "P" + guid };
+            }
+            // Param 0 set: a match in progress, which ends when one player is left.
+            scene.SetCSParamByIdx(0, 1);
+            scene.PlayerIpDic[102] = ServerConfig.InternalServerIp;
+
+            // How a player leaving the scene, or a death with no user killer, reports it.
+            scene.DelChiJiPlayerByGuid(101, -1);
+
+            Assert.Equal(2, Assert.Single(Frames.Received(channels[0]).OfType<GC_ShowChiJiEndPanel>()).Rank);
+            Assert.Equal(1, Assert.Single(Frames.Received(channels[1]).OfType<GC_ShowChiJiEndPanel>()).Rank);
+            Assert.True(scene.vChiJiPlayers[102].IsDie);
         }
 
         [Fact]
