@@ -201,6 +201,9 @@ namespace Shark
             //聚宝斋商城
             globalData.JuBaoFuDaiData = m_JuBaoFuDaiData;
 
+            //占星争霸
+            globalData.StarCraftOccupyList.AddRange(m_StarCraftOccupyList);
+
             DBServerDataTask task = new DBServerDataTask();
             task.DataToSave = globalData;
             // The commit key is the hash of a fixed string, so every global save uses the same
@@ -214,9 +217,6 @@ namespace Shark
             DBServerDataTask ArenaTask = new DBServerDataTask();
             ArenaTask.DataToSave = ArenaFullUserData;
             ArenaTask.CommitForSave("save ArenaFullUserData".GetHashCode());
-
-            //占星争霸
-            globalData.StarCraftOccupyList.AddRange(m_StarCraftOccupyList);
         }
 
         public override void HandleTask(LoadGlobalDataTask vTask)

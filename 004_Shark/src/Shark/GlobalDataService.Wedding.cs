@@ -413,7 +413,7 @@ namespace Shark
                     m_MarryInfo[vTask.nTimeId].MaxNum = GLOBAL_STARWISH_NOTICE_MAX;
                     m_MarryInfo[vTask.nTimeId].ApplyList.Clear();
                     m_MarryInfo[vTask.nTimeId].BinKeList.Clear();
-                    task.nRet = (int)EMarryOrchideOpt.EMarryOrchideOpt_CanNotOrder;
+                    task.nRet = 1;
 
                     UpdateMarryInfoToXinRen(vTask.nTimeId);
                 }

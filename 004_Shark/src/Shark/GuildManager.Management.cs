@@ -54,13 +54,14 @@ namespace Shark
                         m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildAlert.MemberAlert = false;
                         m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildAlert.GroupAlert = false;
                         m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildLevel = guilds.GuildList[i].Level;
-                        // While loading, alert flags are computed only for members whose position
-                        // value is above EGP_Elder. MemberAlert means the guild has pending
+                        // While loading, alert flags are computed as SetGuildAlert gives them: for
+                        // members whose position value is at or below EGP_Elder, and for group
+                        // captains, who get no MemberAlert. MemberAlert means the guild has pending
                         // proposers. GroupList collects the indexes of groups that have pending
                         // group proposers.
-                        if (m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildPosition > (int)EGuildPosition.EGP_Elder)
+                        if (m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildPosition <= (int)EGuildPosition.EGP_Elder || m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildPosition == (int)EGuildPosition.EGP_CaptainGroup)
                         {
-                            m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildAlert.MemberAlert = guilds.GuildList[i].Proposers.Any();
+                            m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildAlert.MemberAlert = m_GuildOfflineRecords[guilds.GuildList[i].Members[j].CharGuid].GuildPosition != (int)EGuildPosition.EGP_CaptainGroup && guilds.GuildList[i].Proposers.Any();
                             for (int k = 0; k < guilds.GuildList[i].Groups.Count; k++)
                             {
                                 if (guilds.GuildList[i].Groups[k].GroupProposers.Any())
@@ -82,9 +83,9 @@ namespace Shark
                         guildOfflineRecord.GuildAlert.MemberAlert = false;
                         guildOfflineRecord.GuildAlert.GroupAlert = false;
                         guildOfflineRecord.GuildLevel = guilds.GuildList[i].Level;
-                        if (guildOfflineRecord.GuildPosition > (int)EGuildPosition.EGP_Elder)
+                        if (guildOfflineRecord.GuildPosition <= (int)EGuildPosition.EGP_Elder || guildOfflineRecord.GuildPosition == (int)EGuildPosition.EGP_CaptainGroup)
                         {
-                            guildOfflineRecord.GuildAlert.MemberAlert = guilds.GuildList[i].Proposers.Any();
+                            guildOfflineRecord.GuildAlert.MemberAlert = guildOfflineRecord.GuildPosition != (int)EGuildPosition.EGP_CaptainGroup && guilds.GuildList[i].Proposers.Any();
                             for (int k = 0; k < guilds.GuildList[i].Groups.Count; k++)
                             {
                                 if (guilds.GuildList[i].Groups[k].GroupProposers.Any())

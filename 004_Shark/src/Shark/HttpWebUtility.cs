@@ -528,9 +528,9 @@ namespace Shark
             try
             {                
                 string url = ServerConfig.Instance.YiDunURL;
-                // A new HttpClient is made for each call and never disposed; the 10-second timeout
-                // applies to the whole request.
-                var client = new HttpClient(new HttpClientHandler()
+                // A new HttpClient is made for each call and disposed with it; the 10-second
+                // timeout applies to the whole request.
+                using var client = new HttpClient(new HttpClientHandler()
                 {
                     UseCookies = false
                 });
@@ -551,7 +551,7 @@ namespace Shark
                     }
                 }
 
-                var response = await client.PostAsync(url, content);
+                using var response = await client.PostAsync(url, content);
                 response.EnsureSuccessStatusCode();
                 string responseBody = "";
                 {
@@ -574,7 +574,7 @@ namespace Shark
         public static async Task<string> PostAsync(string url, string data, Dictionary<string, string> header = null)
         {
             
-            var client = new HttpClient(new HttpClientHandler()
+            using var client = new HttpClient(new HttpClientHandler()
             {
                 UseCookies = false
             });
@@ -592,7 +592,7 @@ namespace Shark
                     client.DefaultRequestHeaders.Add(pair.Key, pair.Value);
                 }
             }
-            var response = await client.PostAsync(url, content);
+            using var response = await client.PostAsync(url, content);
             response.EnsureSuccessStatusCode();
             string responseBody = "";
             {

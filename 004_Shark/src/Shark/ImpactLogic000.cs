@@ -246,11 +246,6 @@ namespace Shark
             damage += DamageWithExAttrs(attacker, defender, skillDamgeFactor);
             if (damage > 0)
             {
-                // Damage without an originating skill is computed, including its triggers, but
-                // never applied.
-                if (OriginSkillId <= 0)
-                    return;
-
                 defender.OnDamage(damage, m_senderId, isCrit, OriginSkillId, (int)type, m_showCount, m_showInterval, true, isSucc);
             }
             else

@@ -71,7 +71,7 @@ namespace Shark
                 }
                 if (m_BrokenBuffId > 0)
                 {
-                    Impact_Core.Instance.SendImpactToUnit(me, m_BrokenBuffId, me.ObjId, OriginSkillId, StackCount, 0);
+                    Impact_Core.Instance.SendImpactToUnit(me, m_BrokenBuffId, me.ObjId, OriginSkillId, SkillOriginTargetId, StackCount);
                 }
             }
         }

@@ -97,16 +97,6 @@ namespace Shark
             m_Dir = me.FaceDir;
             me.ShowBuffEffect(m_EffectId, me.ObjId, m_Pos.x, m_Pos.z);
             m_ShowEffect = false;
-            // With no delay, the optional first hit fires right away; otherwise HeartBeat fires it
-            // once the delay has passed.
-            if (m_DelayTime <= 0)
-            {
-                if (m_FirstSend == 1)
-                {
-                    TakeEffect(me);
-                }
-                m_ShowEffect = true;
-            }
             // Records the stack count of the buff, then removes that buff, so later ticks use the
             // stacks that existed at cast time.
             var lstImpact = me.GetImpactByLogicId((int)ImpactLogicTpye.OverlayControlled);
@@ -117,6 +107,16 @@ namespace Shark
                     m_BuffCount = tempImpact.OverLayCount;
                     tempImpact.DestoryImpact(me);
                 }
+            }
+            // With no delay, the optional first hit fires right away; otherwise HeartBeat fires it
+            // once the delay has passed.
+            if (m_DelayTime <= 0)
+            {
+                if (m_FirstSend == 1)
+                {
+                    TakeEffect(me);
+                }
+                m_ShowEffect = true;
             }
          
         }

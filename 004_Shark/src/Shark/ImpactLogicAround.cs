@@ -49,12 +49,29 @@ namespace Shark
                 {
                     if (id > 0)
                     {
-                        Impact_Core.Instance.SendImpactToUnit(me, id, me.ObjId, -1, StackCount, 0);
+                        Impact_Core.Instance.SendImpactToUnit(me, id, me.ObjId, -1, SkillOriginTargetId, StackCount);
                     }
                 }
                 _valid = true;
             }
             else if (units.Count < _count && _valid)
+            {
+                foreach (var id in _impacts)
+                {
+                    if (id > 0)
+                    {
+                        me.RemoveImpactById(id);
+                    }
+                }
+                _valid = false;
+            }
+        }
+
+        public override void OnImpactRemove(Obj_Character me)
+        {
+            base.OnImpactRemove(me);
+            // The impacts granted while the condition held leave with this impact.
+            if (_valid)
             {
                 foreach (var id in _impacts)
                 {

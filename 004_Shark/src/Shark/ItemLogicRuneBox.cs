@@ -45,9 +45,8 @@ namespace Shark
             while (iter.MoveNext())
             {
                 // A row whose list is too short ends the whole use after the box is consumed, and
-                // nothing is granted. The check allows Count equal to nLevel, which the index
-                // below would then overrun.
-                if (iter.Current.Value.WeightList.Count < nLevel)
+                // nothing is granted.
+                if (iter.Current.Value.WeightList.Count <= nLevel)
                     return;
 
                 // Row 0 holds the debris amount and is not a drawable rune.

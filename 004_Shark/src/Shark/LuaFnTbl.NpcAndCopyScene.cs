@@ -1116,11 +1116,6 @@ public partial class LuaFnTbl
                 if (MyUtility.GetDistance2DSquare(mon.GetScenePos(), new Vector3(posX, 0, posZ)) < range * range)
                 {
                     count++;
-                    // Counting has a side effect: every monster found inside the circle is also
-                    // deactivated with SetActiveFlag(false). A script that only wants the number
-                    // will still switch those monsters off. Monsters outside the circle are left
-                    // untouched.
-                    mon.SetActiveFlag(false);
                 }
             }
             return count;

@@ -194,13 +194,13 @@ namespace Shark {
     /// <param name="property"></param>
     /// <returns></returns>
     private static long Defensive(ObjProperty property){
-      // The defensive factor reads rows 1204 to 1207 for its clamps and row 1008 for the
+      // The defensive factor reads rows 1004 to 1007 for its clamps and row 1008 for the
       // damage-reduction cap.
-      int nMinPMDefence = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1204).Param;
-      int nMaxPMDefence = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1205).Param;
+      int nMinPMDefence = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1004).Param;
+      int nMaxPMDefence = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1005).Param;
 
-      int nMinHpMax = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1206).Param;
-      int nMaxHpMax = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1207).Param;
+      int nMinHpMax = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1006).Param;
+      int nMaxHpMax = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1007).Param;
 
       int nMaxDamageDec = DataInstance<Tab_ClientConfig>.Instance.GetDataById(1008).Param;
 

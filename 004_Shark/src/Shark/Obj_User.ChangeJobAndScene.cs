@@ -847,11 +847,11 @@ namespace Shark
                 return;
             }
 
-            // The prison is chosen by level band: ceil(Level / PrisonAdaptLvl) + 158. For example,
-            // level 95 with a band of 10 gives 10 + 158 = 168. If no table row exists, the player
-            // is not moved.
+            // The prison is chosen by level band: ceil(Level / PrisonAdaptLvl) + 159, so the first
+            // band is prison 160. For example, level 95 with a band of 10 gives 10 + 159 = 169. If
+            // no table row exists, the player is not moved.
             int adaptLvl = (int)Math.Ceiling(1.0d*Level / ServerConfig.Instance.PrisonAdaptLvl);
-            int PrisonSceneClassId = 158 + adaptLvl;
+            int PrisonSceneClassId = 159 + adaptLvl;
             
             Tab_SceneClass pSceneClass = DataInstance<Tab_SceneClass>.Instance.GetDataById(PrisonSceneClassId);
             if (pSceneClass != null)

@@ -318,11 +318,11 @@ namespace Shark
             // Unmatched avatar types fall back to the cloth slot.
             if (e == EAvatarType.eDress)
             {
-                return EFittingType.EQUIP_HAIR;
+                return EFittingType.EQUIP_CLOTH;
             }
             if (e == EAvatarType.eHair)
             {
-                return EFittingType.EQUIP_CLOTH;
+                return EFittingType.EQUIP_HAIR;
             }
             if (e == EAvatarType.eWeapon)
             {

@@ -46,9 +46,8 @@ namespace Shark
             }
             else
             {
-                // An empty name search is reported with this existing result code; the client
-                // relies on the code value as it stands.
-                SendOperateResult(OperateResult.OR_Vip_CurVip_Is_Max);
+                // A name that matches nobody is reported as not found, as the guid search does.
+                SendOperateResult(OperateResult.GS_BF_SEARCH_NOT_FOUND);
             }
         }
 

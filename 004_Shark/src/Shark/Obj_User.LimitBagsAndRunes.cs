@@ -956,10 +956,11 @@ namespace Shark
                 }
                 nAddExp = nAddExp + GetRuneUnitDecomposeExp(vCurUnit);
                 nAddSpar = nAddSpar + GetRuneSpar(vCurUnit.Id);
-                // Refunds rank materials as fresh level-1 runes via CreateRuneUnit; this can
-                // trigger DefaultDecompose recursively while the bag is near full.
-                CreateDecomposeRuneUnitCount(vCurUnit);
+                // The rune leaves the bag before its rank materials come back as fresh level-1
+                // runes via CreateRuneUnit, so a DefaultDecompose that this starts while the bag
+                // is near full no longer finds it.
                 RemoveRuneUnitInBagByGuid(vCurUnit.Guid);
+                CreateDecomposeRuneUnitCount(vCurUnit);
             }
 
             if (CanAddMoney(MONEYTYPE.MONEY_MAP, nAddExp))

@@ -46,10 +46,7 @@ namespace Shark
                 var lData = DataInstance<Tab_GodWeaponLevel>.Instance.GetDataById(engineryId * 10000 + lvl);
                 if (lData is null)
                 {
-                    // When the level table runs out after at least one level was gained, the loop
-                    // has already moved one past the last reached level, so it steps back one.
-                    if(lvl > curLvl)
-                        lvl -= 1;
+                    // The level table has run out: lvl is the last level reached.
                     break;
                 }
 

@@ -138,11 +138,9 @@ namespace Shark
 					this.GetItemBag().MarkImmediateSave();
 				}
 			}
-			// This reads GetComItemLst again, the same list the first loop just pruned, so it only
-			// visits items that survived that loop. Expired entries would already be gone, and
-			// this loop can only match items whose DeletTime was passed in the short time between
-			// the two reads.
-			List<SMDComItem> comTmpItemList = this.GetItemBag().GetComItemLst();
+			// The temporary bag is checked the same way, and each expired item there is reported
+			// with GC_DeleteTmpItem.
+			List<SMDComItem> comTmpItemList = this.GetItemBag().GetComTmpBagItemList();
 			for (int j = comTmpItemList.Count - 1; j >= 0; j--)
 			{
 				if (comTmpItemList[j].DeletTime != -1L && comTmpItemList[j].DeletTime < ServerHelper.GetServerTime())

@@ -61,7 +61,6 @@ namespace Shark
             {
                 return;
             }
-            DelMoney(MONEYTYPE.MONEY_UNTYPE_UNBIND_MONEY, nNeedNum, EMoneySource.MONEY_DEL_NIUDANJI);
             //获取物品组
             List<SimpleItem> vSIList = new List<SimpleItem>();
             for (int i = 0; i < nCount; ++i)
@@ -73,6 +72,7 @@ namespace Shark
                 LogSystem.Default.Debug("[NiuDanJiReward], Fail,vTab.Id:{0},m_lGuid:{1},Name:{2}", vTab.ID, GetGuid().m_lGuid, UserName);
                 return;
             }
+            DelMoney(MONEYTYPE.MONEY_UNTYPE_UNBIND_MONEY, nNeedNum, EMoneySource.MONEY_DEL_NIUDANJI);
 
             //提升品质显示
             int nShowCount = 5;

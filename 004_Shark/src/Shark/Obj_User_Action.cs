@@ -973,8 +973,8 @@ namespace Shark
         public void TickGuildFormationBuff()
         {
             // Only one formation state is kept. In the SHUIJING scene the guild buff is tried
-            // first, and the return skips the team check for that tick. Leaving the scene removes
-            // the guild buff.
+            // first, and the return skips the team check there. Leaving the scene removes the
+            // guild buff.
             if (CurSceneClassId == (int)SCENE_ID.SCENE_STATUS_SHUIJING)
             {
                 if (GuildFormationBuffState != EGuildFormationType.guild)
@@ -983,8 +983,8 @@ namespace Shark
                     {
                         AddGuildFormationBuff(EGuildFormationType.guild);
                     }
-                    return;
                 }
+                return;
             }
             else
             {

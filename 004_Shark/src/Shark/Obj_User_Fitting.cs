@@ -13,7 +13,7 @@ namespace Shark
             
             //进行排行榜的更新上传
             RankTool.AddZuojiRank(this,PetLevel);
-            RankTool.Add7DaysRank(this, ERankId.GetKillingCount, PetLevel);
+            RankTool.Add7DaysRank(this, ERankId.ERI_Kaifu7DaysRankMount, PetLevel);
             
             OnPetLevelUpGetMount();
             //坐骑系统功能开启和提示

@@ -3506,7 +3506,10 @@ namespace Shark
                 SS_ReqGoIsland vMsg = new SS_ReqGoIsland();
                 vMsg.GuildName = vTask.GuildName;
                 vMsg.GuildPosition = vTask.GuildPosition;
-                UploadMessage((int)EWorldServerType.BlackRobber, vMsg);
+                vMsg.PlayerData = vTask.FullUserData;
+                vMsg.WorldId = (int)DBConfig.WorldId;
+                vMsg.WorldServerType = (int)EWorldServerType.BlackRobber;
+                UploadMsg((int)EWorldServerType.BlackRobber, vMsg);
             }
         }
 

@@ -327,12 +327,12 @@ namespace Shark
 
         public void IncEnteringPlayerCount()
         {
-            m_nEnteringPlayerCount--;
+            m_nEnteringPlayerCount++;
         }
 
         public void DecEnteringPlayerCount()
         {
-            m_nEnteringPlayerCount++;
+            m_nEnteringPlayerCount--;
         }
 
         public bool CanRecycle()

@@ -212,8 +212,8 @@ namespace Shark
 
         protected override void OnFinish(bool notifyClient = false)
         {
-            // return
-            if (m_DashType == (int)EDashType.EDashType_FRONT_RECOVER && !m_DashOver)
+            // return, also after a dash that ran to its end; not after a scene change
+            if (m_DashType == (int)EDashType.EDashType_FRONT_RECOVER && Me.GetScene() != null && Me.GetScene().SceneClassId == sceneId)
             {
                 Me.SetScenePos(m_StartDashPos.x, m_StartDashPos.z, 0, 100f);
 
