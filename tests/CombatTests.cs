@@ -120,6 +120,115 @@ namespace SharkTests
             Assert.Equal("Event 5", scene.GetMisBufList().Get(0).Data[0]);
         }
 
+        // The skill test's scene with extra rows (table, row, ...) added to its tables: a user at
+        // (10, 10) owning skill 9000 and a wolf (9100) at (x, 10).
+        private static Obj_Monster NewFight(out Obj_User user, float x, params string[] rows)
+        {
+            Dictionary<string, string> tables = new Dictionary<string, string>(Tables);
+            for (int i = 0; i < rows.Length; i += 2)
+            {
+                tables[rows[i]] += "\n" + rows[i + 1];
+            }
+            DataProvider.Instance.Init(name => tables.TryGetValue(name, out string text) ? text : File.ReadAllText("data/" + name), error => { });
+            Impact_Core.Init();
+            MainScene scene = new MainScene(new SceneConfigInfo());
+            scene.SceneClassId = 1;
+            scene.InitZone();
+            user = new Player().GetObjUser();
+            scene.AddUserImmediate(user, false);
+            user.Active = true;
+            user.Level = 1;
+            user.CampId = CampIdEnum.NoCamp;
+            user.ActualProperty.SetHpMax(Operate_Type.OT_Base, 1000);
+            user.SetHp(1000);
+            user.SetScenePos(10f, 10f);
+            user.m_OwnSkills[9000] = new SkillCommonData(9000);
+            Obj_Monster monster = scene.CreateMonster(DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(9100), 0f, x, 10f);
+            monster.SetHp(1000);
+            return monster;
+        }
+
+        // A damage impact sent with no skill (as scripts and passives send it) is dealt.
+        [Fact]
+        public void DamageImpactSentWithoutASkillIsDealt()
+        {
+            Obj_Monster monster = NewFight(out Obj_User user, 12f);
+            Assert.True(Impact_Core.Instance.SendImpactToUnit(monster, 9002, user.ObjId));
+            Assert.Equal(600, monster.Hp);
+        }
+
+        // A shield with no pool breaks on its first heartbeat, and the buff it leaves keeps the
+        // shield's origin target and goes one level deeper.
+        [Fact]
+        public void BrokenShieldBuffKeepsTheShieldsOriginTargetAndDepth()
+        {
+            NewFight(out Obj_User user, 12f,
+                "Table/Impact.txt", Row(9010, 1, 60000, -1, "FALSE", 9010, "FALSE", "FALSE", "FALSE", 38, 1, 0, 0, "0"),
+                "Table/Impact.txt", Row(9012, 1, 60000, -1, "FALSE", 9012, "FALSE", "FALSE", "FALSE", 4, 1, 0, 0, "0|0|-1|0|0|9010|0"));
+            Assert.True(Impact_Core.Instance.SendImpactToUnit(user, 9012, user.ObjId));
+            ImpactLogic shield = user.GetImpactById(9012);
+            user.Tick();
+            Assert.False(user.IsContainsImpact(9012));
+            ImpactLogic broken = user.GetImpactById(9010);
+            Assert.Equal(shield.SkillOriginTargetId, broken.SkillOriginTargetId);
+            Assert.Equal(shield.StackCount + 1, broken.StackCount);
+        }
+
+        // The impacts an around impact (logic 40) grants while a monster is near leave with it.
+        [Fact]
+        public void ImpactsGrantedWhileTargetsAreNearLeaveWithTheAroundImpact()
+        {
+            NewFight(out Obj_User user, 12f,
+                "Table/Impact.txt", Row(9010, 1, 60000, -1, "FALSE", 9010, "FALSE", "FALSE", "FALSE", 38, 1, 0, 0, "0"),
+                "Table/Impact.txt", Row(9011, 1, 60000, -1, "FALSE", 9011, "FALSE", "FALSE", "FALSE", 40, 1, 0, 0, "5|1|9010|-1|-1|-1|-1|-1|-1|-1"));
+            Assert.True(Impact_Core.Instance.SendImpactToUnit(user, 9011, user.ObjId));
+            // Its area check runs at most once a second.
+            System.Threading.Thread.Sleep(1100);
+            user.Tick();
+            Assert.True(user.IsContainsImpact(9010));
+
+            user.RemoveImpactById(9011);
+            user.Tick();
+            Assert.False(user.IsContainsImpact(9011));
+            Assert.False(user.IsContainsImpact(9010));
+        }
+
+        // A front-and-recover dash that runs to its end brings the caster back to its start when
+        // the skill finishes.
+        [Fact]
+        public void RecoverDashReturnsTheCasterToItsStartAfterRunningToItsEnd()
+        {
+            Obj_Monster monster = NewFight(out Obj_User user, 20f,
+                "Table/SkillEx.txt", Row(9020, 9000, -1, "TRUE", "", "", 0, "", "", "-1", "FALSE", "FALSE", "FALSE", "FALSE", "1|500|0|0", -1, 20, 500, 0, 9020, 3, -1, 1));
+            user.m_OwnSkills[9020] = new SkillCommonData(9020);
+            Assert.Equal(OperateResult.RE_SUCCESS, Skill_Core.Instance.ProcessSkillRequest(user, 9020, monster.ObjId));
+            user.NowTime = 300;
+            user.Tick();
+            Assert.Equal(15f, user.GetScenePos().x, 3);
+            user.NowTime = 600;
+            user.Tick();
+            Assert.Equal(10f, user.GetScenePos().x, 3);
+        }
+
+        // Counting the monsters of a kind in a circle from a script counts only those inside and
+        // leaves them active.
+        [Fact]
+        public void ScriptCountingMonstersInRangeLeavesThemActive()
+        {
+            Obj_Monster near = NewFight(out Obj_User user, 12f);
+            Obj_Monster far = near.GetScene().CreateMonster(DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(9100), 0f, 30f, 10f);
+            Directory.CreateDirectory("data/Public/Data/Script/Test");
+            File.WriteAllText("data/Public/Data/Script/Test/CountMon.lua",
+                "function x099003_Count(scene) return GetMonCountInRange(scene, 9100, 10, 10, 5) end");
+            ScriptFileManager.Instance.ScriptFileDict[99003] = new ScriptFileManager.ScriptFileData { id = 99003, filleName = ScriptFileManager.SCRIPT_ROOT_PATH + "/Test/CountMon.lua" };
+
+            Assert.True(near.Active);
+            object[] ret = new LuaInterface(near.GetScene()).ExeScript(99003, "Count", near.GetScene());
+            Assert.Equal(1L, ret[0]);
+            Assert.True(near.Active);
+            Assert.True(far.Active);
+        }
+
         [Fact]
         public void GMCommandRunsByItsNumberOnlyWhenOnAndForAGMAccount()
         {
