@@ -2,6 +2,8 @@ namespace SharkTests
 {
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
+    using DotNetty.Transport.Channels.Embedded;
     using Shark;
     using Xunit;
 
@@ -211,6 +213,91 @@ namespace SharkTests
             ItemOperator.CreateItemToBag(user, 100003001, 3, false, EItemSource.GM, true);
             user.CommonSale(0, new List<long> { user.GetItemBag().GetItemGuidByDataId(100003001) }, new List<int> { 1, 1 });
             Assert.Equal(3, user.GetItemBag().GetItemCountById(100003001));
+        }
+
+        // The overdue check run on scene entry clears expired temporary-bag items too and tells
+        // the client with GC_DeleteTmpItem; an item without an expiry stays.
+        [Fact]
+        public void OverdueCheckRemovesExpiredTemporaryBagItems()
+        {
+            Obj_User user = NewUser();
+            EmbeddedChannel channel = new EmbeddedChannel();
+            user.GetPlayer().OnReconnectTCP(channel);
+            long now = ServerHelper.GetServerTime();
+            user.GetItemBag().AddItemToComTmpBag(new SMDComItem { ItemGuid = 7, ItemId = 100003001, ItemCount = 1, ItemData = now + 60000, DeletTime = now - 1000 });
+            user.GetItemBag().AddItemToComTmpBag(new SMDComItem { ItemGuid = 8, ItemId = 100003001, ItemCount = 1, ItemData = now + 60000, DeletTime = -1 });
+            user.CheckOverdue();
+            Assert.Equal(8, Assert.Single(user.GetItemBag().GetComTmpBagItemList()).ItemGuid);
+            Assert.Equal(7, Assert.Single(Frames.Received(channel).OfType<GC_DeleteTmpItem>()).ItemGuid);
+        }
+
+        // A capsule draw (row 0, 10 money a draw by config 16400) whose drop boxes give nothing
+        // takes no money.
+        [Fact]
+        public void CapsuleDrawWhoseBoxesGiveNothingKeepsTheMoney()
+        {
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/SYHNiuDanJi.txt", "0\t990001\t1|2|3|4|5\t990002\t5\t10\t0\t990003",
+                "Table/ClientConfig.txt", "16400\t10\t");
+            user.AddMoney(MONEYTYPE.MONEYTYPE_Money, 100, EMoneySource.GM, false);
+            IOManager.Instance.InitMessageHandler();
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_NiuDanJi_Ask { RequestType = 1 });
+            Assert.Equal(100, user.GetMoneyByType(MONEYTYPE.MONEYTYPE_Money));
+        }
+
+        // God weapon 1 has level rows 0 and 1 (10 exp each) and none for 2: two items of 10 exp
+        // reach level 2, which is kept with no exp left.
+        [Fact]
+        public void GodWeaponLevelUpKeepsTheLevelReachedWhenItsLevelRowsRunOut()
+        {
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/GodWeaponBase.txt", "1\t10\t100003004\tWeapon\t0\t\t",
+                "Table/GodWeaponLevel.txt", "10000\t\t\t10",
+                "Table/GodWeaponLevel.txt", "10001\t\t\t10");
+            ItemOperator.CreateItemToBag(user, 100003004, 2, false, EItemSource.GM, true);
+            IOManager.Instance.InitMessageHandler();
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_OneKeyOperation_Ask { Action = (int)EOneKeyAction.Onekey_Levelup_Godengien, Param1 = 1, Param2 = 0 });
+            Assert.Equal(0, user.GetItemBag().GetItemCountById(100003004));
+            Assert.Equal(2, user.GetGodEngineryLvl(0));
+            Assert.Equal(0, user.GetGodEngineryExp(0));
+        }
+
+        // Rune box 100009901 draws at weight column 1, and rune 60010001's weight row has only
+        // column 0: the box is used up and the use ends with nothing granted, without throwing.
+        [Fact]
+        public void RuneBoxWhoseWeightRowIsTooShortEndsTheUseWithoutThrowing()
+        {
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/CommonItem.txt", "100009901\t0\tFALSE\tTRUE\t10\t-1\t-1\t-1\tTRUE\tTRUE\tFALSE\tFALSE\t-1\t0\t999\t99\t-1\t0\t1\t0\tRuneBox\t1\t5\t2\t-1\t0\t0\t0\t12\t1\t1",
+                "Table/RuneBoxWeight.txt", "60010001\t0\t5");
+            user.SetFunctionOpenData((int)EFunctionOpenID.FUNC_DREAMER, 0);
+            ItemOperator.CreateItemToBag(user, 100009901, 1, false, EItemSource.GM, true);
+            Assert.True(ItemOperator.UseItem(user, user.GetItemBag().GetItemGuidByDataId(100009901), 1, false));
+            Assert.Equal(0, user.GetItemBag().GetItemCountById(100009901));
+            Assert.Empty(user.GetRuneBagList());
+        }
+
+        // A full bag: two runes 60010001 (the second at rank 1, refunded as one rune) and 178
+        // quality-5 runes, which the auto-decompose keeps. Decomposing the ranked rune pays its
+        // 10 exp once: it has left the bag when its refund would start an auto-decompose.
+        [Fact]
+        public void RuneDecomposedInAFullBagIsPaidOnce()
+        {
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/CommonItem.txt", "60050001\t0\tFALSE\tTRUE\t6\t-1\t-1\t-1\tFALSE\tTRUE\tFALSE\tFALSE\t-1\t0\t-1\t1\t-1\t0\t0\t0\tRuneE\t5\t0\t0\t0\t0\t0\t0\t-1\t0\t0",
+                "Table/RuneAttr.txt", "60050001\t0\t50\t0\t500\t10\t1\t1\t-1\t10\t0\t5\t-1\t-1",
+                "Table/RuneJieExp.txt", "0\t1");
+            user.CreateRuneUnit(60010001, 2, false, true);
+            user.CreateRuneUnit(60050001, 178, false, true);
+            SMDRuneDataUnit rune = user.GetRuneBagList()[1];
+            rune.Jie = 1;
+            IOManager.Instance.InitMessageHandler();
+            CG_DecomposeRune_Ask ask = new CG_DecomposeRune_Ask();
+            ask.RuneList.Add(rune.Guid);
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), ask);
+            Assert.Equal(10, user.GetMoneyByType(MONEYTYPE.MONEY_MAP));
+            Assert.Equal(180, user.GetRuneBagList().Count);
+            Assert.DoesNotContain(user.GetRuneBagList(), r => r.Guid == rune.Guid);
         }
     }
 }
