@@ -1,6 +1,7 @@
 namespace SharkTests
 {
     using System.Collections.Generic;
+    using System.Linq;
     using CoreLib;
     using DotNetty.Buffers;
     using DotNetty.Transport.Channels.Embedded;
@@ -161,6 +162,84 @@ namespace SharkTests
             user.DelFriend(EFriendType.EFriendType_BlackList, bob);
             Assert.Null(user.GetFirendUnit(EFriendType.EFT_BlackName, bob, out slot));
             Assert.Equal(0, count.GetValue(user));
+        }
+
+        // A friend search by a name that matches nobody answers "not found".
+        [Fact]
+        public void FriendSearchByANameThatMatchesNobodyAnswersNotFound()
+        {
+            Obj_User user = ItemTests.NewUserWithRows();
+            EmbeddedChannel channel = new EmbeddedChannel();
+            user.GetPlayer().OnReconnectTCP(channel);
+            user.SetUserName("Alice");
+            user.DataId = 110;
+            FriendService friends = new FriendService();
+            friends.Init();
+            ServiceManager.Instance.RegistService(friends);
+            UserTaskCatcher scene = new UserTaskCatcher();
+            ServiceManager.Instance.RegistService(scene);
+            friends.HandleTask(new FriendUserLoginTask { m_User = user });
+
+            IOManager.Instance.InitMessageHandler();
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_SearchFriend_Ask { SearchType = 0, Name = "Nobody" });
+            friends.HandleAllTask();
+            scene.HandleAllTask();
+            // As the scene hands the friend service's answer to the user.
+            SearchFriendRetTask ret = Assert.IsType<SearchFriendRetTask>(Assert.Single(scene.Got));
+            user.OnSearchFriendRet(ret.m_nSearchType, ret.vRecommendFriends);
+            GC_OperateResult result = Assert.Single(Frames.Received(channel).OfType<GC_OperateResult>());
+            Assert.Equal((int)OperateResult.GS_BF_SEARCH_NOT_FOUND, result.OperateResultId);
+        }
+
+        // Booking a free wedding slot answers 1, the code the scene takes for success; the slot, once taken, answers CanNotOrder (2).
+        [Fact]
+        public void WeddingBookingOfAFreeSlotAnswersSuccessAndOfATakenSlotCanNotOrder()
+        {
+            ItemTests.NewUserWithRows();
+            UserTaskCatcher scene = new UserTaskCatcher();
+            ServiceManager.Instance.RegistService(scene);
+            GlobalDataService global = new GlobalDataService();
+            global.Init();
+            // Nothing stored: one slot per MarrySceneInfo row, each in the Apply stage.
+            global.HandleTask(new LoadGlobalDataTask());
+
+            OrderWedding_AskTask ask = new OrderWedding_AskTask { MyGuid = 1, MyName = "A", OtherGuid = 2, OtherName = "B", nTimeId = 0 };
+            global.HandleTask(ask);
+            global.HandleTask(ask);
+            scene.HandleAllTask();
+            Assert.Equal(new[] { 1, (int)EMarryOrchideOpt.EMarryOrchideOpt_CanNotOrder }, scene.Got.OfType<OrderWedding_RetTask>().Select(t => t.nRet));
+        }
+
+        // Guilds loaded with pending proposers alert the chief and officers, not ordinary members; group captains get only their group's alert.
+        [Fact]
+        public void GuildLoadedWithProposersAlertsItsOfficersAndCaptainsNotItsMembers()
+        {
+            ItemTests.NewUserWithRows();
+            SMDGuildData guild = new SMDGuildData { Guid = 5, Name = "G", MemberCount = 3 };
+            guild.Members.Add(new SMDGuildMember { CharGuid = 11, CharName = "A", GuildPosition = (int)EGuildPosition.EGP_Chief });
+            guild.Members.Add(new SMDGuildMember { CharGuid = 12, CharName = "B", GuildPosition = (int)EGuildPosition.EGP_CaptainGroup });
+            guild.Members.Add(new SMDGuildMember { CharGuid = 13, CharName = "C", GuildPosition = (int)EGuildPosition.EGP_Member });
+            guild.Proposers.Add(new SMDGuildProposer { CharGuid = 14, CharName = "D" });
+            SMDGuildGroup group = new SMDGuildGroup { GroupGuid = 1, ManagerId = 12 };
+            group.GroupProposers.Add(new SMDGuildProposer { CharGuid = 15, CharName = "E" });
+            guild.Groups.Add(group);
+            SMDGuilds guilds = new SMDGuilds { GuildSerial = 1 };
+            guilds.GuildList.Add(guild);
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(guilds);
+
+            SMDGuildAlert[] alerts = new long[] { 11, 12, 13 }.Select(id =>
+            {
+                GuildOfflineRecord record = null;
+                SMDGuildData data = null;
+                int question = 0;
+                string asker = null;
+                long time = 0;
+                gm.RefreshGuildData(id, ref record, ref data, ref question, ref asker, ref time);
+                return record.GuildAlert;
+            }).ToArray();
+            Assert.Equal(new[] { true, false, false }, alerts.Select(a => a.MemberAlert));
+            Assert.Equal(new[] { true, true, false }, alerts.Select(a => a.GroupAlert));
         }
     }
 }
