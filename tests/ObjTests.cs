@@ -1,6 +1,7 @@
 namespace SharkTests
 {
     using System.Collections.Generic;
+    using DotNetty.Transport.Channels.Embedded;
     using Shark;
     using Xunit;
 
@@ -103,6 +104,109 @@ namespace SharkTests
             Assert.False(ItemOperator.UseItem(user, note, 1, false));
             Assert.Equal(1, user.GetItemBag().GetItemCountById(100003009));
             Assert.Equal(100, user.GetMoneyByType(MONEYTYPE.MONEY_BIND_MONEY));
+        }
+
+        // A player sent into a scene instance counts as entering it until the instance has added it.
+        [Fact]
+        public void PlayerSentIntoASceneCountsAsEnteringUntilItIsAdded()
+        {
+            Obj_User user = ItemTests.NewUserWithRows();
+            MainSceneClass sceneClass = new MainSceneClass(ServerConfig.Instance.BornSceneId);
+            Scene scene = sceneClass.GetScene(0);
+
+            Assert.True(sceneClass.ChangeTo(user.GetPlayer(), 0).m_bCan);
+            Assert.Equal(1, scene.EnteringPlayerCount);
+            scene.HandleAllTask();
+            Assert.Same(scene, user.GetScene());
+            Assert.Equal(0, scene.EnteringPlayerCount);
+        }
+
+        // A level 1 player whose PK value reaches the threshold is sent to the first prison, 160
+        // (band of 10 levels), and told so.
+        [Fact]
+        public void PkValueAtTheThresholdSendsALowLevelPlayerToPrison160()
+        {
+            Obj_User user = ItemTests.NewUserWithRows("Table/SceneClass.txt", Row(160, 0, "FALSE", "FALSE", "FALSE", "TRUE", "FALSE", -1, "FALSE", 0, 0, 0, 20, 0, 20, 0, 0, "FALSE", "FALSE", 200, 0, "Prison", 0, 0, 0, 0, 0, 0, 0, "0", 160, 200, -1, "FALSE", "FALSE", 0, 200, 0, 20));
+            EmbeddedChannel channel = new EmbeddedChannel();
+            user.GetPlayer().OnReconnectTCP(channel);
+            MainScene scene = new MainScene(new SceneConfigInfo());
+            scene.SceneClassId = 190;
+            scene.InitZone();
+            scene.AddUserImmediate(user, false);
+            int oldBand = ServerConfig.Instance.PrisonAdaptLvl, oldPk = ServerConfig.Instance.PrisonPkValue;
+            ServerConfig.Instance.PrisonAdaptLvl = 10;
+            ServerConfig.Instance.PrisonPkValue = 100;
+            try
+            {
+                user.PkValue = 100;
+                Assert.Contains(Frames.Received(channel), m => m is GC_Tips tip && tip.StrContent == "#{1410001}");
+            }
+            finally
+            {
+                ServerConfig.Instance.PrisonAdaptLvl = oldBand;
+                ServerConfig.Instance.PrisonPkValue = oldPk;
+            }
+        }
+
+        // Stands in for the rank service: keeps the rank entries sent to it.
+        private class RankSide : Service
+        {
+            public readonly List<AddRankTask> Got = new List<AddRankTask>();
+
+            public override CoreLib.ServiceType GetServiceId()
+            {
+                return CoreLib.ServiceType.E_SERVICE_RANK;
+            }
+
+            public override void HandleTask(AddRankTask vTask)
+            {
+                Got.Add(vTask);
+            }
+        }
+
+        // Feeding the mount (level 1, 100 exp) two 60-exp foods raises it to level 2, which goes
+        // to the 7-day mount board while that board is open.
+        [Fact]
+        public void MountLevelGoesToTheSevenDayMountBoard()
+        {
+            Obj_User user = ItemTests.NewUserWithRows();
+            user.SetPetLevel(1);
+            Assert.True(ItemOperator.CreateItemToBag(user, 100009002, 2, false, EItemSource.GM, true));
+            RankSide side = new RankSide();
+            CoreLib.ServiceManager.Instance.RegistService(side);
+            System.DateTime oldBegin = ServerConfig.Instance.SevenDaysMountBegin, oldEnd = ServerConfig.Instance.SevenDaysMountEnd;
+            ServerConfig.Instance.SevenDaysMountBegin = System.DateTime.Now.AddDays(-1);
+            ServerConfig.Instance.SevenDaysMountEnd = System.DateTime.Now.AddDays(1);
+            try
+            {
+                user.UseItemGetPetExp(true, 0);
+                Assert.Equal(2, user.PetLevel);
+                side.HandleAllTask();
+                Assert.Contains(side.Got, t => t.m_eRankId == ERankId.ERI_Kaifu7DaysRankMount && t.m_RankTask.IntParam1 == 2);
+            }
+            finally
+            {
+                ServerConfig.Instance.SevenDaysMountBegin = oldBegin;
+                ServerConfig.Instance.SevenDaysMountEnd = oldEnd;
+            }
+        }
+
+        // In the SHUIJING scene a player with a formation keeps the guild formation buff from tick
+        // to tick, even in a team (TickGuildFormationBuff has no caller yet; called directly).
+        [Fact]
+        public void ShuijingKeepsTheGuildFormationBuffForAPlayerInATeam()
+        {
+            Obj_User user = ItemTests.NewUserWithRows("Table/GuildFormationBase.txt", "1001\t0\t0\t0\t-1\t0\t-1");
+            Impact_Core.Init();
+            user.CurSceneClassId = (int)SCENE_ID.SCENE_STATUS_SHUIJING;
+            user.GetFormation().AddRange(new[] { 0, 1 });
+            user.TeamId = 7;
+
+            for (int i = 0; i < 3; i++)
+            {
+                user.TickGuildFormationBuff();
+                Assert.Equal(EGuildFormationType.guild, user.GuildFormationBuffState);
+            }
         }
     }
 }
