@@ -173,22 +173,40 @@ namespace SharkTests
             user.GetPlayer().OnReconnectTCP(channel);
             user.SetUserName("Alice");
             user.DataId = 110;
-            FriendService friends = new FriendService();
-            friends.Init();
-            ServiceManager.Instance.RegistService(friends);
+            // The search is caught on its way to the friend service, which then handles it.
+            FriendTaskCatcher toFriends = new FriendTaskCatcher();
+            ServiceManager.Instance.RegistService(toFriends);
             UserTaskCatcher scene = new UserTaskCatcher();
             ServiceManager.Instance.RegistService(scene);
+            FriendService friends = new FriendService();
+            friends.Init();
             friends.HandleTask(new FriendUserLoginTask { m_User = user });
 
             IOManager.Instance.InitMessageHandler();
             IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_SearchFriend_Ask { SearchType = 0, Name = "Nobody" });
-            friends.HandleAllTask();
+            toFriends.HandleAllTask();
+            friends.HandleTask(Assert.Single(toFriends.Got));
             scene.HandleAllTask();
             // As the scene hands the friend service's answer to the user.
             SearchFriendRetTask ret = Assert.IsType<SearchFriendRetTask>(Assert.Single(scene.Got));
             user.OnSearchFriendRet(ret.m_nSearchType, ret.vRecommendFriends);
             GC_OperateResult result = Assert.Single(Frames.Received(channel).OfType<GC_OperateResult>());
             Assert.Equal((int)OperateResult.GS_BF_SEARCH_NOT_FOUND, result.OperateResultId);
+        }
+
+        private class FriendTaskCatcher : Service
+        {
+            public readonly List<SearchFriendTask> Got = new List<SearchFriendTask>();
+
+            public override ServiceType GetServiceId()
+            {
+                return ServiceType.ST_FRIEND;
+            }
+
+            public override void HandleTask(SearchFriendTask vTask)
+            {
+                Got.Add(vTask);
+            }
         }
 
         // Booking a free wedding slot answers 1, the code the scene takes for success; the slot, once taken, answers CanNotOrder (2).
