@@ -167,10 +167,10 @@ namespace Shark
 										}
 									}
 									//先离开并记录副本时间
-									if (player.GetObjUser().IsLadderGuestUser)
+									if (player.GetObjUser().IsFromLadder)
 									{
 										player.KickMe(PlayerManager.EReasonForDelPlayer.Del_For_LadderMatchEnd);
-										LogSystem.Default.Debug("IsLadderGuestUser KickMe! Name = {0}", player.GetObjUser().Name);
+										LogSystem.Default.Debug("IsFromLadder KickMe! Name = {0}", player.GetObjUser().Name);
 									}
 									else if (player.GetObjUser().IsLadderGuestUser)
 									{

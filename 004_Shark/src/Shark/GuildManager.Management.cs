@@ -219,21 +219,21 @@ namespace Shark
                 // receive the alert as given. Everyone else gets all alerts cleared.
                 if ((int)EGuildPosition.EGP_Elder >= m_Guilds[GIndex].GetGuildMembers()[i].GuildPosition || (int)EGuildPosition.EGP_CaptainGroup == m_Guilds[GIndex].GetGuildMembers()[i].GuildPosition)
                 {
+                    SMDGuildAlert vAlert = GuildAlert;
                     if ((int)EGuildPosition.EGP_CaptainGroup == m_Guilds[GIndex].GetGuildMembers()[i].GuildPosition)
                     {
-                        // This writes into the caller's shared GuildAlert object. Every member
-                        // handled after the first captain is therefore sent, and recorded with,
-                        // MemberAlert false as well.
-                        GuildAlert.MemberAlert = false;
+                        // A captain gets a copy without MemberAlert, so the shared GuildAlert
+                        // object stays as given for the members handled after him.
+                        vAlert = new SMDGuildAlert { GroupAlert = GuildAlert.GroupAlert, GroupList = GuildAlert.GroupList };
                     }
                     GuildOfflineRecord GuildOfflineRecord = new GuildOfflineRecord();
                     GuildOfflineRecord.GuildAlert = new SMDGuildAlert();
-                    GuildOfflineRecord.GuildAlert = GuildAlert;
+                    GuildOfflineRecord.GuildAlert = vAlert;
                     RecordPlayerGuildData(m_Guilds[GIndex].GetGuildMembers()[i].CharGuid, GuildOfflineRecord, (int)EGuildMsgType.EGMT_ModifyAlertT);
 
                     GuildMsg guildMsg = new GuildMsg();
                     guildMsg.GuildId = GuildId;
-                    guildMsg.GuildAlert = GuildAlert;
+                    guildMsg.GuildAlert = vAlert;
                     guildMsg.SenderGuid = PlayerId;
                     guildMsg.ReceiverGuid = m_Guilds[GIndex].GetGuildMembers()[i].CharGuid;
                     // The server time is in milliseconds, and multiplying by 10000 turns it into

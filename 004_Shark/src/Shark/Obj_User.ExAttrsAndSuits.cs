@@ -505,7 +505,7 @@ namespace Shark
                 foreach (var item in DataInstance<Tab_TaoZhuangBase>.Instance.GetData())
                 {
                     Tab_TaoZhuangBase vTaoZhuangBase = item.Value;
-                    if (vTaoZhuangBase.ItemIdList.IndexOf(nItemID) > 0)
+                    if (vTaoZhuangBase.ItemIdList.IndexOf(nItemID) >= 0)
                     {
                         TryAddTaoZhuangItem(nItemID);
                         return;

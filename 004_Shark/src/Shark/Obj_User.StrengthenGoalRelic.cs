@@ -736,11 +736,11 @@ namespace Shark
                 else
                     weekIndex--;
                 int nWeight = tabRelicBase.WeekWeightList[weekIndex];
-                // A weight of 0 or less disables refresh for that day. This also keeps the modulo
-                // below from dividing by zero.
+                // The weight is the day's chance out of 10000; 0 or less disables refresh for that
+                // day.
                 if (nWeight <= 0)
                     return;
-                int nRandomWeight = RandomHelper.Instance.NextInt() % nWeight;
+                int nRandomWeight = RandomHelper.Instance.NextInt() % 10000;
                 if (nRandomWeight > nWeight)
                     return;
             }

@@ -451,7 +451,7 @@ namespace Shark
             if ((tData.Quality == 4 && tData.StarCount == 2) ||
                 (tData.Quality == 5 && tData.StarCount == 2))
             {
-                retResult = ComposeHunJiangEquipNormal(tCompound.Rate, list, out nExp);
+                retResult = ComposeHunJiangEquipNormal(tData.Quality, tCompound.Rate, list, out nExp);
             }
             else if (tData.Quality >= 5 && tData.StarCount == 3)
             {
@@ -482,7 +482,7 @@ namespace Shark
         }
 
         // 白银合成金魂或者珍珠合成水晶
-        private bool ComposeHunJiangEquipNormal(int nRate, List<long> list, out int exp)
+        private bool ComposeHunJiangEquipNormal(int nTargetQuality, int nRate, List<long> list, out int exp)
         {
             exp = 0;
             if (list.Count != 3)
@@ -509,8 +509,7 @@ namespace Shark
                 }
 
                 // 检查材料是否符合配方
-                bool bIsValid = (tItemBase.Quality == 3 && vItem.StarCount == 2) ||
-                                (tItemBase.Quality == 4 && vItem.StarCount == 2);
+                bool bIsValid = tItemBase.Quality == nTargetQuality - 1 && vItem.StarCount == 2;
                 if (!bIsValid)
                 {
                     return false;
