@@ -208,5 +208,39 @@ namespace SharkTests
                 Assert.Equal(EGuildFormationType.guild, user.GuildFormationBuffState);
             }
         }
+
+        // When a finished copy scene's end countdown runs out, a ladder guest (here one who came
+        // for the battle royale) goes home through QuitIsland, which clears its patrol invites,
+        // and only a player who came from the ladder is kicked.
+        [Fact]
+        public void ClosingCopySceneSendsTheLadderGuestHomeAndKicksThePlayerFromTheLadder()
+        {
+            DataProvider.Instance.Init(MainClass.ReadTxtTable, error => { });
+            CopyScene scene = new CopyScene(new SceneConfigInfo());
+            scene.SetReady();
+            var players = new List<Player>();
+            foreach (EUserServerType type in new[] { EUserServerType.EUser_ServerType_MianLand, EUserServerType.ELadder })
+            {
+                SMDFullUserData data = new DBFullUserData().GetSMD();
+                data.basedata.CharGuid = 5500 + (int)type;
+                PlayerPool.Instance.AddLadderPlayer("t55-" + data.basedata.CharGuid, data, type);
+                players.Add(PlayerPool.Instance.GetPlayerBySession("t55-" + data.basedata.CharGuid));
+                scene.HandleTask(new PlayerEnterScene { m_Player = players[players.Count - 1] });
+            }
+            EmbeddedChannel channel = new EmbeddedChannel();
+            players[0].OnReconnectTCP(channel);
+
+            // The end wait (3 s) falls by one step on each one-second tick, then the scene closes.
+            scene.SetCSFinish();
+            for (int i = 0; i < 3; i++)
+            {
+                System.Threading.Thread.Sleep(1010);
+                scene.Tick(0);
+            }
+
+            Assert.False(players[0].Kicked);
+            Assert.Contains(Frames.Received(channel), m => m is GC_ClearEvent e && e.EventType == EC_CLEAR_EVENT.ECE_TEAM_INVITE_XUNLUO);
+            Assert.True(players[1].Kicked);
+        }
     }
 }
