@@ -299,5 +299,58 @@ namespace SharkTests
             Assert.Equal(180, user.GetRuneBagList().Count);
             Assert.DoesNotContain(user.GetRuneBagList(), r => r.Guid == rune.Guid);
         }
+
+        // Accessory 900001 is unlocked with item 100003001 and is the first piece of set row 1:
+        // it is recorded for the set.
+        [Fact]
+        public void PeiShiThatIsTheFirstPieceOfASetIsRecordedForTheSet()
+        {
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/PeiShiCompoundBase.txt", "900001\t\t\t0\t0\t\t\t101\t100003001",
+                "Table/TaoZhuangBase.txt", "1\t900001|900002\t\t\t");
+            user.SetFunctionOpenData(193, 0);
+            ItemOperator.CreateItemToBag(user, 100003001, 1, false, EItemSource.GM, true);
+            IOManager.Instance.InitMessageHandler();
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), new CG_Peishi_Ask { OptType = 0, ID = 900001, ItemGuid = user.GetItemBag().GetItemGuidByDataId(100003001) });
+            Assert.NotNull(user.GetPeiShiUnit(900001));
+            Assert.True(user.IsTaoZhuangHaveItem(900001));
+        }
+
+        // Activity 900 gives the day's first 20 points, which tries the random relic shop refresh.
+        // Today's weight 1 is a chance of 2 in 10000, so the free shop item 1 is not pushed.
+        [Fact]
+        public void TaiGuRelicRandomRefreshTakesTheDayWeightAsAChanceOutOf10000()
+        {
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/ActivityBase.txt", "900\t20\t0\t-1\t-1\t-1\t\t-1\t0\t0\t-1\t-1\t-1\t-1\t\t9\t0\t34\t1\t20",
+                "Table/TaiGuRelicBase.txt", "1\t\t\t1\t1\t1|1|1|1|1|1|1",
+                "Table/TaiGuRelicShopItem.txt", "1\t54\t10\t0\t100003001\t1\t24\t1\t1\t999\t999999\t1\t\t\t0\t-1\t100");
+            user.AddActivityNum(900);
+            Assert.Equal(20, user.GetMissionMD(EMissionDataId.MDID_ActivityVitality_Started) % Obj_User.Level_Max);
+            Assert.Empty(user.GetTaiGuRelicData().RelicShopData);
+        }
+
+        // Target 900005 is quality 5 with 2 stars: its materials are three quality-4 two-star
+        // items, so three quality-3 ones are refused and stay in the bag.
+        [Fact]
+        public void HunJiangQuality5ComposeRefusesQuality3Materials()
+        {
+            Obj_User user = ItemTests.NewUserWithRows(
+                "Table/ItemCompoundBase.txt", "900005\t900005\t1\t-1\t0\t0\t10000\t\t\t90\t-1\t0",
+                "Table/ItemCompoundType.txt", "90\t4",
+                "Table/HunJiangItemBase.txt", "900003\t1\t10\tM\t3\t0\t2",
+                "Table/HunJiangItemBase.txt", "900005\t1\t10\tT\t5\t0\t2");
+            user.SetFunctionOpenData(EFunctionID.FUNCTIONID_HUNJIANGEQUIPCOMPOUND, 0);
+            List<long> guids = new List<long>();
+            ItemOperator.CreateHunJiangItem(user, 900003, 3, 0, EItemSource.GM, true, guids);
+            EmbeddedChannel channel = new EmbeddedChannel();
+            user.GetPlayer().OnReconnectTCP(channel);
+            IOManager.Instance.InitMessageHandler();
+            CG_NewCompound_Ask ask = new CG_NewCompound_Ask { ItemId = 900005, IsEquipCompound = false };
+            ask.MaterialEquip.AddRange(guids);
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), ask);
+            Assert.False(Assert.Single(Frames.Received(channel).OfType<GC_NewCompound_Ret>()).Result);
+            Assert.Equal(new[] { 900003, 900003, 900003 }, user.HunJiangBagList.Select(i => i.Id));
+        }
     }
 }
