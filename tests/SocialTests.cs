@@ -246,7 +246,33 @@ namespace SharkTests
             GuildManager gm = new GuildManager();
             gm.LoadGuilds(guilds);
 
-            SMDGuildAlert[] alerts = new long[] { 11, 12, 13 }.Select(id =>
+            SMDGuildAlert[] alerts = RecordedAlerts(gm, 11, 12, 13);
+            Assert.Equal(new[] { true, false, false }, alerts.Select(a => a.MemberAlert));
+            Assert.Equal(new[] { true, true, false }, alerts.Select(a => a.GroupAlert));
+        }
+
+        [Fact]
+        public void ApplicationAlertsAnOfficerListedAfterAGroupCaptain()
+        {
+            ItemTests.NewUserWithRows();
+            SMDGuildData guild = new SMDGuildData { Guid = 6, Name = "H", MemberCount = 2, MaxMemberCount = 50 };
+            guild.Members.Add(new SMDGuildMember { CharGuid = 22, CharName = "B", GuildPosition = (int)EGuildPosition.EGP_CaptainGroup });
+            guild.Members.Add(new SMDGuildMember { CharGuid = 21, CharName = "A", GuildPosition = (int)EGuildPosition.EGP_Chief });
+            SMDGuilds guilds = new SMDGuilds { GuildSerial = 1 };
+            guilds.GuildList.Add(guild);
+            GuildManager gm = new GuildManager();
+            gm.LoadGuilds(guilds);
+
+            SMDGuildData joined = null;
+            Assert.Equal(OperateResult.RE_Success, gm.ApplyPlayerGuild(6, new SMDGuildMember { CharGuid = 23, CharName = "C" }, new SMDGuildProposer { CharGuid = 23, CharName = "C" }, ref joined));
+
+            SMDGuildAlert[] alerts = RecordedAlerts(gm, 21, 22);
+            Assert.Equal(new[] { true, false }, alerts.Select(a => a.MemberAlert));
+        }
+
+        private static SMDGuildAlert[] RecordedAlerts(GuildManager gm, params long[] ids)
+        {
+            return ids.Select(id =>
             {
                 GuildOfflineRecord record = null;
                 SMDGuildData data = null;
@@ -256,8 +282,6 @@ namespace SharkTests
                 gm.RefreshGuildData(id, ref record, ref data, ref question, ref asker, ref time);
                 return record.GuildAlert;
             }).ToArray();
-            Assert.Equal(new[] { true, false, false }, alerts.Select(a => a.MemberAlert));
-            Assert.Equal(new[] { true, true, false }, alerts.Select(a => a.GroupAlert));
         }
     }
 }
