@@ -267,5 +267,22 @@ namespace SharkTests
             GMManager.Instance.ProcessGMCommand(money, user);
             Assert.Equal(500, user.GetMoneyByType(MONEYTYPE.MONEY_NORMAL));
         }
+
+        // A pet attack converted to HP is scored once: 1000 star-soul attack at ratio 10000 adds
+        // 1000 HP, and at ratio 20000 2000, each scored at the shipped HP ratio 1 (ShenYuIncPercent
+        // 2000 gives its HpMax term no weight).
+        [Fact]
+        public void PetAttackConvertedToHpIsScoredOnce()
+        {
+            Obj_User user = ItemTests.NewUserWithRows();
+            user.ActualProperty.SetStarSoulAttack(Operate_Type.O_Absolute, 1000);
+            user.ActualProperty.SetShenYuIncPercent(Operate_Type.O_Absolute, 2000);
+            user.ActualProperty.SetPetAttackToHpRatio(Operate_Type.O_Absolute, 10000);
+            user.CalcCombatPower();
+            long atRatio10000 = user.m_nCombatPower;
+            user.ActualProperty.SetPetAttackToHpRatio(Operate_Type.O_Absolute, 20000);
+            user.CalcCombatPower();
+            Assert.Equal(1000, user.m_nCombatPower - atRatio10000);
+        }
     }
 }

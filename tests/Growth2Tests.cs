@@ -352,5 +352,29 @@ namespace SharkTests
             Assert.False(Assert.Single(Frames.Received(channel).OfType<GC_NewCompound_Ret>()).Result);
             Assert.Equal(new[] { 900003, 900003, 900003 }, user.HunJiangBagList.Select(i => i.Id));
         }
+
+        // A refused class change (no change item) saves no face data; with the item the class
+        // changes and the face data is saved.
+        [Fact]
+        public void RefusedClassChangeSavesNoFaceData()
+        {
+            Obj_User user = ItemTests.NewUserWithRows("Table/CommonItem.txt",
+                "100006099\t0\tFALSE\tTRUE\t1\t-1\t-1\t-1\tFALSE\tTRUE\tFALSE\tFALSE\t-1\t0\t-1\t99\t-1\t0\t0\t0\tChangeBook\t1\t0\t0\t0\t0\t0\t0\t"
+                + (int)EItemUseLogic.ChangeMenPai + "\t-1\t0");
+            EmbeddedChannel channel = new EmbeddedChannel();
+            user.GetPlayer().OnReconnectTCP(channel);
+            IOManager.Instance.InitMessageHandler();
+            SMDKneadFaceFinalData face = new SMDKneadFaceFinalData();
+            CG_ChangeMenPai_Ask ask = new CG_ChangeMenPai_Ask { MenPai = 20, Sex = 1, ItemGuid = 12345, KneadFaceFinalData = face };
+
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), ask);
+            Assert.NotSame(face, user.UserData.m_DBFullUserData.m_UserBinaryData.GetKneadFaceFinalData());
+
+            ItemOperator.CreateItemToBag(user, 100006099, 1, false, EItemSource.GM, true);
+            ask.ItemGuid = user.GetItemBag().GetItemGuidByDataId(100006099);
+            IOManager.Instance.m_Dispatch.HandleMessage(user.GetPlayer(), ask);
+            Assert.Equal(20, user.MenPai);
+            Assert.Same(face, user.UserData.m_DBFullUserData.m_UserBinaryData.GetKneadFaceFinalData());
+        }
     }
 }

@@ -17,7 +17,8 @@ public class CG_ChangeMenPai_AskHandler
         if(objUser == null)
             return;
 
-        objUser.RequestChangeMenPai(objCSMsg.MenPai, objCSMsg.ItemGuid, objCSMsg.Sex);
+        if (!objUser.RequestChangeMenPai(objCSMsg.MenPai, objCSMsg.ItemGuid, objCSMsg.Sex))
+            return;
 
         //广播
         GC_BroadCastAttr broadAttr = new GC_BroadCastAttr();

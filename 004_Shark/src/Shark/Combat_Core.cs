@@ -487,8 +487,7 @@ namespace Shark
             int nElemAttack = (int)(Attacker.ActualProperty.ElemAttack * (1.0f + Attacker.Impact_GetElemAttackAdd(Attacker, Defender) / 10000.0f));
             double fDamage = Math.Max((double)nAttack, (bCritical ? 0.12 : 0.1) * nAttack);
 
-            // The reduction bonus here is taken from the defender's impacts.
-            int nDelDamageDecPercent = Defender.Impact_GetDelDamageDecPercentAdd(Attacker, Defender);
+            int nDelDamageDecPercent = Attacker.Impact_GetDelDamageDecPercentAdd(Attacker, Defender);
             float fIncAndDec = CalculateDamageIncAndDec(Attacker, Defender, nDelDamageDecPercent);
             fIncAndDec = Math.Min(10.0f, fIncAndDec);
 

@@ -586,18 +586,18 @@ namespace Shark
             }
         }
 
-        public void RequestChangeMenPai(int nMenPai, long lItemGuid, int nSex)
+        public bool RequestChangeMenPai(int nMenPai, long lItemGuid, int nSex)
         {
             // Only a request that changes both class and sex the same as now is ignored. A change
             // of sex alone is allowed.
             if (MenPai == nMenPai && nSex == Sex)
             {
-                return;
+                return false;
             }
             SMDComItem ComItemData = GetItemBag().GetItemInBagByGuid(lItemGuid);
             if (null == ComItemData)
             {
-                return;
+                return false;
             }
             int oMenPaiChangeItemId = -1;
             int oMenPaiFaceItemId = -1;
@@ -620,21 +620,21 @@ namespace Shark
             }
             if (!sMenPaiConfigHas)
             {
-                return;
+                return false;
             }
             Tab_CommonItem itemTable = DataInstance<Tab_CommonItem>.Instance.GetDataById(ComItemData.ItemId);
             if (null == itemTable)
             {
-                return;
+                return false;
             }
             if (itemTable.UseLogicId != (int)EItemUseLogic.ChangeMenPai)
             {
-                return;
+                return false;
             }
             // 门派配置参数小于0，即转职道具可支持转到所有门派,大于0为指定门派,小于0则任意门派
             if (itemTable.UseParam > 0 && itemTable.UseParam != nMenPai)
             {
-                return;
+                return false;
             }
             // The conditions are checked in table order and any failure returns before the item is
             // consumed. Unknown types are ignored.
@@ -644,21 +644,21 @@ namespace Shark
                 {
                     if (Level < condition.Value.Param)
                     {
-                        return;
+                        return false;
                     }
                 }
                 else if (condition.Value.Type == 2)
                 {
                     if (CurSceneClassId != condition.Value.Param)
                     {
-                        return;
+                        return false;
                     }
                 }
                 else if (condition.Value.Type == 3)
                 {
                     if (AvailableBagSize < condition.Value.Param)
                     {
-                        return;
+                        return false;
                     }
                 }
                 //当伴侣系统开放后，同性伴侣情况下不能转性别
@@ -670,7 +670,7 @@ namespace Shark
                         {
                             if (nSex != Sex)
                             {
-                                return;
+                                return false;
                             }
                         }
                     }
@@ -680,7 +680,7 @@ namespace Shark
             // 消耗转职道具
             if (!ItemOperator.DeleteItemByGuid(this, ComItemData.ItemGuid, EItemDel.ChangeMenPai, 1, true))
             {
-                return;
+                return false;
             }
 
             // 转职
@@ -702,6 +702,7 @@ namespace Shark
             send.MenPai = nMenPai;
             send.Sex = nSex;
             GetPlayer().SendMessage(send);
+            return true;
         }
         /// <summary>
         /// 根据门派获取该门派所属的性别序列

@@ -257,12 +257,11 @@ namespace Shark {
             // Percent-of-total HP: the base HP, already raised by its own percent, plus
             // BasicHpMax, scaled by HpMaxPercent/10000.
             vTotalAttr += (long)((vTotalAttr + ActualProperty.BasicHpMax) * ((float)ActualProperty.HpMaxPercent / 10000));
-            // This adds the pet attack converted to HP. The later PetAttackToHpRatio term adds a
-            // similar amount again from raw StarSoulAttack.
-            vTotalAttr += (int)(starSoulAttack * ((float)ActualProperty.PetAttackToHpRatio / 10000));
-
             //HP
+            // HP is scored before the pet-attack conversion is added, which the later
+            // PetAttackToHpRatio term scores, but HpMax includes that conversion.
             realCP += (vTotalAttr) * DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(0).Ratio;
+            vTotalAttr += (int)(starSoulAttack * ((float)ActualProperty.PetAttackToHpRatio / 10000));
             HpMax += (vTotalAttr);
 
             //PDefence，灵宠物攻转防御增加
